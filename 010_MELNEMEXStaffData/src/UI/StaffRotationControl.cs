@@ -1,0 +1,383 @@
+namespace MELNEMEX.StaffData.UI
+{
+    using DevExpress.Utils;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Grid;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using MELNEMEX.Framework.BaseUI;
+    using MELNEMEX.Framework.Commons;
+    using MELNEMEX.Framework.ControlUtil;
+    using MELNEMEX.StaffData.BLL;
+    using MELNEMEX.StaffData.Entity;
+
+    /// <summary>
+    /// Lists one staff member's rotation entries by StartDate; every order change is written
+    /// through UpdateTwoSeq before the grid is rearranged.
+    /// </summary>
+    public class StaffRotationControl : XtraUserControl
+    {
+        private IContainer components;
+        private GridControl gridControl;
+        private GridView gridView;
+        private SimpleButton btnAdd;
+        private ImageList imageList1;
+        private SimpleButton btnDelete;
+        private SimpleButton btnRefresh;
+        private SimpleButton btnUp;
+        private SimpleButton btnDown;
+        private GridColumn colOperationID;
+        private GridColumn colBuDuiCode;
+        private GridColumn colStartDate;
+        private GridColumn colActionTypeName;
+        private GridColumn colIsRotation;
+        private GridColumn colRemark;
+        private GridColumn colStartCourse;
+        private GridColumn colBuDuiName;
+        /// <summary>
+        /// Must be set before BindData; while empty, BindData leaves the grid as it is.
+        /// </summary>
+        public string StaffID;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(StaffRotationControl));
+            this.gridControl = new GridControl();
+            this.gridView = new GridView();
+            this.colOperationID = new GridColumn();
+            this.colBuDuiCode = new GridColumn();
+            this.colStartDate = new GridColumn();
+            this.colActionTypeName = new GridColumn();
+            this.colIsRotation = new GridColumn();
+            this.colStartCourse = new GridColumn();
+            this.colRemark = new GridColumn();
+            this.btnAdd = new SimpleButton();
+            this.imageList1 = new ImageList();
+            this.btnDelete = new SimpleButton();
+            this.btnRefresh = new SimpleButton();
+            this.btnUp = new SimpleButton();
+            this.btnDown = new SimpleButton();
+            this.colBuDuiName = new GridColumn();
+            ((ISupportInitialize)this.gridControl).BeginInit();
+            ((ISupportInitialize)this.gridView).BeginInit();
+            base.SuspendLayout();
+            this.gridControl.Anchor = AnchorStyles.Top | (AnchorStyles.Bottom | (AnchorStyles.Left | AnchorStyles.Right));
+            this.gridControl.Location = new Point(3, 3);
+            this.gridControl.MainView = this.gridView;
+            this.gridControl.Name = "gridTable";
+            this.gridControl.Size = new Size(756, 0xf3);
+            this.gridControl.TabIndex = 0;
+            this.gridControl.ViewCollection.AddRange(new BaseView[] { this.gridView });
+            this.gridControl.MouseDoubleClick += new MouseEventHandler(this.gridControl_MouseDoubleClick);
+            this.gridView.Columns.AddRange(new GridColumn[] { this.colOperationID, this.colBuDuiCode, this.colBuDuiName, this.colStartDate, this.colActionTypeName, this.colIsRotation, this.colStartCourse, this.colRemark });
+            this.gridView.GridControl = this.gridControl;
+            this.gridView.IndicatorWidth = 40;
+            this.gridView.Name = "gridViewHandOver";
+            this.gridView.OptionsView.ShowGroupPanel = false;
+            this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
+            this.colOperationID.Caption = "Code";
+            this.colOperationID.FieldName = "OperationID";
+            this.colOperationID.Name = "colCode";
+            this.colOperationID.Visible = true;
+            this.colOperationID.VisibleIndex = 0;
+            this.colOperationID.Width = 0x4c;
+            this.colBuDuiCode.Caption = "BuDuiCode";
+            this.colBuDuiCode.FieldName = "BuDuiCode";
+            this.colBuDuiCode.Name = "BuDuiCode";
+            this.colBuDuiCode.Visible = true;
+            this.colBuDuiCode.VisibleIndex = 1;
+            this.colBuDuiCode.Width = 0x4e;
+            this.colStartDate.Caption = "StartDate";
+            this.colStartDate.FieldName = "StartDate";
+            this.colStartDate.Name = "StartDate";
+            this.colStartDate.Visible = true;
+            this.colStartDate.VisibleIndex = 3;
+            this.colStartDate.Width = 0x7c;
+            this.colActionTypeName.Caption = "ActionTypeName";
+            this.colActionTypeName.FieldName = "ActionTypeName";
+            this.colActionTypeName.Name = "ActionTypeName";
+            this.colActionTypeName.Visible = true;
+            this.colActionTypeName.VisibleIndex = 4;
+            this.colActionTypeName.Width = 0x77;
+            this.colIsRotation.Caption = "IsRotation";
+            this.colIsRotation.FieldName = "IsRotation";
+            this.colIsRotation.Name = "IsRotation";
+            this.colIsRotation.Visible = true;
+            this.colIsRotation.VisibleIndex = 5;
+            this.colIsRotation.Width = 0x5d;
+            this.colStartCourse.Caption = "StartCourse";
+            this.colStartCourse.FieldName = "StartCourse";
+            this.colStartCourse.Name = "StartCourse";
+            this.colStartCourse.Visible = true;
+            this.colStartCourse.VisibleIndex = 6;
+            this.colStartCourse.Width = 0x69;
+            this.colRemark.Caption = "Remark";
+            this.colRemark.FieldName = "Remark";
+            this.colRemark.Name = "Remark";
+            this.colRemark.Visible = true;
+            this.colRemark.VisibleIndex = 7;
+            this.colRemark.Width = 0x77;
+            this.btnAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnAdd.ImageIndex = 0;
+            this.btnAdd.ImageList = this.imageList1;
+            this.btnAdd.Location = new Point(0x2fb, 12);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(60, 0x17);
+            this.btnAdd.TabIndex = 1;
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            this.imageList1.ImageStream = (ImageListStreamer) resources.GetObject("N8abQbxwi.ImageStream");
+            this.imageList1.TransparentColor = Color.Transparent;
+            this.imageList1.Images.SetKeyName(0, "new_24.ico");
+            this.imageList1.Images.SetKeyName(1, "administrator_mini_24.ico");
+            this.imageList1.Images.SetKeyName(2, "resultset_next.png");
+            this.imageList1.Images.SetKeyName(3, "resultset_previous.png");
+            this.imageList1.Images.SetKeyName(4, "Delete_16x16.ico");
+            this.btnDelete.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnDelete.ImageIndex = 1;
+            this.btnDelete.ImageList = this.imageList1;
+            this.btnDelete.Location = new Point(0x2fb, 50);
+            this.btnDelete.Name = "btnUp";
+            this.btnDelete.Size = new Size(60, 0x17);
+            this.btnDelete.TabIndex = 1;
+            this.btnDelete.Text = "编辑";
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.btnRefresh.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnRefresh.ImageIndex = 2;
+            this.btnRefresh.ImageList = this.imageList1;
+            this.btnRefresh.Location = new Point(0x2fd, 0x58);
+            this.btnRefresh.Name = "btnReload";
+            this.btnRefresh.Size = new Size(60, 0x17);
+            this.btnRefresh.TabIndex = 1;
+            this.btnRefresh.Text = "刷新";
+            this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
+            this.btnUp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnUp.ImageIndex = 4;
+            this.btnUp.ImageList = this.imageList1;
+            this.btnUp.Location = new Point(0x2fd, 0x93);
+            this.btnUp.Name = "btnDown";
+            this.btnUp.Size = new Size(60, 0x17);
+            this.btnUp.TabIndex = 1;
+            this.btnUp.Text = "删除";
+            this.btnUp.Click += new EventHandler(this.btnUp_Click);
+            this.btnDown.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnDown.ImageIndex = 3;
+            this.btnDown.ImageList = this.imageList1;
+            this.btnDown.Location = new Point(0x2fd, 0xbb);
+            this.btnDown.Name = "btnDelete";
+            this.btnDown.Size = new Size(60, 0x17);
+            this.btnDown.TabIndex = 1;
+            this.btnDown.Text = "上移";
+            this.btnDown.Click += new EventHandler(this.btnDown_Click);
+            this.colBuDuiName.Caption = "BuDuiName";
+            this.colBuDuiName.FieldName = "BuDuiName";
+            this.colBuDuiName.Name = "BuDuiName";
+            this.colBuDuiName.Visible = true;
+            this.colBuDuiName.VisibleIndex = 2;
+            base.AutoScaleDimensions = new SizeF(7f, 14f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.Controls.Add(this.btnDown);
+            base.Controls.Add(this.btnUp);
+            base.Controls.Add(this.btnRefresh);
+            base.Controls.Add(this.btnDelete);
+            base.Controls.Add(this.btnAdd);
+            base.Controls.Add(this.gridControl);
+            base.Name = "StaffRotationControl";
+            base.Size = new Size(828, 0xf9);
+            base.Load += new EventHandler(this.StaffRotationControl_Load);
+            ((ISupportInitialize)this.gridControl).EndInit();
+            ((ISupportInitialize)this.gridView).EndInit();
+            base.ResumeLayout(false);
+        }
+
+        public StaffRotationControl()
+        {
+            this.components = null;
+            this.StaffID = "";
+            this.InitializeComponent();
+        }
+
+        private void StaffRotationControl_Load(object sender, EventArgs e)
+        {
+            // Row moving is wired only at run time, not in the designer.
+            if (!base.DesignMode)
+            {
+                SortData data = new SortData(this.gridControl);
+                data.RowMoved += new SortData.RowMovedEventHandler(this.SortData_RowMoved);
+            }
+        }
+
+        /// <summary>
+        /// The indexes serve both as grid row handles and as table positions, so they match only
+        /// while the view shows rows in table order.
+        /// </summary>
+        private bool SortData_RowMoved(int fromIndex, int toIndex)
+        {
+            DataTable dataSource = this.gridControl.DataSource as DataTable;
+            if (dataSource == null)
+            {
+                return true;
+            }
+            string str = this.gridView.GetRowCellValue(fromIndex, "ID").ToString();
+            string str2 = this.gridView.GetRowCellValue(toIndex, "ID").ToString();
+            bool flag = BLLFactory<StaffRotation>.Instance.UpdateTwoSeq(str, str2);
+            if (!flag)
+            {
+                return true;
+            }
+            // The row's values go into a fresh row, the original is removed, and the copy is
+            // inserted at the target. Moving 2 to 1 turns rows 0,1,2,3 into 0,2,1,3.
+            DataRow row2Clone = dataSource.Rows[fromIndex];
+            DataRow row = dataSource.NewRow();
+            row.ItemArray = row2Clone.ItemArray;
+            dataSource.Rows.Remove(row2Clone);
+            dataSource.Rows.InsertAt(row, toIndex);
+            this.gridControl.DataSource = dataSource;
+            // Focus follows the moved entry so repeated moves carry it further.
+            this.gridView.FocusedRowHandle = toIndex;
+            return true;
+        }
+
+        public void BindData()
+        {
+            if (!string.IsNullOrEmpty(this.StaffID))
+            {
+                // Quotes are doubled so an apostrophe in StaffID stays inside the literal. Rows
+                // come back by StartDate, not by the sequence that moves swap.
+                string strSql = string.Format("select * from V_Staff_StaffRotation WHERE StaffID = '{0}' order by StartDate ASC", this.StaffID.Replace("'", "''"));
+                DataTable table = BLLFactory<StaffRotation>.Instance.FindToDataTable(strSql, null);
+                this.gridControl.DataSource = table;
+            }
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            FrmEditStaffRotation rotation = new FrmEditStaffRotation();
+            // Subscribed before ShowDialog so a save reloads the list.
+            rotation.OnDataSaved += new EventHandler(this.rotation_OnDataSaved);
+            rotation.StaffID = this.StaffID;
+            rotation.ShowDialog();
+        }
+
+        private void rotation_OnDataSaved(object sender, EventArgs e)
+        {
+            this.BindData();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            // Any answer other than No goes ahead with the delete.
+            if (MessageDxUtil.ShowYesNoAndTips("确定要删除轮转信息吗？") != DialogResult.No)
+            {
+                // Handles are read before any rebind, so deleting earlier rows does not shift
+                // later ones.
+                int[] selectedRows = this.gridView.GetSelectedRows();
+                foreach (int num in selectedRows)
+                {
+                    string id = this.gridView.GetRowCellValue(num, "ID").ToString();
+                    BLLFactory<StaffRotation>.Instance.Delete(id, null);
+                }
+                this.BindData();
+            }
+        }
+
+        private void btnRefresh_Click(object sender, EventArgs e)
+        {
+            this.BindData();
+        }
+
+        /// <summary>
+        /// Does nothing with no focused row or when the neighbour would fall outside 0 to RowCount
+        /// - 1.
+        /// </summary>
+        private void MoveRow(bool isUp)
+        {
+            int focusedRowHandle = this.gridView.FocusedRowHandle;
+            if (focusedRowHandle < 0)
+            {
+                return;
+            }
+            int num2 = 0;
+            if (isUp)
+            {
+                num2 = focusedRowHandle - 1;
+                if (num2 < 0)
+                {
+                    return;
+                }
+            }
+            else
+            {
+                num2 = focusedRowHandle + 1;
+                if (num2 >= this.gridView.RowCount)
+                {
+                    return;
+                }
+            }
+            string str = this.gridView.GetRowCellValue(focusedRowHandle, "ID").ToString();
+            string str2 = this.gridView.GetRowCellValue(num2, "ID").ToString();
+            DataTable dataSource = this.gridControl.DataSource as DataTable;
+            bool flag = BLLFactory<StaffRotation>.Instance.UpdateTwoSeq(str, str2);
+            if (flag)
+            {
+                DataRow row2Clone = dataSource.Rows[focusedRowHandle];
+                DataRow row = dataSource.NewRow();
+                row.ItemArray = row2Clone.ItemArray;
+                dataSource.Rows.Remove(row2Clone);
+                dataSource.Rows.InsertAt(row, num2);
+                this.gridControl.DataSource = dataSource;
+                this.gridView.FocusedRowHandle = num2;
+            }
+        }
+
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            this.MoveRow(true);
+        }
+
+        private void btnDown_Click(object sender, EventArgs e)
+        {
+            this.MoveRow(false);
+        }
+
+        private void gridControl_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            // Convert.ToString turns null or DBNull into an empty string, so a click with no
+            // focused ID opens nothing.
+            string gridValue = Convert.ToString(this.gridView.GetFocusedRowCellValue("ID"));
+            if (!string.IsNullOrEmpty(gridValue))
+            {
+                FrmEditStaffRotation rotation = new FrmEditStaffRotation();
+                rotation.OnDataSaved += new EventHandler(this.rotation_OnDataSaved);
+                rotation.StaffID = this.StaffID;
+                rotation.ID = gridValue;
+                rotation.ShowDialog();
+            }
+        }
+
+        private void gridView_CustomDrawRowIndicator(object sender, RowIndicatorCustomDrawEventArgs e)
+        {
+            e.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
+            // Only data rows get 1-based numbers; negative handles keep their default text.
+            if (e.Info.IsRowIndicator && (e.RowHandle >= 0))
+            {
+                e.Info.DisplayText = (e.RowHandle + 1).ToString();
+            }
+        }
+    }
+}

@@ -1,0 +1,213 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Dictionary.BLL;
+using MELNEMEX.Dictionary.Entity;
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmActivity : BaseDock
+    {
+        #region Event
+
+        private void ToExcelItemClick(object sender, EventArgs e)
+        {
+            string saveFilePath = DialogUtil.ShowSaveFileDialog(string.Format("请选择Excel文件{0}", Ti4oeP17PX));
+            if (string.IsNullOrEmpty(saveFilePath))
+            {
+                return;
+            }
+
+            List<ActivityInfo> list = BLLFactory<Activity>.Instance.Find(GetExportCondition());
+            DataTable dt = DataTableHelper.CreateTable("序号|int,客户名称,点名编号,地点,对方联系人,抄单人,创建日期,点名结束时间,点名发生总费用,点名主题,关联项目,点名内容,点名结果,备注,所属部门");
+            int i = 1;
+            for (int index = 0; index < list.Count; index++)
+            {
+                DataRow row = dt.NewRow();
+                // The row number starts at 1 and follows the order of the query results.
+                row["序号"] = i++;
+                // This makes one customer-name lookup per exported activity.
+                row["客户名称"] = BLLFactory<Customer>.Instance.GetCustomerName(list[index].CustomerID);
+                row["点名编号"] = list[index].ActivityID;
+                row["地点"] = list[index].ActivityAddress;
+                row["对方联系人"] = list[index].ContactPerson;
+                row["抄单人"] = list[index].Creator;
+                row["创建日期"] = list[index].CreateTime;
+                row["点名结束时间"] = list[index].ActivityEndTime;
+                row["点名发生总费用"] = list[index].ActivityExpense;
+                row["点名主题"] = list[index].ActivityTheme;
+                row["关联项目"] = list[index].PeriodicField;
+                row["点名内容"] = list[index].Content;
+                row["点名结果"] = list[index].Result;
+                row["备注"] = list[index].Note;
+                row["所属部门"] = list[index].Dept_ID;
+                dt.Rows.Add(row);
+            }
+
+            try
+            {
+                string error = "";
+                // Failures show up either through the out error text or as an exception, and both
+                // paths show a warning.
+                AsposeExcelTools.DataTableToExcel2(dt, saveFilePath, out error);
+
+                if (!string.IsNullOrEmpty(error))
+                {
+                    DialogUtil.ShowWarningMessage(string.Format("导出Excel出现错误：{0}", error));
+                }
+                else if (DialogUtil.ShowYesNoQuestionDialog("是否打开生成的Excel文件") == DialogResult.Yes)
+                {
+                    System.Diagnostics.Process.Start(saveFilePath);
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.HandleException(ex);
+                DialogUtil.ShowWarningMessage(ExceptionUtil.ExceptionMessage(ex));
+            }
+        }
+
+        private void BarAdvanceSearch_ItemClick(object sender, EventArgs e)
+        {
+            // The search form is built and subscribed only once and then reused, so
+            // ConditionChanged never gets a second handler.
+            if (hUCosoKUkZ == null)
+            {
+                hUCosoKUkZ = new FrmAdvanceSearch();
+                hUCosoKUkZ.FieldTypeTable = BLLFactory<Activity>.Instance.GetFieldTypeList();
+                hUCosoKUkZ.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
+                hUCosoKUkZ.SetDefaultColumnName("CreateTime");
+                hUCosoKUkZ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_frmAdvanceSearch_ConditionChanged);
+            }
+            hUCosoKUkZ.Show();
+        }
+
+        void m_frmAdvanceSearch_ConditionChanged(SearchCondition e)
+        {
+            // The new condition is stored before rebinding so BindData uses it.
+            Mv4oOcQg8Z = e;
+            BindData();
+        }
+
+        private void m_Tv_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // Nodes without a Tag, such as "全部" and the two group nodes, clear the filter and show
+            // everything.
+            if (e.Node == null || e.Node.Tag == null)
+            {
+                gw5oxHLncQ = "";
+                BindData();
+            }
+            else if (e.Node.Parent.Text != "历史调研记录")
+            {
+                gw5oxHLncQ = e.Node.Tag.ToString();
+                BindData();
+            }
+            else
+            {
+                // Only year nodes reach this branch. Their Tag is the year text from GetYearList,
+                // so int.Parse throws if that text is not a plain integer.
+                int year = int.Parse(e.Node.Tag.ToString());
+                SearchCondition condition = new SearchCondition();
+                // The range is half-open: for 2020 it is CreateTime >= 2020-01-01 and CreateTime <
+                // 2021-01-01, so every time on the last day of the year is included.
+                condition.Add("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+
+                condition.Add("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+
+                // The "Where" keyword is stripped so this filter has the same bare-fragment shape
+                // as the theme node tags.
+                gw5oxHLncQ = condition.BuildConditionSql().Replace("Where", "");
+                BindData();
+            }
+        }
+
+        private void menuExpandAll_Click(object sender, EventArgs e)
+        {
+            zKkoZJf1Lg.ExpandAll();
+        }
+
+        private void menuCollapseAll_Click(object sender, EventArgs e)
+        {
+            zKkoZJf1Lg.CollapseAll();
+        }
+
+        private void menuRefreshTree_Click(object sender, EventArgs e)
+        {
+            InitTreeView();
+        }
+
+        private void menuSearch_Click(object sender, EventArgs e)
+        {
+            // Null arguments are passed, so btnSearch_Click must not use sender or e.
+            btnSearch_Click(null, null);
+        }
+
+        #endregion
+
+        #region Private Method
+
+        private void InitTreeView()
+        {
+            this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
+
+            // BeginUpdate and EndUpdate suspend repainting while the nodes are rebuilt.
+            zKkoZJf1Lg.BeginUpdate();
+            // Clearing first lets a refresh rebuild the tree without duplicating nodes.
+            zKkoZJf1Lg.Nodes.Clear();
+
+            TreeNode tn = new TreeNode("全部", 0, 0);
+            zKkoZJf1Lg.Nodes.Add(tn);
+
+            TreeNode tnWorkType = new TreeNode("调研主题", 2, 2);
+            zKkoZJf1Lg.Nodes.Add(tnWorkType);
+            InitTreeNode(tnWorkType, 0, "ProjectSourceID");
+
+            TreeNode tnYear = new TreeNode("历史调研记录", 8, 8);
+            zKkoZJf1Lg.Nodes.Add(tnYear);
+
+            //年
+            List<string> YearDateNodeList = BLLFactory<Maintenace>.Instance.GetYearList();
+            foreach (string str in YearDateNodeList)
+            {
+                TreeNode yearChildNode = new TreeNode(str, 0, 0);
+                yearChildNode.Tag = str;
+                tnYear.Nodes.Add(yearChildNode);
+            }
+
+            zKkoZJf1Lg.ExpandAll();
+            zKkoZJf1Lg.EndUpdate();
+        }
+
+        /// <summary>
+        /// 初始化节点信息
+        /// </summary>
+        /// <param name="parentNode">父节点，其文本为字典类型</param>
+        /// <param name="imageIndex">图标索引</param>
+        /// <param name="actionColumn"></param>
+        private void InitTreeNode(TreeNode parentNode, int imageIndex, string actionColumn)
+        {
+            // The parent node's caption doubles as the dictionary type name, so renaming that node
+            // changes which entries load.
+            List<DictDataInfo> list = BLLFactory<DictData>.Instance.FindByDictType(parentNode.Text);
+
+            foreach (DictDataInfo d in list)
+            {
+                TreeNode tn = new TreeNode(d.DictDataText, imageIndex, imageIndex);
+
+                parentNode.Nodes.Add(tn);
+                // The tag is a condition fragment such as " ProjectSourceID = 'X' " that
+                // m_Tv_AfterSelect uses as the filter.
+                tn.Tag = string.Format(" {0} = '{1}' ", actionColumn, d.DictDataID);
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.DictionaryDx;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.BLL;
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmAddress : BaseDock
+    {
+        string GetConstraint()
+        {
+            SearchCondition sc;
+            // A stored condition object replaces all the text-box filters; the search button
+            // clears it so typed criteria take effect again.
+            if (tNhEPw7dv98 != null)
+                sc = tNhEPw7dv98;
+            else
+            {
+                sc = new SearchCondition();
+                sc.AddCondition("Address", QKVE543My4C.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("ContactName", tXNE5y6uwZp.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("CustomerID", vaSE5ldrrFM.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Telephone", kW5E5VQSpPT.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Regent", GZrE5oZY6MW.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Officename", EcHE5NZp1Xk.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Email", NZjE5d7539b.Text.Trim(), SqlOperator.Like);
+            }
+            // Both filters are added whether or not a stored condition was used, so every query
+            // stays limited to personal entries created by the logged-in user.
+            sc.AddCondition("AddressType", AddressType.个人.ToString(), SqlOperator.Equal);
+            sc.AddCondition("CreateUser", this.LoginUserInfo.UserName.ToString(), SqlOperator.Equal);
+            // The keyword is stripped so the result can be passed as a bare condition to the pager
+            // query.
+            string result = sc.GetConditionsStatement().Replace("WHERE ", "");
+            // A stored raw condition string wins over everything built above, including the user
+            // and type filters, so whoever sets it must include those limits itself.
+            if (!string.IsNullOrEmpty(FlJEPZBcS05))
+                result = FlJEPZBcS05;
+            return result;
+        }
+
+        void InitData()
+        {
+            this.NoNE53ej4vg.DisplayColumns = "ContactName,Officename,Address,Telephone,Email,CustomerID,Regent,Weibo,WeChat,Cycle,CreateTime";
+            this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+            string strCondition = GetConstraint();
+            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindWithPager(strCondition, NoNE53ej4vg.PagerInfo, null);
+            this.NoNE53ej4vg.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
+            this.NoNE53ej4vg.PrintTitle = "Address List";
+        }
+
+        private void InitFrmAdressData(string strGroupName)
+        {
+            this.NoNE53ej4vg.DisplayColumns = "ContactName,Officename,Address,Telephone,Email,CustomerID,Regent,Weibo,WeChat,Cycle,CreateTime";
+            this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+            string strCondition = GetConstraint();
+            // The condition computed above is not used here; this list is filtered only by the
+            // user name and the group name.
+            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.UserName.ToString(), strGroupName, NoNE53ej4vg.PagerInfo);
+            this.NoNE53ej4vg.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
+            this.NoNE53ej4vg.PrintTitle = "Address List";
+        }
+
+        void m_btnSerach_Click(object sender, EventArgs e)
+        {
+            FlJEPZBcS05 = null;
+            tNhEPw7dv98 = null;
+            InitData();
+        }
+
+        void m_btnAdd_Click(object sender, EventArgs e)
+        {
+            FrmEditAddress frm = new FrmEditAddress();
+            frm.OnSaveDataBase += new EventHandler(frm_OnSaveDataBase);
+            frm.InitFunction((LoginUserInfo)this.LoginUserInfo, FunctionDict);
+            // The grid reloads only when the dialog closes with OK.
+            if (DialogResult.OK != frm.ShowDialog())
+                return;
+            InitData();
+        }
+
+        /// <summary>
+        /// 查询输入框回车事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        void OnKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Return)
+                return;
+            // Enter in a search box runs the same search as the button.
+            m_btnSerach_Click(null, null);
+        }
+
+        void m_btnImport_Click(object sender, EventArgs e)
+        {
+            string templateFile = string.Format("{0}.xls", EQ7EPCBISco);
+            FrmImportExcelData frmImportExcelData = new FrmImportExcelData();
+            frmImportExcelData.SetTemplate(templateFile, System.IO.Path.Combine(Application.StartupPath, templateFile));
+            // Runs once for each template row; the returned flag reports whether that row was
+            // inserted. Every row is stored as a personal entry.
+            frmImportExcelData.OnSaveData += delegate(DataRow row)
+            {
+                DateTime dtDefault = Convert.ToDateTime("1900-01-01");
+                AddressInfo entity = new AddressInfo();
+                entity.AddressType = AddressType.个人;
+                entity.Telephone = row["TELEPHONE"].ToString();
+                entity.Email = row["EMAIL"].ToString();
+               DateTime dtTmp;
+                // Only dates that parse and fall after 1900-01-01 are kept; an empty cell,
+                // unparseable text or 1900-01-01 itself leaves the entity's default in place.
+                if (DateTime.TryParse(row["CREATETIME"].ToString(), out dtTmp) && dtTmp > dtDefault)
+                {
+                    entity.CreateTime = dtTmp;
+                }
+                entity.Address = row["ADDRESS"].ToString();
+                entity.Officename = row["OFFICENAME"].ToString();
+                entity.ContactName = row["CONTACTNAME"].ToString();
+                entity.Weibo = row["Weibo"].ToString();
+                entity.WeChat = row["WeChat"].ToString();
+                entity.Cycle = row["CYCLE"].ToString();
+                entity.Speciality = row["Speciality"].ToString();
+                entity.CustomerID = row["CUSTOMERID"].ToString();
+                entity.Regent = row["REGENT"].ToString();
+                entity.Mobile = row["MOBILE"].ToString();
+                entity.QQ = row["QQ"].ToString();
+                entity.Note = row["NOTE"].ToString();
+                // The same date rule as for the creation time, so a placeholder such as 1900-01-01
+                // is not imported as a real cycle start.
+                if (DateTime.TryParse(row["CYCLEBEGINTIME"].ToString(), out dtTmp) && dtTmp > dtDefault)
+                {
+                    entity.CycleBeginTime = dtTmp;
+                }
+                object result = BLLFactory<Address>.Instance.Insert(entity);
+                // The insert result is cast straight to bool, so it must actually be a bool or
+                // this throws.
+                return (bool)result;
+            };
+
+            // Reloads the grid after the import has saved, so imported rows show up under the
+            // current filters.
+            frmImportExcelData.OnSavedData += new EventHandler(frm_OnSavedData);
+            frmImportExcelData.ShowDialog();
+        }
+
+
+        private void frm_OnSavedData(object sender, EventArgs e)
+        {
+            InitData();
+        }
+    }
+}

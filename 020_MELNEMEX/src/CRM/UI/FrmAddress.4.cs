@@ -1,0 +1,246 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Diagnostics;
+using System.Windows.Forms;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using DevExpress.XtraNavBar;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.BaseUI;
+using System.Data;
+
+namespace MELNEMEX.CRM.UI
+{
+    /// <summary>
+    /// ¢¥¢â¢³¢à ¢òˆ
+    /// </summary>
+    public partial class FrmAddress : BaseDock
+    {
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            string file = FileDialogHelper.SaveExcel(string.Concat("Address", EQ7EPCBISco));
+            // An empty path means the save dialog was cancelled, so nothing is queried or written.
+            if (string.IsNullOrEmpty(file))
+            {
+                return;
+            }
+
+            string where = AJsE5fs59rH();
+            List<AddressInfo> list = new List<AddressInfo>();
+            TreeNode selectedNode = this.HrBEPcPOhLl.SelectedNode;
+            // Selecting the "org" or "con" node while the flag is set matches neither branch, so
+            // the list stays empty and only the header row is written.
+            if (!WiiEPRHUw5r || selectedNode == null)
+            {
+                // Without a group selection the export uses the same where clause as the list, so
+                // it matches the current search.
+                list = BLLFactory<Address>.Instance.Find(where, (DbTransaction)null);
+            }
+            else if (selectedNode.Text != "org" && selectedNode.Text != "con")
+            {
+                string groupName = this.HrBEPcPOhLl.SelectedNode.Text;
+                // Groups are looked up by name for the current user, so two groups with the same
+                // name are exported together.
+                list = BLLFactory<Address>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, null);
+            }
+
+            // These names fix the column order in the sheet, and every row key below must match
+            // one of them exactly.
+            DataTable table = DataTableHelper.CreateTable("SerialNo,Name,Sex,Birthdate,Mobile,Email,QQ,HomeTelephone,OfficeTelephone,HomeAddress,OfficeAddress,Fax,Company,Dept,Position,Other,Note,CreateTime");
+            int serialNo = 1;
+            for (int i = 0; i < list.Count; i++)
+            {
+                DataRow row = table.NewRow();
+                // The serial number counts exported rows from 1 and has no link to the record's
+                // own ID.
+                row["SerialNo"] = serialNo++;
+                row["Name"] = list[i].Name;
+                row["Sex"] = list[i].Sex;
+                row["Birthdate"] = list[i].Birthdate;
+                row["Mobile"] = list[i].Mobile;
+                row["Email"] = list[i].Email;
+                row["QQ"] = list[i].QQ;
+                row["HomeTelephone"] = list[i].HomeTelephone;
+                row["OfficeTelephone"] = list[i].OfficeTelephone;
+                row["HomeAddress"] = list[i].HomeAddress;
+                row["OfficeAddress"] = list[i].OfficeAddress;
+                row["Fax"] = list[i].Fax;
+                row["Company"] = list[i].Company;
+                row["Dept"] = list[i].Dept;
+                row["Position"] = list[i].Position;
+                row["Other"] = list[i].Other;
+                row["Note"] = list[i].Note;
+                row["CreateTime"] = list[i].CreateTime;
+                table.Rows.Add(row);
+            }
+
+            try
+            {
+                string error = "";
+                // Failure is reported through the out string as well as by exceptions, and an
+                // empty string is taken as success.
+                AsposeExcelTools.DataTableToExcel2(table, file, out error);
+                if (!string.IsNullOrEmpty(error))
+                {
+                    MessageDxUtil.ShowError(string.Concat("Export failed: ", error));
+                }
+                else if (MessageDxUtil.ShowYesNoAndTips("Export succeeded. Open the file now?") == DialogResult.Yes)
+                {
+                    // Opens the file with whatever program the system associates with its
+                    // extension.
+                    Process.Start(file);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ex.Message);
+            }
+        }
+
+        private void btnAdvanceSearch_Click(object sender, EventArgs e)
+        {
+            // The search form is built once and kept, so the handler is attached only once and
+            // earlier conditions stay filled in between openings.
+            if (this.Mw2EPWamDuS == null)
+            {
+                this.Mw2EPWamDuS = new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch();
+                this.Mw2EPWamDuS.AddCustomerFileds(BLLFactory<Address>.Instance.GetCustomFieldList());
+                this.Mw2EPWamDuS.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+                this.Mw2EPWamDuS.TabName = "golg";
+                this.Mw2EPWamDuS.ConditionChangedEvent += new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch.ConditionChangedEventHandler(this.frmAdvanceSearch_ConditionChanged);
+            }
+
+            this.Mw2EPWamDuS.Show();
+        }
+
+        private void frmAdvanceSearch_ConditionChanged(SearchCondition condition)
+        {
+            // The condition is stored before the refresh so the reload reads the new filter.
+            this.tNhEPw7dv98 = condition;
+            this.ROXE5Te52p5();
+        }
+
+        private void InitTree()
+        {
+            // Login info is reloaded first because its ID picks which user's groups are loaded
+            // below.
+            this.LoginUserInfo = PublicFactory<Login>.Instance.StartType("CurrentLoginInfo") as LoginUserInfo;
+            // Repainting is suspended until EndUpdate so the rebuild doesn't flicker node by node.
+            this.HrBEPcPOhLl.BeginUpdate();
+            // Clearing first keeps a refresh from adding the roots a second time.
+            this.HrBEPcPOhLl.Nodes.Clear();
+            TreeNode rootNode = new TreeNode("¸öÈËÁªÏµÈËÊý¾Ý", 0, 0);
+            this.HrBEPcPOhLl.Nodes.Add(rootNode);
+            this.HrBEPcPOhLl.Nodes.Add(new TreeNode("ÆóÒµ»ù´¡Êý¾Ý", 2, 2));
+            List<AddressGroupNodeInfo> list = BLLFactory<AddressGroup>.Instance.GetTree(AddressType.个人.ToString(), LoginUserInfo.ID.ToString());
+            // Every group node at any depth gets image index 1.
+            AddTree(list, rootNode, 1);
+            this.HrBEPcPOhLl.ExpandAll();
+            this.HrBEPcPOhLl.EndUpdate();
+        }
+
+        private void AddTree(List<AddressGroupNodeInfo> nodeList, TreeNode parentNode, int imageIndex)
+        {
+            TreeNode treeNode;
+            foreach (AddressGroupNodeInfo nodeInfo in nodeList)
+            {
+                treeNode = new TreeNode(nodeInfo.Name, imageIndex, imageIndex);
+                parentNode.Nodes.Add(treeNode);
+                // Recursion depth follows group nesting, and Children must never be null or the
+                // loop throws.
+                AddTree(nodeInfo.Children, treeNode, imageIndex);
+            }
+        }
+
+        private void tvwOrg_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node == null)
+            {
+                return;
+            }
+
+            // Nodes are told apart by display text, so a personal group named "org" or "con" would
+            // take these special branches instead of filtering by group.
+            if (e.Node.Text == "org")
+            {
+                FlJEPZBcS05 = "";
+                ROXE5Te52p5();
+            }
+            else if (e.Node.Text == "con")
+            {
+                WiiEPRHUw5r = true;
+                evvE51fkACU(null);
+            }
+            else
+            {
+                WiiEPRHUw5r = true;
+                evvE51fkACU(e.Node.Text);
+            }
+        }
+
+        /// <summary>
+        /// ¨¨?¢Ì¢¢â¢¢é¢¤
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuExpandAll_Click(object sender, EventArgs e)
+        {
+            this.HrBEPcPOhLl.ExpandAll();
+        }
+
+        /// <summary>
+        /// ¢¢ë¢¢é¢¤
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuCollapseAll_Click(object sender, EventArgs e)
+        {
+            this.HrBEPcPOhLl.CollapseAll();
+        }
+
+        /// <summary>
+        /// ¢§¢¢£¡¢?
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuRefresh_Click(object sender, EventArgs e)
+        {
+            InitTree();
+        }
+
+        /// <summary>
+        /// ¢¨¨?¢ö£¿¢Ñ¢
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuExport_Click(object sender, EventArgs e)
+        {
+            // The export handler ignores its arguments, so nulls are passed.
+            RcXE5gQgk9X(null, null);
+        }
+
+        /// <summary>
+        /// ¢¯¢§¢¥¢¨¨?¢â¢×¢§?¢¦ó¤
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuGroup_Click(object sender, EventArgs e)
+        {
+            FrmAddressGroup frmAddressGroup = new FrmAddressGroup();
+            frmAddressGroup.InitFunction(LoginUserInfo, FunctionDict);
+            frmAddressGroup.Closed += new System.EventHandler(frmAddressGroup_Closed);
+            frmAddressGroup.Show();
+        }
+
+        private void frmAddressGroup_Closed(object sender, EventArgs e)
+        {
+            // Groups may have been renamed or deleted, so the tree is rebuilt and the list
+            // reloaded; the previous tree selection is lost.
+            InitTree();
+            ROXE5Te52p5();
+        }
+    }
+}

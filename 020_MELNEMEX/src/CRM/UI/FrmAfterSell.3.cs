@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.UI.Controls;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.Pager.WinControl;
+
+namespace MELNEMEX.CRM.UI
+{
+    /// <summary>
+    /// 客户拜访管理
+    /// </summary>
+    public partial class FrmAfterSell : BaseDock
+    {
+        #region UI事件处理
+
+        void btnQuery_Click(object sender, EventArgs e)
+        {
+            // The export list uses the same filter as the grid but is not paged, so it holds every
+            // matching row, not just the current page.
+            string whereSql = CreateCommonSql();
+            //获取符合条件的数据集合
+            this.q5JQoq34qD.AllToExport = BLLFactory<AfterSell>.Instance.FindByTable(whereSql, null);
+        }
+
+        void btnSearch_Click(object sender, EventArgs e)
+        {
+            // Both stored values are cleared first so that CreateCommonSql rebuilds the filter
+            // from the current search box text instead of reusing an earlier one.
+            foTakmwLy3 = "";
+            DCeaMXjwTC = null;
+            LoadData();
+        }
+
+        void btnAddNew_Click(object sender, EventArgs e)
+        {
+            FrmEditAfterSell dlg = new FrmEditAfterSell();
+            dlg.OnDataSaved += new EventHandler(dlg_OnDataSaved);
+            dlg.InitFunction(LoginUserDAO.GetUserInfo(this), base.FunctionDict);
+
+            // LoadData also runs from dlg_OnDataSaved, so one save that ends with OK reloads the
+            // grid twice.
+            if (DialogResult.OK == dlg.ShowDialog())
+                LoadData();
+        }
+
+        void btnEdit_Click(object sender, EventArgs e)
+        {
+            //根据选择行获取对象ID
+            string id = (string)q5JQoq34qD.gridView1.GetFocusedRowCellValue("ID");
+            // The ids of all rows in the grid view are collected in row order and handed to the
+            // edit form along with the focused id.
+            List<string> listIDs = new List<string>();
+            for (int i = 0; i < q5JQoq34qD.gridView1.RowCount; i++)
+            {
+                string rowId = (string)q5JQoq34qD.gridView1.GetRowCellValue(i, "ID");
+                listIDs.Add(rowId);
+            }
+
+            // No edit form opens when no row has focus or the focused row has no ID.
+            if (!string.IsNullOrEmpty(id))
+            {
+                FrmEditAfterSell frmEditAfterSell = new FrmEditAfterSell()
+                                        {
+                                            ID = id
+                                        };
+                frmEditAfterSell.IDList = listIDs;
+                frmEditAfterSell.OnDataSaved += new EventHandler(dlg_OnDataSaved);
+                frmEditAfterSell.InitFunction(LoginUserDAO.GetUserInfo(this), base.FunctionDict);
+
+                if (DialogResult.OK == frmEditAfterSell.ShowDialog())
+                    LoadData();
+            }
+        }
+
+        void btnDel_Click(object sender, EventArgs e)
+        {
+            {
+                //确认是否删除选择的行如果是，则删除数据库中对应的行
+                if (DialogResult.No == MessageDxUtil.ShowYesNoAndTips("您确定删除选定的记录么？"))
+                    return;
+
+                // Rows are deleted one at a time, and LoadData runs only once at the end, so the
+                // selected row indexes still point at the same rows throughout the loop.
+                int[] indexs = q5JQoq34qD.gridView1.GetSelectedRows();
+                foreach (int item in indexs)
+                {
+                    string id = (string)q5JQoq34qD.gridView1.GetRowCellValue(item, "ID");
+                    // A failed delete throws out of the loop, so rows earlier in the selection
+                    // stay deleted and the grid is not reloaded.
+                    BLLFactory<AfterSell>.Instance.Delete(id, null);
+                }
+                LoadData();
+            }
+        }
+
+        void winGridViewPager1_OnAddNew(object sender, EventArgs e)
+        {
+            btnAddNew_Click(null, null);
+        }
+
+        void winGridViewPager1_OnPageChanged(object sender, EventArgs e)
+        {
+            // Changing the page rebuilds the filter through CreateCommonSql, so it may pick up
+            // text typed since the last search.
+            LoadData();
+        }
+
+        void dlg_OnDataSaved(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+
+        void txt_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                // Pressing Enter in a search box runs the same path as the search button, so any
+                // stored condition is cleared first.
+                btnSearch_Click(null, null);
+            }
+        }
+
+        void btnImport_Click(object sender, EventArgs e)
+        {
+            // The template file name is built from Gicag5lIjj and is looked up in the application
+            // start-up folder.
+            string templateFile = string.Format("{0}-模板.xls", Gicag5lIjj);
+            FrmImportExcelData dlg = new FrmImportExcelData();
+            dlg.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
+            dlg.OnDataSave += new FrmImportExcelData.SaveDataHandler(cDOQbVgtXx);
+            dlg.OnRefreshData += new EventHandler(import_OnRefreshData);
+            dlg.ShowDialog();
+        }
+
+        void import_OnRefreshData(object sender, EventArgs e)
+        {
+            LoadData();
+        }
+        #endregion
+
+        #region 数据加载处理
+
+        /// <summary>
+        /// 根据输入的条件查询数据并显示在列表控件
+        /// </summary>
+        private void LoadData()
+        {
+            //显示特定列
+            q5JQoq34qD.ColumnDisplay = "ID,BaoXiaoBaoZhu,BaoXiaoShijian,BaoxiaoDengji,BaoxiaoShouxinerId,BaoxiaoShouxinershIp,BaoxiaoXingqu,BaoXiaoXiangmuID,ChuanzhenHao,ChuShouDiZhi,ChushouWuliuID,ContactID,ContactPhone,ContactTel,DaiKuanLeiXing,DanhaoDengJiRenId,DanhaoDengJiRenshIp,DanhaoDengJiXinXi,Distance,EmailAddress,EmailPassword,FanHuanBiWu,FanHuanBiWuTeiJu,FanHuanGuCha,FanHuanGuChaBianhao,FanHuanQiTa,FanHuanShiYongShuoMing,FanHuanShoufeibaozhaodebiwu,FanHuanXiaofeizhe,FanHuanXiaofeizheshouji,FanHuanXinghao,FanHuanXuliehaoID,FanHuanYunshu,FanHuanZiLiao,FaPiaoHao,FapiaoZhuangTai,FeiYong,FeiYongLeiXing,GongDanFuJian,GongDanMiaoShu,GuanliID,GuChaFuJian,GuChaMiaoShu,GuidiID,JingbanrenId,JingbanrenIP,JingbanRiQi,JingbanrenXingming,JingbanrenZhiwuID,JingbanShouJiId,JixiaoshouJiId,JixiaoShouJiLeibie,JIxiaoSHoujiYuanma,JixiaoshoujiZhiwu,KehuShiHeMingCheng,KeHuTouSuID,KeHuTousuShijian,KeHuTousushouLiRenID,KeHuTousushouLiRenshIP,KeHuTousushouLiRenshouji,KeHuTousushouLiRenXingming,KeHuTousushouLiRenzhiwuID,KeHuTousuZhouqiID,KuanXing,LaiFangID,LianxirenId,LianxirenIP,LianxiShouJi,LiuChengstatus,LiuChengxinxi,LiuChengYuanma,LiuYan,LouCengOuHaoFangJian,ManyiDu,NiankuanID,OlCompanyNameText,PhoneNumber,PingguJieguoamount,PingguJieguoContactID,PingguJieguoinformation,PingguJieguostatus,PingguJieguoyear,PingguPingFenYuanMaID,PingJiaLeiBieID,ProductCategoryID,ProductTypeID,QiankuanID,Qiankuanjinquanshi,QiankuanXingming,QiankuanZhiwuID,QudaoLeixingID,QuyuID,ReMark,Remote,ReplyContent,ReportID,Response,SendAddress,ShangmenRiQi,ShangmenShijian,ShichangRiqi,ShichangShijian,ShohuoDiZhi,ShouJiId,ShoujiIp,ShouJiShijian,ShouJiXiTongId,ShoujiXiTongXingming,ShoujiXiTongZhiwuID,ShouquanshuhaoID,ShouXinDanhao,ShouXinJiaoHuoShenQingDan,ShouXinJineID,SongFaShiJian,SongHuoDanhao,SongHuoZiLiao,Stats,SysChuanvenjinban,TaiZhangID,TouSulaiyuanID,TuiHuanTouSuDingDan,WangQianRiQi,WangWangID,WuTaiLaiyuan,XianshangChuanzhenID,XiaoshouID,XiaoshoujinquanshijianID,XuliehaoID,YuFuqi,Yunshuren";
+
+            //为列表添加别名
+            q5JQoq34qD.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
+
+            string whereSql = CreateCommonSql();
+
+            // FindWithPager takes the pager state held in PagerInfo, so the page shown depends on
+            // the pager control as well as on the filter.
+            List<AfterSellInfo> listResults = BLLFactory<AfterSell>.Instance.FindWithPager(whereSql, q5JQoq34qD.PagerInfo, null);
+
+            q5JQoq34qD.DataSource =
+                new SortableBindingList<AfterSellInfo>(listResults);
+            q5JQoq34qD.PrintTitle = "售后服务信息报表";
+        }
+
+        /// <summary>
+        /// 生成一个查询语句段(where sql)
+        /// </summary>
+        /// <returns>生成的查询语句段</returns>
+        private string CreateCommonSql()
+        {
+            // When DCeaMXjwTC is set it is used as is, and the search boxes are not read at all.
+            SearchCondition sc = DCeaMXjwTC;
+            if (sc == null)
+            {
+                sc = new SearchCondition();
+
+                // Each box is trimmed before it is added, so a box holding only spaces gives the
+                // same empty text as a blank one.
+                sc.AddCondition("客户姓名", QgGQ0iwvhD.Text.Trim(), SqlOperator.Like);//客户姓名
+                sc.AddCondition("收件人联系电话", Tx3Q7NsU6b.Text.Trim(), SqlOperator.Like);//手机号码
+                sc.AddCondition("产品类型ID", oAxaH0FB1v.Text.Trim(), SqlOperator.Like);//商品类型
+                sc.AddCondition("邮箱地址", C6HQ8jx5Ld.Text.Trim(), SqlOperator.Like);//邮箱地址
+                sc.AddCondition("经办人", vGNaUsx1MT.Text.Trim(), SqlOperator.Like);//经办人
+                sc.AddConditionDate("拜访时间", jkqQrnlTCT, YyIQz2Qo4a);//拜访时间
+                sc.AddCondition("拜访机构", aVja5avqU1.Text.Trim(), SqlOperator.Like);//拜访机构
+            }
+            //获取查询语句
+            var sql = sc.BuildQuerySql();
+            // Only the literal "1=1" placeholder is stripped from the built clause; any other text
+            // BuildQuerySql emits is passed through unchanged.
+            const string temp = "1=1";
+
+            sql = sql.Replace(temp, "");
+            // A non-empty stored clause in foTakmwLy3 replaces the whole built clause, so the
+            // search boxes and any condition in DCeaMXjwTC are ignored while it is set.
+            if (!string.IsNullOrEmpty(foTakmwLy3))
+            {
+                sql = foTakmwLy3;
+            }
+            return sql;
+        }
+
+        #endregion
+    }
+}

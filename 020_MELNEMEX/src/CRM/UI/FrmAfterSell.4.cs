@@ -1,0 +1,166 @@
+#region
+
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager;
+using MELNEMEX.Pager.WinControl;
+
+#endregion
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmAfterSell : BaseDock
+    {
+        /// <summary>
+        /// Builds the advanced search dialog once, on first click; later clicks reuse it so earlier
+        /// conditions and the single ConditionChanged subscription are kept.
+        /// </summary>
+        private void BarButtonItemAdvanceSearch_ItemClick(object sender, EventArgs e)
+        {
+            if (vkuajsETsQ == null)
+            {
+                vkuajsETsQ = new FrmAdvanceSearch();
+                vkuajsETsQ.FieldTypeTable = BLLFactory<AfterSell>.Instance.GetFieldTypeList();
+                vkuajsETsQ.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
+                vkuajsETsQ.DisplayColumns = "";
+                vkuajsETsQ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearch_ConditionChanged);
+            }
+            vkuajsETsQ.Show();
+        }
+
+        private void AdvanceSearch_ConditionChanged(SearchCondition condition)
+        {
+            // Stores the chosen condition for later queries and refreshes the hint; exports read
+            // it through GetConditionSql.
+            DCeaMXjwTC = condition;
+            SetWhereConditionHint();
+        }
+
+        /// <summary>
+        /// 根据导入的数据行创建售后记录并保存
+        /// </summary>
+        private bool BindAfterSell(DataRow dataRow)
+        {
+            var strKHDW = dataRow["客户单位"].ToString();
+            if (string.IsNullOrEmpty(strKHDW))
+            {
+                return false;
+            }
+
+            // The cell must hold a customer ID, not a display name, because the lookup is
+            // FindByID.
+            var assKHDW = (CustomerInfo) BLLFactory<Customer>.Instance.FindByID(strKHDW);
+            if (assKHDW == null)
+            {
+                throw new ArgumentException(strKHDW);
+            }
+
+            var minDate = DateTime.MinValue;
+            var _AfterSell = new AfterSellInfo();
+            _AfterSell.CUSTOMER = assKHDW.ID;
+            _AfterSell.CUSTOMERMAN = dataRow["客户联系人"].ToString();
+            _AfterSell.CUSTOMERTEL = dataRow["客户联系电话"].ToString();
+            _AfterSell.FREQUENCY = dataRow["频率"].ToString();
+            _AfterSell.IDENTIFIER = dataRow["发货点"].ToString();
+            _AfterSell.DEPT_COMBO = dataRow["市场部人员"].ToString();
+            _AfterSell.JBR = dataRow["执行人"].ToString();
+            _AfterSell.FMANAGER = dataRow["回访人"].ToString();
+            _AfterSell.DEPT_NAME = dataRow["回访人部门"].ToString();
+            _AfterSell.COLLECTER = dataRow["人员"].ToString();
+            DateTime dtDate;
+            var sucess = DateTime.TryParse(
+                dataRow["日期"].ToString(),
+                out dtDate
+                );
+            // Leaves DATETIME1 unset when the date cell is blank or unparseable; a parse that
+            // yields DateTime.MinValue is also skipped.
+            if (sucess && dtDate > minDate)
+            {
+                _AfterSell.DATETIME1 = dtDate;
+            }
+            _AfterSell.PRESIDENT = dataRow["备注"].ToString();
+            // A blank or non-numeric status becomes 0.
+            _AfterSell.USE_STATUS = ConvertHelper.ToDecimal(dataRow["使用状态"].ToString(), 0);
+            _AfterSell.CONTRACT_NO = dataRow["合同编号"].ToString();
+            // Creator, creation time, department and company come from the logged-in user, never
+            // from the imported row.
+            _AfterSell.GENERATOR = LoginUserInfo.ID.ToString();
+            _AfterSell.CreateTime = DateTime.Now;
+            _AfterSell.DEPT_ID = LoginUserInfo.DeptId;
+            _AfterSell.COMPANY_ID = LoginUserInfo.CompanyId;
+
+            return BLLFactory<AfterSell>.Instance.Insert(_AfterSell, null);
+        }
+
+        private void barbtnExport_ItemClick(object sender, EventArgs e)
+        {
+            string _FileName = FileDialogHelper.SaveExcel("售后回访记录表" + Gicag5lIjj);
+            if (string.IsNullOrEmpty(_FileName))
+            {
+                return;
+            }
+
+            var strWhere = GetConditionSql();
+            // Uses the same condition as the on-screen query, so the export holds the records
+            // currently matched.
+            var _dataTable = BLLFactory<AfterSell>.Instance.Find(strWhere, null);
+            var dtcomples = DataTableHelper.CreateTable("序号,客户单位,客户联系人,客户联系电话,频率,发货点,市场部人员,执行人,回访人,回访人部门,人员,日期,备注,使用状态,合同编号");
+            // The sequence number starts at 1 and counts exported rows, for example 1, 2, 3 for
+            // three records, independent of record IDs.
+            int j = 1;
+            DataRow _newRow;
+            for (int i = 0; i < _dataTable.Count; i++)
+            {
+                _newRow = dtcomples.NewRow();
+                _newRow["序号"] = j++;
+                // Exports the customer name instead of the stored ID, one lookup per row.
+                _newRow["客户单位"] = BLLFactory<Customer>.Instance.GetCustomerName(_dataTable[i].CUSTOMER, null);
+                _newRow["客户联系人"] = _dataTable[i].CUSTOMERMAN;
+                _newRow["客户联系电话"] = _dataTable[i].CUSTOMERTEL;
+                _newRow["频率"] = _dataTable[i].FREQUENCY;
+                _newRow["发货点"] = _dataTable[i].IDENTIFIER;
+                _newRow["市场部人员"] = _dataTable[i].DEPT_COMBO;
+                _newRow["执行人"] = _dataTable[i].JBR;
+                _newRow["回访人"] = _dataTable[i].FMANAGER;
+                _newRow["回访人部门"] = _dataTable[i].DEPT_NAME;
+                _newRow["人员"] = _dataTable[i].COLLECTER;
+                _newRow["日期"] = _dataTable[i].DATETIME1;
+                _newRow["备注"] = _dataTable[i].PRESIDENT;
+                _newRow["使用状态"] = _dataTable[i].USE_STATUS;
+                _newRow["合同编号"] = _dataTable[i].CONTRACT_NO;
+                dtcomples.Rows.Add(_newRow);
+            }
+
+            try
+            {
+                string _strError = "";
+
+                AsposeExcelTools.DataTableToExcel2(dtcomples, _FileName, out _strError);
+
+                // A non-empty error text means the write failed; the open prompt is shown only
+                // after a successful write.
+                if (!string.IsNullOrEmpty(_strError))
+                {
+                    XtraMessageBox.Show("导出Excel出错：" + _strError);
+                }
+                else if (MessageDxUtil.ShowYesNoAndTips("正在将查询结果转到Excel中，请稍候...") == DialogResult.Yes)
+                {
+                    Process.Start(_FileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                XtraMessageBox.Show(ex.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmAfterSell : BaseDock
+    {
+    }
+}

@@ -1,0 +1,238 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Dictionary;
+using MELNEMEX.Dictionary.BLL;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+namespace MELNEMEX.CRM.UI
+{
+    /// <summary>
+    /// 机会管理界面
+    /// </summary>
+    public partial class FrmChance : BaseDock
+    {
+        public FrmChance()
+        {
+            x9T6LPiYkR = new Dictionary<string, Color>();
+            zow66Qhg4l = new List<Color>
+            {
+                Color.LightGreen,
+                Color.LightSkyBlue,
+                Color.LightPink,
+                Color.LightYellow,
+                Color.LightSalmon,
+                Color.LightSteelBlue,
+                Color.LightCoral,
+                Color.LightCyan,
+                Color.Khaki,
+                Color.Plum,
+                Color.Wheat
+            };
+            suO6CJLGMo = "机会管理";
+            gA66RmvUCi = "";
+
+            InitializeComponent();
+
+            // This must run after InitializeComponent because it binds the drop-downs. It also
+            // needs the colour list and map built above.
+            InitStateColor();
+
+            this.M4ELyyqfkM.OnPageChanged += new EventHandler(winGridViewPager1_OnPageChanged);
+            this.M4ELyyqfkM.OnStartExport += new EventHandler(winGridViewPager1_OnStartExport);
+            // Handlers are attached only when the user has the permission, so without it the
+            // matching grid action does nothing.
+            if (HasFunction("Chance/View") || HasFunction("Chance/Edit"))
+            {
+                this.M4ELyyqfkM.OnEditSelected += new EventHandler(winGridViewPager1_OnEditSelected);
+            }
+            if (HasFunction("Chance/Add"))
+            {
+                this.M4ELyyqfkM.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
+            }
+            if (HasFunction("Chance/Delete"))
+            {
+                this.M4ELyyqfkM.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
+            }
+            this.M4ELyyqfkM.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+
+            //右键菜单
+            this.M4ELyyqfkM.AppendedMenu = this.Dt1L4EyQbU;
+            this.M4ELyyqfkM.ShowLineNumber = true;
+            this.M4ELyyqfkM.BestFitColumnWith = false;
+            this.M4ELyyqfkM.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.M4ELyyqfkM.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            this.M4ELyyqfkM.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
+
+            //关联回车键进行查询
+            foreach (Control control in this.st1Ll3hWtC.Controls)
+            {
+                // Every control in the search panel runs the query on Enter through the shared
+                // key-up handler.
+                control.KeyUp += new KeyEventHandler(SearchControl_KeyUp);
+            }
+
+            this.E3ZL39t1iF.Enabled = HasFunction("Chance/Add");
+            this.o3kLBpPyKM.Enabled = HasFunction("Chance/Import");
+            bool canExport = HasFunction("Chance/Export");
+            this.QceLqjUCJj.Enabled = canExport;
+            // The export menu item and the pager's own export button are controlled by the same
+            // permission.
+            this.M4ELyyqfkM.ShowExportButton = canExport;
+        }
+
+        //按机会状态设置行颜色
+        void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            string state;
+            Color color;
+
+            // Only the state and probability cells are tinted; other columns in the row keep their
+            // normal appearance.
+            if (e.Column.FieldName == "ChanceState" || e.Column.FieldName == "Probability")
+            {
+                state = M4ELyyqfkM.gridView1.GetRowCellValue(e.RowHandle, "ChanceState").ToString();
+                color = Color.Empty;
+                if (x9T6LPiYkR.ContainsKey(state))
+                {
+                    color = x9T6LPiYkR[state];
+                }
+                // A state with no assigned colour leaves the cell appearance unchanged.
+                if (color != Color.Empty)
+                {
+                    e.Appearance.BackColor = color;
+                    // The second colour is white, so a gradient appearance fades from the state
+                    // colour to white.
+                    e.Appearance.BackColor2 = Color.White;
+                }
+            }
+        }
+
+        void gridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Column.ColumnType == typeof(DateTime))
+            {
+                if (e.Value != null)
+                {
+                    // Dates on or before 1900-1-1 are shown blank, as if no date was set.
+                    if (Convert.ToDateTime(e.Value) <= Convert.ToDateTime("1900-1-1"))
+                    {
+                        e.DisplayText = "";
+                    }
+                    else
+                    {
+                        e.DisplayText = Convert.ToDateTime(e.Value).ToString("yyyy-MM-dd");
+                    }
+                }
+            }
+            else if (e.Column.FieldName == "ClientId")
+            {
+                if (e.Value != null)
+                {
+                    // The name is looked up each time a cell's text is drawn, so lookup cost grows
+                    // with visible rows.
+                    e.DisplayText = MELNEMEX.Framework.ControlUtil.BLLFactory<Customer>.Instance.GetCustomerName(e.Value.ToString(), null);
+                }
+            }
+            else if (e.Column.FieldName == "CreateUserId" || e.Column.FieldName == "SalemanId" || e.Column.FieldName == "DeptId")
+            {
+                if (e.Value != null)
+                {
+                    // The creator, salesman and department columns all display names resolved from
+                    // their ID through this helper.
+                    e.DisplayText = SecurityHelper.GetFullNameByID(e.Value.ToString());
+                }
+            }
+            else if (e.Column.FieldName == "Gain")
+            {
+                if (e.Value != null)
+                {
+                    // "#.00" drops a leading zero: 1234.5 shows as "1234.50", and 0 or text that
+                    // can't be parsed shows as ".00".
+                    e.DisplayText = Convert_.ToDecimal(e.Value.ToString(), 0).ToString("#.00");
+                }
+            }
+        }
+
+        //数据源变化时设置列宽
+        void gridView1_DataSourceChanged(object sender, EventArgs e)
+        {
+            // Widths are reset only when the new source has both columns and rows, so an empty
+            // result keeps the previous widths.
+            if (M4ELyyqfkM.gridView1.Columns.Count > 0 && M4ELyyqfkM.gridView1.RowCount > 0)
+            {
+                //统一设置100宽度
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in M4ELyyqfkM.gridView1.Columns)
+                {
+                    // Every column is set to 100 first, so the wider settings below must come
+                    // after this loop.
+                    column.Width = 100;
+                }
+
+                //特殊设置的宽度
+                SetGridColumWidth("ChanceTitle", 200);
+                SetGridColumWidth("ChanceCode", 200);
+                SetGridColumWidth("AreaName", 200);
+                SetGridColumWidth("LinkTel", 200);
+            }
+        }
+
+        /// <summary>
+        /// A field name with no matching column is ignored.
+        /// </summary>
+        private void SetGridColumWidth(string columnName, int width)
+        {
+            DevExpress.XtraGrid.Columns.GridColumn column = M4ELyyqfkM.gridView1.Columns.ColumnByFieldName(columnName);
+            if (column != null)
+            {
+                column.Width = width;
+            }
+        }
+
+        /// <summary>
+        /// 窗体加载
+        /// </summary>
+        public override void FormOnLoad()
+        {
+            // Drop-down items are loaded before the first data bind.
+            InitDictItem();
+            BindData();
+        }
+
+        //绑定字典项，并为机会状态分配颜色
+        private void InitStateColor()
+        {
+            aiG6EYejyj.BindDictItems("FromType");
+            OUFLzKURqw.BindDictItems("ChanceState");
+            VegLrfn8Y5.BindDictItems("ChanceType");
+            WVt6Dccga8.BindDictItems("ChanceLevel");
+
+            Dictionary<string, string> dict = BLLFactory<DictData>.Instance.GetDictByDictType("ChanceState");
+            int index = 0;
+            foreach (string key in dict.Keys)
+            {
+                // Colours go to state values in dictionary order. The pre-increment skips the
+                // palette's first entry, so the first new state gets LightSkyBlue. A repeated
+                // value uses no colour. With 11 colours, only the first 10 distinct states are
+                // coloured; the rest keep the default look.
+                if (!x9T6LPiYkR.ContainsKey(dict[key]) && ++index < zow66Qhg4l.Count)
+                {
+                    x9T6LPiYkR.Add(dict[key], zow66Qhg4l[index]);
+                }
+            }
+        }
+
+        //刷新
+        private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
+        {
+            BindData();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using MELNEMEX.Framework.BaseUI;
+
+namespace MELNEMEX.CRM.UI
+{
+    /// <summary>
+    /// 类名：FrmComplaint
+    /// </summary>
+    public partial class FrmComplaint : BaseDock
+    {
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using System.Data.Common;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.BLL;
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmEditComplaint : BaseEditForm
+    {
+        /// <summary>
+        ///保存并新增
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool SaveAddNew()
+        {
+            // The model comes from a form field; only values set below are stamped here,
+            // everything else is filled from the controls by InitEntityValue.
+            ComplaintInfo model = XcGIfQcjuB;
+            InitEntityValue(model);
+            // Creator fields are set only on insert, so an update never changes who created the
+            // record.
+            model.CreateUserID = LoginUserInfo.ID.ToString();
+            model.CreateTime = DateTime.Now;
+            model.CreateUserName = LoginUserInfo.FullName;
+            model.DeptID = LoginUserInfo.DeptId;
+
+            try
+            {
+                // A false result from Insert falls through to return false without a message; only
+                // exceptions are logged and shown.
+                if (BLLFactory<Complaint>.Instance.Insert(model) == true)
+                    return true;
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ex.Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        ///保存并关闭
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool SaveUpdated()
+        {
+            // The record is reloaded by ID so fields not on the form keep their stored values; if
+            // it no longer exists, nothing is saved.
+            ComplaintInfo model = BLLFactory<Complaint>.Instance.FindByID(this.ID);
+            if (model == null)
+                return false;
+            InitEntityValue(model);
+
+            try
+            {
+                if (BLLFactory<Complaint>.Instance.Update(model, model.ID) == false)
+                    return false;
+                else
+                    return true;
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ex.Message);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 窗体加载事件
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FrmEditComplaint_Load(object sender, EventArgs e)
+        {
+            // A number is generated only for a new record whose number box is still empty, so a
+            // typed or existing number is kept.
+            if (string.IsNullOrEmpty(ID) && string.IsNullOrEmpty(JMQIjFDlW0.Text))
+            {
+                JMQIjFDlW0.Text = BLLFactory<Complaint>.Instance.GetComplaintNo(LoginUserInfo.ID);
+            }
+        }
+
+        /// <summary>
+        /// 选择客户
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void btnSelectCustomer_Click(object sender, EventArgs e)
+        {
+            SelectCustomer from = new SelectCustomer();
+            if (from.ShowDialog() != DialogResult.OK)
+                return;
+            // The dialog result is cast straight to string; DisplayData then refreshes the form
+            // for that customer.
+            CustomerID = (string)from.Value;//界面上的客户ID
+            DisplayData();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (YgDITVEdxp != null))
+            {
+                YgDITVEdxp.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

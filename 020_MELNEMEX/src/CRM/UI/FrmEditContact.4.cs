@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.CRM.IBLL;
+using MELNEMEX.CRM.BLLFactory;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.User.Entity;
+using MELNEMEX.MessageUI;
+using MELNEMEX.User.BLL;
+using MELNEMEX.User.Entity;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Dictionary.Entity;
+using MELNEMEX.Dictionary.BLL;
+using MELNEMEX.User.Entity;
+
+
+namespace MELNEMEX.CRM.UI
+{
+    /// <summary>
+    /// 客户联系人编辑
+    /// </summary>
+    public partial class FrmEditContact : BaseEditForm
+    {
+        private void txtProvince_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CListItem item = this.v4wlMw7RDd.SelectedItem as CListItem;
+            // A null item (nothing selected, or an item that is not a CListItem) leaves the city
+            // list unchanged.
+            if (item != null)
+            {
+                string provinceId = item.Value;
+                // BeginUpdate/EndUpdate batch the clear and refill so the city list repaints once
+                // instead of after every added item.
+                this.lRwlgkoKXG.Properties.BeginUpdate();
+                // Clearing first drops cities of the previous province; the district list is not
+                // cleared here and keeps its old items until a city is chosen.
+                this.lRwlgkoKXG.Properties.Items.Clear();
+                List<CityInfo> cityList = MELNEMEX.Framework.ControlUtil.BLLFactory<City>.Instance.GetCitysByProvinceID(provinceId);
+                foreach (CityInfo info in cityList)
+                {
+                    // The city ID is stored as a string because CListItem values are strings; the
+                    // district lookup reads it back from here.
+                    this.lRwlgkoKXG.Properties.Items.Add(new CListItem(info.CityName, info.ID.ToString()));
+                }
+                this.lRwlgkoKXG.Properties.EndUpdate();
+            }
+        }
+
+        private void txtCity_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CListItem item = this.lRwlgkoKXG.SelectedItem as CListItem;
+            if (item != null)
+            {
+                string cityId = item.Value;
+                this.KyAl1BkpI7.Properties.BeginUpdate();
+                this.KyAl1BkpI7.Properties.Items.Clear();
+                List<DistrictInfo> districtList = MELNEMEX.Framework.ControlUtil.BLLFactory<District>.Instance.GetDistrictByCity(cityId);
+                foreach (DistrictInfo info in districtList)
+                {
+                    this.KyAl1BkpI7.Properties.Items.Add(new CListItem(info.DistrictName, info.ID.ToString()));
+                }
+                this.KyAl1BkpI7.Properties.EndUpdate();
+            }
+        }
+
+        private void btnEditGroup_Click(object sender, EventArgs e)
+        {
+            FrmContactGroup dlg = new FrmContactGroup();
+            dlg.InitFunction(this.LoginUserInfo, base.FunctionDict);
+            // Refreshes the groups while the dialog is still open, each time it saves.
+            dlg.OnDataSaved += new EventHandler(dlg_OnDataSaved);
+            dlg.ShowDialog();
+
+            // Reloaded after the dialog closes as well, so group edits show even when OnDataSaved
+            // was not raised.
+            InitContactGroup();
+        }
+
+        private void dlg_OnDataSaved(object sender, EventArgs e)
+        {
+            InitContactGroup();
+        }
+
+        private void btnSelectCustomer_Click(object sender, EventArgs e)
+        {
+            SelectCustomer dlg = new SelectCustomer();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                this.CustomerID = dlg.CustomerID;
+                // DisplayData runs only on OK; cancelling keeps the current customer and fields.
+                this.DisplayData();
+            }
+        }
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (pbkyPSsdiT != null))
+            {
+                pbkyPSsdiT.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,248 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Dictionary.Entity;
+using MELNEMEX.Dictionary.BLL;
+using MELNEMEX.Pager.WinControl;
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmFollow : BaseDock
+    {
+        /// <summary>
+        /// 怓潰
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="o"></param>
+        private void ExportButton_Click(object e, EventArgs o)
+        {
+            // An empty path means the save dialog was cancelled, so nothing is queried or written.
+            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", ViMEX1s5MJ9));
+            if (string.IsNullOrEmpty(file))
+            {
+                return;
+            }
+
+            // Uses the same condition as the grid, so the file holds the records currently
+            // filtered.
+            List<FollowInfo> list = BLLFactory<Follow>.Instance.Find(GetQueryCondition(), null);
+            DataTable dt = DataTableHelper.CreateTable("Id|int,溿晫扴彅,FollowType,Content,IsPrivateName,IsClinchDealName,FollowTime,Creator,CreateTime");
+            // Id holds a 1-based row sequence in export order, not the record's key.
+            int index = 1;
+            foreach (FollowInfo  model in list)
+            {
+                DataRow row = dt.NewRow();
+                row["Id"] = index++;
+                // One customer-name lookup runs per record, so export time grows with the list
+                // size.
+                row["溿晫扴彅"] = BLLFactory<Customer>.Instance.GetCustomerName(model.Customer_ID, null);
+                row["FollowType"] = model.FollowType;
+                row["Content"] = model.Content;
+                row["IsPrivateName"] = model.IsPrivateName;
+                row["IsClinchDealName"] = model.IsClinchDealName;
+                row["FollowTime"] = model.FollowTime;
+                row["Creator"] = model.Creator;
+                row["CreateTime"] = model.CreateTime;
+                dt.Rows.Add(row);
+            }
+
+            try
+            {
+                string error = "";
+                // Failures reported through the out string show as a message; thrown exceptions
+                // are logged and shown in the catch below.
+                AsposeExcelTools.DataTableToExcel2(dt, file, out error);
+                if (!string.IsNullOrEmpty(error))
+                {
+                    MessageDxUtil.ShowError(string.Format("Export failed: {0}", error));
+                }
+                else if (MessageDxUtil.ShowYesNoAndTips("Export succeeded. Open the file now?") == DialogResult.Yes)
+                {
+                    // Opens the file with whatever program the shell associates with its
+                    // extension.
+                    System.Diagnostics.Process.Start(file);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 堮蕱賏咝肞梑趼蹈
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="o"></param>
+        private void SearchButton_Click(object e, EventArgs o)
+        {
+            // The dialog is built once and reused. The OnSearch handler is attached only once, and
+            // earlier field settings stay between openings.
+            if (h4REXMXDwAO == null)
+            {
+                h4REXMXDwAO = new FrmAdvanceSearch();
+                h4REXMXDwAO.FieldTypeTable = BLLFactory<Follow>.Instance.GetFieldTypeList();
+                h4REXMXDwAO.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
+                h4REXMXDwAO.DisplayColumns = "Customer_ID,FollowType,Content,FollowTime,Creator,CreateTime";
+                h4REXMXDwAO.OnSearch += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchCore);
+            }
+            h4REXMXDwAO.ShowDialog();
+        }
+
+        /// <summary>
+        /// 堮蕱賏咝肞梑趼蹈膘蚌笐
+        /// </summary>
+        /// <param name="condition"></param>
+        private void SearchCore(SearchCondition condition)
+        {
+            // Stores the advanced condition for the grid query before refreshing.
+            hROEXTtM7Pi = condition;
+            FreshGridData();
+        }
+
+        #region 趼躪賏咜頌炵廸褆
+        private void BtnRefresh_Click(object e, EventArgs o)
+        {
+            RefreshMenu();
+        }
+
+        private void ExpandAllMenu_Click(object e, EventArgs o)
+        {
+            MdnEXPTnuom.ExpandAll();
+        }
+
+        private void CollapseAllMenu_Click(object e, EventArgs o)
+        {
+            MdnEXPTnuom.CollapseAll();
+        }
+
+        private void RefreshMenuItem_Click(object e, EventArgs o)
+        {
+            QueryButton_Click(null, null);
+        }
+
+        private void RefreshMenu()
+        {
+            TreeNode footNode;
+
+            // Reloads the login user from the cache on each rebuild.
+            LoginUserInfo = Cache.Instance["userInfo"] as LoginUserInfo;
+
+            // The tree is cleared so repeated refreshes don't duplicate nodes.
+            // BeginUpdate/EndUpdate avoids a redraw per added node.
+            MdnEXPTnuom.BeginUpdate();
+            MdnEXPTnuom.Nodes.Clear();
+
+            footNode = new TreeNode("踱汯╪", 0, 0);
+            MdnEXPTnuom.Nodes.Add(footNode);
+
+            TreeNode typeNode = new TreeNode("FollowType", 1, 1);
+            MdnEXPTnuom.Nodes.Add(typeNode);
+            // The parent node's text is the dictionary type to load, and dictKey is the column
+            // name written into each child's filter.
+            BuildMenu(typeNode, 0, "FollowType");
+
+            TreeNode stageNode = new TreeNode("FollowStage", 2, 2);
+            MdnEXPTnuom.Nodes.Add(stageNode);
+            BuildMenu(stageNode, 0, "FollowStage");
+
+            TreeNode yearNode = new TreeNode("祥", 8, 8);
+            MdnEXPTnuom.Nodes.Add(yearNode);
+            List<string> ls = BLLFactory<Follow>.Instance.GetYearList();
+            TreeNode menu;
+            foreach (string sValue in ls)
+            {
+                menu = new TreeNode(sValue, 0, 0);
+                // The tag is the plain year string, parsed as a number when the node is selected.
+                menu.Tag = sValue;
+                yearNode.Nodes.Add(menu);
+            }
+
+            TreeNode fieldNode = new TreeNode("祥", 10, 10);
+            MdnEXPTnuom.Nodes.Add(fieldNode);
+            List<string> lsMM = BLLFactory<Follow>.Instance.GetFieldList("FollowTime", null);
+            TreeNode menu2;
+            foreach (string val in lsMM)
+            {
+                // The trimmed text is only for display. A whitespace-only value keeps its raw form
+                // so the node label isn't blank.
+                string r = val.Trim();
+                if (string.IsNullOrEmpty(r))
+                {
+                    r = val;
+                }
+                menu2 = new TreeNode(r, 11, 11);
+                // The filter uses the untrimmed value, with single quotes doubled to stay inside
+                // the SQL literal, e.g. O'Neil -> 'O''Neil'.
+                menu2.Tag = string.Format("FollowTime='{0}'", val.Replace("'", "''"));
+                fieldNode.Nodes.Add(menu2);
+            }
+
+            MdnEXPTnuom.ExpandAll();
+            MdnEXPTnuom.EndUpdate();
+        }
+
+        #endregion
+
+        private void BuildMenu(TreeNode pNode, int imgIndex, string dictKey)
+        {
+            TreeNode menu;
+
+            List<DictDataInfo> list = BLLFactory<DictData>.Instance.FindByDictType(pNode.Text);
+            foreach (DictDataInfo model in list)
+            {
+                menu = new TreeNode(model.DictDataName, imgIndex, imgIndex);
+                // A null dictionary value becomes an empty-string match rather than failing on
+                // Replace.
+                menu.Tag = string.Format("{0}='{1}'", dictKey, (model.DictDataValue ?? "").Replace("'", "''"));
+
+                pNode.Nodes.Add(menu);
+            }
+        }
+
+        /// <summary>
+        /// 堩腣趼躪
+        /// </summary>
+        /// <param name="e"></param>
+        /// <param name="o"></param>
+        private void catalogMenu_AfterSelect(object e, TreeViewEventArgs o)
+        {
+            // Nodes without a tag, such as the group roots, clear the tree filter and show all
+            // records.
+            if (o.Node == null || o.Node.Tag == null)
+            {
+                fOJEXgGIlfN = "";
+                FreshGridData();
+                return;
+            }
+
+            if (o.Node.Parent != null && o.Node.Parent.Text == "祥")
+            {
+                int year = Convert.ToInt32(o.Node.Tag.ToString());
+                SearchCondition condition = new SearchCondition();
+                // Half-open year range: 2023 gives >= 2023-01-01 and < 2024-01-01, so times late
+                // on 31 December are included.
+                condition.AddCondition("FollowTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                condition.AddCondition("FollowTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+                // The leading " Where" is stripped so the fragment can be combined with other
+                // conditions.
+                fOJEXgGIlfN = condition.BuildConditionSql().Replace(" Where", "");
+            }
+            else
+            {
+                // Other tags are already SQL condition fragments built in RefreshMenu and
+                // BuildMenu.
+                fOJEXgGIlfN = o.Node.Tag.ToString();
+            }
+            FreshGridData();
+        }
+    }
+}

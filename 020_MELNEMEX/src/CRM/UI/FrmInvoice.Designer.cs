@@ -1,0 +1,6 @@
+namespace MELNEMEX.CRM.UI
+{
+    partial class FrmInvoice
+    {
+    }
+}

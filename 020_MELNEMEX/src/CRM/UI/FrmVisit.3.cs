@@ -1,0 +1,298 @@
+#region using...
+
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using MELNEMEX.Pager.WinControl;
+using System.Windows.Forms;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Pager.Entity;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.UI.Controls;
+
+#endregion
+
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmVisit : BaseDock
+    {
+        #region 事件处理
+
+        private void pager_OnPageChanged(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        /// <summary>
+        /// 查询事件处理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            // Both overrides are cleared first so that GetConditionSql falls back to the values
+            // typed into the filter boxes.
+            St6EctbkbRP = "";
+            DjXEcS6ASL1 = null;
+            BindData();
+        }
+
+        private void pager_OnAddNew(object sender, EventArgs e)
+        {
+            btnAddNew_Click(null, null);
+        }
+
+        /// <summary>
+        /// 导出Excel
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void pager_OnStartExport(object sender, EventArgs e)
+        {
+            // Export uses the same condition as the grid but fetches every matching row, not just
+            // the current page.
+            string searchCondition = GetConditionSql();
+            MvFEcC9f7te.AllToExport = BLLFactory<Visit>.Instance.FindShowColumnsDT(searchCondition);
+        }
+
+        #endregion
+
+
+        #region 自定义方法
+
+        /// <summary>
+        /// 创建查询条件
+        /// </summary>
+        /// <returns></returns>
+        private string GetConditionSql()
+        {
+            //构造搜索条件
+            string strWhere = "";
+            // When DjXEcS6ASL1 is set, the filter boxes are ignored and that condition is used as
+            // is.
+            SearchCondition sc = DjXEcS6ASL1;
+            if (sc == null)
+            {
+                sc = new SearchCondition();
+                sc.AppendCustomCondition(Visit.__Status, CYFEcj468vC.Text.Trim(), SqlOperator.Like);
+                sc.AppendCustomCondition(Visit.__Customer, gGgEcZ5tmuI.Text.Trim(), SqlOperator.Like);
+                sc.AppendDateFromOperator(Visit.__VisitTime, zSkEcUmxvPF, jT4EcfBQJJm);
+                sc.AppendCustomCondition(Visit.__Operator, uiIEcGkfuR6.Text.Trim(), SqlOperator.Like);
+            }
+            // CreateSearchCondition output carries a leading "Where" keyword; it is stripped
+            // because the pager and export calls take a bare condition. Only the first "Where"
+            // spelled with this casing is matched, and every occurrence of it is removed.
+            strWhere = sc.CreateSearchCondition().Replace("Where", "");
+
+            // A non-empty St6EctbkbRP replaces the condition built from the filter boxes or from
+            // DjXEcS6ASL1 outright, so it takes priority over both.
+            if (!string.IsNullOrEmpty(St6EctbkbRP))
+            {
+                strWhere = St6EctbkbRP;
+            }
+            string ret = strWhere;
+            return ret;
+        }
+
+        private void txtSearch_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+        {
+            if (e.KeyCode != System.Windows.Forms.Keys.Return)
+                return;
+            btnSearch_Click(null, null);
+        }
+
+        /// <summary>
+        /// 绑定数据到灵活分页控件
+        /// </summary>
+        private void BindData()
+        {
+            // DisplayColumns is cleared before each bind so the control shows all columns,
+            // relabelled by the alias map.
+            MvFEcC9f7te.DisplayColumns = "";
+            //为分页控件的列动态匹配中文列名
+            MvFEcC9f7te.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
+
+            //构造搜索条件
+            string searchCondition = GetConditionSql();
+            List<VisitInfo> list = BLLFactory<Visit>.Instance.FindWithPager(searchCondition, MvFEcC9f7te.PagerInf);
+            //将数据集合传入分页控件数据源
+            MvFEcC9f7te.DataSource = new SortableBindingList<VisitInfo>(list);
+            MvFEcC9f7te.PrintTitle = "拜访记录";
+        }
+
+        /// <summary>
+        /// 新增记录
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnAddNew_Click(object sender, EventArgs e)
+        {
+            FrmEditVisit frmEdit = new FrmEditVisit();
+            frmEdit.OnSaveSuccess += OnDataSaved;
+            frmEdit.InitFunction(UserInfo, FunctionDict);
+            // OnDataSaved also rebinds on each save, so an OK result can refresh the grid a second
+            // time.
+            if (DialogResult.OK == frmEdit.ShowDialog())
+            {
+                BindData();
+            }
+        }
+
+
+        /// <summary>
+        /// 编辑选中记录
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void pager_OnEditSelected(object sender, EventArgs e)
+        {
+            // The focused row's ID is read before the list is built, but the list holds every row
+            // currently in the grid, in grid order, so the edit form can step through the whole
+            // page.
+            string id = (string)MvFEcC9f7te.gridView1.GetFocusedRowCellValue(Visit.__ID);
+            List<string> idList = new List<string>();
+            for (int i = 0; i < MvFEcC9f7te.gridView1.RowCount; i++)
+            {
+                string rowId = (string)MvFEcC9f7te.gridView1.GetRowCellValue(i, Visit.__ID);
+                idList.Add(rowId);
+            }
+
+            // With no focused row or an empty ID there is nothing to edit, so no form is opened.
+            if (string.IsNullOrEmpty(id))
+                return;
+
+            FrmEditVisit frmEdit = new FrmEditVisit();
+            frmEdit.ID = id;
+            frmEdit.IDList = idList;
+            frmEdit.OnSaveSuccess += OnDataSaved;
+            frmEdit.InitFunction(UserInfo, FunctionDict);
+            if (DialogResult.OK == frmEdit.ShowDialog())
+            {
+                BindData();
+            }
+
+        }
+
+        void OnDataSaved(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        /// <summary>
+        /// 删除选中记录
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void pager_OnDeleteSelected(object sender, EventArgs e)
+        {
+            if (DialogResult.No == MessageDxUtil.ShowYesNoAndTips("确定要删除吗?"))
+                return;
+
+            // Each selected row is deleted one at a time; a failure partway leaves earlier rows
+            // already deleted. The grid is rebound only after the loop finishes.
+            int[] selectedRowHandle = MvFEcC9f7te.gridView1.GetSelectedRows();
+            foreach (int rowIndex in selectedRowHandle)
+            {
+
+                string id = (string)MvFEcC9f7te.gridView1.GetRowCellValue(rowIndex, Visit.__ID);
+
+                BLLFactory<Visit>.Instance.Delete(id);
+            }
+            BindData();
+        }
+
+        /// <summary>
+        /// 导入Excel记录
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            string templateFile = "导入模板-" + OqbEcIX8D5o;
+            FrmImportExcelData frmIEDFromFile = new FrmImportExcelData();
+            frmIEDFromFile.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
+            frmIEDFromFile.OnSaveData += new FrmImportExcelData.SaveDataHandler(GetVisitInfo);
+            frmIEDFromFile.OnRefreshData += new EventHandler(ImportData_OnRefreshData);
+            frmIEDFromFile.ShowDialog();
+
+        }
+
+        private void ImportData_OnRefreshData(object sender, EventArgs e)
+        {
+            BindData();
+        }
+        /// <summary>
+        /// 导入的处理
+        /// </summary>
+        /// <param name="row"></param>
+        /// <returns></returns>
+        private bool GetVisitInfo(DataRow row)
+        {
+            // A row with an empty customer ID is skipped by returning false, while an ID with no
+            // matching customer throws, which stops the row with an error message.
+            string customerId = row[VisitInfo.__CustomerId].ToString();
+            if (string.IsNullOrEmpty(customerId))
+                return false;
+
+            CustomerInfo customer;
+            customer = (CustomerInfo)BLLFactory<Customer>.Instance.FindByKey(customerId);
+            if (customer == null)
+            {
+                throw new System.ArgumentException("客户ID无效，" + customerId);
+            }
+
+            bool flag = false;
+            bool converted = false;
+            DateTime dateValue;
+            DateTime minDate = DateTime.MinValue;
+
+            //主表数据插入
+            VisitInfo info = new VisitInfo();
+            // The customer ID comes from the looked-up record, not from the sheet text, so the
+            // stored key always refers to an existing customer.
+            info.CustomerId = customer.ID;
+            info.Customer = row[VisitInfo.__Customer].ToString();
+            info.ProjectCode = row[VisitInfo.__ProjectCode].ToString();
+            info.Contacter = row[VisitInfo.__Contacter].ToString();
+            info.Email = row[VisitInfo.__Email].ToString();
+            info.Mobile = row[VisitInfo.__Mobile].ToString();
+
+            // Unparseable or empty date cells leave the field at its default; DateTime.MinValue is
+            // also treated as empty so a blank parsed value is never stored.
+            converted = DateTime.TryParse(row[VisitInfo.__VisitTime].ToString(), out dateValue);
+            if (converted && dateValue != minDate)
+            {
+                info.VisitTime = dateValue;
+            }
+            converted = DateTime.TryParse(row[VisitInfo.__NextTracingTime].ToString(), out dateValue);
+            if (converted && dateValue != minDate)
+            {
+                info.NextTracingTime = dateValue;
+            }
+
+            info.NextMatter = row[VisitInfo.__NextMatter].ToString();
+            info.Summer = row[VisitInfo.__Summer].ToString();
+            info.Status = row[VisitInfo.__Status].ToString();
+            info.Kind = row[VisitInfo.__Kind].ToString();
+
+            // Audit fields always come from the logged-in user and the current time, never from
+            // the sheet.
+            info.Creator = UserInfo.UserID.ToString();
+            info.CreateTime = DateTime.Now;
+            info.Operator = UserInfo.UserName;
+            info.Company_ID = UserInfo.CompanyId;
+
+            flag = BLLFactory<Visit>.Instance.Insert(info);
+            return flag;
+
+        }
+
+        #endregion
+
+    }
+}

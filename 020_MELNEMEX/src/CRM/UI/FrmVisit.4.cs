@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using MELNEMEX.Dictionary.BLL;
+using MELNEMEX.Dictionary.Entity;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+namespace MELNEMEX.CRM.UI
+{
+    public partial class FrmVisit : BaseDock
+    {
+        private void BtnExport_Click(object sender, EventArgs e)
+        {
+            // The user cancelling the save dialog returns here, before any query runs or any file
+            // is written.
+            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", OqbEcIX8D5o));
+            if (string.IsNullOrEmpty(file))
+            {
+                return;
+            }
+
+            string where = GetConditionSql();
+            // The export uses the same condition as the list, so the file holds exactly the
+            // records currently filtered.
+            List<VisitInfo> items = BLLFactory<Visit>.Instance.Find(where);
+            DataTable dt = new DataTable("表单登记列表");
+            //建立Table的字段名
+            dt.Columns.Add("序号", System.Type.GetType("System.Int32"));
+            dt.Columns.Add("编号", System.Type.GetType("System.String"));
+            dt.Columns.Add("客户名", System.Type.GetType("System.String"));
+            dt.Columns.Add("任务标题", System.Type.GetType("System.String"));
+            dt.Columns.Add("时间", System.Type.GetType("System.String"));
+            dt.Columns.Add("联系人", System.Type.GetType("System.String"));
+            dt.Columns.Add("跟进情况", System.Type.GetType("System.String"));
+            int index = 1;
+
+            foreach (var item in items)
+            {
+                DataRow objDR = dt.NewRow();
+                // Row numbers start at 1 and follow the order Find returns.
+                objDR["序号"] = index++;
+                objDR["编号"] = item.VisitNo;
+                // Customer names are looked up once per record, so large exports make one extra
+                // call per row.
+                objDR["客户名"] = BLLFactory<Customer>.Instance.GetCustomerName(item.CustomerCode);
+                objDR["任务标题"] = item.VisitTitle;
+                objDR["时间"] = item.VisitDate;
+                objDR["联系人"] = item.VisitPerson;
+                objDR["跟进情况"] = item.VisitContext;
+                dt.Rows.Add(objDR);
+            }
+            try
+            {
+                string error = "";
+                AsposeExcelTools.DataTableToExcel2(dt, file, out error);
+                // An empty error string from DataTableToExcel2 is the only success signal; the
+                // user is offered to open the file only then.
+                if (string.IsNullOrEmpty(error))
+                {
+                    if (MessageBox.Show("导出数据到文件完成!  要打开这个文件吗?", "系统提示:", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        System.Diagnostics.Process.Start(file);
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("导出出错:" + error);
+                }
+            }
+            catch (Exception exp)
+            {
+                OperationLog.WriteErrorLog(exp);
+                MessageBox.Show(exp.Message);
+            }
+        }
+
+        private void BtnAdvanceSearch_Click(object sender, EventArgs e)
+        {
+            // The search form is built once and reused, so the ConditionChanged handler is
+            // attached only once and repeated clicks don't stack handlers.
+            if (JsOEc9ujL1b == null)
+            {
+                JsOEc9ujL1b = new FrmAdvanceSearch();
+                JsOEc9ujL1b.FieldTypeTable = BLLFactory<Visit>.Instance.GetFieldTypeList();
+                JsOEc9ujL1b.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
+                JsOEc9ujL1b.DisplayColumns = "VisitNo,CustomerCode,VisitTitle,VisitDate,VisitPerson,VisitContext";
+                JsOEc9ujL1b.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(FrmSearch_ConditionChanged);
+            }
+            JsOEc9ujL1b.Show();
+        }
+
+        void FrmSearch_ConditionChanged(SearchCondition condition)
+        {
+            this.DjXEcS6ASL1 = condition;
+            RefreshList();
+        }
+
+        void JuheLevelQuery()
+        {
+            this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
+
+            // BeginUpdate/EndUpdate suppress redrawing while the tree is rebuilt; Clear runs first
+            // so a refresh doesn't duplicate nodes.
+            SIiEcOCUhEJ.BeginUpdate();
+            SIiEcOCUhEJ.Nodes.Clear();
+            TreeNode defaultNode = new TreeNode("所有表单登记", 0, 0);
+            SIiEcOCUhEJ.Nodes.Add(defaultNode);
+
+            TreeNode dictNode = new TreeNode("客户类型", 2, 2);
+            SIiEcOCUhEJ.Nodes.Add(dictNode);
+            AddDictItems(dictNode, 0, "CustomerType");
+
+            TreeNode otherNode = new TreeNode("按年份查询", 8, 8);
+            SIiEcOCUhEJ.Nodes.Add(otherNode);
+            List<string> years = BLLFactory<Maintenace>.Instance.GetYearList();
+            foreach (var year in years)
+            {
+                TreeNode yearNode = new TreeNode(year, 0, 0);
+                yearNode.Tag = year;
+                otherNode.Nodes.Add(yearNode);
+            }
+
+            TreeNode fieldNode = new TreeNode("按客户查询", 10, 10);
+            SIiEcOCUhEJ.Nodes.Add(fieldNode);
+            List<string> fieldValues = BLLFactory<Maintenace>.Instance.GetFieldList("CustomerCode");
+            foreach (string value in fieldValues)
+            {
+                // A value that trims to empty falls back to the raw value, so the node is never
+                // given trimmed text from a blank entry.
+                string display = Convert.ToString(value).Trim();
+                if (string.IsNullOrEmpty(display))
+                {
+                    display = value;
+                }
+                TreeNode listBoxItem = new TreeNode(display, 11, 11);
+                // Single quotes are doubled so the value stays inside the SQL literal; the Tag is
+                // used as the condition text as is.
+                listBoxItem.Tag = string.Format("CustomerCode='{0}'", value == null ? null : value.Replace("'", "''"));
+                fieldNode.Nodes.Add(listBoxItem);
+            }
+
+            SIiEcOCUhEJ.ExpandAll();
+            SIiEcOCUhEJ.EndUpdate();
+        }
+
+        private void AddDictItems(TreeNode parentNode, int imageIndex, string fieldName)
+        {
+            // The dictionary type is looked up by the parent node's text, so that text must match
+            // the dictionary type name.
+            List<DictDataInfo> datas = BLLFactory<DictData>.Instance.FindByDictType(parentNode.Text);
+            foreach (DictDataInfo data in datas)
+            {
+                TreeNode dictItem = new TreeNode(data.DictLabel, imageIndex, imageIndex);
+                // Quotes are doubled here for the same reason as the customer nodes.
+                dictItem.Tag = string.Format("{0}='{1}' ", fieldName, data.DictValue == null ? null : data.DictValue.Replace("'", "''"));
+                parentNode.Nodes.Add(dictItem);
+            }
+        }
+
+        private void tvJuheLevel_AfterSelect(Object sender, TreeViewEventArgs e)
+        {
+            // Top-level nodes carry no Tag, so selecting one clears the tree filter and shows all
+            // records.
+            if (e.Node == null || e.Node.Tag == null)
+            {
+                St6EctbkbRP = "";
+                RefreshList();
+                return;
+            }
+
+            // Only child nodes reach this point, so Parent is non-null here.
+            if (e.Node.Parent.Text == "按年份查询")
+            {
+                int year = Convert.ToInt32(e.Node.Tag.ToString());
+                SearchCondition condition = new SearchCondition();
+                // The range is half-open: for 2015 it is >= 2015-01-01 and < 2016-01-01, which
+                // includes times late on the last day.
+                condition.Add("VisitDate", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                condition.Add("VisitDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+                // The leading "Where" is stripped so this fragment has the same form as the other
+                // node Tags.
+                St6EctbkbRP = condition.BuildConditionSql().Replace("Where", "");
+                RefreshList();
+            }
+            else
+            {
+                St6EctbkbRP = e.Node.Tag.ToString();
+                RefreshList();
+            }
+        }
+
+        private void menu_ExpandAll_Click(object sender, EventArgs e)
+        {
+            SIiEcOCUhEJ.ExpandAll();
+        }
+
+        private void menu_CollapseAll_Click(object sender, EventArgs e)
+        {
+            SIiEcOCUhEJ.CollapseAll();
+        }
+
+        private void menu_Refresh_Click(object sender, EventArgs e)
+        {
+            JuheLevelQuery();
+        }
+
+        private void BtnExit_Click(object sender, EventArgs e)
+        {
+            BtnCancle_Click(null, null);
+        }
+    }
+}

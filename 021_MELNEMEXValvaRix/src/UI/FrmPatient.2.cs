@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using MELNEMEX.ValvaRix.BLL;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.Pager.WinControl;
+
+namespace MELNEMEX.ValvaRix.UI
+{
+    /// <summary>
+    /// FrmPatient 的摘要说明。
+    /// </summary>
+    public partial class FrmPatient : System.Windows.Forms.Form
+    {
+		public FrmPatient()
+		{
+            // Set before the designer-generated setup runs; OnFormLoad later replaces it with the
+            // value read from configuration.
+            this.isBindingSuspended = true;
+			NewYpRusFQ();
+            this.appConfig= new AppConfig();
+
+            string skinFile = ConfigurationManager.AppSettings[StringTable.Strings.Fg2QNpJNL4(5700)];
+            if (!string.IsNullOrEmpty(skinFile))
+            {
+                // The skin file is applied only when the setting is present; dialogs are left
+                // unskinned.
+                this.skinEngine.SkinDialogs = false;
+                this.skinEngine.SkinFile = Path.Combine(Application.StartupPath, skinFile);
+            }
+
+            LoadComboBoxes();
+		}
+
+        private void LoadComboBoxes()
+        {
+            // Skips the business-layer calls when the form is hosted by the designer.
+            if (this.DesignMode)
+            {
+                return;
+            }
+
+            List<string> list = new List<string>();
+            list = BLLFactory<PatientCase>.Instance.GetDoctors();
+            doctorComboBox.Items.Clear();
+            doctorComboBox.Items.AddRange(list.ToArray());
+
+            list = BLLFactory<PatientCase>.Instance.GetParts();
+            districtCombo.Items.Clear();
+            districtCombo.Items.AddRange(list.ToArray());
+        }
+
+        private void CheckExpiration()
+        {
+            DateTime expiredDate = Convert.ToDateTime(UIConstants.ApplicationExpiredDate);
+            // Returns unless the expiry date has already passed; after the warning and
+            // registration dialog the application always exits.
+            if (!(expiredDate < DateTime.Now))
+            {
+                return;
+            }
+
+            string message = StringTable.Strings.Fg2QNpJNL4(5720);
+            LogTextHelper.Info(message);
+            MessageUtil.ShowWarning(message);
+
+            RegDlg dlg = new RegDlg();
+            dlg.ShowDialog();
+            Portal.MainControl.ExitApplication();
+        }
+
+		#region 页面载入事件
+		/// <summary>
+		/// 页面载入事件
+		/// </summary>
+		/// <param name="sender"></param>
+		/// <param name="e"></param>
+		private void OnFormLoad(object sender, System.EventArgs e)
+		{
+            try
+                {
+                    string lastLoginTime = (string)appConfig["LastLoginTime"];
+                    string isRegistered =(string) appConfig["Registered"];
+
+                    this.Text = StringTable.Strings.Fg2QNpJNL4(5824) + lastLoginTime + isRegistered;
+
+                    // Any failure reading these settings, including a missing key or an unparsable
+                    // boolean, is swallowed, so the form still loads with the title unchanged.
+                    isBindingSuspended = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
+                    RcHtGN7qk6(isBindingSuspended);
+                }
+                catch
+                {
+                }
+
+            if (!Constants.EnableRegister)
+            {
+                this.registerMenuItem.Visible = false;
+            }
+            else
+            {
+                ShowRegistrationPrompt();
+            }
+
+            // All four date pickers start disabled until their range check boxes are ticked.
+            SetDateRangeEnabled(false);
+
+            // Pager events are wired before BindData so the first load already responds to paging
+            // and toolbar actions.
+            this.gridPager.OnRefresh += new EventHandler(OnRefreshClick);
+            this.gridPager.OnStartExport += new EventHandler(PrepareExport);
+            this.gridPager.OnEditSelected += new EventHandler(EditSelectedTumors);
+            this.gridPager.OnDeleteSelected += new EventHandler(OnGridSelectionChanged);
+            this.gridPager.OnPageChanged += new EventHandler(OnFilterChanged);
+            this.gridPager.OnAddNew += new EventHandler(OnAddTumorClick);
+            this.gridPager.ContextMenuStrip = contextMenu;
+
+		    this.gridPager.dataGridView1.Paint += OnGridPaint;
+               this.BindData();
+		}
+
+        void OnGridPaint(object sender, PaintEventArgs e)
+        {
+            DataGridView dataGridView = (DataGridView)sender;
+            if (dataGridView.Columns.Count == 0 || dataGridView.RowCount == 0)
+            {
+                return;
+            }
+
+            for (int i = 0; i < dataGridView.Rows.Count; i++)
+            {
+                // Reads the "PatientId" cell of every row in turn; a row whose cell value is null
+                // throws here and ends the paint pass.
+                string patientId = dataGridView.Rows[i].Cells["PatientId"].Value.ToString();
+                // One existence query per row on every repaint, so a grid with 50 rows makes 50
+                // lookups each time the grid is painted.
+                bool haveFollow = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.ValvaRix.BLL.Follow>.Instance.Exist(patientId);
+                if (!haveFollow) continue;
+             
+                Rectangle r = dataGridView.GetCellDisplayRectangle(0, i, true);
+
+                // A zero X or Y from GetCellDisplayRectangle means the cell is not currently
+                // displayed; the loop stops for all remaining rows rather than skipping just this
+                // one.
+                if (r.X == 0 || r.Y == 0)
+                {
+                    return;
+                }
+
+                // The red marker sits in the row header area: half the header width and half the
+                // row height, e.g. a header 40 wide and a row 22 high give a 20x11 block.
+                e.Graphics.FillRectangle(Brushes.Red, new Rectangle(0, r.Y, r.X / 2, r.Height / 2));
+            }
+        }
+
+        private void ShowRegistrationPrompt()
+        {
+            Portal.MainControl.LoadRegisterInfo();
+            bool isTrial = Portal.MainControl.IsTrial;
+
+            if (!Portal.MainControl.IsRegistered && !isTrial)
+            {
+                RegDlg dlg = new RegDlg();
+                // Any result other than OK from the registration dialog exits the application.
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    Portal.MainControl.ExitApplication();
+                }
+            }
+
+            // Checked again after the dialog, so a registration completed in RegDlg is reflected
+            // in the title.
+            if (Portal.MainControl.IsRegistered)
+            {
+                this.Text = this.Text + StringTable.Strings.Fg2QNpJNL4(5922);
+            }
+            else
+            {
+                this.Text = this.Text + StringTable.Strings.Fg2QNpJNL4(5882);
+                registerMenuItem.Visible = true;
+
+                // Elapsed trial time is measured from the first-run date; span.Days counts only
+                // whole days.
+                TimeSpan span = new TimeSpan(DateTime.Now.Ticks - Portal.MainControl.FirstRunDate.Ticks);
+                // Days left can be zero or negative once the probation period has passed; the
+                // value is shown as is.
+                int num = UIConstants.SoftwareProbationDay - span.Days;
+                string message = string.Format(StringTable.Strings.Fg2QNpJNL4(5898), num);
+                this.Text = this.Text + message;
+            }
+        }
+
+        private void SetDateRangeEnabled(bool value)
+        {
+            SetPickerEnabled(reportStartPicker, value);
+            SetPickerEnabled(reportEndPicker, value);
+            SetPickerEnabled(endFromPicker, value);
+            SetPickerEnabled(endToPicker, value);
+        }
+
+        private void SetPickerEnabled(DateTimePicker dt,bool value)
+        {
+            dt.Enabled = value;
+            dt.Enabled = value;
+        }
+
+        private void OnStartRangeCheckChanged(object sender, EventArgs e)
+        {
+            SetPickerEnabled(reportStartPicker, includeArchivedCheck.Checked);
+            SetPickerEnabled(reportEndPicker, includeArchivedCheck.Checked);
+        }
+
+        private void OnEndRangeCheckChanged(object sender, EventArgs e)
+        {
+            SetPickerEnabled(endFromPicker, endRangeCheck.Checked);
+            SetPickerEnabled(endToPicker, endRangeCheck.Checked);
+        }
+
+        private void OnFilterChanged(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        private void OnGridSelectionChanged(object sender, EventArgs e)
+        {
+            if (MessageUtil.ShowYesNoAndWarning(StringTable.Strings.Fg2QNpJNL4(5938)) == DialogResult.No)
+            {
+                return;
+            }
+
+            // Rows are taken only when the sender is the DataGridView itself; any other sender
+            // deletes nothing even after the user confirms.
+            DataGridView grid = sender as DataGridView;
+            if (grid == null)
+            {
+                return;
+            }
+
+            foreach (DataGridViewRow dr in grid.SelectedRows)
+            {
+                // Deletes each selected case by its PatientId, one call per row, before the grid
+                // is rebound once.
+                BLLFactory<PatientCase>.Instance.Delete(dr.Cells["PatientId"].Value.ToString(), null);
+            }
+            BindData();
+        }
+		#endregion
+
+	}
+}

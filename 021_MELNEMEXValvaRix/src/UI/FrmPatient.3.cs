@@ -1,0 +1,296 @@
+#region using ...
+
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MELNEMEX.ValvaRix.BLL;
+using MELNEMEX.ValvaRix.Entity;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.Pager.WinControl;
+
+#endregion
+
+namespace MELNEMEX.ValvaRix.UI
+{
+    public partial class FrmPatient : Form
+    {
+        #region E 控件事件
+
+        /// <summary>
+        /// 打开。
+        /// </summary>
+        private void EditSelectedTumors(object sender, EventArgs e)
+        {
+            DataGridView view = sender as DataGridView;
+            if (view == null)
+            {
+                return;
+            }
+            // Every selected row opens its own modal edit dialog in turn. After each OK the grid
+            // is rebound, but the loop keeps walking the SelectedRows collection it took at the
+            // start.
+            foreach (DataGridViewRow row in view.SelectedRows)
+            {
+                FrmEditTumor frmEdit = new FrmEditTumor();
+                // Throws if the ID cell is empty, because ToString is called on its value.
+                frmEdit.ID = row.Cells[PatientCaseInfo.FieldID].Value.ToString();
+                if (DialogResult.OK == frmEdit.ShowDialog())
+                {
+                    BindData();
+                    // 如果允许编辑并且修改成功了，则重新显示。
+                }
+            }
+        }
+
+        #endregion
+
+        #region public void BindData()
+
+        /// <summary>
+        /// 显示数据。
+        /// </summary>
+      public void BindData()
+        {
+            aLMt7vQuET_AddAlias();
+            if (!isBindingSuspended)
+            {
+                // When binding is suspended the brief column set is shown; otherwise the full set.
+                gridPager.DisplayColumns = "PatientCaseColumnsFull";
+            }
+            else
+            {
+                gridPager.DisplayColumns = "PatientCaseColumnsBrief";
+            }
+            gridPager.PrintTitle = "Patient cases";
+
+            // These two flags cannot be used together with the form's own filter. An advanced
+            // condition skips this check because BuildQueryCondition then ignores the checkboxes.
+            if (rdVG2mTIGP == null && hasPathologyCheck.Checked && hasRecurrenceCheck.Checked)
+            {
+                MessageUtil.ShowTips("The selected filter options cannot be combined.");
+                return;
+            }
+
+            string showCondition = BuildQueryCondition();
+            List<PatientCaseInfo> tumors = BLLFactory<PatientCase>.Instance.FindWithPager(showCondition, gridPager.PagerInfo);
+            // Clearing the source first makes the grid drop its old columns and rows before the
+            // new list is bound, so it redraws even if the pager keeps the same instance.
+            gridPager.DataSource = null;
+            gridPager.DataSource = new SortableBindingList<PatientCaseInfo>(tumors);
+        }
+
+      private void aLMt7vQuET_AddAlias()
+      {
+          gridPager.AddColumnAlias(PatientCaseInfo.FieldID, "ID");
+      }
+      #endregion
+
+        #region private string BuildQueryCondition()
+
+        /// <summary>
+        /// 拼搜索条件
+        /// </summary>
+        /// <returns></returns>
+        private string BuildQueryCondition()
+        {
+            // A stored advanced condition takes priority: when one is set, none of the form's
+            // filter controls are read, so they have no effect until ResetSearch clears it.
+            SearchCondition searchCondition = this.rdVG2mTIGP;
+            if (searchCondition == null)
+            {
+                searchCondition = new SearchCondition();
+                // Each text or combo value becomes a LIKE term, and the form does not check for
+                // empty values here.
+                searchCondition.AddCondition(PatientCaseInfo.FieldJoinHICSN, patientNameBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldLocalCardCode, caseNoBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTotalCardCode, idCardBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPathIDCode, phoneBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldSex, genderCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldCaseName, districtCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTotalTumorCode, InntwFm3lQ.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalCode, hospitalBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldBenFenCode, remarkBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldReportType, doctorComboBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldCaseType, tumorTypeCombo.Text, SqlOperator.Like);
+                if (this.includeArchivedCheck.Checked)
+                {
+                    searchCondition.AddCondition(PatientCaseInfo.FieldCaseDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
+                    // The end date is pushed one day later so cases on the chosen last day still
+                    // match even when their stored time is after midnight, e.g. an end of 10 March
+                    // becomes a bound of 11 March.
+                    searchCondition.AddCondition(PatientCaseInfo.FieldCaseDate, reportEndPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
+                }
+                if (this.endRangeCheck.Checked)
+                {
+                    searchCondition.AddCondition(PatientCaseInfo.FieldHospitalToTreatDate, endFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
+                    // The same one-day extension as the case date range, so the whole last day is
+                    // included.
+                    searchCondition.AddCondition(PatientCaseInfo.FieldHospitalToTreatDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
+                }
+                if (this.isActiveCheck.Checked)
+                    searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, "", SqlOperator.Equal, false);
+                if (this.hasSurgeryCheck.Checked)
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryCount, "0", SqlOperator.MoreThan, true);
+                if (this.hasImagesCheck.Checked)
+                    searchCondition.AddCondition(PatientCaseInfo.FieldImageCount, "0", SqlOperator.MoreThan, true);
+                if (this.hasPathologyCheck.Checked)
+                {
+                   // Only cases whose status equals "1" are kept when this box is checked.
+                   searchCondition.AddCondition(PatientCaseInfo.FieldCaseStatus, "1", SqlOperator.Equal, true);
+                }
+                if (this.hasRecurrenceCheck.Checked)
+                    searchCondition.AddCondition(PatientCaseInfo.FieldRecurrence, "", SqlOperator.NotEqual, false);
+            }
+
+            // Strips the keyword so callers get a bare predicate, as FindWithPager and the stored
+            // condition expect. Replace is case-sensitive and hits any "Where" in the text,
+            // including inside a value typed into a filter box.
+            return searchCondition.BuildConditionSql().Replace("Where", "");
+        }
+        #endregion
+        #region E 控件事件
+
+        #region private void ShowAddTumorDialog(object sender, EventArgs e)
+
+        /// <summary>
+        /// 新增。
+        /// </summary>
+        private void ShowAddTumorDialog(object sender, EventArgs e)
+        {
+            FrmEditTumor frmEdit = new FrmEditTumor();
+            if (DialogResult.OK == frmEdit.ShowDialog())
+            {
+                BindData();
+                // 如果允许编辑并且修改成功了，则重新显示。
+            }
+        }
+        private void OnAddTumorClick(object sender, EventArgs e)
+        {
+            // The event arguments are not used, so null is passed for both.
+            ShowAddTumorDialog(null, null);
+        }
+
+        #endregion
+
+        #region private void PrepareExport(object sender, EventArgs e)
+
+        /// <summary>
+        /// 导出全部数据。
+        /// </summary>
+        private void PrepareExport(object sender, EventArgs e)
+        {
+            // Export ignores the current filter and paging: page 1 with a page size of
+            // int.MaxValue asks for every case in one list.
+            gridPager.AllToExport = BLLFactory<PatientCase>.Instance.FindWithPager(null, new PagerInfo() { PageIndex = 1, PageSize = int.MaxValue });
+
+        }
+        #endregion
+
+        #region private void OnRefreshClick(object sender, EventArgs e)
+
+        /// <summary>
+        /// 刷新。
+        /// </summary>
+        private void OnRefreshClick(object sender, EventArgs e)
+        {
+            BindData();
+        }
+
+        #endregion
+
+        #region private void ResetSearch(object sender, EventArgs e)
+
+        /// <summary>
+        /// 清除高级查询条件并刷新。
+        /// </summary>
+        private void ResetSearch(object sender, EventArgs e)
+        {
+            // Clearing the advanced condition means the next BindData builds its filter from the
+            // on-screen controls again.
+            rdVG2mTIGP = null;
+            BindData();
+        }
+
+        #endregion
+
+
+        #region private void OnNewTumorClick(object sender, EventArgs e)
+
+        /// <summary>
+        /// 新增。
+        /// </summary>
+        private void OnNewTumorClick(object sender, EventArgs e)
+        {
+            ShowAddTumorDialog(null, null);
+        }
+
+        #endregion
+
+        #region private void OnSearchKeyDown(object sender, KeyEventArgs e)
+
+        /// <summary>
+        /// 当用户用在各控件中使用回车键时, 自动触发搜索动作.
+        /// </summary>
+        private void OnSearchKeyDown(object sender, KeyEventArgs e)
+        {
+            // Enter drops any advanced condition and then searches with the visible filter values,
+            // so pressing Enter in a box also resets the advanced query.
+            if (e.KeyCode == Keys.Enter)
+            {
+                ResetSearch(null, null);
+            }
+        }
+
+        /// <summary>
+        /// 查询文本框
+        /// </summary>
+        private void OnFilterKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                ResetSearch(null, null);
+            }
+        }
+        #endregion
+        #region 菜单命令事件
+
+        private void OnGcActionOneClick(object sender, EventArgs e)
+        {
+            Portal.MainControl.ShowHome();
+        }
+        private void OnGcActionTwoClick(object sender, EventArgs e)
+        {
+            Portal.MainControl.ShowBatchImport();
+        }
+        private void OnGcActionThreeClick(object sender, EventArgs e)
+        {
+            Portal.MainControl.ShowPatientSearch();
+        }
+        private void OnGcActionFourClick(object sender, EventArgs e)
+        {
+            Portal.MainControl.ShowBatchEdit();
+        }
+        private void OnScanClick(object sender, EventArgs e)
+        {
+            FrmScan frm = new FrmScan();
+            CommonCtrl.ShowDetailForm(frm);
+        }
+
+        private void OnSearchPictureClick(object sender, EventArgs e)
+        {
+            FrmSearchPicture frm = new FrmSearchPicture();
+            CommonCtrl.ShowDetailForm(frm);
+        }
+
+        private void OnChangePasswordClick(object sender, EventArgs e)
+        {
+            FrmPassword frmPasswordManager = new FrmPassword();
+            frmPasswordManager.ShowDialog();
+        }
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,138 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.Framework.ControlUtil;
+using Sunisoft.IrisSkin;
+using MELNEMEX.Pager.WinControl;
+
+namespace MELNEMEX.ValvaRix.UI
+{
+    /// <summary>
+    /// 患者信息管理界面
+    /// </summary>
+    public partial class FrmPatient : Form
+    {
+        /// <summary>
+        /// Components registered in this container are disposed together in Dispose(bool). Controls
+        /// placed on the form are released through base.Dispose instead.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.GroupBox searchGroupBox;
+        private System.Windows.Forms.StatusStrip statusBar;
+        private System.Windows.Forms.Label titleLabel;
+        private System.Windows.Forms.TextBox phoneBox;
+        private System.Windows.Forms.Label nameLabel;
+        private System.Windows.Forms.Label patientNoLabel;
+        private System.Windows.Forms.TextBox idCardBox;
+        private System.Windows.Forms.Label idCardLabel;
+        private System.Windows.Forms.Label phoneLabel;
+        private System.Windows.Forms.TextBox patientNameBox;
+        private System.Windows.Forms.Label addressLabel;
+        private System.Windows.Forms.Button searchButton;
+        private System.Windows.Forms.Button exportButton;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager gridPager;
+        private System.Windows.Forms.ToolStripProgressBar progressBar;
+        private System.Windows.Forms.ContextMenuStrip contextMenu;
+        private System.Windows.Forms.CheckBox includeArchivedCheck;
+        private System.Windows.Forms.DateTimePicker reportEndPicker;
+        private System.Windows.Forms.DateTimePicker reportStartPicker;
+        private System.Windows.Forms.Label birthRangeLabel;
+        private System.Windows.Forms.Label genderLabel;
+        private System.Windows.Forms.TextBox hospitalBox;
+        private System.Windows.Forms.Label remarkLabel;
+        private System.Windows.Forms.TextBox caseNoBox;
+        private System.Windows.Forms.TextBox addressBox;
+        private System.Windows.Forms.CheckBox endRangeCheck;
+        private System.Windows.Forms.DateTimePicker endToPicker;
+        private System.Windows.Forms.DateTimePicker endFromPicker;
+        private System.Windows.Forms.Label visitRangeLabel;
+        private System.Windows.Forms.Label districtLabel;
+        private System.Windows.Forms.Label doctorLabel;
+        private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
+        private System.Windows.Forms.ComboBox doctorComboBox;
+        private System.Windows.Forms.ComboBox districtCombo;
+        private Sunisoft.IrisSkin.SkinEngine skinEngine;
+        private System.Windows.Forms.MenuStrip mainMenu;
+        private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem registerMenuItem;
+        private System.Windows.Forms.ToolStripSeparator fileSeparator;
+        private System.Windows.Forms.ToolStripMenuItem printMenuItem;
+        private System.Windows.Forms.ToolStripSeparator printSeparator;
+        private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem skinMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
+        private System.Windows.Forms.ToolStripSeparator helpSeparator;
+        private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+        private System.Windows.Forms.ToolStripSeparator exitSeparator;
+        private System.Windows.Forms.CheckBox isActiveCheck;
+        private System.Windows.Forms.ToolStrip toolBar;
+        private System.Windows.Forms.ToolStripButton addToolButton;
+        private System.Windows.Forms.ToolStripSeparator toolSeparator;
+        private System.Windows.Forms.ToolStripButton editToolButton;
+        private System.Windows.Forms.ToolStripMenuItem newMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem saveMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem filterMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sortMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem columnsMenuItem;
+        private System.Windows.Forms.ToolStripSeparator columnsSeparator;
+        private System.Windows.Forms.ToolStripMenuItem exportExcelMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportPdfMenuItem;
+        private System.Windows.Forms.ComboBox genderCombo;
+        private System.Windows.Forms.Label pageSizeLabel;
+        private System.Windows.Forms.CheckBox hasImagesCheck;
+        private System.Windows.Forms.CheckBox hasSurgeryCheck;
+        private System.Windows.Forms.TextBox remarkBox;
+        private System.Windows.Forms.Label pageJumpLabel;
+        private System.Windows.Forms.ToolStripButton printToolButton;
+        private System.Windows.Forms.ToolStripButton exportToolButton;
+        private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+        private System.Windows.Forms.CheckBox hasPathologyCheck;
+        private System.Windows.Forms.ToolStripButton refreshToolButton;
+        private System.Windows.Forms.ComboBox tumorTypeCombo;
+        private System.Windows.Forms.Label ageGroupLabel;
+        private System.Windows.Forms.CheckBox hasRecurrenceCheck;
+        private System.Windows.Forms.ToolStripButton helpToolButton;
+        private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
+
+        /// <summary>
+        /// 应用程序配置对象
+        /// </summary>
+        AppConfig appConfig;
+
+        private bool isBindingSuspended = false;
+
+        /// <summary>
+        /// 查询条件
+        /// </summary>
+        SearchCondition _sc = new SearchCondition();
+
+        /// <summary>
+        /// Starts null, so there is no FrmAdvanceSearch instance until code assigns one, and each
+        /// use has to deal with the null case.
+        /// </summary>
+        private FrmAdvanceSearch frmAdvanceSearch = null;
+
+        //窗体释放
+        protected override void Dispose(bool disposing)
+        {
+            // Only a call from Dispose() passes true. A finalizer call passes false, and then
+            // other managed objects may already be finalized, so they are left alone. components
+            // stays null when no designer component was registered.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            // This always runs, whichever branch was taken, so that Form's own cleanup and its
+            // window handle release are never skipped.
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,187 @@
+using System;
+using System.Windows.Forms;
+using MELNEMEX.OrderWater.Commons;
+using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.BLL;
+
+namespace MELNEMEX.Hotel.UI
+{
+    public partial class FrmAddKTVConsume : BaseForm
+    {
+        private void btnAdd_Click(Object e, EventArgs o)
+        {
+            // Each listed row with goods info on its Tag is added as its own consumption line,
+            // using the current quantity box.
+            foreach (ListViewItem it in KUGHUiC3jX.Items)
+            {
+                KTVGoodsInfo rhinfo = it.Tag as KTVGoodsInfo;
+                if (rhinfo != null)
+                {
+                    AddToHot(rhinfo);
+                }
+            }
+            O32HumSrHx();
+        }
+
+        private void AddToHot(KTVGoodsInfo info)
+        {
+            int quantity;
+            // Convert.ToInt32 throws on empty or non-numeric text, and nothing here catches it, so
+            // the event handler fails before any insert or stock change.
+            quantity = Convert.ToInt32(txtQuantity.Text);
+            KTVConsumerListInfo rhinfo = new KTVConsumerListInfo();
+            // The ID is the goods ID followed by the quantity, so adding the same goods twice with
+            // the same quantity gives the same ID; for example, goods "A01" with quantity 2 gives
+            // "A01" plus "2".
+            rhinfo.ID = info.GoodsID + quantity.ToString();
+            rhinfo.CreateTime = DateTime.Now;
+            rhinfo.Opertor = Portal.gc.LoginInfo.OpUserName;
+            rhinfo.Discount = 1;
+            rhinfo.GoodsID = info.GoodsID;
+            rhinfo.UpdateTime = DateTime.Now;
+            rhinfo.Price = info.Price;
+            rhinfo.CostPrice = info.CostPrice;
+            rhinfo.ItemName = info.ItemName;
+            rhinfo.ItemNo = info.GoodsID;
+            rhinfo.Quantity = quantity;
+            rhinfo.SuiteNo = RoomInfo.SuiteNo;
+            rhinfo.Status = "";
+            rhinfo.OrderNo = d04ikAYeON.OrderNo;
+
+            //Add 消费明细
+            BLLFactory<KTVConsumerList>.Instance.Insert(rhinfo);
+
+            //修改库存
+            BLLFactory<KTVGoods>.Instance.UpdateCurrentNum(rhinfo.GoodsID, rhinfo.ItemName, -Convert.ToInt32(rhinfo.Quantity));
+
+            // The quantity box goes back to 1 after each item, so in a multi-item add only the
+            // first item gets the typed quantity.
+            txtQuantity.Text = "1";
+        }
+
+        private void tvGoods_DoubleClick(Object e, EventArgs o)
+        {
+            if (fZpHjwGHTu.SelectedNode == null) return;
+            TreeNode node = fZpHjwGHTu.SelectedNode;
+            if (node.Tag == null) return;
+            KTVGoodsInfo info = node.Tag as KTVGoodsInfo;
+            if (info != null)
+            {
+                AddToHot(info);
+            }
+            O32HumSrHx();
+        }
+
+        private void btnClose_Click(Object e, EventArgs o)
+        {
+            Close();
+        }
+
+        private void btnReduceCount_Click(object sender, EventArgs e)
+        {
+
+            ListViewItem item = null;
+            KTVConsumerListInfo rhinfo;
+            if (nZxiV390VO.Items.Count != 0)
+            {
+                item = nZxiV390VO.Items[0];
+            }
+            else
+            {
+                return;
+            }
+            rhinfo = item.Tag as KTVConsumerListInfo;
+            if (rhinfo == null) return;
+            // The "消费" and "转台" rows are not goods, so the first two buttons are turned off for
+            // them.
+            AUoiiymF1S.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
+            ywxictMYU3.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
+            // This button is enabled only when there is a positive quantity that could be
+            // returned.
+            SC5iL8MtHo.Enabled = (rhinfo.Quantity > 0);
+        }
+
+        private void menuBack_Click(Object e, EventArgs o)
+        {
+            btnBack_Click(null, null);
+        }
+
+        private void btnBack_Click(Object e, EventArgs o)
+        {
+            ListViewItem item = null;
+            if (nZxiV390VO.Items.Count != 0) item = nZxiV390VO.Items[0];
+            else return;
+            KTVConsumerListInfo info = item.Tag as KTVConsumerListInfo;
+            // A return needs a positive quantity; the dialog shows that quantity as the allowed
+            // count.
+            if (info == null || !(info.Quantity > 0)) return;
+            FrmBackKTVOrder frm = new FrmBackKTVOrder();
+            frm.lblAllowCount.Text = info.Quantity.ToString();
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    int reduceCount = Convert.ToInt32(frm.txtBackCount.Text);
+                    string reason = frm.txtReason.Text;
+                    // The order number is set from the current order before the return call.
+                    info.OrderNo = d04ikAYeON.OrderNo;
+                    bool re = BLLFactory<KTVSuite>.Instance.BackOrder(info, reduceCount, reason);
+                    if (re)
+                    {
+                        // Stock is put back only after the return call reports success; on a
+                        // failure or an exception the count stays as it was.
+                        BLLFactory<KTVGoods>.Instance.UpdateCurrentNum(info.GoodsID, info.ItemName, reduceCount);
+                        MessageUtil.ShowTips("退货成功");
+                    }
+                    else
+                    {
+                        MessageUtil.ShowWarning("退货操作失败，请重试");
+                    }
+                    // The room view is refreshed whether the return succeeded or not.
+                    HcFHSShryg(RoomInfo);
+                }
+                catch (Exception ex)
+                {
+                    LogTextHelper.Error(ex);
+                    MessageUtil.ShowError(ex.Message);
+                }
+            }
+            O32HumSrHx();
+        }
+
+        private void btnTransfer_Click(Object e, EventArgs o)
+        {
+            if (nZxiV390VO.Items.Count == 0) return;
+            ListViewItem item = nZxiV390VO.Items[0];
+            KTVConsumerListInfo re = item.Tag as KTVConsumerListInfo;
+            if (re == null) return;
+            FrmKTVTransferOrder trans = new FrmKTVTransferOrder();
+            trans.lblRoomNo.Text = RoomInfo.SuiteNo;
+            // The amount is shown with at most two decimal places, so 12.5 shows as "12.5".
+            trans.lblAmount.Text = re.Amount.ToString("0.##");
+            trans.lblItemName.Text = re.ItemName;
+            if (trans.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    bool re1 = BLLFactory<KTVSuite>.Instance.TransforRoom(trans.txtTargetRoom.Text, RoomInfo.SuiteNo, re);
+                    if (re1)
+                    {
+                        MessageUtil.ShowTips("订单转操成功");
+                    }
+                    else
+                    {
+                        MessageUtil.ShowWarning("订单转操失败，请重试");
+                    }
+                    HcFHSShryg(RoomInfo);
+                }
+                catch (Exception ex)
+                {
+                    LogTextHelper.Error(ex);
+                    MessageUtil.ShowError(ex.Message);
+                }
+            }
+            O32HumSrHx();
+        }
+    }
+}

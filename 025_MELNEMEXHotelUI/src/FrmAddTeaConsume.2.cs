@@ -1,0 +1,196 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.BLL;
+using ControlLibrary;
+using MELNEMEX.OrderWater.Commons;
+namespace MELNEMEX.Hotel.UI
+{
+    public partial class FrmAddTeaConsume :BaseForm 
+    {
+        private void FrmAddTeaConsume_Load(object sender, EventArgs e)
+        {
+            this.AngCLY0Lwl.Focus();
+            if (this.RoomInfo == null)
+            {
+                return;
+            }
+            // Only a room with an open order gets its lists filled; without one the form stays
+            // empty.
+            this.PHaCxXhZTp = (TeaOrderInfo)Hotel.BLL.BLLFactory<Hotel.BLL.TeaOrder>.Instance.GetTeaOrderByTeaIdIng(this.RoomInfo.Tea_ID);
+            if (this.PHaCxXhZTp == null)
+            {
+                return;
+            }
+            this.so2CwicuFt.Text = this.RoomInfo.Tea_ID;
+            this.eW1CFcyswo.Text = string.Format("{0} {1}", this.RoomInfo.Tea_ID, this.eW1CFcyswo.Text);
+            this.InitGoodsListViewHeader();
+            this.InitGoodsTypeTreeHeader();
+            this.InitConsumeListViewHeader();
+        }
+        private void InitConsumeListViewHeader()
+        {
+            this.jDRCXCu9ms = this.LoadConsumption(this.RoomInfo);
+            this.q0SCJpAfnr.Text = string.Format("{0}", (object)this.jDRCXCu9ms);
+        }
+        /// <summary>
+        /// Rebuilds the bill grid for the room and returns its total; with no room the grid is left
+        /// as is and the total is zero.
+        /// </summary>
+        private decimal LoadConsumption(TeaSuiteInfo roomInfo)
+        {
+            decimal money = 0.0m;
+            if (roomInfo == null)
+            {
+                this.jDRCXCu9ms = money;
+                return money;
+            }
+            List<TeaConsumerListInfo> list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaSuite>.Instance.GetAllConsumption(roomInfo.Tea_ID);
+            this.Y0TCrwInPr.Items.Clear();
+            foreach (TeaConsumerListInfo info in list)
+            {
+                ListViewItem item = new ListViewItem(info.GoodsName);
+                item.SubItems.Add(info.GoodsSku);
+                item.SubItems.Add(info.Price.ToString("0.00"));
+                item.SubItems.Add(info.Unit.ToString());
+                item.SubItems.Add(info.Quantity.ToString());
+                item.SubItems.Add(info.Totalcosts.ToString("0.00"));
+                item.SubItems.Add(info.CurDate.ToString());
+                item.SubItems.Add(info.SK_Name);
+                item.SubItems.Add(info.Remark);
+                item.Tag = info;
+                // A negative quantity marks a returned or cancelled line; it is shown in red and
+                // its negative total still lowers the sum below.
+                if (info.Quantity < 0d)
+                {
+                    item.ForeColor = Color.Red;
+                }
+                this.Y0TCrwInPr.Items.Add(item);
+                // The total is the sum of each line's stored cost, not price times quantity, so it
+                // matches whatever the bill records.
+                money = money + info.Totalcosts;
+            }
+            this.jDRCXCu9ms = money;
+            return money;
+        }
+        private void InitGoodsListViewHeader()
+        {
+            this.j9WCss2Eb1.Items.Clear();
+            List<TeaGoodsInfo> list = new List<TeaGoodsInfo>();
+            // An empty search box lists all goods; any text narrows the list by name.
+            if (this.AngCLY0Lwl.Text.Length <= 0)
+            {
+                list = (List<TeaGoodsInfo>)Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.GetAll();
+            }
+            else
+            {
+                list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByName(this.AngCLY0Lwl.Text);
+            }
+            foreach (TeaGoodsInfo info in list)
+            {
+                ListViewItem item = new ListViewItem(info.SKUCode);
+                item.SubItems.Add(info.GoodsName);
+                item.SubItems.Add(info.Price.ToString("0.00"));
+                item.SubItems.Add(info.Stock.ToString());
+                item.Tag = info;
+                this.j9WCss2Eb1.Items.Add(item);
+            }
+        }
+        private void InitGoodsTypeTreeHeader()
+        {
+            this.kFQCNXxtVZ.Nodes.Clear();
+            // Updates are suspended while every type and its goods are added, then the tree is
+            // expanded once at the end.
+            this.kFQCNXxtVZ.BeginUpdate();
+            List<TeaGoodsTypeInfo> list = (List<TeaGoodsTypeInfo>)Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoodsType>.Instance.GetAll();
+            foreach (TeaGoodsTypeInfo typeInfo in list)
+            {
+                TreeNode node = new TreeNode(typeInfo.TypeName, 0, 0);
+                this.kFQCNXxtVZ.Nodes.Add(node);
+
+                // Goods are looked up by type name, so a type only shows goods whose type text
+                // matches its name.
+                List<TeaGoodsInfo> goodsListInfo = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByGoodsType(typeInfo.TypeName);
+                foreach (TeaGoodsInfo goodsInfo in goodsListInfo)
+                {
+                    string title = string.Format("{0} ({1})", goodsInfo.GoodsName, (object)goodsInfo.Price);
+                    TreeNode goodsNode = new TreeNode(title, 1, 1);
+                    goodsNode.Tag = goodsInfo;
+                    node.Nodes.Add(goodsNode);
+                }
+            }
+            this.kFQCNXxtVZ.EndUpdate();
+            this.kFQCNXxtVZ.ExpandAll();
+        }
+        private void SearchGoodsHandler(object sender, EventArgs e)
+        {
+            this.InitGoodsListViewHeader();
+            if (this.j9WCss2Eb1.Items.Count <= 0)
+            {
+                return;
+            }
+            // Items are filled in order from the search result, so index 0 is the first match.
+            ListViewItem item = this.j9WCss2Eb1.Items[0];
+            if (item == null)
+            {
+                return;
+            }
+            TeaGoodsInfo info = item.Tag as TeaGoodsInfo;
+            // The first search hit is matched to its tree node by goods ID, so the tree jumps to
+            // the same goods; when the goods are in no loaded type, the selection is cleared.
+            TreeNode SelectNode = findNodeById(info.ID);
+            this.kFQCNXxtVZ.ExpandAll();
+            this.kFQCNXxtVZ.SelectedNode = SelectNode;
+        }
+        private TreeNode findNodeById(int goodsId)
+        {
+            // Only two levels are searched, matching the type-then-goods layout built in
+            // InitGoodsTypeTreeHeader.
+            foreach (TreeNode parentNode in this.kFQCNXxtVZ.Nodes)
+            {
+                foreach (TreeNode currentNode in parentNode.Nodes)
+                {
+                    if (currentNode.Tag == null)
+                    {
+                        continue;
+                    }
+                    TeaGoodsInfo info = currentNode.Tag as TeaGoodsInfo;
+                    if (info == null)
+                    {
+                        continue;
+                    }
+                    // IDs are compared through their text form, which for ints gives the same
+                    // result as comparing the numbers.
+                    if (string.Equals(info.ID.ToString(), goodsId.ToString()))
+                    {
+                        return currentNode;
+                    }
+                }
+            }
+            return null;
+        }
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (this.j9WCss2Eb1.SelectedItems.Count <= 0)
+            {
+                return;
+            }
+            ListViewItem item = this.j9WCss2Eb1.SelectedItems[0];
+            // Only the first selected item is used; the typed quantity is parsed here, so
+            // non-numeric or empty text throws before anything is added, yet the parsed value is
+            // not passed on.
+            TeaGoodsInfo info = item.Tag as TeaGoodsInfo;
+            int quantity = Convert.ToInt32(this.txtQuantity.Text);
+            if (info != null)
+            {
+                nOyefQVkIe(info);
+            }
+            // Reloading the consumption list after the add is what brings the bill grid and the
+            // running total up to date.
+            this.InitConsumeListViewHeader();
+        }
+    }
+}

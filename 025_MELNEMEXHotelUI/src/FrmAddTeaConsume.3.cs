@@ -1,0 +1,203 @@
+using System;
+using System.Windows.Forms;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.Entity;
+
+namespace MELNEMEX.Hotel.UI
+{
+    /// <summary>
+    /// 添加酒水
+    /// </summary>
+    public partial class FrmAddTeaConsume : BaseForm
+    {
+        #region Event
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem item in j9WCss2Eb1.SelectedItems)
+            {
+                TeaGoodsInfo goodsInfo = item.Tag as TeaGoodsInfo;
+                if (goodsInfo == null) continue;
+                AddGoods(goodsInfo);
+            }
+            BindOrderList();
+        }
+
+        private void AddGoods(MELNEMEX.Hotel.Entity.TeaGoodsInfo info)
+        {
+            // Throws FormatException on non-numeric text; nothing here checks for zero or negative
+            // input, so whatever parses is recorded and taken off stock as is.
+            int qty = Convert.ToInt32(txtQuantity.Text);
+            MELNEMEX.Hotel.Entity.TeaConsumerListInfo list = new MELNEMEX.Hotel.Entity.TeaConsumerListInfo();
+            // The consumer id is the drink name followed by the quantity, so two additions of the
+            // same drink with the same quantity produce the same id.
+            list.ConsumerId = info.ItemName + qty.ToString();
+            list.GoodsId = info.ItemName;
+            list.ItemName = info.ItemName;
+            list.UnitPrice = info.SalePrice;
+            // Ties the new line to the table's current order; the selected room's item name is
+            // stored alongside it.
+            list.OrderId = PHaCxXhZTp.OrderId;
+            list.ConsumerDate = DateTime.Now;
+            list.EditTime = DateTime.Now;
+            list.Unit = info.Unit;
+            list.RoomNo = RoomInfo.ItemName;
+            // A discount of 1 keeps the full unit price for drinks added here.
+            list.Discount = 1;
+            list.Summary = "加订";
+            list.WorkOrder = Portal.gc.LoginInfo.AbbName;
+            list.Quantity = qty;
+            list.RemarkInfo = info.ItemCategory;
+            // The consumption record is inserted before stock is reduced; if the stock update
+            // throws, the record stays and stock is not adjusted.
+            MELNEMEX.Hotel.BLL.BLLFactory<MELNEMEX.Hotel.BLL.TeaConsumerList>.Instance.Insert(list);
+            //减少库存，增加消费
+            BLLFactory<TeaGoods>.Instance.UpdateStock(list.GoodsId, list.ItemName, -qty);
+            // Resets the quantity box after each drink, so in a multi-select add only the first
+            // drink uses the quantity the user typed.
+            txtQuantity.Text = "<unreadable 5>";
+        }
+
+        private void tvGoods_DoubleClick(object sender, EventArgs e)
+        {
+            TreeNode node = kFQCNXxtVZ.SelectedNode;
+            // Category nodes carry no tag and are ignored; SelectedNode is assumed non-null on
+            // double-click.
+            if (node.Tag == null) return;
+            TeaGoodsInfo goodInfo = node.Tag as TeaGoodsInfo;
+            if (goodInfo != null)
+            {
+                AddGoods(goodInfo);
+            }
+            // The order list is rebound even when the tag was not a drink.
+            BindOrderList();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void lstOrder_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            ListViewItem item = Y0TCrwInPr.SelectedItems[0];
+            TeaConsumerListInfo consumerInfo = item.Tag as TeaConsumerListInfo;
+            if (consumerInfo == null) return;
+            // Enables the controls for the selected line according to its item name; the last
+            // control only for lines that still have a positive quantity.
+            GHTC5gc1Ub.Enabled = consumerInfo.ItemName != "<unreadable 1>" && consumerInfo.ItemName != "<unreadable 2>";
+            DwXCKNIbXM.Enabled = consumerInfo.ItemName != "<unreadable 3>" && consumerInfo.ItemName != "<unreadable 4>";
+            fQDC3Pj9S9.Enabled = consumerInfo.Quantity > 0;
+        }
+
+        private void btnBackGoods_Click(object sender, EventArgs e)
+        {
+            // The button reuses the menu handler, so both paths share the same checks.
+            itemBackGoods_Click(null, null);
+        }
+
+        /// <summary>
+        /// 退菜
+        /// </summary>
+        private void itemBackGoods_Click(object sender, EventArgs e)
+        {
+            ListViewItem item;
+            TeaConsumerListInfo consumerInfo;
+            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            {
+                return;
+            }
+
+            item = Y0TCrwInPr.SelectedItems[0];
+            consumerInfo = item.Tag as TeaConsumerListInfo;
+            // Only lines with a positive quantity can be returned.
+            if (consumerInfo == null || !(consumerInfo.Quantity > 0)) return;
+            FrmBackTeaOrder cfrm = new FrmBackTeaOrder();
+            cfrm.lblAllowCount.Text = consumerInfo.Quantity.ToString();
+            if (cfrm.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    // The returned count comes from the dialog text; parse errors fall into the
+                    // catch below and are logged and shown.
+                    int quty = Convert.ToInt32(cfrm.txtBackCount.Text);
+                    string reason = cfrm.txtReason.Text;
+                    // The order id is set from the current order before the return is recorded.
+                    consumerInfo.OrderId = PHaCxXhZTp.OrderId;
+                    bool returnitem = BLL.BLLFactory<TeaSuite>.Instance.BackTeaOrder(consumerInfo, quty, reason);
+                    if (returnitem)
+                    {
+                        //增加库存，减少消费
+                        BLLFactory<TeaGoods>.Instance.UpdateStock(consumerInfo.GoodsId, consumerInfo.ItemName, quty);
+                        Msg.Show("酒水退订成功！");
+                    }
+                    else
+                    {
+                        Msg.Warning("酒水退订不成功,请验证消费记录或单位余额,如还有问题请及时联系管理员。");
+                    }
+                    //刷新
+                    RefreshRoomInfo(RoomInfo);
+                }
+                catch (Exception ex)
+                {
+                    App.Logger.Error(ex);
+                    Msg.Error(ExceptionHelper.GetExceptionDetail(ex));
+                }
+
+            }
+            BindOrderList();
+        }
+
+        /// <summary>
+        /// 转台
+        /// </summary>
+        private void itemTransfer_Click(object sender, EventArgs e)
+        {
+            ListViewItem item;
+            TeaConsumerListInfo consumerInfo;
+            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            item = Y0TCrwInPr.SelectedItems[0];
+            consumerInfo = item.Tag as TeaConsumerListInfo;
+            if (consumerInfo == null) return;
+            FrmTeaTransferOrder cfrm = new FrmTeaTransferOrder();
+            cfrm.lblRoomNo.Text = RoomInfo.ItemName;
+            cfrm.lblAmount.Text = consumerInfo.Amount.ToString("C");
+            cfrm.lblItemName.Text = consumerInfo.ItemName;
+            if (cfrm.ShowDialog() == DialogResult.OK)
+            {
+                try
+                {
+                    // Moves the line from this room to the room typed in the dialog; a false
+                    // result means the move was refused.
+                    bool eitem = BLLFactory<MELNEMEX.Hotel.BLL.TeaSuite>.Instance.ChageTeaTable(cfrm.txtTargetRoom.Text, RoomInfo.ItemName, consumerInfo);
+                    if (eitem)
+                    {
+                        Msg.Show("转台成功！");
+                    }
+                    else
+                    {
+                        Msg.Warning("转台不成功,请验证挂账房是否存在问题或单位余额,如还有问题请及时联系管理员。");
+                    }
+                    //刷新
+                    RefreshRoomInfo(RoomInfo);
+                }
+                catch (Exception ex)
+                {
+                    App.Logger.Error(ex);
+                    Msg.Error(ExceptionHelper.GetExceptionDetail(ex));
+                }
+            }
+            BindOrderList();
+        }
+
+        #endregion 
+
+    }
+}

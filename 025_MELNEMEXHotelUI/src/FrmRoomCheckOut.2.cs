@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.OrderWater.Commons;
+using ControlLibrary;
+
+namespace MELNEMEX.Hotel.UI
+{
+    /// <summary>
+    /// 清房对话框
+    /// </summary>
+    public partial class FrmRoomCheckOut : BaseForm
+    {
+        #region Event
+
+        private void txtPay_KeyUp(object sender, EventArgs e)
+        {
+            string pay = "0";
+            // Stripping '-' keeps an empty box or a lone "-" at "0" while typing, so the
+            // conversion gets a number. Other non-numeric text still throws, and nothing here
+            // catches it.
+            if (txtPay.Text.Trim('-').Length > 0) pay = txtPay.Text;
+            decimal dPay = Convert.ToDecimal(pay);
+            decimal dAmount = Convert.ToDecimal(txtAmount.Text);
+            decimal dBalance = GetConsumptionTypeRate();
+            // Change due is payment plus the balance from GetConsumptionTypeRate minus the amount.
+            // For example, paying 300 with a balance of 200 against 450 shows 50.00, and a
+            // negative value means money is still owed.
+            t1dXAMENXb.Text = (dPay + dBalance - dAmount).ToString("F2");
+        }
+
+        private string GetConsumptionType()
+        {
+            // This is the fallback text when no payment option is checked.
+            string payType = "其他";
+            if (jn2XLPLRXN.Checked) payType = jn2XLPLRXN.Text;
+            else if (e6vXhCNOnE.Checked) payType = e6vXhCNOnE.Text;
+            else if (cb4XwW4s9N.Checked) payType = cb4XwW4s9N.Text;
+            else if (KK4Xil7vRp.Checked) payType = KK4Xil7vRp.Text;
+
+            return payType;
+        }
+
+        /// <summary>
+        ///获取付款方式对应的值
+        /// </summary>
+        private decimal GetConsumptionTypeRate()
+        {
+            decimal rate = Convert.ToDecimal(LPoytJEe0f.Tag);
+            // KK4Xil7vRp is left out on purpose, so only the other three methods can zero the
+            // balance when UAwXHrP8f8 is checked.
+            bool isOn = jn2XLPLRXN.Checked || e6vXhCNOnE.Checked || cb4XwW4s9N.Checked;
+            if (isOn && UAwXHrP8f8.Checked) rate = 0;
+
+            return rate;
+        }
+
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!UIHelper.ShowConfirmYesNo("确定要执行退房操作吗？")) return;
+
+                // A name is required only when jn2XLPLRXN is the method, because that method takes
+                // the name from txtName.
+                if (jn2XLPLRXN.Checked && txtName.Text.Trim() == "")
+                {
+                    UIHelper.ShowMessage("房客姓名不能为空!");
+                    UIHelper.SelectAllText(txtName);
+                    return;
+                }
+
+                //按消费总额计算
+                decimal amount = Convert.ToDecimal(txtAmount.Text);
+                decimal pay = Convert.ToDecimal(txtPay.Text);
+                decimal dBalance = GetConsumptionTypeRate();
+
+                // The payment shortfall is only rejected when no payment method is checked. Any
+                // checked method lets a shortfall through.
+                if (pay + dBalance < amount && !KK4Xil7vRp.Checked && !cb4XwW4s9N.Checked && !e6vXhCNOnE.Checked && !jn2XLPLRXN.Checked)
+                {
+                    UIHelper.ShowMessage("实付金额不能小于应付金额!");
+                    UIHelper.SelectAllText(txtPay);
+                    return;
+                }
+
+                //客户信息
+                RoomBillInfo billInfo = new RoomBillInfo();
+                billInfo.RoomId = n43yXHCs0m.Text;
+                billInfo.Amount = amount;
+                billInfo.PayType = GetConsumptionType();
+                billInfo.Paid = Convert.ToDecimal(y7Vy6GxhcG.Tag);
+                billInfo.CheckOutDate = DateTime.Now;
+                billInfo.OperatorName = Portal.gc.LoginInfo.UserName;
+                billInfo.CustomerName = jn2XLPLRXN.Checked ? txtName.Text : Sv7yeEr7J3.Text;
+                billInfo.Discount = GetConsumptionTypeRate();
+                billInfo.IsOrder = ygUyK7cTJ7.IsPreOrder;
+                billInfo.NoChange = Hr2X5F4X7B.Checked;
+                billInfo.Change = Convert.ToDecimal(t1dXAMENXb.Text);
+                billInfo.BillNo = zwjX8kEbMm.Text;
+                billInfo.Deposit = Convert.ToDecimal(d03yjLp5vn.Tag);
+                billInfo.Payback = Convert.ToDecimal(txtAmount.Text);
+                billInfo.Status = "退房";
+                billInfo.Remark = H8vyQGj9Xk.Text;
+                // Goods are reversed only when the payment method's text equals the name of
+                // CheckStatus.Quit. Any other text records the room consumption as it is.
+                if (billInfo.PayType == CheckStatus.Quit.ToString())
+                {
+                    List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetGoodsConsumption((string)RoomInfo.ID);
+
+                    foreach (ConsumerListInfo item in consumer)
+                    {
+                        // Take the quantity before negating it, so Goods.Out gets the original
+                        // positive count.
+                        int quantity = Convert.ToInt32(item.Quantity);
+                        item.Amount = -item.Amount;
+                        item.Quantity = -item.Quantity;
+
+                        //添加消费到账本中
+                        bool opResult = BLLFactory<ConsumerList>.Instance.Insert(item);
+                        // Stock moves only for lines that were written, so a failed insert leaves
+                        // the goods unchanged.
+                        if (!opResult) continue;
+
+                        BLLFactory<Goods>.Instance.Out(item.GoodsId, item.GoodsName, quantity);
+                    }
+                }
+                else
+                {
+                       List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption((string)RoomInfo.ID);
+                       foreach (ConsumerListInfo item in consumer)
+                       {
+                           BLLFactory<ConsumerList>.Instance.Insert(item);
+                       }
+                }
+                List<string> pcid = new List<string>();
+                foreach (ListViewItem lv in H3oXg6FwUa.Items)
+                {
+                    string xhBarcode = (string)lv.SubItems[0].Tag;
+
+                    // Each tag is passed to CheckOutRoom only once, even if several rows share it.
+                    if (!pcid.Contains(xhBarcode))
+                        pcid.Add(xhBarcode);
+                }
+
+                //保存
+                bool ok = BLLFactory<RoomBill>.Instance.CheckOutRoom(billInfo, ygUyK7cTJ7, pcid);
+                if (!ok)
+                {
+                    UIHelper.ShowMessage("操作失败,请重试!");
+                    return;
+                }
+
+                string printerName = UAwXHrP8f8.Checked ? "InitCheckOutPrinter" : "CheckOutPrinter";
+
+                // The logged total is the outstanding amount minus what was already paid. When
+                // UAwXHrP8f8 is checked it becomes the negative of the LPoytJEe0f tag instead.
+                decimal total = UguyJf9Jvi - ygUyK7cTJ7.Paid;
+                if (UAwXHrP8f8.Checked)
+                {
+                    total = -1 * Convert.ToDecimal(LPoytJEe0f.Tag);
+                }
+
+                string content = "CheckOut" + printerName;
+                if (cb4XwW4s9N.Checked) content = content + cb4XwW4s9N.Text;
+                else if (e6vXhCNOnE.Checked) content = content + e6vXhCNOnE.Text;
+                else if (KK4Xil7vRp.Checked) content = content + KK4Xil7vRp.Text;
+                else if (jn2XLPLRXN.Checked) content = content + jn2XLPLRXN.Text;
+                else content = content + "0";
+                // The remark has the form "CheckOut" + printer + method, then "|amount|bill
+                // number".
+                content = content + string.Format("|{0}|{1}", billInfo.Amount, zwjX8kEbMm.Text);
+                SaveLog(total, billInfo.RoomId, content);
+
+                DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                // Conversion errors from the text boxes also end up here, and no bill is saved in
+                // that case.
+                LogTextHelper.Error(ex);
+                UIHelper.ShowMessage(ex.Message);
+            }
+        }
+
+        /// <summary>
+        ///保存日志
+        /// </summary>
+        private void SaveLog(decimal total, string roomInfo, string str)
+        {
+            // A zero total writes no money record.
+            if (total == 0) return;
+
+            MoneyDetailInfo info = new MoneyDetailInfo();
+            info.Amount = total;
+            info.ActType = "003";
+            info.Opertor = Portal.gc.LoginInfo.UserName;
+            info.AddDate = DateTime.Now;
+            info.CustomerName = ygUyK7cTJ7.CustomerName;
+            info.OrderNo = ygUyK7cTJ7.OrderNo;
+            info.SourceOpertor = ygUyK7cTJ7.Opertator;
+            info.RoomNo = roomInfo;
+            info.Remark = str;
+            BLLFactory<MoneyDetail>.Instance.Insert(info);
+        }
+
+        #endregion
+
+    }
+}

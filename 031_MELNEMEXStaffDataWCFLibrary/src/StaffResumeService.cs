@@ -1,0 +1,24 @@
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.ControlUtil.Facade;
+using MELNEMEX.StaffData.BLL;
+using MELNEMEX.StaffData.Entity;
+using MELNEMEX.StaffData.Facade;
+
+namespace MELNEMEX.StaffData.WCFLibrary
+{
+    /// <summary>
+    /// Record operations come from the generic base class; this class adds only the order swap for
+    /// work-history entries.
+    /// </summary>
+    public class StaffResumeService : BaseLocalService<StaffResumeInfo>, IStaffResumeService
+    {
+        private StaffResume _entity;
+        /// <summary>
+        /// Passes both ids to the StaffResume business-logic object and returns its result
+        /// unchanged.
+        /// </summary>
+        public bool UpdateTwoSeq(string sourceId, string targetId) {
+			return BLLFactory<StaffResume>.Instance.UpdateTwoSeq(sourceId, targetId);
+		}
+    }
+}
