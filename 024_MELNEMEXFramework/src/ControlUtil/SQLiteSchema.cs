@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+
+namespace MELNEMEX.Framework.ControlUtil
+{
+    /// <summary>
+    /// Makes a program's SQLite database on first start: when the database file named by the connection string
+    /// does not exist yet, the schema script shipped beside it (same name, ending .sql) is run to create it.
+    /// </summary>
+    public static class SQLiteSchema
+    {
+        private static readonly HashSet<string> checkedFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        public static void EnsureCreated(Database db)
+        {
+            if (db.DbProviderFactory.GetType().FullName.IndexOf("Sqlite", StringComparison.OrdinalIgnoreCase) < 0)
+                return;
+            DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+            builder.ConnectionString = db.ConnectionString;
+            object source;
+            if (!builder.TryGetValue("Data Source", out source))
+                return;
+            string file = source.ToString().Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory);
+            if (!Path.IsPathRooted(file))
+                file = Path.GetFullPath(file);
+            lock (checkedFiles)
+            {
+                if (!checkedFiles.Add(file) || File.Exists(file))
+                    return;
+                string script = Path.ChangeExtension(file, ".sql");
+                if (!File.Exists(script))
+                    script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileNameWithoutExtension(file) + ".sql");
+                if (!File.Exists(script))
+                    return;
+                using (DbConnection connection = db.CreateConnection())
+                {
+                    connection.Open();
+                    using (DbCommand command = connection.CreateCommand())
+                    {
+                        command.CommandText = File.ReadAllText(script);
+                        command.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+    }
+}
