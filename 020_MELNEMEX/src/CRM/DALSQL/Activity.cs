@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
 	///</summary>
 	public class Activity : BaseDALSQL<ActivityInfo>, IActivity
 	{
+        public Activity() : base("T_CRM_Activity", "ID")
+        {
+        }
+
 		public static Activity Instance
 		{
 			get

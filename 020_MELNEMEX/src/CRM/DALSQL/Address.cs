@@ -19,6 +19,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Address : BaseDALSQL<AddressInfo>, IAddress
     {
+        public Address() : base("CRM_Address", "ID")
+        {
+        }
+
 
         /// <summary>
         /// 实例化对象

@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
 	/// </summary>
 	public class AddressGroup : BaseDALSQL<AddressGroupInfo>, IAddressGroup,IBaseDAL<AddressGroupInfo>
 	{
+        public AddressGroup() : base("T_CRM_AddressGroup", "ID")
+        {
+        }
+
 		/// <summary>
 		/// Each access creates a new instance; no state is shared between callers.
 		/// </summary>

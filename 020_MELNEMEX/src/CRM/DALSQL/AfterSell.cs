@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
 	public class AfterSell : BaseDALSQL<AfterSellInfo>,IAfterSell
 	{
+        public AfterSell() : base("T_CRM_AfterSell", "ID")
+        {
+        }
+
 		///<summary>
 		///获取AfterSell的实例。
 		///</summary>

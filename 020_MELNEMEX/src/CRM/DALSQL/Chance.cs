@@ -14,6 +14,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Chance : BaseDALSQL<ChanceInfo>, IChance
     {
+        public Chance() : base("T_CRM_Chance", "ID")
+        {
+        }
+
         /// <summary>
         /// Every access builds a new Chance, so callers share no instance state through this
         /// property.

@@ -11,6 +11,10 @@ namespace MELNEMEX.CRM.DALSQL
 {
     public class ComingCall : MELNEMEX.Framework.ControlUtil.BaseDALSQL<MELNEMEX.CRM.Entity.ComingCallInfo>, MELNEMEX.CRM.IDAL.IComingCall
     {
+        public ComingCall() : base("T_CRM_ComingCall", "ID")
+        {
+        }
+
         public static ComingCall Instance
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,6 +13,11 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class CompetitiveProduct : BaseDALSQL<CompetitiveProductInfo>, ICompetitiveProduct
     {
+        public CompetitiveProduct() : base("T_CRM_CompetitiveProduct", "ID")
+        {
+        }
+
+        private Dictionary<string, string> PropertyAlias;
         #region 获取实例
         /// <summary>
         /// 静态方法获取本类的实例

@@ -14,6 +14,10 @@ namespace MELNEMEX.CRM.DALSQL
 {
 	public class Competitor : BaseDALSQL<CompetitorInfo>,MELNEMEX.CRM.IDAL.ICompetitor 
 	{
+        public Competitor() : base("T_CRM_Competitor", "ID")
+        {
+        }
+
 
 		/// <summary>
 		/// 创建对象

@@ -18,6 +18,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Complaint : BaseDALSQL<ComplaintInfo>, IComplaint
     {
+        public Complaint() : base("T_CRM_Complaint", "ID")
+        {
+        }
+
         /// <summary>
         /// 获取新实例
         /// </summary>

@@ -23,7 +23,7 @@ namespace MELNEMEX.CRM.DALSQL
         ///<summary>
         /// 构造函数
         ///</summary>
-        public Contact()
+        public Contact() : base("T_CRM_Contact", "Contact_ID")
         {
         }
 

@@ -13,6 +13,10 @@ namespace MELNEMEX.CRM.DALSQL
 {
     public class ContactGroup : BaseDALSQL<ContactGroupInfo>, IContactGroup
     {
+        public ContactGroup() : base("T_CRM_ContactGroup", "ID")
+        {
+        }
+
         public static ContactGroup Instance
         {
             // Each access builds a new instance; nothing is cached or shared.

@@ -19,6 +19,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Contract : BaseDALSQL<ContractInfo>, IContract
     {
+        public Contract() : base("T_CRM_Contract", "ID")
+        {
+        }
+
         /// <summary>
         /// 数据库操作实例。
         /// </summary>

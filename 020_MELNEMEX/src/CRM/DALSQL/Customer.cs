@@ -21,6 +21,10 @@ namespace MELNEMEX.CRM.DALSQL
 
     public class Customer : BaseDALSQL<CustomerInfo>, ICustomer
     {
+        public Customer() : base("CRM_Customer", "ID")
+        {
+        }
+
         ///<summary>
         ///实例
         ///</summary>

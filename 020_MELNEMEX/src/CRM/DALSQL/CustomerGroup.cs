@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class CustomerGroup :BaseDALSQL<CustomerGroupInfo>, MELNEMEX.CRM.IDAL.ICustomerGroup
     {
+        public CustomerGroup() : base("T_CRM_CustomerGroup", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read returns a new instance, so no state is shared between callers.
         /// </summary>

@@ -20,6 +20,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class FileData : BaseDALSQL<FileDataInfo>, IFileData
     {
+        public FileData() : base("T_CRM_FileData", "ID")
+        {
+        }
+
         /// <summary>
         /// 返回FileData对象实例.
         /// </summary>

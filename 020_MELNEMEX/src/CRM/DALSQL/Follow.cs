@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public   class Follow : BaseDALSQL<FollowInfo>, IFollow
     {
+        public Follow() : base("T_CRM_Follow", "ID")
+        {
+        }
+
         /// <summary>
         /// 获取实例。
         /// </summary>

@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Invoice : BaseDALSQL<InvoiceInfo>, IInvoice
     {
+        public Invoice() : base("T_CRM_Invoice", "ID")
+        {
+        }
+
         /// <summary>
         ///创建Invoice数据层的实例。
         /// </summary>

@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Maintenace : BaseDALSQL<MaintenaceInfo>, IMaintenace
     {
+        public Maintenace() : base("T_CRM_Maintenace", "ID")
+        {
+        }
+
         public static Maintenace Instance
         {
             // Each access builds a new instance, so no state is shared between callers.

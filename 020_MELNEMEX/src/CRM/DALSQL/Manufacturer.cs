@@ -12,6 +12,10 @@ namespace MELNEMEX.CRM.DALSQL
 {
 		public class Manufacturer : BaseDALSQL<ManufacturerInfo>,IDAL.IManufacturer
     {
+        public Manufacturer() : base("T_CRM_Manufacturer", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access builds a new Manufacturer, so no state is shared between callers of
         /// Instance.

@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class MemorialDay : BaseDALSQL<MemorialDayInfo>, IMemorialDay
     {
+        public MemorialDay() : base("T_CRM_MemorialDay", "ID")
+        {
+        }
+
 
         #region Construction
         /// <summary>

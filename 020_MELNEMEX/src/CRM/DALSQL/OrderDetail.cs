@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class OrderDetail : BaseDALSQL<OrderDetailInfo>, IOrderDetail
     {
+        public OrderDetail() : base("T_CRM_OrderDetail", "ID")
+        {
+        }
+
         #region 构造函数
         /// <summary>
         /// Each read builds a new OrderDetail, so callers never share state through this property;

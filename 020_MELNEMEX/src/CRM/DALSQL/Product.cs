@@ -20,6 +20,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Product : BaseDALSQL<ProductInfo>, IProduct
     {
+        public Product() : base("T_CRM_Product", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access returns a new instance rather than a shared one.
         /// </summary>

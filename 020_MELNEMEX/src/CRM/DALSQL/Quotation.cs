@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
 {
 	public class Quotation : BaseDALSQL<QuotationInfo> , IQuotation
 	{
+        public Quotation() : base("T_CRM_Quotation", "ID")
+        {
+        }
+
 		/// <summary>
 		/// Each read builds a new Quotation, so callers never share one instance.
 		/// </summary>

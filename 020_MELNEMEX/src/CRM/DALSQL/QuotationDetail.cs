@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class QuotationDetail : BaseDALSQL<QuotationDetailInfo>, IQuotationDetail, IBaseDAL<QuotationDetailInfo>
     {
+        public QuotationDetail() : base("T_CRM_QuotationDetail", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read of Instance builds a new object, so callers never share state through it;
         /// holding the returned value yourself avoids repeated construction.

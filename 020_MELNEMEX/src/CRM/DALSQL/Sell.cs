@@ -18,6 +18,10 @@ namespace MELNEMEX.CRM.DALSQL
 	/// </summary>
 	public class Sell: BaseDALSQL<SellInfo>, ISell
 	{
+        public Sell() : base("T_CRM_Sell", "ID")
+        {
+        }
+
         /// <summary>
         /// 获取表单统计数据
         /// </summary>

@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Shipping : BaseDALSQL<ShippingInfo>,IShipping
     {
+        public Shipping() : base("T_CRM_Shipping", "ID")
+        {
+        }
+
 
         /// <summary>
         /// Each access builds a new Shipping, so callers never share state through this property;

@@ -15,7 +15,11 @@ namespace MELNEMEX.CRM.DALSQL
     /// 数据访问层--体系结构的树(SystemTree)
 	/// </summary>
     public class SystemTree : BaseDALSQL<SystemTreeInfo>, ISystemTree
-	{	
+	{
+        public SystemTree() : base("T_CRM_SystemTree", "ID")
+        {
+        }
+	
 		#region SystemTree构造函数
         /// <summary>
         /// Each access creates a new instance; nothing is shared between callers.

@@ -13,6 +13,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class UserTreeSetting : BaseDALSQL<UserTreeSettingInfo>, IUserTreeSetting
     {
+        public UserTreeSetting() : base("T_CRM_UserTreeSetting", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access builds a fresh instance, so callers never share state through this property.
         /// </summary>

@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQL
     /// </summary>
     public class Visit : BaseDALSQL<VisitInfo>, IVisit
     {
+        public Visit() : base("T_CRM_Visit", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read builds a fresh Visit, so no state is shared between callers; the class holds
         /// no fields of its own.

@@ -14,6 +14,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Activity : BaseDALSQLite<ActivityInfo>, IActivity
     {
+        public Activity() : base("T_CRM_Activity", "ID")
+        {
+        }
+
         public static Activity Instance
         {
             // Returns a new instance on every access rather than a shared one.

@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Address : BaseDALSQLite<AddressInfo>, IAddress
     {
+        public Address() : base("T_CRM_Address", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access builds a new instance; no instance is cached or shared.
         /// </summary>

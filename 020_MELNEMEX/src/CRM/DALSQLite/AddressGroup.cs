@@ -30,7 +30,7 @@ namespace MELNEMEX.CRM.DALSQLite
         /// <summary>
         /// 创建:私有的默认构造方法
         /// </summary>
-        private AddressGroup()
+        private AddressGroup() : base("T_CRM_AddressGroup", "ID")
         {
         }
         #region DataReaderToEntity
@@ -182,7 +182,7 @@ namespace MELNEMEX.CRM.DALSQLite
         {
 	        // The link table is named after this table with a _CONTACT suffix; DISTINCT plus IN
 	        // means each group is returned once even if the contact is linked to it repeatedly.
-	        string strSql = string.Format("SELECT * FROM {0} WHERE {0}.ID in (SELECT DISTINCT AddressGroup_ID FROM {0}_CONTACT WHERE Contact_ID='{1}')", tableName,EscapeSql(contactId));
+	        string strSql = string.Format("SELECT * FROM {0} WHERE {0}.ID in (SELECT DISTINCT group_id FROM Address_Group_Ref WHERE address_id='{1}')", tableName,EscapeSql(contactId));
 			    return GetList(strSql);
         }
         #endregion

@@ -20,6 +20,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class AfterSell : BaseDALSQLite<AfterSellInfo>, IAfterSell
     {
+        public AfterSell() : base("T_CRM_AfterSell", "ID")
+        {
+        }
+
         public static AfterSell Instance
         {
             // Every read of this property builds a new instance, so callers never share state

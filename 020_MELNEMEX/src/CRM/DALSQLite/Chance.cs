@@ -12,6 +12,10 @@ namespace MELNEMEX.CRM.DALSQLite
 {
 	public class Chance : BaseDALSQLite<ChanceInfo>, IChance
 	{
+        public Chance() : base("T_CRM_Chance", "ID")
+        {
+        }
+
 		/// <summary>
 		/// 商机信息 数据访问单元实例.
 		/// </summary>

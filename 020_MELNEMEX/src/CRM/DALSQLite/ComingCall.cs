@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class ComingCall : MELNEMEX.Framework.ControlUtil.BaseDALSQLite<ComingCallInfo>, MELNEMEX.CRM.IDAL.IComingCall
     {
+        public ComingCall() : base("T_CRM_ComingCall", "ID")
+        {
+        }
+
         #region 构造函数
         /// <summary>
         /// 每次访问返回一个新的数据访问对象

@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class CompetitiveProduct : BaseDALSQLite<CompetitiveProductInfo>, ICompetitiveProduct
     {
+        public CompetitiveProduct() : base("T_CRM_CompetitiveProduct", "ID")
+        {
+        }
+
         #region 获取实例============
 
         /// <summary>

@@ -22,6 +22,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Competitor : BaseDALSQLite<CompetitorInfo>, ICompetitor
     {
+        public Competitor() : base("T_CRM_Competitor", "ID")
+        {
+        }
+
         #region Instance
         /// <summary>
         /// Returns a new Competitor on every read, so callers share no instance and no per-instance

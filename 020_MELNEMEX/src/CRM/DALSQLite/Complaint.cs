@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Complaint : BaseDALSQLite<ComplaintInfo>, IComplaint
     {
+        public Complaint() : base("T_CRM_Complaint", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access creates a new instance, so no state is shared between callers.
         /// </summary>

@@ -19,6 +19,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Contact : BaseDALSQLite<ContactInfo>, IContact
     {
+        public Contact() : base("T_CRM_Contact", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read of this property creates a new Contact, so callers do not share one object.
         /// </summary>

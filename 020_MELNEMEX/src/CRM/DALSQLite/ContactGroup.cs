@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
 	/// </summary>
 	public class ContactGroup :BaseDALSQLite<ContactGroupInfo>, IContactGroup
 	{
+        public ContactGroup() : base("T_CRM_ContactGroup", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access builds a new instance; no state is shared between callers.
         /// </summary>
@@ -159,18 +163,16 @@ namespace MELNEMEX.CRM.DALSQLite
         /// <returns>联系组列表</returns>
         public List<ContactGroupInfo> GetByContact(string contactId)
         {
-            // The condition is a membership subquery through the Contact_ContactGroup link table,
+            // The condition is a membership subquery through the Contact_Group_Item link table,
             // so only groups linked to that contact are returned; quotes in contactId are doubled.
             string condition = string.Format(@"
 {0}.ID IN (
-	SELECT gc.ContactGroup_Id
-	FROM {0} cg
-	JOIN Contact_ContactGroup gc on cg.ID = gc.ContactGroup_Id
-	JOIN Contact c on c.Id = gc.Contact_Id
-    WHERE c.id = '{1}'
+	SELECT gc.contact_group_id
+	FROM Contact_Group_Item gc
+    WHERE gc.contact_id = '{1}'
 )", this.tableName, contactId == null ? null : contactId.Replace("'", "''"));
 
-            return base.GetList(condition);
+            return base.Find(condition);
         }
     }
 }

@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Contract : BaseDALSQLite<ContractInfo>, IContract
     {
+        public Contract() : base("T_CRM_Contract", "ID")
+        {
+        }
+
 
         /// <summary>
         /// Each read of this property builds a new Contract, so callers never share an instance

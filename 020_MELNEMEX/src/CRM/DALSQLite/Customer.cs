@@ -23,6 +23,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Customer : BaseDALSQLite<CustomerInfo>, ICustomer
     {
+        public Customer() : base("T_CRM_Customer", "ID")
+        {
+        }
+
         #region 构造方法
 
         /// <summary>
@@ -348,9 +352,8 @@ namespace MELNEMEX.CRM.DALSQLite
         /// </summary>
         public List<CustomerInfo> FindByGroupName(string ownerUser, string groupName, PagerInfo pagerInfo = null)
         {
-            // Subquery of the non-deleted users whose ParentUser is ownerUser. Customers are kept
-            // only when their owner is one of those users.
-            string filterUser = string.Format("select ID from HRM_Users where ParentUser = '{0}' and Deleted=0", EscapeSql(ownerUser));
+            // Customers are kept only when ownerUser owns them.
+            string filterUser = string.Format("'{0}'", EscapeSql(ownerUser));
             string sqlCmd = "";
             // An empty or null groupName means no group filter: every customer of those users is
             // returned.
@@ -358,8 +361,8 @@ namespace MELNEMEX.CRM.DALSQLite
                 sqlCmd = string.Format("select * from {0} where ownerUser in ({1})", tableName, filterUser);
             else
             {
-                // The groupName argument is compared with GroupID in the detail table.
-                string filter = string.Format("select CustomerID from CRM_CustomerGroupDetail where GroupID = '{0}'", EscapeSql(groupName));
+                // The groupName argument is compared with the name of the group the detail rows point at.
+                string filter = string.Format("select d.CustomerID from CRM_CustomerGroupDetail d inner join T_CRM_CustomerGroup g on g.ID = d.GroupID where g.Name = '{0}'", EscapeSql(groupName));
                 sqlCmd = string.Format("select * from {0} where id in({1}) and ownerUser in ({2})", tableName, filter, filterUser);
             }
             // A null pagerInfo returns all matching rows. Otherwise only the requested page comes

@@ -12,6 +12,10 @@ namespace MELNEMEX.CRM.DALSQLite
 {
     public partial class CustomerGroup : BaseDALSQLite<CustomerGroupInfo>, ICustomerGroup
     {
+        public CustomerGroup() : base("T_CRM_CustomerGroup", "ID")
+        {
+        }
+
         public new static CustomerGroup Instance
         {
             // Each access builds a new instance, so callers never share state through it.
@@ -149,7 +153,7 @@ namespace MELNEMEX.CRM.DALSQLite
             // Single quotes in customerId are doubled before being placed in the literal. A null
             // customerId formats as an empty string, so the query matches only links whose
             // customerId is empty.
-            string sql = string.Format("select * from {0} where id in (SELECT groupId from crm_customergroupcustomercon where customerId=='{1}')", tableName,
+            string sql = string.Format("select * from {0} where id in (SELECT GroupID from CRM_CustomerGroupDetail where CustomerID=='{1}')", tableName,
                 customerId == null ? null : customerId.Replace("'", "''"));
             return GetList(sql, null, null);
 

@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class FileData : BaseDALSQLite<FileDataInfo>, IFileData
     {
+        public FileData() : base("T_CRM_FileData", "ID")
+        {
+        }
+
         #region IFileData 成员
         /// <summary>
         /// 创建新的FileData数据访问对象。

@@ -12,6 +12,10 @@ namespace MELNEMEX.CRM.DALSQLite
 {
     public class Follow : BaseDALSQLite<FollowInfo>, IFollow
     {
+        public Follow() : base("T_CRM_Follow", "ID")
+        {
+        }
+
         public static Follow Instance
         {
             get

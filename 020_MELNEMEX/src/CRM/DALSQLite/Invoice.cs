@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Invoice : BaseDALSQLite<InvoiceInfo>, IInvoice
     {
+        public Invoice() : base("T_CRM_Invoice", "ID")
+        {
+        }
+
         #region  构造方法
         /// <summary>
         /// 实例属性

@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQLite
 	/// </summary>
 	public class Maintenace : BaseDALSQLite<MaintenaceInfo>, IMaintenace
     {
+        public Maintenace() : base("T_CRM_Maintenace", "ID")
+        {
+        }
+
         #region 构造函数和属性
 
         /// <summary>

@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Manufacturer : BaseDALSQLite<ManufacturerInfo>, IManufacturer
     {
+        public Manufacturer() : base("T_CRM_Manufacturer", "ID")
+        {
+        }
+
         #region IInstance 成员
 
 

@@ -14,6 +14,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class MemorialDay : BaseDALSQLite<MemorialDayInfo>, IMemorialDay
     {
+        public MemorialDay() : base("T_CRM_MemorialDay", "ID")
+        {
+        }
+
         #region 构造函数
                
         /// <summary>

@@ -18,6 +18,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class OrderDetail : BaseDALSQLite<OrderDetailInfo>, IOrderDetail
     {
+        public OrderDetail() : base("T_CRM_OrderDetail", "ID")
+        {
+        }
+
 
         /// <summary>
         /// Each access builds a new OrderDetail, so callers never share one instance and any state

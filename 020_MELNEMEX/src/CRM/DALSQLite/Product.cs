@@ -18,13 +18,14 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Product : MELNEMEX.Framework.ControlUtil.BaseDALSQLite<ProductInfo>,IProduct
     {
+        private Dictionary<string, string> _dictCNA;
         #region 构造函数
 
         #region  public Product() 构造函数
         /// <summary>
         /// 构造函数
         /// </summary>
-        public Product()
+        public Product() : base("T_CRM_Product", "ID")
         {
         }
         #endregion

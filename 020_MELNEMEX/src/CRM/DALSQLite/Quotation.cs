@@ -18,6 +18,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Quotation : BaseDALSQLite<QuotationInfo>, IQuotation
     {
+        public Quotation() : base("T_CRM_Quotation", "ID")
+        {
+        }
+
         #region Singleton
         public static Quotation Instance
         {

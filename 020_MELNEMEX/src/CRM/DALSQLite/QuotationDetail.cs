@@ -16,6 +16,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class QuotationDetail : BaseDALSQLite<QuotationDetailInfo>, IQuotationDetail
     {
+        public QuotationDetail() : base("T_CRM_QuotationDetail", "ID")
+        {
+        }
+
 
         /// <summary>
         /// A new instance on every access, so callers never share state through this property; each

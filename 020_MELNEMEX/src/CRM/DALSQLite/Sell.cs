@@ -18,6 +18,10 @@ namespace MELNEMEX.CRM.DALSQLite
 	/// </summary>
 	public class Sell :BaseDALSQLite<SellInfo>,ISell
 	{
+        public Sell() : base("T_CRM_Sell", "ID")
+        {
+        }
+
         public static Sell Instance
         { get { return new Sell(); } }
 

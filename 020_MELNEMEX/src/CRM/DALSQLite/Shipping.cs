@@ -17,6 +17,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Shipping : BaseDALSQLite<ShippingInfo>, IShipping
     {
+        public Shipping() : base("T_CRM_Shipping", "ID")
+        {
+        }
+
         #region include properties
         /// <summary>
         /// 实例

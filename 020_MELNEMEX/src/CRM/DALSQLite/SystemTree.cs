@@ -13,6 +13,10 @@ namespace MELNEMEX.CRM.DALSQLite
 {
     public class SystemTree : BaseDALSQLite<SystemTreeInfo>, ISystemTree
     {
+        public SystemTree() : base("T_CRM_SystemTree", "ID")
+        {
+        }
+
         
         public static SystemTree Instance
         {

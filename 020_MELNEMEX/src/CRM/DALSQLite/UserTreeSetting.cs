@@ -13,6 +13,10 @@ namespace MELNEMEX.CRM.DALSQLite {
     /// 数据访问类:UserTreeSetting
     /// </summary>
     public class UserTreeSetting : BaseDALSQLite<UserTreeSettingInfo>, IUserTreeSetting, IBaseDAL<UserTreeSettingInfo> {
+        public UserTreeSetting() : base("T_CRM_UserTreeSetting", "ID")
+        {
+        }
+
         #region  BasicMethod
 
         #region  ExtensionMethod

@@ -15,6 +15,10 @@ namespace MELNEMEX.CRM.DALSQLite
     /// </summary>
     public class Visit : BaseDALSQLite<VisitInfo>, IVisit
     {
+        public Visit() : base("T_CRM_Visit", "ID")
+        {
+        }
+
 
     	/// <summary>
     	/// Each access builds a new instance rather than returning a shared one, so callers never

@@ -8,7 +8,7 @@ namespace MELNEMEX.CRM.Entity
 {
     [Serializable]
     [DataContract] 
-    public class AddressGroupNodeInfo : AddressGroupInfo 
+    public partial class AddressGroupNodeInfo : AddressGroupInfo 
     {
         /// <summary>
         /// Stays null until assigned, so code walking the tree must check each node's Children for

@@ -1,0 +1,82 @@
+using System;
+using System.Runtime.Serialization;
+using MELNEMEX.Framework.ControlUtil;
+
+namespace MELNEMEX.CRM.Entity
+{
+    /// <summary>
+    /// MaintenaceInfo: one row of the Maintenace table, with the fields its data layers read and write.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public partial class MaintenaceInfo : BaseEntity
+    {
+        public MaintenaceInfo()
+        {
+            ID = Guid.NewGuid().ToString();
+            AttachGUID = Guid.NewGuid().ToString();
+            CreateTime = DateTime.Now;
+            EditTime = DateTime.Now;
+        }
+
+        [DataMember]
+        public virtual string ID { get; set; }
+
+        [DataMember]
+        public virtual string Customer_ID { get; set; }
+
+        [DataMember]
+        public virtual string HandNo { get; set; }
+
+        [DataMember]
+        public virtual string Contact { get; set; }
+
+        [DataMember]
+        public virtual string ContactPhone { get; set; }
+
+        [DataMember]
+        public virtual string ContactMobile { get; set; }
+
+        [DataMember]
+        public virtual string Category { get; set; }
+
+        [DataMember]
+        public virtual string Title { get; set; }
+
+        [DataMember]
+        public virtual string Content { get; set; }
+
+        [DataMember]
+        public virtual string Note { get; set; }
+
+        [DataMember]
+        public virtual string AttachGUID { get; set; }
+
+        [DataMember]
+        public virtual string Status { get; set; }
+
+        [DataMember]
+        public virtual string Operator { get; set; }
+
+        [DataMember]
+        public virtual DateTime OperateDate { get; set; }
+
+        [DataMember]
+        public virtual string Creator { get; set; }
+
+        [DataMember]
+        public virtual DateTime CreateTime { get; set; }
+
+        [DataMember]
+        public virtual string Editor { get; set; }
+
+        [DataMember]
+        public virtual DateTime EditTime { get; set; }
+
+        [DataMember]
+        public virtual string Dept_ID { get; set; }
+
+        [DataMember]
+        public virtual string Company_ID { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.Entity;
+
+namespace MELNEMEX.CRM.IDAL
+{
+    /// <summary>
+    /// Contact 的数据访问接口: the table operations of IBaseDAL and the ones its data layers add.
+    /// </summary>
+    public interface IContact : IBaseDAL<ContactInfo>
+    {
+        List<ContactInfo> FindByGroupName(string ownerUser, string groupName, PagerInfo pagerInfo = null);
+        bool SetDeletedFlag(string id, bool deleted = true, DbTransaction trans = null);
+        bool ModifyContactGroup(string contactId, List<string> groupIdList);
+    }
+}
