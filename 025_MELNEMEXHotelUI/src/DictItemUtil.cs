@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Hotel.BLL;
+using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.UI

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
-using MELNEMEX.Security.BLL;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -81,9 +80,8 @@ namespace MELNEMEX.Hotel.UI
 
         private void BindServiceMan()
         {
-            SecurityManage securityManageEmp = new SecurityManage(ConnectionStringList.HotelConnection);
-            // The employee list comes from the organize id configured for employees.
-            cbServiceMan.DataSource = securityManageEmp.GetUserInfoList(SecurityConfig.SecurityConfigInfo.OrganizeIdForEmployees);
+            // The employee list is the program's operators.
+            cbServiceMan.DataSource = BLLFactory<Operator>.Instance.GetAll();
             cbServiceMan.ValueMember = "FullName";
 
             // DropDownList restricts the choice to listed employees; the selected FullName is

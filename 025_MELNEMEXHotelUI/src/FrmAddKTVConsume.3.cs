@@ -1,18 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MELNEMEX.Hotel.Control;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
-using MELNEMEX.Hotel.Common;
 using System.Drawing.Printing;
 using MELNEMEX.OrderWater.Commons;
-using log4net;
-using MELNEMEX.Order.WinFormUI;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Hotel.UI.Controls;
 using System.Collections;
-using PosPrint;
 using System.IO.Ports;
 namespace MELNEMEX.Hotel.UI
 {

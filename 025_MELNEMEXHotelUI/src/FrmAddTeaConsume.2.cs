@@ -5,7 +5,6 @@ using System.Drawing;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
-using ControlLibrary;
 using MELNEMEX.OrderWater.Commons;
 namespace MELNEMEX.Hotel.UI
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MELNEMEX.Pager.Control;
 using System.Text;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Hotel.BLL;

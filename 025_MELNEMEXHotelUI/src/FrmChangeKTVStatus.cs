@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using ControlLibrary;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;

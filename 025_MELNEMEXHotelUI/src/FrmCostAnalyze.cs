@@ -12,7 +12,6 @@ using MELNEMEX.Pager.WinControl;
 
 using WeifenLuo.WinFormsUI.Docking;
 
-using UtilityLibrary;
 
 namespace MELNEMEX.Hotel.UI
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.Controls.Common;
 using MELNEMEX.Hotel.Entity;
 
 

@@ -5,7 +5,6 @@ using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.Security.WinUI;
 
 namespace MELNEMEX.Hotel.UI
 {

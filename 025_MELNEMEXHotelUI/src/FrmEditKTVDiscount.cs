@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using log4net;
 
 
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.WinControl;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.BLL;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.Common;
 
 namespace MELNEMEX.Hotel.UI
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
-using ControlLibrary;
 
 namespace MELNEMEX.Hotel.UI
 {

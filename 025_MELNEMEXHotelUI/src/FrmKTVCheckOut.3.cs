@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MELNEMEX.Hotel.Commons;
 using MELNEMEX.Hotel.UI.Controls;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;

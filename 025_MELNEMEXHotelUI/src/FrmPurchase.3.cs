@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.OrderWater.Commons;
-using MELNEMEX.OrderWater.Commons.Config;
 using System.Data;
 
 namespace MELNEMEX.Hotel.UI

@@ -9,7 +9,6 @@ using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.WinUI;
 namespace MELNEMEX.Hotel.UI;
 
 public partial class FrmReturn : BaseForm

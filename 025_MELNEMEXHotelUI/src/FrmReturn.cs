@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using UtilityLibrary;
 using WeifenLuo.WinFormsUI.Docking;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.OrderWater.Commons;
-using ControlLibrary;
 
 namespace MELNEMEX.Hotel.UI
 {

@@ -6,7 +6,6 @@ using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI.Controls;
 
 using System.Text;
-using MELNEMEX.Hotel.Commons;
 
 namespace MELNEMEX.Hotel.UI
 {

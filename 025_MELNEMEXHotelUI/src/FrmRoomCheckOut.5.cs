@@ -8,14 +8,9 @@ using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.SecurityControls;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.Security.Entity;
 using MELNEMEX.OrderWater.Commons;  
-using XPExplorerBar;
-using ControlLibrary;
-using log4net;
-using GCI.VSP.Settings.Client;
 #endregion
 
 namespace MELNEMEX.Hotel.UI

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using MELNEMEX.Hotel.BLL;
+using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.UI.Controls;
 using MELNEMEX.Hotel.Entity;
 

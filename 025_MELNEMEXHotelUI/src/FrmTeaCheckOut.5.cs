@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.Commons;
 using MELNEMEX.Hotel.Entity;
-using ControlLibrary;
 using System.Data.SqlClient;
 
 namespace MELNEMEX.Hotel.UI

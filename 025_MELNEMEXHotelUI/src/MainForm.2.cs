@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using WeifenLuo.WinFormsUI.Docking;
-using XPExplorerBar;
-using log4net;
 using System.IO;
 
 using MELNEMEX.Security;
@@ -71,15 +69,15 @@ namespace MELNEMEX.Hotel.UI
         {
             // Each control is enabled only when the logged-in user holds the named function key,
             // so these keys must match the function names in the permission data.
-            OKoNpYYLdn.Enabled = Portal.gc.HasFunction("ToolButton1");
-            GX7NbacAIJ.Enabled = Portal.gc.HasFunction("ToolButton2");
-            ugfNLKKqVU.Enabled = Portal.gc.HasFunction("ToolButton3");
-            FlaNA7IO98.Enabled = Portal.gc.HasFunction("ToolButton4");
-            HpuN8OXLgF.Enabled = Portal.gc.HasFunction("ToolButton5");
-            hwENJPawxM.Enabled = Portal.gc.HasFunction("ToolButton6");
-            MxINl6r2uF.Enabled = Portal.gc.HasFunction("MenuItem1");
-            UcZNnRbuYM.Enabled = Portal.gc.HasFunction("MenuItem2");
-            xtAN313Ba0.Enabled = Portal.gc.HasFunction("MenuItem3");
+            tsbRooming.Enabled = Portal.gc.HasFunction("ToolButton1");
+            tsbAppointmentRoom.Enabled = Portal.gc.HasFunction("ToolButton2");
+            tsbCheckIn.Enabled = Portal.gc.HasFunction("ToolButton3");
+            tsbCheckInPhone.Enabled = Portal.gc.HasFunction("ToolButton4");
+            tbsbMainReport.Enabled = Portal.gc.HasFunction("ToolButton5");
+            tbsbRoomSituation.Enabled = Portal.gc.HasFunction("ToolButton6");
+            MenuHotelMgr.Enabled = Portal.gc.HasFunction("MenuItem1");
+            MenuCRMMgr.Enabled = Portal.gc.HasFunction("MenuItem2");
+            MenuSetting_Option.Enabled = Portal.gc.HasFunction("MenuItem3");
         }
 
         #region [状态栏数据初始化方法]
@@ -107,7 +105,7 @@ namespace MELNEMEX.Hotel.UI
         {
             //关闭所有文档类型的窗口
             #region 关闭所有文档类型的窗口
-            if (lNSNeU13RL.DocumentStyle == DocumentStyle.SystemMdi)
+            if (m_dockPanel.DocumentStyle == DocumentStyle.SystemMdi)
             {
 
                 // The children are taken as an array first, because closing a form while iterating
@@ -130,7 +128,7 @@ namespace MELNEMEX.Hotel.UI
             {
                 // DocumentsToArray gives a copy, so closing documents inside the loop does not
                 // disturb the enumeration.
-                IDockContent[] contents = lNSNeU13RL.DocumentsToArray();
+                IDockContent[] contents = m_dockPanel.DocumentsToArray();
                 for (int i = 0; i < contents.Length; ++i)
                 {
                     IDockContent v = contents[i];
@@ -154,12 +152,12 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void OnTimerTick(object e, EventArgs o)
         {
-            x2tNove1tl.Text = DateTime.Now.ToLongTimeString();
+            toolStripStatusLabel2.Text = DateTime.Now.ToLongTimeString();
         }
 
         private void OnFrmRoomViewActivateEvent(object sender, EventArgs e)
         {
-            OFHsY0xhID.Show();
+            mainStatus.Show();
         }
 
         private void OnDictionaryMenuClicked(object sender, EventArgs e)
@@ -293,9 +291,9 @@ namespace MELNEMEX.Hotel.UI
             {
                 // The field is disposed explicitly since it may not be registered in the
                 // designer's components container.
-                if (HFtsxaYddr != null)
+                if (components != null)
                 {
-                    HFtsxaYddr.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);

@@ -28,19 +28,19 @@ namespace MELNEMEX.Hotel.UI
                 Portal.gc.gAppUnit = appUnit;
                 Portal.gc.gAppMsgboxTitle = title;
                 this.Text = title;
-                this.J6xNFjTh1G.BalloonTipTitle = title;
-                this.J6xNFjTh1G.BalloonTipText = title;
-                this.J6xNFjTh1G.Text = title;
+                this.notifyIcon.BalloonTipTitle = title;
+                this.notifyIcon.BalloonTipText = title;
+                this.notifyIcon.Text = title;
             }
             catch { ; }
             // The deserializer must be created before LoadFromXml, which calls it to rebuild each
             // saved pane from its persist string.
-            CI6seaphva = new WeifenLuo.WinFormsUI.Docking.DeserializeDockContent(GetContentFromPersistString);
+            m_deserializeDockContent = new WeifenLuo.WinFormsUI.Docking.DeserializeDockContent(GetContentFromPersistString);
             string layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Layout.xml");
             // With no saved layout the panel keeps its designer layout; InitDockWindows still runs
             // afterwards in both cases.
             if (File.Exists(layoutFile))
-                this.lNSNeU13RL.LoadFromXml(layoutFile, CI6seaphva);
+                this.m_dockPanel.LoadFromXml(layoutFile, m_deserializeDockContent);
             // Set before InitDockWindows and InitMainFromStatus so that code reading this flag
             // during initialization already sees the form as ready.
             Portal.gc.IsMainFormReady = true;
@@ -53,9 +53,9 @@ namespace MELNEMEX.Hotel.UI
             {
                 return;
             }
-            e4aNKrU6Om.Visible = false;
-            MsqNqccAVM.Visible = false;
-            cFEN6HZIwb.Visible = false;
+            MenuHotelFinance.Visible = false;
+            MenuSetting.Visible = false;
+            MenuSystem.Visible = false;
         }
 
         /// <summary>
@@ -85,12 +85,12 @@ namespace MELNEMEX.Hotel.UI
             if (Portal.gc.IsRegistered)
             {
                 this.Text = this.Text + "（已登记版）";
-                XxdNRpwrn9.Visible = false;
+                MenuSystem_Item3.Visible = false;
             }
             else
             {
                 this.Text = this.Text + "（未登记）";
-                XxdNRpwrn9.Visible = true;
+                MenuSystem_Item3.Visible = true;
                 // Days elapsed since install, truncated to whole days; with a trial period of 30
                 // and 32 days elapsed the title shows "<试用-2天>", so the count goes negative once
                 // the trial is over.
@@ -110,8 +110,8 @@ namespace MELNEMEX.Hotel.UI
             // toggle so the next click does the opposite.
             if (!XJSsPY1l2g)
             {
-                this.uXOsC30WhO.Show(this.lNSNeU13RL);
-                this.mainStatus.Show(this.lNSNeU13RL);
+                this.uXOsC30WhO.Show(this.m_dockPanel);
+                this.mainStatus.Show(this.m_dockPanel);
             }
             else
             {
@@ -126,14 +126,14 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         public void ShowMainToolWin()
         {
-            this.uXOsC30WhO.Show(this.lNSNeU13RL);
+            this.uXOsC30WhO.Show(this.m_dockPanel);
         }
         /// <summary>
         ///显示工作状态窗体
         /// </summary>
         public void ShowMainStatusWin()
         {
-            this.mainStatus.Show(this.lNSNeU13RL);
+            this.mainStatus.Show(this.m_dockPanel);
         }
 
         private void menuExit_Click(object sender, EventArgs e)
@@ -159,7 +159,7 @@ namespace MELNEMEX.Hotel.UI
             // back to the default layout instead of an old one.
             if (TyOs64wCvK)
             {
-                this.lNSNeU13RL.SaveAsXml(layoutFile);
+                this.m_dockPanel.SaveAsXml(layoutFile);
             }
             else if (File.Exists(layoutFile))
             {
@@ -200,7 +200,7 @@ namespace MELNEMEX.Hotel.UI
         {
             // In SystemMdi mode documents are ordinary MDI children; in the other styles they are
             // enumerated through the dock panel.
-            if (this.lNSNeU13RL.DocumentStyle == DocumentStyle.SystemMdi)
+            if (this.m_dockPanel.DocumentStyle == DocumentStyle.SystemMdi)
             {
                 Form activeMdi = this.ActiveMdiChild;
                 foreach (Form childForm in this.MdiChildren)
@@ -214,7 +214,7 @@ namespace MELNEMEX.Hotel.UI
             {
                 // DocumentsToArray returns a snapshot, so closing documents inside the loop does
                 // not alter the sequence being walked.
-                foreach (IDockContent content in this.lNSNeU13RL.DocumentsToArray())
+                foreach (IDockContent content in this.m_dockPanel.DocumentsToArray())
                 {
                     if (content.DockHandler.IsActivated)
                         continue;

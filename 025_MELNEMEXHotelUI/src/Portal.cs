@@ -4,6 +4,7 @@ using System.Threading;
 using MELNEMEX.Hotel.UI.SplashScreen;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Pager.WinControl;
+using GCI.VSP.Framework.Taxi.Settings;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -32,7 +33,7 @@ namespace MELNEMEX.Hotel.UI
             // not start the program.
             if (DialogResult.OK == logonForm.ShowDialog() && logonForm.bLogin)
             {
-                Splasher.Show(typeof(Portal));
+                Splasher.Show(typeof(frmSplash));
 
                 gc.MainDialog = new MainForm();
                 gc.MainDialog.StartPosition = FormStartPosition.CenterScreen;

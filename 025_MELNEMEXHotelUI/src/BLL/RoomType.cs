@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MELNEMEX.Hotel.DALSQLite;
+using MELNEMEX.Hotel.Entity;
+
+namespace MELNEMEX.Hotel.BLL
+{
+    /// <summary>
+    /// 客房类型
+    /// </summary>
+    public class RoomType : BaseBLL<RoomTypeInfo>
+    {
+        public RoomTypeInfo FindByName(string name)
+        {
+            return FindSingle(string.Format("Name='{0}'", (name ?? "").Replace("'", "''")));
+        }
+
+        /// <summary>
+        /// 房型的各客户等级折扣
+        /// </summary>
+        public List<RoomDiscountInfo> GetDiscountList(string roomType)
+        {
+            return BLLFactory<RoomDiscount>.Instance.Find(string.Format("RoomType='{0}'", (roomType ?? "").Replace("'", "''")));
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+
+namespace MELNEMEX.Hotel.Entity
+{
+    [Serializable]
+    public class InitConsumerInfo
+    {
+        public int ID { get; set; }
+        public string RoomType { get; set; }
+        public string ItemNo { get; set; }
+        public string ItemName { get; set; }
+        public string ItemType { get; set; }
+        public decimal Price { get; set; }
+        public decimal Discount { get; set; }
+        public decimal DiscountPrice { get; set; }
+        public int Quantity { get; set; }
+        public decimal Amount { get; set; }
+        public string Note { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace MELNEMEX.Hotel.Entity
+{
+    [Serializable]
+    public class ManufactureInfo
+    {
+        public int ID { get; set; }
+    }
+}
