@@ -119,17 +119,17 @@ namespace MELNEMEX.HeartPatientMis.UI {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnAboutClick(object sender, ItemClickEventArgs e) {
-            // Opens an MDI child under the portal's MainDialog, using the type resolved from this
-            // token. The help and version handlers work the same way, each with its own token.
-            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, GetTypeFromHandle(GetTypeHandleFromToken(33554479)));
+            // Opens an MDI child under the portal's MainDialog. The help and version handlers work
+            // the same way, each with its own screen.
+            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, typeof(FrmPatientReport));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnHelpClick(object sender, ItemClickEventArgs e) {
-            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, GetTypeFromHandle(GetTypeHandleFromToken(33554450)));
+            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, typeof(FrmHeartPatient));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnVersionClick(object sender, ItemClickEventArgs e) {
-            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, GetTypeFromHandle(GetTypeHandleFromToken(33554478)));
+            LoadMdiChildForm(Portal.GlobalControlInstance.MainDialog, typeof(FrmPatient));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnBackupRestoreClick(object sender, ItemClickEventArgs e) {

@@ -377,8 +377,6 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.settingsItem.ImageIndex = 32;
             this.settingsItem.LargeImageIndex = 32;
             this.settingsItem.Name = StringResources.StringResources.GetString(27066);
-            // Never hides the item even though reportGroup links it.
-            this.settingsItem.Visibility = BarItemVisibility.Never;
             this.settingsItem.ItemClick += new ItemClickEventHandler(this.OnVersionClick);
             // 
             // windowMenu

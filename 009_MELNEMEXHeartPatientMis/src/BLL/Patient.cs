@@ -39,7 +39,7 @@ namespace MELNEMEX.HeartPatientMis.BLL
             if(string.IsNullOrEmpty(maxHandNo))
                 return DateTime.Now.ToString("yyyy")+"0001";
 
-            return maxHandNo;
+            return (Convert.ToInt64(maxHandNo) + 1).ToString();
         }
 
         public Dictionary<string, PatientInfo> GetAllNoPicture()

@@ -31,6 +31,8 @@ namespace MELNEMEX.HeartPatientMis.DALSQL
 				return new HeartPatient();
 			}
         }
+
+        public HeartPatient() : base("t_HeartPatient", "ID") { }
 		#region 私有方法
 
 

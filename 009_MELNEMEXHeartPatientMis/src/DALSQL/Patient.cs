@@ -17,6 +17,8 @@ namespace MELNEMEX.HeartPatientMis.DALSQL
 	{
         public static Patient Instance { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] get { return new Patient(); } }
 
+        public Patient() : base("t_Patient", "ID") { }
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override PatientInfo DataReaderToEntity(IDataReader dataReader)
         {

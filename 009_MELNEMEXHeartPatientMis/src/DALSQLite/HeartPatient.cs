@@ -22,6 +22,8 @@ namespace MELNEMEX.HeartPatientMis.DALSQLite
         /// </summary>
         public static HeartPatient Instance { [MethodImpl(MethodImplOptions.NoInlining)]  get { return new HeartPatient();}}
 
+        public HeartPatient() : base("t_HeartPatient", "ID") { }
+
         /// <summary>
         /// Fills one HeartPatientInfo from the current row of the reader; the base class decides
         /// when and how often it is called for a result set.

@@ -34,6 +34,7 @@ namespace MELNEMEX.HeartPatientMis.DALSQLite
             }
         }
 
+        public Patient() : base("t_Patient", "ID") { }
         
 
         /// <summary>
