@@ -5,7 +5,6 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
 
 using MELNEMEX.StaffData.IDAL;
-using MELNEMEX.StaffData.DALFactory;
 using MELNEMEX.StaffData.Entity;
 
 namespace MELNEMEX.StaffData.BLL

@@ -1,9 +1,7 @@
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.StaffData.IBLL;
 using MELNEMEX.StaffData.IDAL;
-using MELNEMEX.StaffData.DALFactory;
 using System.Data.Common;
 using MELNEMEX.StaffData.Entity;
 

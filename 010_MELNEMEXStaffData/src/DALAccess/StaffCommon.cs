@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MELNEMEX.Dictionary.BLL;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.StaffData.Entity;
 using DevExpress.XtraGrid.Columns;

@@ -229,23 +229,23 @@ namespace MELNEMEX.StaffData.DALMySql
         private string GetColumnOfImageType(UserImageType e)
         {
             // Any image type without a case below falls back to IDCardPhoto1.
-            string t = "IDCardPhoto1";
+            string t = "Card1";
             switch (e)
             {
                 case UserImageType.个人肖像:
-                    t = "Icon";
+                    t = "Portrait";
                     break;
                 case UserImageType.身份证照片1:
-                    t = "IDCardPhoto1";
-                    break;
-                case UserImageType.身份证照片2:
-                    t = "IDCardPhoto2";
-                    break;
-                case UserImageType.名片1:
                     t = "Card1";
                     break;
-                case UserImageType.名片2:
+                case UserImageType.身份证照片2:
                     t = "Card2";
+                    break;
+                case UserImageType.名片1:
+                    t = "Card3";
+                    break;
+                case UserImageType.名片2:
+                    t = "Card4";
                     break;
             }
             return t;

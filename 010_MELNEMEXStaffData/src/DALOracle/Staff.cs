@@ -203,14 +203,14 @@ namespace MELNEMEX.StaffData.DALOracle
             // An image type with no case below falls back to the PersonImg column. The column name
             // put into the SQL is therefore always one of these five fixed names, never caller
             // text.
-            string str = "PersonImg";
+            string str = "Portrait";
             switch (e)
             {
-                case UserImageType.个人肖像: str = "PersonImg"; break;
-                case UserImageType.身份证照片1: str = "Papers"; break;
-                case UserImageType.身份证照片2: str = "Papers1"; break;
-                case UserImageType.名片1: str = "Business"; break;
-                case UserImageType.名片2: str = "Business1"; break;
+                case UserImageType.个人肖像: str = "Portrait"; break;
+                case UserImageType.身份证照片1: str = "Card1"; break;
+                case UserImageType.身份证照片2: str = "Card2"; break;
+                case UserImageType.名片1: str = "Card3"; break;
+                case UserImageType.名片2: str = "Card4"; break;
                 default: break;
             }
             return str;

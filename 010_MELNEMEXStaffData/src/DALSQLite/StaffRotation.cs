@@ -13,9 +13,6 @@ using System.Data.SqlClient;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.StaffData.IDAL;
 
-using MELNEMEX.DictionaryDx.IDAL;
-using MELNEMEX.DictionaryDx.Entity;
-using MELNEMEX.DictionaryDx.DALFactory;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
 

@@ -8,7 +8,7 @@ namespace MELNEMEX.StaffData.Entity
     /// </summary>
     [Serializable()]
     [DataContract]
-    public class StaffInfo
+    public partial class StaffInfo
 	{ 
         /// <summary>
         /// No DataMember sets a Name or an Order, so the serialized names are the property names

@@ -16,7 +16,6 @@ using MELNEMEX.StaffData.BLL;
 using MELNEMEX.Framework.ControlUtil;
 using Aspose.Words;
 using DevExpress.XtraLayout;
-using MELNEMEX.OA.Attachment.UI;
 using System.Diagnostics;
 using DevExpress.XtraGrid.Columns;
 using MELNEMEX.Dictionary.UI;

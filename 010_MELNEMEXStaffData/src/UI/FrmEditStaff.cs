@@ -10,7 +10,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.StaffData.BLL;
 using MELNEMEX.StaffData.Entity;
-using MELNEMEX.SysManage.UI;
 
 namespace MELNEMEX.StaffData.UI
 {

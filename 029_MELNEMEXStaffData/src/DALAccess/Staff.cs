@@ -187,7 +187,7 @@ namespace MELNEMEX.StaffData.DALAccess
                                                                                                                                                 { "Research",  "研究" },
                                                                                                                                                 { "Introduce",  "简历" },
                                                                                                                                                 { "Note",  "备注" },
-                                                                                                                                                { "ImagePrivate",  "个人照片" },
+                                                                                                                                                { "Portrait",  "个人照片" },
                                                                                                                                                 { "AttachGUID",  "附件GUID" },
                                                                                                                                                 { "CheckUser",  "审核人" },
                                                                                                                                                 { "Creator",  "创建人" },
@@ -243,23 +243,23 @@ namespace MELNEMEX.StaffData.DALAccess
         private string GetUserImageColumnName(MELNEMEX.StaffData.Entity.UserImageType imagetype)
         {
             // This starting value makes the default branch return the portrait column.
-            string sImageColumn = "ImagePrivate";
+            string sImageColumn = "Portrait";
             switch (imagetype)
             {
                 case MELNEMEX.StaffData.Entity.UserImageType.个人肖像:
-                    sImageColumn = "ImagePrivate";
+                    sImageColumn = "Portrait";
                     break;
                 case MELNEMEX.StaffData.Entity.UserImageType.身份证照片1:
-                    sImageColumn = "ImageUserIdCard1";
+                    sImageColumn = "Card1";
                     break;
                 case MELNEMEX.StaffData.Entity.UserImageType.身份证照片2:
-                    sImageColumn = "ImageUserIdCard2";
+                    sImageColumn = "Card2";
                     break;
                 case MELNEMEX.StaffData.Entity.UserImageType.名片1:
-                    sImageColumn = "ImageUserVisitCard1";
+                    sImageColumn = "Card3";
                     break;
                 case MELNEMEX.StaffData.Entity.UserImageType.名片2:
-                    sImageColumn = "ImageUserVisitCard2";
+                    sImageColumn = "Card4";
                     break;
                 default:
                     break;

@@ -8,9 +8,6 @@ using System.Data;
 using MELNEMEX.Framework.Commons;
 
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.OrderWinForm.Commons;
-using MELNEMEX.OrderWinForm.Serivce;
-using MELNEMEX.Dictionary.IBLL;
 
 namespace MELNEMEX.StaffData.DALAccess
 {

@@ -167,7 +167,7 @@ namespace MELNEMEX.StaffData.DALDm
             {"Research","科室研究"},
             {"Introduce","个人简介"},
             {"Note","备注"},
-            {"Image","个人肖像"},
+            {"Portrait","个人肖像"},
             {"AttachGUID","附件ID"},
             {"CheckUser","审核人"},
             {"Creator","创建者"},
@@ -218,23 +218,23 @@ namespace MELNEMEX.StaffData.DALDm
         {
             // Any image type not listed below falls back to the portrait column, so the result is
             // always a known column name.
-            string fieldname = "Image";
+            string fieldname = "Portrait";
             switch (e)
             {
                 case UserImageType.个人肖像:
-                    fieldname = "Image";
+                    fieldname = "Portrait";
                     break;
                 case UserImageType.身份证照片1:
-                    fieldname = "IDCardImage1";
+                    fieldname = "Card1";
                     break;
                 case UserImageType.身份证照片2:
-                    fieldname = "IDCardImage2";
+                    fieldname = "Card2";
                     break;
                 case UserImageType.名片1:
-                    fieldname = "NameCardImage1";
+                    fieldname = "Card3";
                     break;
                 case UserImageType.名片2:
-                    fieldname = "NameCardImage2";
+                    fieldname = "Card4";
                     break;
             }
             return fieldname;

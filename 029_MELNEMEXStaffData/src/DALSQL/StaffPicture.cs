@@ -6,7 +6,6 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.StaffData.IDAL;
-using MELNEMEX.Dictionary.BLL;
 using MELNEMEX.StaffData.BLL;
 
 namespace MELNEMEX.StaffData.DALSQL

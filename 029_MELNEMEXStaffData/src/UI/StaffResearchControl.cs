@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using MELNEMEX.Attachment.Facade;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Framework.Controls;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.StaffData.Entity;

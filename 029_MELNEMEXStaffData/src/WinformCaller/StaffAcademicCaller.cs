@@ -1,12 +1,9 @@
 using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.StaffData.Entity;
-using MELNEMEX.StaffData.Import;
-using MELNEMEX.StaffData.ClientDx;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.StaffData.Facade;
 using MELNEMEX.StaffData.BLL;
-using MELNEMEX.Framework.BaseUI;
 
 namespace MELNEMEX.StaffData.WinformCaller
 {

@@ -16,6 +16,7 @@ namespace MELNEMEX.StaffData.BLL
             // Binds this class to the data-access object of the same name through the "DBWrite"
             // connection, so baseDal is ready before any method runs.
             this.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, null, "DBWrite");
+            ((AbstractBaseDAL<StaffInfo>)this.baseDal).TableName = "XT_Staff";
         }
 
         /// <summary>

@@ -15,6 +15,7 @@ namespace MELNEMEX.StaffData.BLL
             // Same setup as the other record classes: this type's full name plus the "DBWrite"
             // connection.
             this.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, null, "DBWrite");
+            ((AbstractBaseDAL<StaffAbroadInfo>)this.baseDal).TableName = "XT_StaffAbroad";
         }
 
         /// <summary>

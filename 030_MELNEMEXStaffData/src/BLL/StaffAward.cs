@@ -14,6 +14,7 @@ namespace MELNEMEX.StaffData.BLL
         {
             // Uses only the base CRUD, so this class has no reorder method of its own.
             this.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, null, "DBWrite");
+            ((AbstractBaseDAL<StaffAwardInfo>)this.baseDal).TableName = "XT_StaffAwards";
         }
     }
 }

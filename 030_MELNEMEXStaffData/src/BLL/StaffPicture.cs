@@ -15,6 +15,7 @@ namespace MELNEMEX.StaffData.BLL
             // Uses only the base CRUD. Photo bytes are also reachable through
             // Staff.GetPersonImageBytes.
             this.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, null, "DBWrite");
+            ((AbstractBaseDAL<StaffPictureInfo>)this.baseDal).TableName = "XT_StaffPictures";
         }
 
     }

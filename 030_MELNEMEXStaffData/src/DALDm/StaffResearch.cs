@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.Common;
 using System.Text;
 using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.StaffData.IDAL;
 

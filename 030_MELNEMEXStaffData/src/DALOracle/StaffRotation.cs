@@ -8,7 +8,6 @@ using MELNEMEX.Framework.Commons;
 
 using MELNEMEX.StaffData.IDAL;
 using MELNEMEX.StaffData.Entity;
-using MELNEMEX.StaffData.DALFactory;
 
 namespace MELNEMEX.StaffData.DALOracle
 {

@@ -180,7 +180,7 @@ namespace MELNEMEX.StaffData.DALSQL
             result.Add("Note", "备注");
             // PersonalPic has a label even though the entity mapping never reads it. This lets the
             // portrait column be named in displays.
-            result.Add("PersonalPic", "个人肖像");
+            result.Add("Portrait", "个人肖像");
             result.Add("AttachGUID", "相关附件");
             result.Add("CheckUser", "复核人");
             result.Add("Creator", "创建人");
@@ -234,24 +234,24 @@ namespace MELNEMEX.StaffData.DALSQL
         /// </summary>
         private string GetImageColumnName(UserImageType imagetype)
         {
-            string columnName = "PersonalPic"; //默认肖像
+            string columnName = "Portrait"; //默认肖像
 
             switch (imagetype)
             {
                 case UserImageType.个人肖像:
-                    columnName = "PersonalPic";
+                    columnName = "Portrait";
                     break;
                 case UserImageType.身份证照片1:
-                    columnName = "IDCardFirstPic";
+                    columnName = "Card1";
                     break;
                 case UserImageType.身份证照片2:
-                    columnName = "IDCardSecondPic";
+                    columnName = "Card2";
                     break;
                 case UserImageType.名片1:
-                    columnName = "CarteFirstPic";
+                    columnName = "Card3";
                     break;
                 case UserImageType.名片2:
-                    columnName = "CarteSecondPic";
+                    columnName = "Card4";
                     break;
             }
             return columnName;

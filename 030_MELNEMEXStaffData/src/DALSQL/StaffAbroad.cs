@@ -7,7 +7,6 @@ using MELNEMEX.Framework.ControlUtil;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Framework.ControlUtil.IDALSQL;
 
 namespace MELNEMEX.StaffData.DALSQL
 {

@@ -1,0 +1,47 @@
+using System;
+using System.Runtime.Serialization;
+using MELNEMEX.Framework.ControlUtil;
+
+namespace MELNEMEX.StaffData.Entity
+{
+    /// <summary>
+    /// 人员证件照实体类: one row of the staff member's Picture records (written from the columns its data layers read).
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class StaffPictureInfo : BaseEntity
+    {
+        #region 字段名
+        public const string FieldID = "ID";
+        public const string FieldStaff_ID = "Staff_ID";
+        public const string FieldCategory = "Category";
+        public const string FieldNote = "Note";
+        public const string FieldAttachGUID = "AttachGUID";
+        public const string Field_ID = "ID";
+        public const string Field_Staff_ID = "Staff_ID";
+        public const string Field_Category = "Category";
+        public const string Field_Note = "Note";
+        public const string Field_AttachGUID = "AttachGUID";
+        #endregion
+
+        public StaffPictureInfo()
+        {
+            this.ID = Guid.NewGuid().ToString();
+        }
+
+        [DataMember]
+        public string ID { get; set; }
+
+        [DataMember]
+        public string Staff_ID { get; set; }
+
+        [DataMember]
+        public string Category { get; set; }
+
+        [DataMember]
+        public string Note { get; set; }
+
+        [DataMember]
+        public string AttachGUID { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.ServiceModel;
+
+using MELNEMEX.StaffData.Entity;
+using MELNEMEX.Framework.ControlUtil.Facade;
+
+namespace MELNEMEX.StaffData.Facade
+{
+    /// <summary>
+    /// 奖励的服务接口: the shared record operations only.
+    /// </summary>
+    [ServiceContract]
+    public interface IStaffAwardService : IBaseService<StaffAwardInfo>
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.ServiceModel;
+
+using MELNEMEX.StaffData.Entity;
+using MELNEMEX.Framework.ControlUtil.Facade;
+
+namespace MELNEMEX.StaffData.Facade
+{
+    /// <summary>
+    /// 人员证件照的服务接口: the shared record operations only.
+    /// </summary>
+    [ServiceContract]
+    public interface IStaffPictureService : IBaseService<StaffPictureInfo>
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.StaffData.Entity;
+
+namespace MELNEMEX.StaffData.IDAL
+{
+    /// <summary>
+    /// 数据存取访问接口：IStaffAcademic
+    /// </summary>
+    public interface IStaffAcademic : IBaseDAL<StaffAcademicInfo>
+    {
+    }
+}
