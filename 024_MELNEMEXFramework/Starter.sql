@@ -207,6 +207,22 @@ CREATE TABLE TB_District (
   DistrictName TEXT,
   CityID INTEGER
 );
+-- Attachment module (files saved under AttachmentBasePath)
+CREATE TABLE TB_FileUpload (
+  ID TEXT PRIMARY KEY,
+  Owner_ID TEXT,
+  AttachmentGUID TEXT,
+  FileName TEXT,
+  BasePath TEXT,
+  SavePath TEXT,
+  Category TEXT,
+  FileSize INTEGER,
+  FileExtend TEXT,
+  Editor TEXT,
+  AddTime DATETIME,
+  DeleteFlag INTEGER
+);
+
 -- MQ transfer report (Starter/DALSQLite/TransmissionReport)
 CREATE TABLE TB_TransmissionReport (
   ReportID TEXT PRIMARY KEY,

@@ -1,0 +1,40 @@
+using System.Drawing;
+using System.IO;
+using MELNEMEX.Attachment.BLL;
+using MELNEMEX.Attachment.Entity;
+using MELNEMEX.Framework.ControlUtil;
+using Xunit;
+
+namespace Enterprise.Tests.Starter
+{
+    [Collection("Starter database")]
+    public class AttachmentTests
+    {
+        [Fact]
+        public void AnUploadedImageIsStoredOnDiskListedByItsGroupThumbnailedAndDeleted()
+        {
+            StarterDatabase.Reset();
+            byte[] png;
+            using (Bitmap bitmap = new Bitmap(200, 100))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                png = stream.ToArray();
+            }
+            FileUpload files = BLLFactory<FileUpload>.Instance;
+            FileUploadInfo info = new FileUploadInfo { FileName = "scan.png", FileData = png, AttachmentGUID = "group-1", Owner_ID = "7", Category = "Tests" };
+            Assert.True(files.Upload(info).Success);
+
+            Assert.Equal("scan.png", Assert.Single(files.GetFileNames("group-1")).Value);
+            Assert.Equal(png, files.Download(info.ID).FileData);
+            using (Image thumbnail = Image.FromStream(new MemoryStream(files.Download(info.ID, 48, 48).FileData)))
+                Assert.Equal(new Size(48, 24), thumbnail.Size);
+
+            string saved = Path.Combine(FileUpload.BasePath, files.FindByID(info.ID).SavePath);
+            Assert.True(File.Exists(saved));
+            Assert.True(files.Delete(info.ID));
+            Assert.False(File.Exists(saved));
+            Assert.Empty(files.GetByOwner("7"));
+        }
+    }
+}
