@@ -695,7 +695,9 @@ CREATE TABLE IF NOT EXISTS T_CRM_SystemTree (
     SpecialTag TEXT,
     Visible INTEGER DEFAULT 0,
     PID TEXT,
-    Seq TEXT
+    Seq TEXT,
+    IsSystem INTEGER DEFAULT 0,
+    UserID TEXT
 );
 
 CREATE TABLE IF NOT EXISTS T_CRM_UserTreeSetting (
@@ -746,3 +748,22 @@ CREATE TABLE IF NOT EXISTS Address_Group_Ref (
     address_id TEXT NOT NULL,
     group_id TEXT NOT NULL
 );
+
+-- seed: the customer screen's tree categories (客户属性, 固定群组) and its per-customer tab pages (TAB70:
+-- SpecialTag names the page class in MELNEMEX.CRM.UI.CustomerPage)
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr', '客户属性', '客户属性', '', 1, '-1', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-province', '客户属性', '省份', 'Province', 1, 'crm-attr', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-city', '客户属性', '城市', 'City', 1, 'crm-attr', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-type', '客户属性', '客户类型', 'CustomerType', 1, 'crm-attr', '3', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-grade', '客户属性', '客户级别', 'Grade', 1, 'crm-attr', '4', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-industry', '客户属性', '客户行业', 'Industry', 1, 'crm-attr', '5', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed', '固定群组', '固定群组', '', 1, '-1', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed-public', '固定群组', '公开客户', 'IsPublic=1', 1, 'crm-fixed', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed-deleted', '固定群组', '已删除客户', 'Deleted=1', 1, 'crm-fixed', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-contact', 'TAB70', '联系人', 'ContactControl', 1, '-1', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-chance', 'TAB70', '销售机会', 'ChanceControl', 1, '-1', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-follow', 'TAB70', '跟进记录', 'FollowControl', 1, '-1', '3', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-quotation', 'TAB70', '报价单', 'QuotationControl', 1, '-1', '4', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-sell', 'TAB70', '销售订单', 'SellControl', 1, '-1', '5', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-contract', 'TAB70', '合同', 'ContractControl', 1, '-1', '6', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-invoice', 'TAB70', '发票', 'InvoiceControl', 1, '-1', '7', 0);

@@ -77,7 +77,7 @@ namespace MELNEMEX.CRM.BLL
         {
             // Single quotes are doubled so the number can sit inside a quoted SQL literal; a null
             // number formats as an empty literal.
-            string condition = string.Format("OrderNo='{0}'", orderNo == null ? null : orderNo.Replace("'", "''"));
+            string condition = string.Format("HandNo='{0}'", orderNo == null ? null : orderNo.Replace("'", "''"));
             return FindSingle(condition, trans);
         }
         /// <summary>

@@ -176,7 +176,7 @@ namespace MELNEMEX.CRM.DALSQLite
             // The table name is spliced into the SQL text, so tableName must hold a plain table
             // name. DISTINCT gives one row per year, and rows without a SignDate are left out. For
             // contracts signed in 2021, 2023 and 2023 the list is "2023", "2021".
-            string strSql = string.Format(@"SELECT  DISTINCT DATEPART(Year, SignDate) AS Year FROM dbo.{0} WHERE SignDate IS NOT NULL ORDER BY Year DESC", tableName);
+            string strSql = string.Format(@"SELECT  DISTINCT strftime('%Y', SignDate) AS Year FROM {0} WHERE SignDate IS NOT NULL ORDER BY Year DESC", tableName);
             // A fresh database object is created for each call. The reader is disposed by the
             // using block even if reading throws.
             var database = CreateDatabase();

@@ -126,9 +126,9 @@ namespace MELNEMEX.CRM.DALSQLite
         {
             List<string> yearList = new List<string>();
             // strftime('%Y', ...) gives the four-digit year as text, so each entry is a string
-            // such as "2015", and DISTINCT removes repeats. Rows whose k3 value is null or cannot
+            // such as "2015", and DISTINCT removes repeats. Rows whose CreateTime value is null or cannot
             // be parsed as a date give null here.
-            string sql = string.Format("SELECT DISTINCT strftime('%Y', k3) AS Alias FROM {0}", tableName);
+            string sql = string.Format("SELECT DISTINCT strftime('%Y', CreateTime) AS Alias FROM {0}", tableName);
 
             Database dao = this.CreateDatabase();
             DbCommand cmd = dao.GetSqlStringCommand(sql);

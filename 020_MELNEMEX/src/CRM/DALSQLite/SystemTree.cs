@@ -96,9 +96,9 @@ namespace MELNEMEX.CRM.DALSQLite
             }
 
             List<SystemTreeNodeInfo> list = new List<SystemTreeNodeInfo>() ;
-            // Rows with IsSystem null or 0 are shared; rows with IsSystem 1 are kept only when
-            // UserID matches the session user parameter.
-            string sql = string.Format("select * from {0} where  ((IsSystem is null) Or (IsSystem = 0) Or (IsSystem = 1 And UserID = @SessionUserID)) {1}", tableName, categoryWhere);
+            // Rows with IsSystem null or 0 are shared; rows with IsSystem 1 belong to one user, and
+            // no session user reaches the data layer, so they are left out.
+            string sql = string.Format("select * from {0} where  ((IsSystem is null) Or (IsSystem = 0)) {1}", tableName, categoryWhere);
             DataTable dt = SqlTable(sql);
             // Top-level entries are the rows whose PID is -1; rows whose parent is missing from
             // the filtered table never appear in any tree.
