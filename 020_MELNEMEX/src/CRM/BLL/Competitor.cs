@@ -2,14 +2,11 @@
 
 using System.Data.Common;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Framework.ControlUtil.Utils;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.IBLL;
 using MELNEMEX.Security.BLL;
-using MELNEMEX.Security.IBLL;
 using MELNEMEX.Security.Entity;
-using MELNEMEX.Dictionary.IBLL;
 using MELNEMEX.Dictionary.BLL;
 
 #endregion
