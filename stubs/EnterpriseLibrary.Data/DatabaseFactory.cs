@@ -14,11 +14,12 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
             string name = ConfigurationManager.AppSettings["DefaultDatabase"];
             if (!string.IsNullOrEmpty(name))
                 return CreateDatabase(name);
+            ConnectionStringSettingsCollection machine = ConfigurationManager.OpenMachineConfiguration().ConnectionStrings.ConnectionStrings;
             ConnectionStringSettingsCollection all = ConfigurationManager.ConnectionStrings;
             for (int i = all.Count - 1; i >= 0; i--)
             {
                 // machine.config's own entries come first; the program's come last
-                if (!string.IsNullOrEmpty(all[i].ElementInformation.Source) && all[i].ElementInformation.Source.IndexOf("machine.config", StringComparison.OrdinalIgnoreCase) < 0)
+                if (machine[all[i].Name] == null)
                     return Create(all[i]);
             }
             throw new ConfigurationErrorsException("No connection string is configured.");

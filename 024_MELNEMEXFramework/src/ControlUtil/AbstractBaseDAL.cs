@@ -146,6 +146,23 @@ namespace MELNEMEX.Framework.ControlUtil
             return DbType.String;
         }
 
+        /// <summary>A parameter for SQL of this table's database; name it in the SQL with parameterPrefix.</summary>
+        protected DbParameter CreateParameter(string name, object value)
+        {
+            DbCommand command = CreateDatabase().GetSqlStringCommand("");
+            Bind(CreateDatabase(), command, name, value);
+            DbParameter parameter = command.Parameters[0];
+            command.Parameters.Clear();
+            return parameter;
+        }
+
+        /// <summary>Runs SQL with parameters; returns the rows it changed.</summary>
+        protected int SqlExecute(string sql, DbParameter[] paramList, DbTransaction trans = null)
+        {
+            Database db = CreateDatabase();
+            return db.ExecuteNonQuery(Command(db, sql, paramList), trans);
+        }
+
         protected List<T> GetList(string sql, DbParameter[] paramList = null, DbTransaction trans = null)
         {
             return GetList(sql, (IEnumerable<DbParameter>)paramList, trans);

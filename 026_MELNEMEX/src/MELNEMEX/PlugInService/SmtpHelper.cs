@@ -175,7 +175,7 @@ namespace MELNEMEX.PlugInService
                 value = addrs[i];
                 // An entry that yields no address is skipped silently, so a blank entry after a
                 // trailing separator adds nothing.
-                key = CRegex.GetText(value, "<", 0);
+                key = CRegex.GetText(value, @"[\w.+-]+@[\w.-]+", 0);
                 if (string.IsNullOrEmpty(key))
                 {
                     continue;
