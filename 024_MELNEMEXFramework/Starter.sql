@@ -264,3 +264,22 @@ INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, Sy
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M020101', 'M0201', '用户管理', '1', 'Security', 1, 'MELNEMEX.Framework.Starter.FrmUser, Starter', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M020102', 'M0201', '黑白名单', '2', 'Security', 1, 'MELNEMEX.Security.UI.FrmBlackIP, MELNEMEX.Framework', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M020103', 'M0201', '操作日志', '3', 'Security', 1, 'MELNEMEX.Security.UI.FrmOperationLog, MELNEMEX.Framework', 'Starter');
+
+-- StaffData module (029/030): the staff table with its five pictures (Portrait, Card1-Card4, keyed by ID), the 12 record tables, the rotation view and the menu rows.
+CREATE TABLE IF NOT EXISTS XT_Staff (ID TEXT PRIMARY KEY, Name TEXT, Sex TEXT, BirthDate DATETIME, Political TEXT, PartyDate DATETIME, Nationality TEXT, NativePlace TEXT, OfficialRank TEXT, ServingDate TEXT, WorkingDate TEXT, HighestEducation TEXT, EducationDate TEXT, HighestDegree TEXT, DegreeDate TEXT, MarriageStatus TEXT, Titles TEXT, TitlesDate TEXT, ChildStatus TEXT, PostStatus TEXT, UserIdentity TEXT, Email TEXT, Mobile TEXT, OfficePhone TEXT, HomePhone TEXT, Academic TEXT, Research TEXT, Introduce TEXT, Note TEXT, AttachGUID TEXT, CheckUser TEXT, Creator TEXT, CreateTime DATETIME, Editor TEXT, EditTime DATETIME, Dept_ID TEXT, Company_ID TEXT, Portrait BLOB, Card1 BLOB, Card2 BLOB, Card3 BLOB, Card4 BLOB);
+CREATE TABLE IF NOT EXISTS XT_StaffAbroad (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, Country TEXT, ServeUnit TEXT, AbroadType TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffAcademics (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, ServeOraganize TEXT, OfficeRank TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffAwards (ID TEXT PRIMARY KEY, Staff_ID TEXT, Note TEXT, AttachGUID TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffBusinessTrip (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, Days INTEGER DEFAULT 0, Destination TEXT, Country TEXT, Reason TEXT, Note TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffFamily (ID TEXT PRIMARY KEY, Staff_ID TEXT, Name TEXT, Relation TEXT, Sex TEXT, BirthDate DATETIME, Political TEXT, ServeUnit TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffPictures (ID TEXT PRIMARY KEY, Staff_ID TEXT, Category TEXT, Note TEXT, AttachGUID TEXT);
+CREATE TABLE IF NOT EXISTS XT_StaffResearch (ID TEXT PRIMARY KEY, Staff_ID TEXT, Category TEXT, Title TEXT, Note TEXT, AttachGUID TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffResume (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, ServeCompany TEXT, OfficeRank TEXT, Titles TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffRotation (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, Months INTEGER DEFAULT 0, Department TEXT, SubSpecialty TEXT, Witness TEXT, WitnessPhone TEXT, Note TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffStudy (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, School TEXT, Specialty TEXT, Education TEXT, Degree TEXT, IsFullTime TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffTitles (ID TEXT PRIMARY KEY, Staff_ID TEXT, Titles TEXT, ObtainDate TEXT, AppointDate TEXT, Seq INTEGER DEFAULT 0);
+CREATE TABLE IF NOT EXISTS XT_StaffVacation (ID TEXT PRIMARY KEY, Staff_ID TEXT, StartDate TEXT, EndDate TEXT, Days INTEGER DEFAULT 0, VacationLocation TEXT, Country TEXT, EmergencyPhone TEXT, Note TEXT, Seq INTEGER DEFAULT 0);
+CREATE VIEW IF NOT EXISTS V_Staff_StaffRotation AS SELECT *, Staff_ID AS StaffID FROM XT_StaffRotation;
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M06', '-1', '人事资料', '6', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0601', 'M06', '人事管理', '1', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M060101', 'M0601', '员工信息', '1', '', 1, 'MELNEMEX.StaffData.UI.FrmStaff, MELNEMEX.StaffData', 'Starter');

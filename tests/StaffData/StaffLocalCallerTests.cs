@@ -16,7 +16,8 @@ namespace Enterprise.Tests.StaffData
     {
         static StaffLocalCallerTests()
         {
-            // the shipped schema, on the test's own database
+            // the Starter's shipped schema, on a new database of the test's own
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.db"));
             string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.sql"));
             BLLFactory<MELNEMEX.StaffData.BLL.Staff>.Instance.SqlExecute(script);
         }

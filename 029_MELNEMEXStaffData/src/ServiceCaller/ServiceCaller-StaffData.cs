@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using MELNEMEX.Dictionary.ClientDx;
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.StaffData.Entity;

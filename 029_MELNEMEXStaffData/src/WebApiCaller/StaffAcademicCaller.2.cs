@@ -1,7 +1,6 @@
 using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.StaffData.ClientDx;
 using MELNEMEX.StaffData.Facade;
 using MELNEMEX.Framework.Commons;
 
