@@ -121,3 +121,60 @@ CREATE TABLE t_Patient (
   BrainResourcePath TEXT,
   ReviewAlarmDate TEXT
 );
+-- The users that log in (Security module), with the administrator (admin / admin).
+CREATE TABLE T_ACL_User (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  PID INTEGER,
+  HandNo TEXT,
+  Name TEXT,
+  Password TEXT,
+  FullName TEXT,
+  Nickname TEXT,
+  IsExpire BOOLEAN,
+  Title TEXT,
+  IdentityCard TEXT,
+  MobilePhone TEXT,
+  OfficePhone TEXT,
+  HomePhone TEXT,
+  Email TEXT,
+  Address TEXT,
+  WorkAddr TEXT,
+  Gender TEXT,
+  Birthday DATETIME,
+  QQ TEXT,
+  Signature TEXT,
+  AuditStatus TEXT,
+  Note TEXT,
+  CustomField TEXT,
+  Dept_ID TEXT,
+  Company_ID TEXT,
+  SortCode TEXT,
+  Deleted INTEGER,
+  Creator TEXT,
+  Creator_ID TEXT,
+  CreateTime DATETIME,
+  Editor TEXT,
+  Editor_ID TEXT,
+  EditTime DATETIME
+);
+INSERT INTO T_ACL_User (ID, PID, HandNo, Name, Password, FullName, IsExpire, Dept_ID, Company_ID, SortCode, Deleted, Creator, CreateTime) VALUES (1, 0, '0001', 'admin', 'admin', '系统管理员', 0, '3', '2', '01', 0, 'admin', '2020-01-01 00:00:00');
+-- The dictionaries whose items fill the edit screens' lists (Dictionary module).
+CREATE TABLE TB_DictType (
+  ID TEXT PRIMARY KEY,
+  PID TEXT,
+  Name TEXT,
+  Remark TEXT,
+  Seq TEXT,
+  Editor TEXT,
+  LastUpdated DATETIME
+);
+CREATE TABLE TB_DictData (
+  ID TEXT PRIMARY KEY,
+  DictType_ID TEXT,
+  Name TEXT,
+  Value TEXT,
+  Remark TEXT,
+  Seq TEXT,
+  Editor TEXT,
+  LastUpdated DATETIME
+);

@@ -9,15 +9,13 @@ using DevExpress.XtraEditors;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.HeartPatientMis.IBLL;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraLayout;
-using MELNEMEX.Dictionary.Message;
-using MELNEMEX.Dictionary.Service;
 using ContextMenuStrip = System.Windows.Forms.ContextMenuStrip;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmHeartPatient : BaseDock
     {
         /// <summary>

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 
 namespace MELNEMEX.HeartPatientMis.UI 
 {   
+    using StringResources = global::StringResources.StringResources;
 	/// <summary>
 	/// ——   心脏病人      
 	/// </summary>

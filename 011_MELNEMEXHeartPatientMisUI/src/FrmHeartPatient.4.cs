@@ -9,6 +9,7 @@ using MELNEMEX.HeartPatientMis;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmHeartPatient : BaseDock
     {
 		/// <summary>

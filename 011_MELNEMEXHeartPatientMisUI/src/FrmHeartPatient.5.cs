@@ -8,6 +8,7 @@ using MELNEMEX.HeartPatientMis.Entity;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmHeartPatient : BaseDock
     {
         private void ExportPatientsToExcel(object sender, EventArgs e)

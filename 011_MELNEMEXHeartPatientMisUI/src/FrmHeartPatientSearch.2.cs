@@ -12,6 +12,7 @@ using MELNEMEX.Pager.WinControlDx;
 
 namespace  MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmHeartPatientSearch : BaseDock
     {
         /// <summary>

@@ -11,6 +11,7 @@ using MELNEMEX.HeartPatientMis.Entity;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmHeartPatientSearch : BaseDock
     {
         /// <summary>

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Dictionary;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.HeartPatientMis.ReportEntities;
 using MELNEMEX.HeartPatientMis.BLL;
 using MELNEMEX.Dictionary.BLL;
 using MELNEMEX.Framework.ControlUtil;
@@ -30,18 +29,6 @@ namespace MELNEMEX.HeartPatientMis.UI
         /// control required for designer variable. 
         /// </summary> 
         private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// 无参数构造体
-        /// </summary>
-        public FrmMultiItemReport()
-        {
-            //
-            // The InitializeComponent() call is required for Windows Forms designer support.
-            //
-            InitializeComponent();
-
-        }
 
         /// <summary> 
         /// Clean any resources being used. 

@@ -11,7 +11,6 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Framework.ControlUtil.DxControlUtil;
 using MELNEMEX.HeartPatientMis.Entity;
 using MELNEMEX.HeartPatientMis.BLL;
 using DevExpress.XtraGrid.Views.Base;
@@ -21,6 +20,7 @@ using DevExpress.XtraNavBar;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     /// <summary>
     /// 病人信息
     /// </summary>

@@ -11,6 +11,7 @@ using MELNEMEX.HeartPatientMis.BLL;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
+    using StringResources = global::StringResources.StringResources;
     public partial class FrmPatient : BaseDock
     {
         /// <summary>

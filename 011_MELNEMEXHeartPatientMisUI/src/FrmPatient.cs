@@ -11,10 +11,8 @@ using DevExpress.XtraGrid;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.HeartPatientMis.BLL;
-using MELNEMEX.Framework.Commons.UI;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Framework.Commons.Office;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {
@@ -24,64 +22,7 @@ namespace MELNEMEX.HeartPatientMis.UI
     public partial class FrmPatient : BaseDock
     {
         #region 控件
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.SimpleButton SearchButton;
-        private DevExpress.XtraEditors.SimpleButton AdvanceSearchButton;
-        private DevExpress.XtraEditors.SimpleButton ExportButton;
-        private DevExpress.XtraEditors.SimpleButton ResetButton;
         private System.Windows.Forms.ContextMenuStrip GridContextMenu;
-        private MELNEMEX.Pager.WinControl.WinGridViewPager GridPager;
-        private DevExpress.XtraLayout.LayoutControl FormLayout;
-        private DevExpress.XtraLayout.LayoutControlGroup RootGroup;
-        private DevExpress.XtraEditors.TextEdit NameEdit;
-        private DevExpress.XtraEditors.TextEdit CardNumberEdit;
-        private DevExpress.XtraEditors.TextEdit PhoneEdit;
-        private DevExpress.XtraEditors.TextEdit AddressEdit;
-        private DevExpress.XtraLayout.LayoutControlItem NameItem;
-        private DevExpress.XtraLayout.LayoutControlItem CardNumberItem;
-        private DevExpress.XtraLayout.LayoutControlItem PhoneItem;
-        private DevExpress.XtraLayout.LayoutControlItem AddressItem;
-        private DevExpress.XtraLayout.LayoutControlItem SearchButtonItem;
-        private DevExpress.XtraLayout.LayoutControlItem AdvanceSearchButtonItem;
-        private DevExpress.XtraLayout.LayoutControlItem ExportButtonItem;
-        private DevExpress.XtraLayout.LayoutControlItem ResetButtonItem;
-        private DevExpress.XtraLayout.LayoutControlItem GenderItem;
-        private DevExpress.XtraLayout.LayoutControlItem BirthDateItem;
-        private DevExpress.XtraLayout.LayoutControlItem AgeItem;
-        private DevExpress.XtraLayout.LayoutControlItem MarriageItem;
-        private DevExpress.XtraEditors.SimpleButton ClearDatesButton;
-        private DevExpress.XtraEditors.ComboBoxEdit SexCombo;
-        private DevExpress.XtraEditors.ComboBoxEdit NationCombo;
-        private DevExpress.XtraEditors.ComboBoxEdit EducationCombo;
-        private DevExpress.XtraEditors.ComboBoxEdit OccupationCombo;
-        private DevExpress.XtraEditors.DateEdit StartDateEdit;
-        private DevExpress.XtraEditors.DateEdit EndDateEdit;
-        private DevExpress.XtraEditors.DateEdit AdmitStartDateEdit;
-        private DevExpress.XtraEditors.DateEdit AdmitEndDateEdit;
-        private DevExpress.XtraEditors.ComboBoxEdit StatusCombo;
-        private DevExpress.XtraLayout.LayoutControlItem StatusItem;
-        private DevExpress.XtraLayout.LayoutControlItem SexItem;
-        private DevExpress.XtraLayout.EmptySpaceItem SpacerItem;
-        private DevExpress.XtraLayout.LayoutControlItem NationItem;
-        private DevExpress.XtraEditors.CheckEdit HasInsuranceCheck;
-        private DevExpress.XtraEditors.CheckEdit HasFollowUpCheck;
-        private DevExpress.XtraEditors.CheckEdit IsDischargedCheck;
-        private DevExpress.XtraEditors.CheckEdit IsOutpatientCheck;
-        private DevExpress.XtraEditors.DateEdit FollowUpDateEdit;
-        private DevExpress.XtraLayout.LayoutControlItem FollowUpDateItem;
-        private DevExpress.XtraEditors.DateEdit DischargeDateEdit;
-        private DevExpress.XtraLayout.LayoutControlItem DischargeDateItem;
-        private System.Windows.Forms.ToolStripMenuItem ExportMenuItem;
-        private DevExpress.XtraEditors.TextEdit DoctorEdit;
-        private DevExpress.XtraEditors.TextEdit WardEdit;
-        private DevExpress.XtraEditors.TextEdit BedNumberEdit;
-        private DevExpress.XtraLayout.LayoutControlItem DoctorItem;
-        private DevExpress.XtraEditors.ComboBoxEdit DepartmentCombo;
-        private DevExpress.XtraLayout.LayoutControlItem DepartmentItem;
-        private DevExpress.XtraEditors.DateEdit RegisterDateEdit;
-        private DevExpress.XtraLayout.LayoutControlItem RegisterDateItem;
-        private DevExpress.XtraEditors.DateEdit LastVisitDateEdit;
-        private DevExpress.XtraLayout.LayoutControlItem LastVisitDateItem;
         #endregion
 
         #region   初始化、加载、退出

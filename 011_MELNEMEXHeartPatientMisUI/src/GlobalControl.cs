@@ -6,9 +6,6 @@ using System.Collections.Generic;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Security.Entity;
-using MELNEMEX.Security.IBLL;
-using MELNEMEX.HeartPatientMis.IBLL;
-using MELNEMEX.Dictionary.IBLL;
 using MELNEMEX.Dictionary.BLL;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.HeartPatientMis.BLL;
@@ -17,9 +14,6 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.Win32;
-using MELNEMEX.Attachment.IBLL;
-using MELNEMEX.Attachment.BLL;
-using MELNEMEX.Attachment.Entity;
 
 namespace MELNEMEX.HeartPatientMis.UI
 {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
@@ -32,19 +31,6 @@ namespace MELNEMEX.HeartPatientMis.UI
             InitializeComponent();
         }
 
-        /// <summary>
-        /// The user of that name who is not deleted and whose password matches, else null.
-        /// </summary>
-        public static UserInfo VerifyUser(string name, string password)
-        {
-            foreach (UserInfo info in BLLFactory<User>.Instance.GetAll())
-            {
-                if (info.Name == name && info.Deleted == 0 && (info.Password ?? "") == (password ?? ""))
-                    return info;
-            }
-            return null;
-        }
-
         private void btnLogin_Click(object sender, EventArgs e)
         {
             if (this.txtUser.Text.Trim().Length == 0)
@@ -56,7 +42,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
             try
             {
-                UserInfo info = VerifyUser(this.txtUser.Text.Trim(), this.txtPassword.Text);
+                UserInfo info = BLLFactory<User>.Instance.VerifyUser(this.txtUser.Text.Trim(), this.txtPassword.Text);
                 if (info == null)
                 {
                     MessageUtil.ShowWarning("用户名或密码错误");

@@ -26,7 +26,9 @@ namespace Enterprise.Tests.HeartPatientMis
                 {
                     patients.SqlExecute("DROP TABLE IF EXISTS t_HeartPatient; DROP TABLE IF EXISTS t_Patient;");
                     string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HeartPatientMis.sql");
-                    patients.SqlExecute(File.ReadAllText(script));
+                    // only the register's own tables: the users and dictionaries belong to other modules' tests
+                    string text = File.ReadAllText(script);
+                    patients.SqlExecute(text.Substring(0, text.IndexOf("-- The users that log in")));
                     schemaMade = true;
                 }
                 patients.SqlExecute("DELETE FROM t_HeartPatient; DELETE FROM t_Patient;");

@@ -19,6 +19,11 @@ namespace InputDialogs
         private DevExpress.XtraEditors.LabelControl lblItem;
         private DevExpress.XtraEditors.CheckedComboBoxEdit cmbItems;
 
+        public SelectionDialog()
+        {
+            InitializeComponent();
+        }
+
         // Summary:
         //     Releases the unmanaged resources used by the System.Windows.Forms.Form and
         //     optionally releases the managed resources.

@@ -23,6 +23,11 @@ namespace RangeSearchDialogs
         private System.Windows.Forms.NumericUpDown m_acvMax;
         private DevExpress.XtraEditors.LabelControl m_lblMaxSign;
 
+        public RangeSearchForm()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 清理所有正在使用的资源。
         /// </summary>
