@@ -16,6 +16,8 @@ namespace Enterprise.Tests.CRM
     {
         static CrmBusinessTests()
         {
+            // the CRM business classes write the Security module's operation log, as in the Starter's database
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
             BLLFactory<Customer>.Instance.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "crm.sql")));
         }
 
