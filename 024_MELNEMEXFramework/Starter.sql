@@ -283,3 +283,775 @@ CREATE VIEW IF NOT EXISTS V_Staff_StaffRotation AS SELECT *, Staff_ID AS StaffID
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M06', '-1', '人事资料', '6', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0601', 'M06', '人事管理', '1', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M060101', 'M0601', '员工信息', '1', '', 1, 'MELNEMEX.StaffData.UI.FrmStaff, MELNEMEX.StaffData', 'Starter');
+
+-- CRM module: the content of 020_MELNEMEX/src/CRM/crm.sql
+-- CRM tables (020_MELNEMEX/src/CRM): the columns the SQLite data layers read and write, one CREATE TABLE per block.
+
+CREATE TABLE IF NOT EXISTS T_CRM_Activity (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    AttachGUID TEXT,
+    StartTime DATETIME,
+    EndTime DATETIME,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Place TEXT,
+    PlaceAddress TEXT,
+    PlacePhone TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Address (
+    ID TEXT PRIMARY KEY,
+    AddressType TEXT,
+    Name TEXT,
+    Sex TEXT,
+    Birthdate DATETIME,
+    Mobile TEXT,
+    Email TEXT,
+    QQ TEXT,
+    HomeTelephone TEXT,
+    OfficeTelephone TEXT,
+    HomeAddress TEXT,
+    OfficeAddress TEXT,
+    Fax TEXT,
+    Company TEXT,
+    Dept TEXT,
+    Other TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_AddressGroup (
+    ID TEXT PRIMARY KEY,
+    PID TEXT,
+    AddressType TEXT,
+    Name TEXT,
+    Note TEXT,
+    Seq TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_AfterSell (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Operator TEXT,
+    OperateDate DATETIME,
+    Status TEXT,
+    Satisfaction DECIMAL(18,2) DEFAULT 0,
+    Suggestion TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Chance (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Source TEXT,
+    Importance TEXT,
+    AttachGUID TEXT,
+    SaleMoney DECIMAL(18,2) DEFAULT 0,
+    SaleTime DATETIME,
+    SalePossibility DECIMAL(18,2) DEFAULT 0,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Status TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_ComingCall (
+    ID INTEGER PRIMARY KEY,
+    Customer_ID TEXT,
+    Contact TEXT,
+    CallNumber TEXT,
+    CallDate DATETIME,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_CompetitiveProduct (
+    ID TEXT PRIMARY KEY,
+    Competitor_ID TEXT,
+    HandNo TEXT,
+    MaterialCode TEXT,
+    BarCode TEXT,
+    ProductType TEXT,
+    ProductName TEXT,
+    PinyinCode TEXT,
+    Specification TEXT,
+    Model TEXT,
+    Unit TEXT,
+    Color TEXT,
+    ProductSize TEXT,
+    PurchasePrice DECIMAL(18,2) DEFAULT 0,
+    SalePrice DECIMAL(18,2) DEFAULT 0,
+    Manufacture TEXT,
+    AttachGUID TEXT,
+    Note TEXT,
+    Status INTEGER DEFAULT 0,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Competitor (
+    ID TEXT PRIMARY KEY,
+    HandNo TEXT,
+    Name TEXT,
+    SimpleName TEXT,
+    Province TEXT,
+    City TEXT,
+    District TEXT,
+    Address TEXT,
+    ZipCode TEXT,
+    Telephone TEXT,
+    Fax TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Email TEXT,
+    Qq TEXT,
+    WebSite TEXT,
+    AttachGUID TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Complaint (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    ComplaintDate DATETIME,
+    Channel TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Operator TEXT,
+    DealOpinion TEXT,
+    Importance TEXT,
+    Urgency TEXT,
+    CustomerAttitude TEXT,
+    Status TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Contact (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Name TEXT,
+    IDCarNo TEXT,
+    Birthday DATETIME,
+    Sex TEXT,
+    OfficePhone TEXT,
+    HomePhone TEXT,
+    Fax TEXT,
+    Mobile TEXT,
+    Address TEXT,
+    ZipCode TEXT,
+    Email TEXT,
+    Qq TEXT,
+    Note TEXT,
+    Seq TEXT,
+    AttachGUID TEXT,
+    Province TEXT,
+    City TEXT,
+    District TEXT,
+    Hometown TEXT,
+    HomeAddress TEXT,
+    Nationality TEXT,
+    Eduction TEXT,
+    GraduateSchool TEXT,
+    Political TEXT,
+    JobType TEXT,
+    Titles TEXT,
+    Rank TEXT,
+    Department TEXT,
+    Hobby TEXT,
+    Animal TEXT,
+    Constellation TEXT,
+    MarriageStatus TEXT,
+    HealthCondition TEXT,
+    Importance TEXT,
+    Recognition TEXT,
+    RelationShip TEXT,
+    ResponseDemand TEXT,
+    CareFocus TEXT,
+    InterestDemand TEXT,
+    BodyType TEXT,
+    Smoking TEXT,
+    Drink TEXT,
+    Height TEXT,
+    Weight TEXT,
+    Vision TEXT,
+    Introduce TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Deleted INTEGER DEFAULT 0,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_ContactGroup (
+    ID TEXT PRIMARY KEY,
+    PID TEXT,
+    HandNo TEXT,
+    Name TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Contract (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    ExpenditureType TEXT,
+    ContractType TEXT,
+    ContractName TEXT,
+    ContractMoney DECIMAL(18,2) DEFAULT 0,
+    CompanySigner TEXT,
+    CustomerSigner TEXT,
+    SignDate DATETIME,
+    SignLocation TEXT,
+    PartyBName TEXT,
+    StartDate DATETIME,
+    EndDate DATETIME,
+    Settlement TEXT,
+    Status TEXT,
+    RelatedItems TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Operator TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Customer (
+    ID TEXT PRIMARY KEY,
+    HandNo TEXT,
+    Name TEXT,
+    SimpleName TEXT,
+    Province TEXT,
+    City TEXT,
+    District TEXT,
+    Area TEXT,
+    Address TEXT,
+    ZipCode TEXT,
+    Telephone TEXT,
+    Fax TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Email TEXT,
+    QQ TEXT,
+    Industry TEXT,
+    BusinessScope TEXT,
+    Brand TEXT,
+    PrimaryClient TEXT,
+    PrimaryBusiness TEXT,
+    RegisterCapital DECIMAL(18,2) DEFAULT 0,
+    TurnOver DECIMAL(18,2) DEFAULT 0,
+    LicenseNo TEXT,
+    Bank TEXT,
+    BankAccount TEXT,
+    LocalTaxNo TEXT,
+    NationalTaxNo TEXT,
+    LegalMan TEXT,
+    LegalTelephone TEXT,
+    LegalMobile TEXT,
+    Source TEXT,
+    WebSite TEXT,
+    CompanyPictureGUID TEXT,
+    AttachGUID TEXT,
+    CustomerType TEXT,
+    Grade TEXT,
+    CreditStatus TEXT,
+    Importance TEXT,
+    IsPublic INTEGER DEFAULT 0,
+    Satisfaction INTEGER DEFAULT 0,
+    Note TEXT,
+    TransactionCount INTEGER DEFAULT 0,
+    TransactionTotal DECIMAL(18,2) DEFAULT 0,
+    TransactionFirstDay DATETIME,
+    TransactionLastDay DATETIME,
+    LastContactDate DATETIME,
+    Stage TEXT,
+    Status TEXT,
+    OwnerUser TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Deleted INTEGER DEFAULT 0,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_CustomerGroup (
+    ID TEXT PRIMARY KEY,
+    PID TEXT,
+    HandNo TEXT,
+    Name TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_FileData (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    Abstract TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Operator TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Follow (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Status TEXT,
+    Operator TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Invoice (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    InvoiceCode TEXT,
+    InvoiceNo TEXT,
+    InvoiceTitle TEXT,
+    ItemName TEXT,
+    TotalMoney DECIMAL(18,2) DEFAULT 0,
+    InvoiceDate DATETIME,
+    InvoiceMan TEXT,
+    Status TEXT,
+    ReceiveAddress TEXT,
+    ReceiveZipCode TEXT,
+    ReceiveMan TEXT,
+    ReceiveMobile TEXT,
+    ReceivePhone TEXT,
+    Seq TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Maintenace (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    Status TEXT,
+    Operator TEXT,
+    OperateDate DATETIME,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Manufacturer (
+    ID TEXT PRIMARY KEY,
+    HandNo TEXT,
+    Name TEXT,
+    Telephone TEXT,
+    Mobile TEXT,
+    Address TEXT,
+    Email TEXT,
+    Qq TEXT,
+    ZipCode TEXT,
+    Note TEXT,
+    Seq TEXT,
+    AttachGUID TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_MemorialDay (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    Contract_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    StartTime DATETIME,
+    Cycle INTEGER DEFAULT 0,
+    Note TEXT,
+    AttachGUID TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_OrderDetail (
+    ID TEXT PRIMARY KEY,
+    OrderNo TEXT,
+    Customer_ID TEXT,
+    Status TEXT,
+    Product_ID TEXT,
+    ProductNo TEXT,
+    MaterialCode TEXT,
+    BarCode TEXT,
+    ProductType TEXT,
+    ProductName TEXT,
+    PinyinCode TEXT,
+    Specification TEXT,
+    Model TEXT,
+    Unit TEXT,
+    Color TEXT,
+    ProductSize TEXT,
+    Quantity INTEGER DEFAULT 0,
+    SalePrice DECIMAL(18,2) DEFAULT 0,
+    SubAmout DECIMAL(18,2) DEFAULT 0,
+    ExpireDate DATETIME,
+    Conatct_ID TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Product (
+    ID TEXT PRIMARY KEY,
+    HandNo TEXT,
+    MaterialCode TEXT,
+    BarCode TEXT,
+    ProductType TEXT,
+    ProductName TEXT,
+    PinyinCode TEXT,
+    Specification TEXT,
+    Model TEXT,
+    Color TEXT,
+    ProductSize TEXT,
+    Unit TEXT,
+    CostPrice DECIMAL(18,2) DEFAULT 0,
+    SalePrice DECIMAL(18,2) DEFAULT 0,
+    Quantity INTEGER DEFAULT 0,
+    Manufacture_ID TEXT,
+    AttachGUID TEXT,
+    Note TEXT,
+    Status INTEGER DEFAULT 0,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Quotation (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    Conatct_ID TEXT,
+    HandNo TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Quantity INTEGER DEFAULT 0,
+    Amount DECIMAL(18,2) DEFAULT 0,
+    DiscountAmount DECIMAL(18,2) DEFAULT 0,
+    ReceivedMoney DECIMAL(18,2) DEFAULT 0,
+    DiscountNote TEXT,
+    Operator TEXT,
+    OrderDate DATETIME,
+    OrderStatus TEXT,
+    AttachGUID TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_QuotationDetail (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    Product_ID TEXT,
+    Conatct_ID TEXT,
+    OrderNo TEXT,
+    ProductNo TEXT,
+    MaterialCode TEXT,
+    BarCode TEXT,
+    ProductType TEXT,
+    ProductName TEXT,
+    PinyinCode TEXT,
+    Specification TEXT,
+    Model TEXT,
+    Unit TEXT,
+    Color TEXT,
+    ProductSize TEXT,
+    Quantity INTEGER DEFAULT 0,
+    SalePrice DECIMAL(18,2) DEFAULT 0,
+    SubAmout DECIMAL(18,2) DEFAULT 0,
+    ExpireDate DATETIME,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Sell (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    Conatct_ID TEXT,
+    OrderNo TEXT,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Quantity INTEGER DEFAULT 0,
+    Amount DECIMAL(18,2) DEFAULT 0,
+    DiscountAmount DECIMAL(18,2) DEFAULT 0,
+    ReceivedMoney DECIMAL(18,2) DEFAULT 0,
+    DiscountNote TEXT,
+    PaymentType TEXT,
+    Operator TEXT,
+    OrderDate DATETIME,
+    OrderStatus TEXT,
+    IsShipped INTEGER DEFAULT 0,
+    RequiredDate DATETIME,
+    ShipAddress TEXT,
+    ShipTelephone TEXT,
+    ReceiveMan TEXT,
+    AttachGUID TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Shipping (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    ReceiveAddress TEXT,
+    ReceiveZipCode TEXT,
+    ReceiveMan TEXT,
+    ReceiveMobile TEXT,
+    ReceivePhone TEXT,
+    Seq TEXT,
+    Note TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_SystemTree (
+    ID TEXT PRIMARY KEY,
+    Category TEXT,
+    TreeName TEXT,
+    SpecialTag TEXT,
+    Visible INTEGER DEFAULT 0,
+    PID TEXT,
+    Seq TEXT,
+    IsSystem INTEGER DEFAULT 0,
+    UserID TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_UserTreeSetting (
+    ID TEXT PRIMARY KEY,
+    Owner_ID TEXT,
+    SystemTree_ID TEXT,
+    Dept_ID TEXT,
+    Company_ID TEXT,
+    Category TEXT
+);
+
+CREATE TABLE IF NOT EXISTS T_CRM_Visit (
+    ID TEXT PRIMARY KEY,
+    Customer_ID TEXT,
+    HandNo TEXT,
+    Category TEXT,
+    Title TEXT,
+    Content TEXT,
+    Note TEXT,
+    AttachGUID TEXT,
+    StartTime DATETIME,
+    EndTime DATETIME,
+    Contact TEXT,
+    ContactPhone TEXT,
+    ContactMobile TEXT,
+    Address TEXT,
+    Operator TEXT,
+    Creator TEXT,
+    CreateTime DATETIME,
+    Editor TEXT,
+    EditTime DATETIME,
+    Dept_ID TEXT,
+    Company_ID TEXT
+);
+
+-- link tables: customer/contact/address group membership
+CREATE TABLE IF NOT EXISTS CRM_CustomerGroupDetail (
+    CustomerID TEXT NOT NULL,
+    GroupID TEXT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Contact_Group_Item (
+    contact_id TEXT NOT NULL,
+    contact_group_id TEXT NOT NULL
+);
+
+CREATE TABLE IF NOT EXISTS Address_Group_Ref (
+    address_id TEXT NOT NULL,
+    group_id TEXT NOT NULL
+);
+
+-- seed: the customer screen's tree categories (客户属性, 固定群组) and its per-customer tab pages (TAB70:
+-- SpecialTag names the page class in MELNEMEX.CRM.UI.CustomerPage)
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr', '客户属性', '客户属性', '', 1, '-1', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-province', '客户属性', '省份', 'Province', 1, 'crm-attr', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-city', '客户属性', '城市', 'City', 1, 'crm-attr', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-type', '客户属性', '客户类型', 'CustomerType', 1, 'crm-attr', '3', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-grade', '客户属性', '客户级别', 'Grade', 1, 'crm-attr', '4', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-attr-industry', '客户属性', '客户行业', 'Industry', 1, 'crm-attr', '5', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed', '固定群组', '固定群组', '', 1, '-1', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed-public', '固定群组', '公开客户', 'IsPublic=1', 1, 'crm-fixed', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('crm-fixed-deleted', '固定群组', '已删除客户', 'Deleted=1', 1, 'crm-fixed', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-contact', 'TAB70', '联系人', 'ContactControl', 1, '-1', '1', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-chance', 'TAB70', '销售机会', 'ChanceControl', 1, '-1', '2', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-follow', 'TAB70', '跟进记录', 'FollowControl', 1, '-1', '3', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-quotation', 'TAB70', '报价单', 'QuotationControl', 1, '-1', '4', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-sell', 'TAB70', '销售订单', 'SellControl', 1, '-1', '5', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-contract', 'TAB70', '合同', 'ContractControl', 1, '-1', '6', 0);
+INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-invoice', 'TAB70', '发票', 'InvoiceControl', 1, '-1', '7', 0);
+-- end of CRM module
