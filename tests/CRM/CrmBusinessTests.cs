@@ -10,15 +10,15 @@ using Xunit;
 namespace Enterprise.Tests.CRM
 {
     /// <summary>
-    /// The CRM jobs through the business layer on the SQLite database, made from the module's schema script.
+    /// The CRM jobs through the business layer on the SQLite database, made from the Starter's schema script
+    /// (which holds the CRM tables).
     /// </summary>
+    [Collection("Starter database")]
     public class CrmBusinessTests
     {
         static CrmBusinessTests()
         {
-            // the CRM business classes write the Security module's operation log, as in the Starter's database
             Enterprise.Tests.Starter.StarterDatabase.Reset();
-            BLLFactory<Customer>.Instance.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "crm.sql")));
         }
 
         private static CustomerInfo NewCustomer(string name, string owner)
