@@ -45,9 +45,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 		/// These three fields hold the window's search state between searches, unlike the controls
 		/// above.
 		/// </summary>
-		private MELNEMEX.Framework.Commons.SearchCondition advanceCondition;
+		private MELNEMEX.Framework.Commons.SearchCondition searchCondition;
 		private string treeConditionSql;
-		private FrmAdvanceSearch advanceSearchForm;
+		private FrmAdvanceSearch Gw8kFiblaa;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
