@@ -223,6 +223,14 @@ CREATE TABLE TB_FileUpload (
   DeleteFlag INTEGER
 );
 
+-- the users' settings (SettingsProviderNet.DatabaseStorage)
+CREATE TABLE TB_Settings (
+  UserName TEXT,
+  Category TEXT,
+  Name TEXT,
+  Value TEXT
+);
+
 -- MQ transfer report (Starter/DALSQLite/TransmissionReport)
 CREATE TABLE TB_TransmissionReport (
   ReportID TEXT PRIMARY KEY,
