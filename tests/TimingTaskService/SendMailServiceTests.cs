@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
+using System.Linq;
+using MELNEMEX.Attachment.BLL;
+using MELNEMEX.Attachment.Entity;
 using MELNEMEX.EmailPorter.BLL;
 using MELNEMEX.EmailPorter.Entity;
+using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.PlugInService;
 using Xunit;
@@ -14,99 +14,108 @@ using Xunit;
 namespace Enterprise.Tests.TimingTaskService
 {
     /// <summary>
-    /// A minimal SMTP server on loopback that accepts one session and keeps what it was sent.
+    /// The mail jobs of the timing service against real servers on loopback, which tests/TimingTaskService/mailservers.sh
+    /// starts (aiosmtpd's SMTP server delivering into the Maildir that Dovecot's POP3 server serves to "mailtest").
     /// </summary>
-    internal sealed class LoopbackSmtpServer : IDisposable
+    public class MailServiceTests
     {
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-        private readonly Thread thread;
-        public readonly List<string> Recipients = new List<string>();
-        public string Data = "";
+        private const string Maildir = "/tmp/enterprise-mail/mailtest/Maildir";
 
-        public LoopbackSmtpServer()
+        private static void ResetDatabase()
         {
-            listener.Start();
-            thread = new Thread(Serve) { IsBackground = true };
-            thread.Start();
-        }
-
-        public int Port
-        {
-            get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
-        }
-
-        private void Serve()
-        {
-            using (TcpClient client = listener.AcceptTcpClient())
-            using (NetworkStream stream = client.GetStream())
-            using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
-            using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
-            {
-                writer.WriteLine("220 localhost ready");
-                string line;
-                while ((line = reader.ReadLine()) != null)
-                {
-                    string verb = line.Split(' ')[0].ToUpperInvariant();
-                    if (verb == "EHLO" || verb == "HELO") writer.WriteLine("250 localhost");
-                    else if (verb == "RCPT") { Recipients.Add(line.Substring(line.IndexOf('<') + 1).TrimEnd('>')); writer.WriteLine("250 OK"); }
-                    else if (verb == "DATA")
-                    {
-                        writer.WriteLine("354 go ahead");
-                        StringBuilder data = new StringBuilder();
-                        while ((line = reader.ReadLine()) != null && line != ".")
-                            data.AppendLine(line);
-                        Data = data.ToString();
-                        writer.WriteLine("250 queued");
-                    }
-                    else if (verb == "QUIT") { writer.WriteLine("221 bye"); break; }
-                    else writer.WriteLine("250 OK");
-                }
-            }
-        }
-
-        public void Dispose()
-        {
-            listener.Stop();
-        }
-    }
-
-    public class SendMailServiceTests
-    {
-        private static void CreateTables()
-        {
-            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TimingTaskService.sql"));
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
             MailSend send = BLLFactory<MailSend>.Instance;
             foreach (string table in new[] { "TB_MailConfig", "TB_MailUnifiedConfig", "TB_MailSend", "TB_MailAttach", "TB_MailReceive" })
                 send.SqlExecute("DROP TABLE IF EXISTS " + table);
-            send.SqlExecute(script);
+            send.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TimingTaskService.sql")));
+            foreach (string folder in new[] { "new", "cur" })
+            {
+                foreach (string file in Directory.GetFiles(Path.Combine(Maildir, folder)))
+                    File.Delete(file);
+            }
+        }
+
+        private static int AddMailbox()
+        {
+            return BLLFactory<MailConfig>.Instance.Insert2(new MailConfigInfo
+            {
+                Company_ID = 1, User_ID = 2, Email = "mailtest@localhost", LoginId = "mailtest", Password = "secret",
+                SmtpServer = "127.0.0.1", SmtpPort = 10025, Pop3Server = "127.0.0.1", Pop3Port = 11110, IsDefault = true
+            });
+        }
+
+        private static int QueueMail(string title, string receivers)
+        {
+            return BLLFactory<MailSend>.Instance.Insert2(new MailSendInfo
+            {
+                Company_ID = 1, User_ID = 2, Title = title, MailBody = "<b>" + title + "</b>", Receivers = receivers, CreateTime = DateTime.Now
+            });
         }
 
         [Fact]
-        public void QueuedMailIsSentThroughSmtpAndMarkedSent()
+        public void QueuedMailIsSentToEveryReceiverAndMarkedSent()
         {
-            CreateTables();
-            using (LoopbackSmtpServer server = new LoopbackSmtpServer())
-            {
-                int configId = BLLFactory<MailConfig>.Instance.Insert2(new MailConfigInfo
-                {
-                    Company_ID = 1, User_ID = 2, Email = "sender@example.test", LoginId = "sender", Password = "pw",
-                    SmtpServer = "127.0.0.1", SmtpPort = server.Port, IsDefault = true
-                });
-                int mailId = BLLFactory<MailSend>.Instance.Insert2(new MailSendInfo
-                {
-                    Company_ID = 1, User_ID = 2, Title = "Hello", MailBody = "<b>body</b>",
-                    Receivers = "Tom<tom@example.test>;ann@example.test", CreateTime = DateTime.Now
-                });
+            ResetDatabase();
+            AddMailbox();
+            int mailId = QueueMail("Hello", "Mail Test<mailtest@localhost>;other@localhost");
 
-                new SendMailService().Excute();
+            new SendMailService().Excute();
 
-                MailSendInfo sent = BLLFactory<MailSend>.Instance.FindByID(mailId);
-                Assert.Equal(1, sent.Status);
-                Assert.False(sent.CheckOut);
-                Assert.Equal(new[] { "tom@example.test", "ann@example.test" }, server.Recipients.ToArray());
-                Assert.Contains("Subject: Hello", server.Data);
-                Assert.Empty(BLLFactory<MailSend>.Instance.GetToSendMailList());
-            }
+            MailSendInfo sent = BLLFactory<MailSend>.Instance.FindByID(mailId);
+            Assert.Equal(1, sent.Status);
+            Assert.False(sent.CheckOut);
+            string delivered = File.ReadAllText(Directory.GetFiles(Path.Combine(Maildir, "new")).Single());
+            Assert.Contains("Subject: Hello", delivered);
+            Assert.Contains("other@localhost", delivered);
+            Assert.Empty(BLLFactory<MailSend>.Instance.GetToSendMailList());
+        }
+
+        [Fact]
+        public void AnUnreachableServerMarksTheMailFailedWithTheReason()
+        {
+            ResetDatabase();
+            int configId = AddMailbox();
+            MailConfigInfo config = BLLFactory<MailConfig>.Instance.FindByID(configId);
+            config.SmtpPort = 1;
+            BLLFactory<MailConfig>.Instance.Update(config, configId);
+            int mailId = QueueMail("Lost", "mailtest@localhost");
+
+            new SendMailService().Excute();
+
+            MailSendInfo failed = BLLFactory<MailSend>.Instance.FindByID(mailId);
+            Assert.Equal(2, failed.Status);
+            Assert.NotEqual("", failed.ErrorMessage);
+        }
+
+        [Fact]
+        public void ReceivedMailIsStoredWithItsAttachmentAndThenDeletedFromTheServer()
+        {
+            ResetDatabase();
+            int configId = AddMailbox();
+            string folder = Path.Combine(Path.GetTempPath(), "enterprise-attach");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "stored-name.txt"), "attached text");
+            new AppConfig().AppConfigSet("AttachmentUrl", new Uri(folder + "/").AbsoluteUri);
+            int mailId = QueueMail("With file", "mailtest@localhost");
+            BLLFactory<MailAttach>.Instance.Insert(new MailAttachInfo { MailSend_ID = mailId, RealFilename = "stored-name.txt", Filename = "report.txt" });
+            new SendMailService().Excute();
+
+            new Pop3Helper(BLLFactory<MailConfig>.Instance.FindByID(configId)).Receive();
+
+            MailReceiveInfo received = BLLFactory<MailReceive>.Instance.Find("").Single();
+            Assert.Equal("With file", received.Title);
+            Assert.Contains("mailtest@localhost", received.MailFrom);
+            FileUploadInfo file = BLLFactory<FileUpload>.Instance.Find("").Single();
+            Assert.Equal("report.txt", file.FileName);
+            Assert.Equal(received.AttachGUID, file.AttachmentGUID);
+            Assert.True(BLLFactory<MailReceive>.Instance.CheckMailExist(received.MailUid));
+
+            received.ToDelete = true;
+            BLLFactory<MailReceive>.Instance.Update(received, received.ID);
+            new DeleteMailService().Excute();
+
+            Assert.Equal(1, BLLFactory<MailReceive>.Instance.FindByID(received.ID).DeleteStatus);
+            Assert.Empty(Directory.GetFiles(Path.Combine(Maildir, "new")).Concat(Directory.GetFiles(Path.Combine(Maildir, "cur"))));
         }
     }
 }

@@ -11,7 +11,6 @@ using MELNEMEX.EmailPorter.Entity;
 using MELNEMEX.EmailPorter.BLL;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.EmailPorter.IDAO;
-using MELNEMEX.EmailPorter.CoreService;
 using MELNEMEX.Attachment.BLL;
 using MELNEMEX.Attachment.Entity;
 using MELNEMEX.Framework.ControlUtil;
