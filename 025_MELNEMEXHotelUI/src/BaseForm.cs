@@ -28,6 +28,26 @@ namespace MELNEMEX.Hotel.UI
         {
         }
 
+        protected void ShowInfoMessage(string message)
+        {
+            MessageBox.Show(message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        protected void ShowWarningMessage(string message)
+        {
+            MessageBox.Show(message, "警告信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        protected void ShowErrorMessage(string message)
+        {
+            MessageBox.Show(message, "错误信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        protected DialogResult ShowConfirmMessage(string message)
+        {
+            return MessageBox.Show(message, "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
         public static void MessageBoxShow(string message)
         {
             MessageBox.Show(message, "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);

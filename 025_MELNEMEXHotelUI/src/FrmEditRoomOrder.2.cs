@@ -35,7 +35,7 @@ namespace MELNEMEX.Hotel.UI
         private void txtNation_DoubleClick(object sender, EventArgs e)
         {
             FrmCustomerSearch frm = new FrmCustomerSearch();
-            frm.txtName.Text = IpWmtuBE73.Text;
+            frm.txtName.Text = txtNation.Text;
             if (frm.ShowDialog() != DialogResult.OK) return;
 
             string customerID = frm.SelectedID;
@@ -68,18 +68,17 @@ namespace MELNEMEX.Hotel.UI
             CustomerInfo info = BLLFactory<Customer>.Instance.FindByID(customerID);
             if (info == null) return;
 
-            this.GMxkRvqa0S.Text = info.Note;
-            this.RWgkAfAsUb.Text = info.Sex;//性别
+            this.txtAddress.Text = info.Address;
+            this.cmbSex.Text = info.Sex;//性别
             this.txtCompanyName.Text = info.CompanyName;
             // FindStringExact gives -1 when the guest type is not in the list, which leaves
             // nothing selected.
-            this.U60kFvwLbU.SelectedIndex = this.U60kFvwLbU.FindStringExact(info.GuestType);//宾客类型
-            this.IpWmtuBE73.Text = info.Nation;//国籍
+            this.cmbCustomerType.SelectedIndex = this.cmbCustomerType.FindStringExact(info.CustomerType);//宾客类型
+            this.txtNation.Text = info.Nation;//国籍
             this.txtName.Text = info.Name;
-            this.OoDk8Xw2O9.Text = info.Address;
             this.txtTelephone.Text = info.Telephone;
-            this.txtSource.Text = info.PaperType;//证件类型
-            this.ffOmzjUMcv.Text = info.PaperNumber;//证件号码
+            this.txtSource.Text = info.Source;//客源
+            this.txtIDNumber.Text = info.IDNumber;//证件号码
         }
 
         #endregion
@@ -98,23 +97,23 @@ namespace MELNEMEX.Hotel.UI
                 this.txtName.Focus();
                 return;
             }
-            if (this.IpWmtuBE73.Text.Trim().Length == 0)
+            if (this.txtNation.Text.Trim().Length == 0)
             {
                 ShowWarningMessage("请选择或输入客人国籍！");
-                this.IpWmtuBE73.Focus();
+                this.txtNation.Focus();
                 return;
             }
-            if (this.U60kFvwLbU.Text.Length == 0)
+            if (this.cmbCustomerType.Text.Length == 0)
             {
                 ShowWarningMessage("请选择宾客类型！");
-                this.U60kFvwLbU.Focus();
+                this.cmbCustomerType.Focus();
                 return;
             }
 
             string name = this.txtName.Text.Trim();
             // The guest is matched by trimmed name plus nationality; no match means a new guest,
             // saved only after confirmation.
-            CustomerInfo customerInfo = BLLFactory<Customer>.Instance.FindCustomer(name, this.IpWmtuBE73.Text);
+            CustomerInfo customerInfo = BLLFactory<Customer>.Instance.FindCustomer(name, this.txtNation.Text);
             if (customerInfo == null)
             {
                 string message = string.Format("确定保存价这个客人信息？");
@@ -142,7 +141,7 @@ namespace MELNEMEX.Hotel.UI
 
             // Looked up again so a guest just saved gets its stored record; if it still cannot be
             // found, nothing is booked.
-            customerInfo = BLLFactory<Customer>.Instance.FindCustomer(name, this.IpWmtuBE73.Text);
+            customerInfo = BLLFactory<Customer>.Instance.FindCustomer(name, this.txtNation.Text);
             if (customerInfo == null)
             {
                 return;
@@ -152,27 +151,26 @@ namespace MELNEMEX.Hotel.UI
             {
                 // One booking per listed room, walked from last to first, so index 0 is handled
                 // last; only that booking carries the deposit, so it is not counted once per room.
-                for (int i = this.EjPkN3loR1.Items.Count - 1; i >= 0; i--)
+                for (int i = this.listViewOrder.Items.Count - 1; i >= 0; i--)
                 {
-                    OrderInfo orderInfo = this.GetData(customerInfo);
+                    OrderInfo orderInfo = this.GetOrderInfo(customerInfo);
                     // Convert throws on non-numeric input; the catch below shows the error, but
                     // rooms already handled stay booked.
-                    orderInfo.Price = Convert.ToDecimal(this.dc6m4bJMG5.Text);
+                    orderInfo.OriginalPrice = Convert.ToDecimal(this.txtPrice.Text);
                     if (i == 0)
                     {
-                        orderInfo.Deposit = Convert.ToDecimal(this.xHlkmstPG2.Text);
+                        orderInfo.DepositMoney = Convert.ToDecimal(this.txtDeposit.Text);
                     }
-                    orderInfo.Discount = Convert.ToDecimal(this.XkEk1bPxFV.Text);
-                    orderInfo.Days = Convert.ToInt32(this.NNVkdB8VPX.Text);
-                    orderInfo.Note = this.h3HmCIMKWv.Text;
-                    // The room text starts with one prefix character before the room ID, which
-                    // Substring(1) drops; an empty item would throw here.
-                    orderInfo.RoomID = this.EjPkN3loR1.Items[i].Text.Trim().Substring(1);
+                    orderInfo.DiscountPrice = Convert.ToDecimal(this.txtDiscountPrice.Text);
+                    orderInfo.DiscountRate = Convert.ToDecimal(this.txtDiscount.Text);
+                    orderInfo.RoomType = this.txtRoomType.Text;
+                    // The room number is the second column; the first is the row number.
+                    orderInfo.RoomNo = this.listViewOrder.Items[i].SubItems[1].Text.Trim();
 
                     // The returned ID links the consumption items; a value of zero or less makes
                     // InsertConsumers add nothing.
                     int orderID = BLLFactory<Order>.Instance.Insert2(orderInfo);
-                    InsertConsumers(orderID, orderInfo.RoomType, orderInfo.RoomID);
+                    InsertConsumers(orderID, orderInfo.RoomType, orderInfo.RoomNo);
                 }
 
                 ShowWarningMessage("保存成功");
@@ -202,29 +200,28 @@ namespace MELNEMEX.Hotel.UI
             foreach (InitConsumerInfo item in initList)
             {
                 consumer = new ConsumerListInfo();
-                consumer.GoodsCode = item.GoodsID;
-                consumer.CreateTime = DateTime.Now;
-                consumer.UserName = Portal.gc.LoginInfo.UserName;
-                consumer.GoodsTypeId = item.GoodsType;
-                consumer.GoodsNumber = item.GoodsNumber;
-                consumer.UpdateTime = DateTime.Now;
-                consumer.GoodsName = item.GoodsName;
+                consumer.ItemNo = item.ItemNo;
+                consumer.BeginTime = DateTime.Now;
+                consumer.Creator = Portal.gc.LoginInfo.FullName;
+                consumer.ItemType = item.ItemType;
+                consumer.Quantity = item.Quantity;
+                consumer.EndTime = DateTime.Now;
+                consumer.ItemName = item.ItemName;
                 consumer.Unit = item.Unit;
                 consumer.Price = item.Price;
-                consumer.OrderID = orderId;
+                consumer.Order_ID = orderId;
                 consumer.Amount = item.Amount;
                 consumer.Note = item.Note;
-                consumer.RoomID = roomID;
-                consumer.Name = "入住费用_系统生成";
+                consumer.RoomNo = roomID;
+                consumer.Note = "入住费用_系统生成";
                 // A failed insert skips this item and its stock change, and the rest still go on.
                 if (BLLFactory<ConsumerList>.Instance.Insert(consumer) == false)
                 {
                     continue;
                 }
 
-                // Stock drops by the consumed amount only after its record was saved; a null
-                // amount counts as zero.
-                BLLFactory<Goods>.Instance.UpdateStock(consumer.GoodsTypeId, consumer.GoodsCode, -consumer.Amount.GetValueOrDefault());
+                // Stock drops by the consumed quantity only after its record was saved.
+                BLLFactory<Goods>.Instance.UpdateStock(consumer.ItemType, consumer.ItemNo, -consumer.Quantity);
             }
         }
         #endregion

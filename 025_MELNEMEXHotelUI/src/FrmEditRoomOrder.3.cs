@@ -19,24 +19,24 @@ namespace MELNEMEX.Hotel.UI
         {
             OrderInfo order = new OrderInfo();
 
-            order.OperateTime = DateTime.Now;
-            order.Operator = Portal.gc.LoginInfo.UserName;
+            order.CreateDate = DateTime.Now;
+            order.Createor = Portal.gc.LoginInfo.FullName;
 
-            order.CustomerID = info.CustomerID;
-            order.CustomerName = info.CustomerName;
-            order.CustomerTelephone = info.CustomerTelephone;
-            order.CustomerIDCard = ffOmzjUMcv.Text;
+            order.Customer_ID = info.ID;
+            order.CustomerName = info.Name;
+            order.CustomerTelephone = info.Telephone;
+            order.CustomerIDCard = txtIDNumber.Text;
 
-            order.EnablePartTime = B3LmPlwVAn.Checked;
-            order.RoomNo = MSPm6WcOgw.Text;
-            order.BakInfo = PhmmxqsVmO.Text;
-            order.PayType = yFwmQ1D8uP.Text;
+            order.IsPartTime = chkHourRoom.Checked;
+            order.MasterRoomNo = txtRoomNo.Text;
+            order.Note = txtNote.Text;
+            order.PayType = cmbPayType.Text;
 
             // Convert.ToDecimal throws FormatException on text that is not a number and uses the
             // current culture's decimal separator; an empty field also throws.
-            order.DayPrice = Convert.ToDecimal(Lbjk03Kp9M.Text);
-            order.DepositMoney = Convert.ToDecimal(r2MkkmEbh6.Text);
-            order.Deleted = false;
+            order.OriginalPrice = Convert.ToDecimal(txtPrice.Text);
+            order.PreLivedDays = Convert.ToInt32(txtDays.Text);
+            order.IsCheckOut = false;
             return order;
         }
 
@@ -50,25 +50,19 @@ namespace MELNEMEX.Hotel.UI
             CustomerInfo info = new CustomerInfo();
 
             // Only the name is trimmed; other fields are stored as typed.
-            info.CustomerName = txtName.Text.Trim();
-            info.Address = GMxkRvqa0S.Text;
-            info.CustomerCompany = txtCompanyName.Text;
-            info.CustomerType = U60kFvwLbU.Text;
-            info.IDCardType = RWgkAfAsUb.Text;
-            info.Note = IpWmtuBE73.Text;
-            info.CustomerIDCard = ffOmzjUMcv.Text;
-            info.AddTime = DateTime.Now;
-            info.Sex = OoDk8Xw2O9.Text;
-            info.CustomerSource = txtSource.Text;
-            info.CustomerTelephone = txtTelephone.Text;
+            info.Name = txtName.Text.Trim();
+            info.Address = txtAddress.Text;
+            info.CompanyName = txtCompanyName.Text;
+            info.CustomerType = cmbCustomerType.Text;
+            info.Nation = txtNation.Text;
+            info.IDNumber = txtIDNumber.Text;
+            info.RegistrationDate = DateTime.Now;
+            info.Sex = cmbSex.Text;
+            info.Source = txtSource.Text;
+            info.Telephone = txtTelephone.Text;
 
             return BLLFactory<Customer>.Instance.Insert(info);
         }
 
-
-        void btnSave_Click(object sender, EventArgs e)
-        {
-            lhgmSnZJOs();
-        }
     }
 }

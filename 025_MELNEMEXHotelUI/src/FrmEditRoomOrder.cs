@@ -10,25 +10,25 @@ namespace MELNEMEX.Hotel.UI
     {
         private void InitDictItem()
         {
-            this.yFwmQ1D8uP.Items.Clear();
-            this.yFwmQ1D8uP.Items.AddRange(GetOrderTypeItems());
-            if (this.yFwmQ1D8uP.Items.Count > 0)
+            this.cmbOrderType.Items.Clear();
+            this.cmbOrderType.Items.AddRange(GetOrderTypeItems());
+            if (this.cmbOrderType.Items.Count > 0)
             {
-                this.yFwmQ1D8uP.SelectedIndex = 0;
+                this.cmbOrderType.SelectedIndex = 0;
             }
 
-            this.U60kFvwLbU.Items.Clear();
-            this.U60kFvwLbU.Items.AddRange(GetCustomerTypeItems());
-            if (this.U60kFvwLbU.Items.Count > 0)
+            this.cmbCustomerType.Items.Clear();
+            this.cmbCustomerType.Items.AddRange(GetCustomerTypeItems());
+            if (this.cmbCustomerType.Items.Count > 0)
             {
-                this.U60kFvwLbU.SelectedIndex = 0;
+                this.cmbCustomerType.SelectedIndex = 0;
             }
 
-            this.RWgkAfAsUb.Items.Clear();
-            this.RWgkAfAsUb.Items.AddRange(GetPayTypeItems());
-            if (this.RWgkAfAsUb.Items.Count > 0)
+            this.cmbPayType.Items.Clear();
+            this.cmbPayType.Items.AddRange(GetPayTypeItems());
+            if (this.cmbPayType.Items.Count > 0)
             {
-                this.RWgkAfAsUb.SelectedIndex = 0;
+                this.cmbPayType.SelectedIndex = 0;
             }
 
             this.txtSource.Items.Clear();
@@ -41,26 +41,26 @@ namespace MELNEMEX.Hotel.UI
 
         private void FrmEditRoomOrder_Load(object sender, EventArgs e)
         {
-            this.r2MkkmEbh6.Focus();
+            this.txtDays.Focus();
             if (RoomInfo == null)
             {
                 return;
             }
-            this.MSPm6WcOgw.Text = RoomInfo.RoomNum;
-            this.h3HmCIMKWv.Text = RoomInfo.RoomType;
-            this.zvak2YOWPm.Text = string.Format("{0}", RoomInfo.RoomType);
-            MELNEMEX.Hotel.Entity.RoomTypeInfo info = (MELNEMEX.Hotel.Entity.RoomTypeInfo) BLLFactory<MELNEMEX.Hotel.BLL.RoomType>.Instance.FindByRoomType(RoomInfo.RoomType);
+            this.txtRoomNo.Text = RoomInfo.RoomNo;
+            this.txtRoomType.Text = RoomInfo.RoomType;
+            this.lblRoomType.Text = string.Format("{0}", RoomInfo.RoomType);
+            MELNEMEX.Hotel.Entity.RoomTypeInfo info = (MELNEMEX.Hotel.Entity.RoomTypeInfo) BLLFactory<MELNEMEX.Hotel.BLL.RoomType>.Instance.FindByName(RoomInfo.RoomType);
             if (info != null)
             {
-                this.dc6m4bJMG5.Text = info.SinglePrice.ToString("F");
-                this.xHlkmstPG2.Text = info.Deposit.ToString("F");
-                this.XkEk1bPxFV.Text = this.calculationPrice().ToString("F");
-                this.B3LmPlwVAn.Enabled = info.AllowHour;
-                this.GEdmEYQBtN.Tag = info;
+                this.txtPrice.Text = info.DayPrice.ToString("F");
+                this.txtDeposit.Text = info.Deposit.ToString("F");
+                this.txtDiscountPrice.Text = this.calculationPrice().ToString("F");
+                this.chkHourRoom.Enabled = info.AllowHour;
+                this.cmbHourPrice.Tag = info;
             }
             // The current room is put in the booked list first so BindRoomNumList excludes it and
             // Refurbish lists it as row 1.
-            WdxkJXi7Q6.Add(RoomInfo.RoomNum);
+            orderRooms.Add(RoomInfo.RoomNo);
             this.BindRoomNumList();
             this.Refurbish();
         }
@@ -69,13 +69,13 @@ namespace MELNEMEX.Hotel.UI
         {
             // Only rooms of the same type in the 预定 status are offered; rooms already booked in
             // this form are skipped.
-            List<MELNEMEX.Hotel.Entity.RoomInfo> list = BLLFactory<MELNEMEX.Hotel.BLL.Room>.Instance.FindRooms(RoomInfo.RoomType, MELNEMEX.Hotel.Entity.RoomStatus.预定.ToString());
-            this.mMAkptSdw5.Items.Clear();
+            List<MELNEMEX.Hotel.Entity.RoomInfo> list = BLLFactory<MELNEMEX.Hotel.BLL.Room>.Instance.FindRooms(RoomInfo.RoomType, MELNEMEX.Hotel.Entity.RoomStatus.Available.ToString());
+            this.lbxTempRoomData.Items.Clear();
             foreach (MELNEMEX.Hotel.Entity.RoomInfo info in list)
             {
-                if (!WdxkJXi7Q6.Contains(info.RoomNum))
+                if (!orderRooms.Contains(info.RoomNo))
                 {
-                    this.mMAkptSdw5.Items.Add(info.RoomNum);
+                    this.lbxTempRoomData.Items.Add(info.RoomNo);
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace MELNEMEX.Hotel.UI
         {
             // Multiplies the discount text by the unit price text, e.g. "0.80" by "200.00" gives
             // 160. Throws if either box holds non-numeric text.
-            return (Convert.ToDecimal(NNVkdB8VPX.Text) * Convert.ToDecimal(dc6m4bJMG5.Text));
+            return (Convert.ToDecimal(txtDiscount.Text) * Convert.ToDecimal(txtPrice.Text));
         }
 
         private void chkRoomData_CheckedChanged(object sender, EventArgs e)
@@ -101,54 +101,54 @@ namespace MELNEMEX.Hotel.UI
             MELNEMEX.Hotel.Entity.RoomTypeInfo selectedItem;
             string str;
             MELNEMEX.Hotel.Entity.RoomDiscountInfo info;
-            selectedItem = this.GEdmEYQBtN.Tag as MELNEMEX.Hotel.Entity.RoomTypeInfo;
+            selectedItem = this.cmbHourPrice.Tag as MELNEMEX.Hotel.Entity.RoomTypeInfo;
             if (selectedItem == null)
             {
                 return;
             }
-            this.GEdmEYQBtN.Items.Clear();
+            this.cmbHourPrice.Items.Clear();
             // The hourly option list and the discount-related controls are mutually exclusive, so
             // each follows the opposite state of the checkbox.
-            this.GEdmEYQBtN.Enabled = this.B3LmPlwVAn.Checked;
-            this.r2MkkmEbh6.Enabled = !this.B3LmPlwVAn.Checked;
-            this.HFikuUg2qn.Enabled = !this.B3LmPlwVAn.Checked;
-            this.HFikuUg2qn.Checked = !this.B3LmPlwVAn.Checked;
-            if (this.B3LmPlwVAn.Checked)
+            this.cmbHourPrice.Enabled = this.chkHourRoom.Checked;
+            this.txtDays.Enabled = !this.chkHourRoom.Checked;
+            this.chkDayRoom.Enabled = !this.chkHourRoom.Checked;
+            this.chkDayRoom.Checked = !this.chkHourRoom.Checked;
+            if (this.chkHourRoom.Checked)
             {
-                this.GEdmEYQBtN.Items.Add(string.Format("{0}", selectedItem.HourPrice.ToString()));
-                this.GEdmEYQBtN.SelectedIndex = 0;
-                this.dc6m4bJMG5.Text = selectedItem.HourPrice.ToString("F");
+                this.cmbHourPrice.Items.Add(string.Format("{0}", selectedItem.HourPrice.ToString()));
+                this.cmbHourPrice.SelectedIndex = 0;
+                this.txtPrice.Text = selectedItem.HourPrice.ToString("F");
                 // Hourly mode forces the multiplier to zero, so calculationPrice yields 0.00
                 // whatever the hourly price is.
-                this.NNVkdB8VPX.Text = "0";
-                this.XkEk1bPxFV.Text = this.calculationPrice().ToString("F");
-                this.r2MkkmEbh6.Text = "";
+                this.txtDiscount.Text = "0";
+                this.txtDiscountPrice.Text = this.calculationPrice().ToString("F");
+                this.txtDays.Text = "";
             }
             else
             {
-                this.dc6m4bJMG5.Text = selectedItem.SinglePrice.ToString("F");
-                str = this.U60kFvwLbU.Text;
+                this.txtPrice.Text = selectedItem.DayPrice.ToString("F");
+                str = this.cmbCustomerType.Text;
                 // Discount is looked up by room type code and the customer type text; when none is
                 // found the previous discount text is kept, not reset.
-                info = (MELNEMEX.Hotel.Entity.RoomDiscountInfo) BLLFactory<MELNEMEX.Hotel.BLL.RoomType>.Instance.Find(selectedItem.RoomTypeCode, str);
+                info = (MELNEMEX.Hotel.Entity.RoomDiscountInfo) BLLFactory<MELNEMEX.Hotel.BLL.RoomType>.Instance.GetRoomDiscount(selectedItem.Name, str);
                 if (info != null)
                 {
-                    this.NNVkdB8VPX.Text = info.Discount.ToString("F");
+                    this.txtDiscount.Text = info.DiscountRate.ToString("F");
                 }
-                this.XkEk1bPxFV.Text = this.calculationPrice().ToString("F");
-                this.r2MkkmEbh6.Text = "";
+                this.txtDiscountPrice.Text = this.calculationPrice().ToString("F");
+                this.txtDays.Text = "";
             }
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // Walks backwards so RemoveAt does not shift the indexes still to be visited.
-            for (int i = this.mMAkptSdw5.Items.Count - 1; i >= 0; i--)
+            for (int i = this.lbxTempRoomData.Items.Count - 1; i >= 0; i--)
             {
-                if (this.mMAkptSdw5.GetSelected(i))
+                if (this.lbxTempRoomData.GetSelected(i))
                 {
-                    WdxkJXi7Q6.Add(this.mMAkptSdw5.Items[i].ToString());
-                    this.mMAkptSdw5.Items.RemoveAt(i);
+                    orderRooms.Add(this.lbxTempRoomData.Items[i].ToString());
+                    this.lbxTempRoomData.Items.RemoveAt(i);
                 }
             }
             this.Refurbish();
@@ -160,37 +160,37 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void Refurbish()
         {
-            this.EjPkN3loR1.Items.Clear();
-            for (int i = 0; i < WdxkJXi7Q6.Count; i++)
+            this.listViewOrder.Items.Clear();
+            for (int i = 0; i < orderRooms.Count; i++)
             {
                 ListViewItem item = new ListViewItem((i + 1).ToString());
-                item.SubItems.Add(WdxkJXi7Q6[i]);
-                item.SubItems.Add(this.dc6m4bJMG5.Text);
-                item.SubItems.Add(this.NNVkdB8VPX.Text);
-                item.SubItems.Add(this.XkEk1bPxFV.Text);
-                this.EjPkN3loR1.Items.Add(item);
+                item.SubItems.Add(orderRooms[i]);
+                item.SubItems.Add(this.txtPrice.Text);
+                item.SubItems.Add(this.txtDiscount.Text);
+                item.SubItems.Add(this.txtDiscountPrice.Text);
+                this.listViewOrder.Items.Add(item);
             }
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // Backwards walk for the same index-shift reason as in btnAdd_Click.
-            for (int i = this.EjPkN3loR1.Items.Count - 1; i >= 0; i--)
+            for (int i = this.listViewOrder.Items.Count - 1; i >= 0; i--)
             {
-                if (!this.EjPkN3loR1.Items[i].Selected)
+                if (!this.listViewOrder.Items[i].Selected)
                 {
                     continue;
                 }
-                string text = this.EjPkN3loR1.Items[i].SubItems[1].Text;
+                string text = this.listViewOrder.Items[i].SubItems[1].Text;
                 // The form's own room can never be removed; selecting it is silently ignored.
-                if (text != MSPm6WcOgw.Text)
+                if (text != txtRoomNo.Text)
                 {
-                    if (!WdxkJXi7Q6.Contains(text))
+                    if (!orderRooms.Contains(text))
                     {
                         continue;
                     }
-                    this.EjPkN3loR1.Items.RemoveAt(i);
-                    WdxkJXi7Q6.Remove(text);
+                    this.listViewOrder.Items.RemoveAt(i);
+                    orderRooms.Remove(text);
                 }
             }
             // Rebinding returns removed rooms to the free list because they are no longer in the

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
+using MELNEMEX.Pager.WinControl;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -217,12 +218,12 @@ namespace MELNEMEX.Hotel.UI
             // Same positional rule for dgvGoods: index 0 must stay the ID column, which the edit,
             // delete and discount handlers send to the dialogs and to Delete.
             dgvGoods.Columns[0].DataPropertyName = "ID";
-            dgvGoods.Columns[1].DataPropertyName = "GoodsNo";
+            dgvGoods.Columns[1].DataPropertyName = "ItemNo";
             dgvGoods.Columns[2].DataPropertyName = "Unit";
             dgvGoods.Columns[3].DataPropertyName = "Price";
             dgvGoods.Columns[4].DataPropertyName = "Discount";
             dgvGoods.Columns[5].DataPropertyName = "goodprice";
-            dgvGoods.Columns[6].DataPropertyName = "goodname";
+            dgvGoods.Columns[6].DataPropertyName = "Name";
             dgvGoods.Columns[7].DataPropertyName = "GoodsType";
             dgvGoods.Columns[8].DataPropertyName = "DateCreated";
             dgvGoods.Columns[9].DataPropertyName = "Creator";

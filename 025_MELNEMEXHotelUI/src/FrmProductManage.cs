@@ -81,7 +81,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnManufacture.Name = "btnManufacture";
             this.btnManufacture.Size = new System.Drawing.Size(121, 38);
             this.btnManufacture.TabIndex = 2;
-            this.btnManufacture.Click += new System.EventHandler(this.btnPurchase_Click);
+            this.btnManufacture.Click += new System.EventHandler(this.btnManufacture_Click);
             // 
             // vistaButton1
             // 
@@ -92,7 +92,7 @@ namespace MELNEMEX.Hotel.UI
             this.vistaButton1.Name = "vistaButton1";
             this.vistaButton1.Size = new System.Drawing.Size(121, 38);
             this.vistaButton1.TabIndex = 2;
-            this.vistaButton1.Click += new System.EventHandler(this.btnReturn_Click);
+            this.vistaButton1.Click += new System.EventHandler(this.btnGoods_Click);
             // 
             // vistaButton2
             // 
@@ -103,7 +103,7 @@ namespace MELNEMEX.Hotel.UI
             this.vistaButton2.Name = "vistaButton2";
             this.vistaButton2.Size = new System.Drawing.Size(121, 38);
             this.vistaButton2.TabIndex = 2;
-            this.vistaButton2.Click += new System.EventHandler(this.btnStockManage_Click);
+            this.vistaButton2.Click += new System.EventHandler(this.btnGoods_Click);
             // 
             // vistaButton3
             // 
@@ -114,7 +114,7 @@ namespace MELNEMEX.Hotel.UI
             this.vistaButton3.Name = "vistaButton3";
             this.vistaButton3.Size = new System.Drawing.Size(121, 38);
             this.vistaButton3.TabIndex = 2;
-            this.vistaButton3.Click += new System.EventHandler(this.btnCostAnalyze_Click);
+            this.vistaButton3.Click += new System.EventHandler(this.btnPurchase_Click);
             // 
             // btnEmployeeManage
             // 
@@ -125,7 +125,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnEmployeeManage.Name = "btnEmployeeManage";
             this.btnEmployeeManage.Size = new System.Drawing.Size(121, 38);
             this.btnEmployeeManage.TabIndex = 2;
-            this.btnEmployeeManage.Click += new System.EventHandler(this.btnSaleSearch_Click);
+            this.btnEmployeeManage.Click += new System.EventHandler(this.btnReturn_Click);
             // 
             // groupBox1
             // 
@@ -149,7 +149,7 @@ namespace MELNEMEX.Hotel.UI
             this.vistaButton5.Name = "vistaButton5";
             this.vistaButton5.Size = new System.Drawing.Size(119, 41);
             this.vistaButton5.TabIndex = 1;
-            this.vistaButton5.Click += new System.EventHandler(this.btnGoods_Click);
+            this.vistaButton5.Click += new System.EventHandler(this.btnPurchase_Click);
             // 
             // vistaButton4
             // 
@@ -160,7 +160,7 @@ namespace MELNEMEX.Hotel.UI
             this.vistaButton4.Name = "vistaButton4";
             this.vistaButton4.Size = new System.Drawing.Size(119, 41);
             this.vistaButton4.TabIndex = 1;
-            this.vistaButton4.Click += new System.EventHandler(this.btnKTVGoods_Click);
+            this.vistaButton4.Click += new System.EventHandler(this.btnSaleSearch_Click);
             // 
             // btnStockManage
             // 
@@ -171,7 +171,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnStockManage.Name = "btnStockManage";
             this.btnStockManage.Size = new System.Drawing.Size(119, 41);
             this.btnStockManage.TabIndex = 1;
-            this.btnStockManage.Click += new System.EventHandler(this.btnManufacture_Click);
+            this.btnStockManage.Click += new System.EventHandler(this.btnStockManage_Click);
             // 
             // btnGoodsType
             // 
@@ -182,7 +182,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnGoodsType.Name = "btnGoodsType";
             this.btnGoodsType.Size = new System.Drawing.Size(119, 41);
             this.btnGoodsType.TabIndex = 1;
-            this.btnGoodsType.Click += new System.EventHandler(this.btnTeaGoods_Click);
+            this.btnGoodsType.Click += new System.EventHandler(this.btnCostAnalyze_Click);
             // 
             // vistaButton6
             // 
@@ -241,8 +241,7 @@ namespace MELNEMEX.Hotel.UI
 
         #region 菜单事件
         /// <summary>
-        /// Wired to vistaButton5; each button's target is set by the Click line in
-        /// InitializeComponent, not by its name.
+        /// Wired to vistaButton1 (商品信息) and vistaButton2 (房间商品).
         /// </summary>
         private void btnGoods_Click(object sender, EventArgs e)
         {
@@ -267,7 +266,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Wired to btnManufacture.
+        /// Wired to vistaButton3 (代购购入) and vistaButton5 (入库浏览).
         /// </summary>
         private void btnPurchase_Click(object sender, EventArgs e)
         {
@@ -276,7 +275,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Wired to vistaButton1.
+        /// Wired to btnEmployeeManage (商品退货).
         /// </summary>
         private void btnReturn_Click(object sender, EventArgs e)
         {
@@ -290,7 +289,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Wired to vistaButton2.
+        /// Wired to btnStockManage (库存查询).
         /// </summary>
         private void btnStockManage_Click(object sender, EventArgs e)
         {
@@ -299,7 +298,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Wired to vistaButton3.
+        /// Wired to btnGoodsType (成本分析).
         /// </summary>
         private void btnCostAnalyze_Click(object sender, EventArgs e)
         {
@@ -308,7 +307,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Wired to btnEmployeeManage.
+        /// Wired to vistaButton4 (销售浏览).
         /// </summary>
         private void btnSaleSearch_Click(object sender, EventArgs e)
         {

@@ -8,6 +8,7 @@ namespace MELNEMEX.Hotel.UI
     using MELNEMEX.Hotel.BLL;
     using MELNEMEX.Hotel.Entity;
     using MELNEMEX.OrderWater.Commons;
+    using MELNEMEX.Pager.WinControl;
 
     /// <summary>
     /// Back-office screen listing room types in the upper grid and rooms in the lower grid. Each
@@ -106,8 +107,8 @@ namespace MELNEMEX.Hotel.UI
                     continue;
                 }
                 RoomTypeInfo type = BLLFactory<RoomType>.Instance.FindByID(id);
-                FrmRoomInitConsumer consumer = new FrmRoomInitConsumer();
-                consumer.RoomType = type;
+                FrmEditInitConsumer consumer = new FrmEditInitConsumer();
+                consumer.RoomType = type.Name;
                 consumer.ShowDialog();
                 // Only one consumer dialog opens, whatever the dialog result.
                 break;

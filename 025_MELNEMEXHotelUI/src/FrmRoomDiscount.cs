@@ -259,7 +259,7 @@ namespace MELNEMEX.Hotel.UI
                 {
                     break;
                 }
-                FrmEditDiscount discount = new FrmEditDiscount();
+                FrmEditKTVDiscount discount = new FrmEditKTVDiscount();
                 // The edit dialog gets the room type's name and daily price, and only the rate and
                 // discounted price come from the row.
                 discount.lblCustomerGrade.Text = info.Name;

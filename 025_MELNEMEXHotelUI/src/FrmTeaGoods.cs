@@ -9,6 +9,7 @@ namespace MELNEMEX.Hotel.UI
     using MELNEMEX.Hotel.BLL;
     using MELNEMEX.Hotel.Entity;
     using MELNEMEX.OrderWater.Commons;
+    using MELNEMEX.Pager.WinControl;
 
     /// <summary>
     /// 茶水类别
@@ -581,8 +582,8 @@ namespace MELNEMEX.Hotel.UI
             // Index 6 is bound to TypeID and index 10 to Discount; the same positional rule
             // applies to all eleven columns.
             this.dgvTeaGoods.Columns[0].DataPropertyName = "ID";
-            this.dgvTeaGoods.Columns[1].DataPropertyName = "GoodsName";
-            this.dgvTeaGoods.Columns[2].DataPropertyName = "SalesPrice";
+            this.dgvTeaGoods.Columns[1].DataPropertyName = "Name";
+            this.dgvTeaGoods.Columns[2].DataPropertyName = "Price";
             this.dgvTeaGoods.Columns[3].DataPropertyName = "CostPrice";
             this.dgvTeaGoods.Columns[4].DataPropertyName = "Validate_Period";
             this.dgvTeaGoods.Columns[5].DataPropertyName = "Valid";

@@ -294,7 +294,7 @@ namespace MELNEMEX.Hotel.UI
 			// row per double-click.
 			foreach (DataGridViewRow row in DataGridViewX1.SelectedRows)
 			{
-				FrmEditTeaDiscount frm = new FrmEditTeaDiscount();
+				FrmEditKTVDiscount frm = new FrmEditKTVDiscount();
 				frm.lblCustomerGrade.Text = info.Name;
 				frm.txtPrice.Text= info.Price.ToString("0.00");
 				frm.txtDiscountRate.Text = row.Cells[1].Value.ToString(); 

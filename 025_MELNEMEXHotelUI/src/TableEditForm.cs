@@ -17,6 +17,17 @@ namespace MELNEMEX.Hotel.UI
         private ToolStrip toolStrip;
         private DataTable table;
         private SqliteDataAdapter adapter;
+        private string filterColumn;
+        private object filterValue;
+
+        /// <summary>
+        /// 只列出某字段等于某值的记录，新增的记录也取该值
+        /// </summary>
+        public void SetFilter(string column, object value)
+        {
+            filterColumn = column;
+            filterValue = value;
+        }
 
         public TableEditForm(string tableName, string caption)
         {
@@ -39,10 +50,18 @@ namespace MELNEMEX.Hotel.UI
         public override void RefreshForm()
         {
             SqliteConnection conn = new SqliteConnection(HotelDb.ConnectionString);
-            adapter = new SqliteDataAdapter("SELECT * FROM " + tableName, conn);
+            adapter = new SqliteDataAdapter("SELECT * FROM [" + tableName + "]" + (filterColumn == null ? "" : " WHERE " + filterColumn + "=@filter"), conn);
+            if (filterColumn != null)
+            {
+                adapter.SelectCommand.Parameters.AddWithValue("@filter", filterValue);
+            }
             new SqliteCommandBuilder(adapter);
             table = new DataTable(tableName);
             adapter.Fill(table);
+            if (filterColumn != null)
+            {
+                table.Columns[filterColumn].DefaultValue = filterValue;
+            }
             grid.DataSource = table;
             if (grid.Columns.Contains("ID"))
             {
@@ -64,6 +83,19 @@ namespace MELNEMEX.Hotel.UI
                 LogHelper.Error(ex);
                 MessageUtil.ShowError(ex.Message);
             }
+        }
+    }
+
+    /// <summary>
+    /// 商品的各客户等级折扣
+    /// </summary>
+    public class FrmGoodsDiscount : TableEditForm
+    {
+        public FrmGoodsDiscount() : base("GoodsDiscount", "商品折扣") { }
+
+        public string ID
+        {
+            set { SetFilter("Goods_ID", Convert.ToInt32(value)); }
         }
     }
 
@@ -97,5 +129,45 @@ namespace MELNEMEX.Hotel.UI
     public class FrmCustomerLinkman : TableEditForm
     {
         public FrmCustomerLinkman() : base("CustomerLinkman", "客户联系人") { }
+    }
+
+    /// <summary>
+    /// 生产厂家
+    /// </summary>
+    public class FrmManufacture : TableEditForm
+    {
+        public FrmManufacture() : base("Manufacture", "生产厂家") { }
+    }
+
+    /// <summary>
+    /// KTV 商品
+    /// </summary>
+    public class FrmKTVGoods : TableEditForm
+    {
+        public FrmKTVGoods() : base("KTVGoods", "KTV商品") { }
+    }
+
+    /// <summary>
+    /// 库存查询（客房商品及其库存数量）
+    /// </summary>
+    public class FrmStockSearch : TableEditForm
+    {
+        public FrmStockSearch() : base("Goods", "库存查询") { }
+    }
+
+    /// <summary>
+    /// 销售浏览（客房消费记录）
+    /// </summary>
+    public class FrmSaleSearch : TableEditForm
+    {
+        public FrmSaleSearch() : base("ConsumerList", "销售浏览") { }
+    }
+
+    /// <summary>
+    /// 出库管理
+    /// </summary>
+    public class FrmStockDispatch : TableEditForm
+    {
+        public FrmStockDispatch() : base("StockDispatch", "出库管理") { }
     }
 }

@@ -20,6 +20,24 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 新订单：保存后房间改为住房，返回订单编号
+        /// </summary>
+        public override int Insert2(OrderInfo order)
+        {
+            if (string.IsNullOrEmpty(order.OrderNo))
+            {
+                order.OrderNo = DateTime.Now.ToString("yyyyMMddHHmmss") + order.RoomNo;
+            }
+            if (order.CreateDate == DateTime.MinValue)
+            {
+                order.CreateDate = DateTime.Now;
+            }
+            int id = base.Insert2(order);
+            BLLFactory<Room>.Instance.SetRoomStatus(order.RoomNo, RoomStatus.Occupy.ToString());
+            return id;
+        }
+
+        /// <summary>
         /// 房间当前未结账的订单（含消费记录），没有则返回 null
         /// </summary>
         public OrderInfo GetCurrentOrder(string roomNo)

@@ -41,6 +41,11 @@ namespace MELNEMEX.Hotel.BLL
             return Find(where);
         }
 
+        public List<RoomInfo> FindRooms(string roomType, string status)
+        {
+            return FindRooms(roomType, (RoomStatus)Enum.Parse(typeof(RoomStatus), status));
+        }
+
         /// <summary>
         /// 设置房间状态（状态名称为 RoomStatus 的成员名）
         /// </summary>
@@ -75,6 +80,21 @@ namespace MELNEMEX.Hotel.BLL
                 return new List<ConsumerListInfo>();
             }
             return BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", order.ID));
+        }
+
+        /// <summary>
+        /// 把一条消费记入房间当前的订单（type 为 0 是消费入账）
+        /// </summary>
+        public bool BackConsumption(ConsumerListInfo info, int type, string roomNo)
+        {
+            OrderInfo order = BLLFactory<Order>.Instance.GetCurrentOrder(roomNo);
+            if (order == null)
+            {
+                return false;
+            }
+            info.Order_ID = order.ID;
+            info.RoomNo = roomNo;
+            return BLLFactory<ConsumerList>.Instance.Insert(info);
         }
 
         /// <summary>

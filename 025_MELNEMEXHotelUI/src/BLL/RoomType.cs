@@ -17,6 +17,15 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 房型对某客户等级的折扣，没有返回 null
+        /// </summary>
+        public RoomDiscountInfo GetRoomDiscount(string roomType, string customerGrade)
+        {
+            return BLLFactory<RoomDiscount>.Instance.FindSingle(string.Format("RoomType='{0}' AND CustomerGrade='{1}'",
+                (roomType ?? "").Replace("'", "''"), (customerGrade ?? "").Replace("'", "''")));
+        }
+
+        /// <summary>
         /// 房型的各客户等级折扣
         /// </summary>
         public List<RoomDiscountInfo> GetDiscountList(string roomType)

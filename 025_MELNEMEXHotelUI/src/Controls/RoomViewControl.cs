@@ -45,9 +45,9 @@ namespace MELNEMEX.Hotel.UI
                     OnShowStatus(SelectedRoom);
                 }
             };
-            listView.DoubleClick += delegate { OpenDialog(new FrmAddConsume()); };
+            listView.DoubleClick += delegate { OpenOrderDialog(new FrmAddConsume()); };
             menu.Items.Add("住店登记", null, delegate { OpenDialog(new FrmEditRoomRegister()); });
-            menu.Items.Add("消费入账", null, delegate { OpenDialog(new FrmAddConsume()); });
+            menu.Items.Add("消费入账", null, delegate { OpenOrderDialog(new FrmAddConsume()); });
             menu.Items.Add("更改房态", null, delegate { OpenDialog(new FrmChangeRoomStatus()); });
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add("刷新", null, delegate { UpdateStatus(); });
@@ -109,6 +109,20 @@ namespace MELNEMEX.Hotel.UI
             UpdateStatus();
         }
 
+        /// <summary>
+        /// 消费、结账只对有未结订单的房间
+        /// </summary>
+        private void OpenOrderDialog(Form dialog)
+        {
+            RoomInfo room = SelectedRoom;
+            if (room != null && BLLFactory<Order>.Instance.GetCurrentOrder(room.RoomNo) == null)
+            {
+                MELNEMEX.OrderWater.Commons.MessageUtil.ShowTips("该房间没有入住的订单");
+                return;
+            }
+            OpenDialog(dialog);
+        }
+
         private void OpenDialog(Form dialog)
         {
             RoomInfo room = SelectedRoom;
@@ -117,6 +131,7 @@ namespace MELNEMEX.Hotel.UI
                 MELNEMEX.OrderWater.Commons.MessageUtil.ShowTips("请选择房间");
                 return;
             }
+            room.Order = BLLFactory<Order>.Instance.GetCurrentOrder(room.RoomNo);
             dialog.GetType().GetField("RoomInfo").SetValue(dialog, room);
             dialog.ShowDialog();
             UpdateStatus();

@@ -15,6 +15,7 @@ namespace MELNEMEX.Hotel.Entity
         public string Telephone { get; set; }
         public string Address { get; set; }
         public string CompanyName { get; set; }
+        public string Nation { get; set; }
         public string Source { get; set; }
         public DateTime RegistrationDate { get; set; }
         public string Note { get; set; }

@@ -11,10 +11,11 @@ namespace MELNEMEX.Hotel.Entity
         public string ItemNo { get; set; }
         public string ItemName { get; set; }
         public string ItemType { get; set; }
+        public string Unit { get; set; }
         public decimal Price { get; set; }
-        public decimal Discount { get; set; }
+        public double Discount { get; set; }
         public decimal DiscountPrice { get; set; }
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
         public decimal Amount { get; set; }
         public string Note { get; set; }
     }

@@ -13,6 +13,8 @@ namespace MELNEMEX.Hotel.Entity
         public string MasterRoomNo { get; set; }
         public int Customer_ID { get; set; }
         public string CustomerName { get; set; }
+        public string CustomerTelephone { get; set; }
+        public string CustomerIDCard { get; set; }
         public decimal OriginalPrice { get; set; }
         public decimal DiscountRate { get; set; }
         public decimal DiscountPrice { get; set; }

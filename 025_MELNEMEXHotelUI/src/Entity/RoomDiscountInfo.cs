@@ -10,7 +10,7 @@ namespace MELNEMEX.Hotel.Entity
         public string RoomType { get; set; }
         public string CustomerGrade { get; set; }
         public decimal Price { get; set; }
-        public decimal DiscountRate { get; set; }
+        public double DiscountRate { get; set; }
         public decimal DiscountPrice { get; set; }
     }
 }

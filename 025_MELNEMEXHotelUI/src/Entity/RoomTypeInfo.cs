@@ -13,6 +13,7 @@ namespace MELNEMEX.Hotel.Entity
         public decimal DayPrice { get; set; }
         public decimal HourPrice { get; set; }
         public decimal Deposit { get; set; }
+        public bool AllowHour { get; set; }
         public string Note { get; set; }
     }
 }

@@ -15,6 +15,11 @@ namespace MELNEMEX.OrderWater.Commons
             Write("ERROR", message);
         }
 
+        public static void Error(object message, System.Exception ex)
+        {
+            Write("ERROR", message + " " + ex);
+        }
+
         public static void Debug(object message)
         {
             Write("DEBUG", message);
@@ -40,6 +45,11 @@ namespace MELNEMEX.OrderWater.Commons
         public static void Error(object message)
         {
             LogHelper.Error(message);
+        }
+
+        public static void Error(object message, Exception ex)
+        {
+            LogHelper.Error(message, ex);
         }
 
         public static void WriteException(Exception ex)

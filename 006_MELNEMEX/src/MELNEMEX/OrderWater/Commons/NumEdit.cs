@@ -21,7 +21,9 @@ namespace System.Windows.Forms
             Int = Integer,
             IntegerPositive,
             OnlyNumber,
-            OnlyPoint
+            OnlyPoint,
+            货币 = Currency,
+            八位小数 = Decimal
         }
 
         private NumEditType inputType = NumEditType.Integer;

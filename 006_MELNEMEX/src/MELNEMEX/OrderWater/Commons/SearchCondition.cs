@@ -15,6 +15,7 @@ namespace MELNEMEX.OrderWater.Commons
             public object Value;
             public SqlOperator Operator;
             public bool ExcludeIfEmpty;
+            public string GroupName;
         }
 
         private readonly List<Condition> conditions = new List<Condition>();
@@ -29,13 +30,22 @@ namespace MELNEMEX.OrderWater.Commons
         /// </summary>
         public SearchCondition AddCondition(string fieldName, object fieldValue, SqlOperator sqlOperator, bool excludeIfEmpty)
         {
-            conditions.Add(new Condition { Field = fieldName, Value = fieldValue, Operator = sqlOperator, ExcludeIfEmpty = excludeIfEmpty });
+            return AddCondition(fieldName, fieldValue, sqlOperator, excludeIfEmpty, null);
+        }
+
+        /// <summary>
+        /// 增加条件；同一组名的条件之间为“或”的关系
+        /// </summary>
+        public SearchCondition AddCondition(string fieldName, object fieldValue, SqlOperator sqlOperator, bool excludeIfEmpty, string groupName)
+        {
+            conditions.Add(new Condition { Field = fieldName, Value = fieldValue, Operator = sqlOperator, ExcludeIfEmpty = excludeIfEmpty, GroupName = groupName });
             return this;
         }
 
         public string BuildConditionSql(DatabaseType dbType)
         {
             StringBuilder sb = new StringBuilder(" Where (1=1) ");
+            Dictionary<string, List<string>> groups = new Dictionary<string, List<string>>();
             foreach (Condition c in conditions)
             {
                 string value = c.Value == null ? "" : (c.Value is System.DateTime ? ((System.DateTime)c.Value).ToString("yyyy-MM-dd HH:mm:ss") : c.Value.ToString());
@@ -57,7 +67,22 @@ namespace MELNEMEX.OrderWater.Commons
                     case SqlOperator.In: text = string.Format("{0} IN ({1})", c.Field, value); break;
                     default: text = string.Format("{0} = {1}", c.Field, quoted); break;
                 }
-                sb.AppendFormat(" AND {0}", text);
+                if (string.IsNullOrEmpty(c.GroupName))
+                {
+                    sb.AppendFormat(" AND {0}", text);
+                }
+                else
+                {
+                    if (!groups.ContainsKey(c.GroupName))
+                    {
+                        groups[c.GroupName] = new List<string>();
+                    }
+                    groups[c.GroupName].Add(text);
+                }
+            }
+            foreach (List<string> group in groups.Values)
+            {
+                sb.AppendFormat(" AND ({0})", string.Join(" OR ", group.ToArray()));
             }
             return sb.ToString();
         }

@@ -1,0 +1,12 @@
+using System;
+
+namespace MELNEMEX.Hotel.Entity
+{
+    [Serializable]
+    public class TeaGoodsTypeInfo
+    {
+        public int ID { get; set; }
+        public string GoodsType { get; set; }
+        public string Remark { get; set; }
+    }
+}
