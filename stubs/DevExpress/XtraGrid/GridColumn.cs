@@ -75,6 +75,13 @@ namespace DevExpress.XtraGrid.Columns
 
         public void BestFit() { DgvColumn?.DataGridView?.AutoResizeColumn(DgvColumn.Index, DataGridViewAutoSizeColumnMode.AllCells); }
 
+        /// <summary>Takes caption, visibility and width from a DataGridView column that another owner made.</summary>
+        internal void TakeFrom(DataGridViewColumn c)
+        {
+            caption = c.HeaderText; visible = c.Visible; width = c.Width; visibleIndex = c.Visible ? c.DisplayIndex : -1;
+            if (string.IsNullOrEmpty(name)) name = c.Name;
+        }
+
         /// <summary>Copies the settings onto the DataGridView column.</summary>
         internal void Push()
         {
@@ -86,7 +93,8 @@ namespace DevExpress.XtraGrid.Columns
             if (c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) c.FillWeight = Math.Max(1, width); else if (width > 0) c.Width = width;
             c.MinimumWidth = Math.Max(2, Math.Min(MinWidth, Math.Max(2, width)));
             bool editable = View == null || View.OptionsBehavior.Editable && !View.OptionsBehavior.ReadOnly;
-            c.ReadOnly = !editable || !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;
+            bool ro = !editable || !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;
+            if (c.DataGridView == null || !c.DataGridView.ReadOnly) { try { c.ReadOnly = ro; } catch (InvalidOperationException) { } }
             if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) c.DefaultCellStyle.Format = DisplayFormat.FormatString.Replace("{0:", "").Replace("}", "");
             if (!AppearanceCell.BackColor.IsEmpty) c.DefaultCellStyle.BackColor = AppearanceCell.BackColor;
             if (!AppearanceCell.ForeColor.IsEmpty) c.DefaultCellStyle.ForeColor = AppearanceCell.ForeColor;

@@ -90,7 +90,7 @@ namespace DevExpress.XtraGrid.Views.Base
     /// <summary>Base of the views: a component bound to a GridControl.</summary>
     public partial class BaseView : Component, ISupportInitialize
     {
-        GridControl grid;
+        DataGridView grid;
         public string Name { get; set; }
         public event EventHandler DataSourceChanged;
         public event EventHandler Click;
@@ -102,29 +102,46 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridControl GridControl
         {
-            get => grid;
+            get => grid as GridControl;
             set
             {
                 if (grid == value) return;
                 if (grid != null) Detach(grid);
                 grid = value;
-                if (grid != null) { Attach(grid); if (grid.MainView == null) grid.MainView = this; }
+                Attached = false;
+                if (value != null) { Attach(value); if (value.MainView == null) value.MainView = this; }
             }
         }
 
-        protected virtual void Attach(GridControl g)
+        /// <summary>Puts this view over a plain DataGridView that binds its rows itself (the view then mirrors
+        /// that grid's columns instead of making them).</summary>
+        public void AttachTo(DataGridView dataGridView)
         {
-            g.Click += (s, e) => { if (g.MainView == this) Click?.Invoke(this, e); };
-            g.DoubleClick += (s, e) => { if (g.MainView == this) DoubleClick?.Invoke(this, e); };
-            g.MouseDown += (s, e) => { if (g.MainView == this) MouseDown?.Invoke(this, e); };
-            g.MouseUp += (s, e) => { if (g.MainView == this) MouseUp?.Invoke(this, e); };
-            g.KeyDown += (s, e) => { if (g.MainView == this) KeyDown?.Invoke(this, e); };
-            g.KeyPress += (s, e) => { if (g.MainView == this) KeyPress?.Invoke(this, e); };
+            if (grid == dataGridView) return;
+            if (grid != null) Detach(grid);
+            grid = dataGridView;
+            Attached = true;
+            if (dataGridView != null) Attach(dataGridView);
         }
-        protected virtual void Detach(GridControl g) { }
+
+        /// <summary>True when the view sits over a DataGridView that binds its rows itself.</summary>
+        protected bool Attached { get; private set; }
+        protected DataGridView Grid => grid;
+        protected bool Mine(DataGridView g) => g != null && (!(g is GridControl gc) || gc.MainView == this);
+
+        protected virtual void Attach(DataGridView g)
+        {
+            g.Click += (s, e) => { if (Mine(g)) Click?.Invoke(this, e); };
+            g.DoubleClick += (s, e) => { if (Mine(g)) DoubleClick?.Invoke(this, e); };
+            g.MouseDown += (s, e) => { if (Mine(g)) MouseDown?.Invoke(this, e); };
+            g.MouseUp += (s, e) => { if (Mine(g)) MouseUp?.Invoke(this, e); };
+            g.KeyDown += (s, e) => { if (Mine(g)) KeyDown?.Invoke(this, e); };
+            g.KeyPress += (s, e) => { if (Mine(g)) KeyPress?.Invoke(this, e); };
+        }
+        protected virtual void Detach(DataGridView g) { }
         protected void RaiseDataSourceChanged() { DataSourceChanged?.Invoke(this, EventArgs.Empty); }
 
-        public virtual object DataSource => grid?.DataSource;
+        public virtual object DataSource => grid is GridControl gc ? gc.DataSource : grid?.DataSource;
         public virtual int RowCount => 0;
         public void BeginInit() { }
         public void EndInit() { }
@@ -361,38 +378,65 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event InitNewRowEventHandler InitNewRow;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
-        GridControl Grid => GridControl;
-
-        protected override void Attach(GridControl g)
+        protected override void Attach(DataGridView g)
         {
             base.Attach(g);
-            g.AutoGenerateColumns = false;
-            g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            g.AllowUserToAddRows = false;
-            g.AllowUserToDeleteRows = false;
+            if (!Attached)
+            {
+                g.AutoGenerateColumns = false;
+                g.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                g.AllowUserToAddRows = false;
+                g.AllowUserToDeleteRows = false;
+            }
+            else g.DataBindingComplete += (s, e) => SyncFromGrid();
             g.CellFormatting += OnCellFormatting;
-            g.CurrentCellChanged += (s, e) => { if (g.MainView == this) CheckFocusedRow(); };
-            g.SelectionChanged += (s, e) => { if (g.MainView == this) RaiseSelectionChanged(); };
-            g.CellValueChanged += (s, e) => { if (g.MainView == this && e.RowIndex >= 0 && e.ColumnIndex >= 0) RaiseCellValueChanged(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value); };
-            g.CellBeginEdit += (s, e) => { if (g.MainView == this && !RaiseShowingEditor()) e.Cancel = true; };
+            g.CurrentCellChanged += (s, e) => { if (Mine(g)) CheckFocusedRow(); };
+            g.SelectionChanged += (s, e) => { if (Mine(g)) RaiseSelectionChanged(); };
+            g.CellValueChanged += (s, e) => { if (Mine(g) && e.RowIndex >= 0 && e.ColumnIndex >= 0) RaiseCellValueChanged(e.RowIndex, ColumnOf(g.Columns[e.ColumnIndex]), g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value); };
+            g.CellBeginEdit += (s, e) => { if (Mine(g) && !RaiseShowingEditor()) e.Cancel = true; };
             g.RowPostPaint += OnRowPostPaint;
-            g.ColumnDisplayIndexChanged += (s, e) => { if (g.MainView == this) RaiseColumnPositionChanged(); };
-            g.DefaultValuesNeeded += (s, e) => { if (g.MainView == this) InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index)); };
+            g.ColumnDisplayIndexChanged += (s, e) => { if (Mine(g)) RaiseColumnPositionChanged(); };
+            g.DefaultValuesNeeded += (s, e) => { if (Mine(g)) InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index)); };
             g.MouseUp += (s, e) =>
             {
-                if (g.MainView != this || e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
+                if (!Mine(g) || e.Button != MouseButtons.Right || PopupMenuShowing == null) return;
                 var args = new PopupMenuShowingEventArgs(CalcHitInfo(e.Location), e.Location);
                 PopupMenuShowing(this, args);
                 if (args.Allow && args.Menu != null) args.Menu.Show(g, e.Location);
             };
             g.MouseDown += (s, e) =>
             {
-                if (g.MainView != this || e.Button != MouseButtons.Right) return;
+                if (!Mine(g) || e.Button != MouseButtons.Right) return;
                 var hit = g.HitTest(e.X, e.Y);
                 if (hit.RowIndex >= 0 && !g.Rows[hit.RowIndex].Selected) { g.ClearSelection(); FocusedRowHandle = hit.RowIndex; }
             };
+            if (Attached) { SyncFromGrid(); return; }
             ApplyView();
             if (g.DataSource != null) Bind(g.DataSource);
+        }
+
+        /// <summary>Over a grid that binds itself: one column object per grid column, keeping the settings made on
+        /// a column before the rows came.</summary>
+        void SyncFromGrid()
+        {
+            var g = Grid;
+            if (g == null) return;
+            var fields = FieldsOf(g.DataSource);
+            foreach (var c in Columns) c.DgvColumn = null;
+            foreach (DataGridViewColumn dc in g.Columns)
+            {
+                string field = string.IsNullOrEmpty(dc.DataPropertyName) ? dc.Name : dc.DataPropertyName;
+                var col = Columns.ColumnByFieldName(field);
+                bool known = col != null && !col.AutoCreated;
+                if (col == null) { col = new GridColumn { FieldName = field, AutoCreated = true }; Columns.AddSilently(col); }
+                col.DgvColumn = dc;
+                var p = fields.Find(field, true);
+                col.FieldType = p?.PropertyType != null ? (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) : null;
+                if (known) col.Push(); else col.TakeFrom(dc);
+            }
+            lastFocused = GridControl.InvalidRowHandle;
+            CheckFocusedRow();
+            RaiseDataSourceChanged();
         }
 
         void ApplyView()
@@ -417,7 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.AllowUserToDeleteRows = editable && OptionsBehavior.AllowDeleteRows == DefaultBoolean.True;
         }
 
-        internal override void ColumnsChanged() { if (updateLevel == 0 && Grid != null && Grid.MainView == this) BuildColumns(); }
+        internal override void ColumnsChanged() { if (updateLevel == 0 && Grid != null && Mine(Grid) && !Attached) BuildColumns(); }
         internal override void ApplyOrder()
         {
             if (Grid == null) return;
@@ -503,7 +547,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             var g = Grid;
-            if (g == null || g.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (g == null || !Mine(g) || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var col = ColumnOf(g.Columns[e.ColumnIndex]);
             if (col == null) return;
             if (!(g.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn) ) { StyleCell(e, col); return; }
@@ -548,7 +592,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             var g = Grid;
-            if (g == null || g.MainView != this || CustomDrawRowIndicator == null || !g.RowHeadersVisible) return;
+            if (g == null || !Mine(g) || CustomDrawRowIndicator == null || !g.RowHeadersVisible) return;
             var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, g.RowHeadersWidth, e.RowBounds.Height);
             var args = new RowIndicatorCustomDrawEventArgs(e.Graphics, bounds, e.RowIndex);
             CustomDrawRowIndicator(this, args);
@@ -565,7 +609,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             RaiseFocusedRowChanged(prev, now);
         }
 
-        public override object DataSource => Grid?.DataSource;
+        public override object DataSource => Grid is GridControl gc ? gc.DataSource : Grid?.DataSource;
         public override int RowCount => Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0);
 
         public override int FocusedRowHandle

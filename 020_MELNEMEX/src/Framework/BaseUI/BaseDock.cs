@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms; 
 
 using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.Security.Entity;
 
@@ -10,7 +11,7 @@ namespace MELNEMEX.Framework.BaseUI
     /// <summary>
     /// 类名：BaseDock 的摘要说明。功能说明：Tools窗口基类.
     /// </summary>
-    public partial class BaseDock : DevExpress.XtraEditors.XtraUserControl , IWHForm
+    public partial class BaseDock : DevExpress.XtraEditors.XtraForm, IWHForm
     {
         #region 对象
 
