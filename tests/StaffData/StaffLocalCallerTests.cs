@@ -14,8 +14,14 @@ namespace Enterprise.Tests.StaffData
     /// business layer and the SQLite data layer, on the shipped schema (connection "DBWrite").</summary>
     public class StaffLocalCallerTests
     {
-        static StaffLocalCallerTests()
+        private static bool schemaMade;
+
+        /// <summary>Makes the test database from the Starter's schema, once per run.</summary>
+        internal static void EnsureSchema()
         {
+            if (schemaMade)
+                return;
+            schemaMade = true;
             // the Starter's shipped schema, on a new database of the test's own
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.db"));
             string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.sql"));
@@ -25,6 +31,7 @@ namespace Enterprise.Tests.StaffData
         [Fact]
         public void StaffRecordItsPhotoAndItsStudyRowsGoThroughTheLocalCallers()
         {
+            EnsureSchema();
             IStaffService staff = CallerFactory<IStaffService>.Instance;
             Assert.Equal("MELNEMEX.StaffData.WinformCaller", staff.GetType().Namespace);
 
