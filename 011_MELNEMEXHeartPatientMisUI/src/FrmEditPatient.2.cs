@@ -18,27 +18,27 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // Convert.ToInt32 throws a FormatException when this text is empty or not a whole
             // number, so it must be numeric before saving.
-            item.PatientHandNo = Convert.ToInt32(PatientNameEdit.Text);
-            item.PatientBedNo = CardiacFunction.Text;
-            item.PatientMidVideo = ProfessionComboBox.Text;
-            item.PatientName = IdNumberEdit.Text;
-            item.PatientSex = ReferralComboBox.Text;
+            item.HandNo = Convert.ToInt32(PatientNameEdit.Text);
+            item.BedNo = CardiacFunction.Text;
+            item.MidVideo = ProfessionComboBox.Text;
+            item.Name = IdNumberEdit.Text;
+            item.Sex = ReferralComboBox.Text;
             int age;
             // TryParse leaves age at 0 when the text is empty or not a number, so a bad age is
             // saved as 0 rather than failing.
             int.TryParse(Age.Text, out age);
-            item.PatientAge = age;
-            item.PatientBirthday = BirthDate.DateTime;
-            item.PatientHospitalNo = Phone.Text;
-            item.PatientIdNumber = AddressEdit.Text;
-            item.PatientInDate = AdmissionDate.DateTime;
-            item.PatientInDiagnosis = MedicalHistory.Text;
-            item.PatientSurgeryDate = DischargeDate.DateTime;
+            item.Age = age;
+            item.Birthday = BirthDate.DateTime;
+            item.HospitalNo = Phone.Text;
+            item.IDNumber = AddressEdit.Text;
+            item.InDate = AdmissionDate.DateTime;
+            item.InDiagnosis = MedicalHistory.Text;
+            item.SurgeryDate = DischargeDate.DateTime;
             // Checkbox states are stored as the strings "是" or "否", not as booleans; the same rule
             // applies to every checked field below.
-            item.PatientDirectorSurgeon = HasHypertension.Checked ? "是" : "否";
-            item.PatientLeaveDate = FollowUpDateEdit.DateTime;
-            item.PatientTumorPart = HeartRhythm.Text;
+            item.DirectorSurgeon = HasHypertension.Checked ? "是" : "否";
+            item.LeaveDate = FollowUpDateEdit.DateTime;
+            item.TumorPart = HeartRhythm.Text;
             item.LeaveDiagnosis = DiagnosisMemo.Text;
             item.IsFirstTime = Doctor.Text;
             item.LeaveSpecimens = DoctorComboBox.Text;
@@ -72,10 +72,10 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // A duplicate identity number only triggers a prompt; answering Yes saves a second
             // record with the same number.
-            bool exist = BLLFactory<Patient>.Instance.IsExistKey("IDNO", IdNumberEdit.Text);
+            bool exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", AddressEdit.Text);
             if (exist)
             {
-                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", IdNumberEdit.Text)) == DialogResult.No)
+                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", AddressEdit.Text)) == DialogResult.No)
                 {
                     return false;
                 }
@@ -111,11 +111,11 @@ namespace MELNEMEX.HeartPatientMis.UI
             // The current record's own ID is excluded so that editing a patient without changing
             // the number does not match itself. Single quotes are doubled to keep the number
             // inside the SQL string literal.
-            string condition = string.Format("IDNO='{0}' AND ID <> '{1}'", IdNumberEdit.Text.Replace("'", "''"), ID);
+            string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", AddressEdit.Text.Replace("'", "''"), ID);
             bool exist = BLLFactory<Patient>.Instance.IsExistRecord(condition);
             if (exist)
             {
-                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", IdNumberEdit.Text)) == DialogResult.No)
+                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", AddressEdit.Text)) == DialogResult.No)
                 {
                     return false;
                 }
@@ -148,7 +148,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private void CheckDuplicatePatient(object sender, System.EventArgs e)
         {
             // An empty number is not checked and shows no message.
-            if (IdNumberEdit.Text.Length == 0)
+            if (AddressEdit.Text.Length == 0)
             {
                 return;
             }
@@ -158,21 +158,21 @@ namespace MELNEMEX.HeartPatientMis.UI
             // duplicate.
             if (string.IsNullOrEmpty(ID))
             {
-                exist = BLLFactory<Patient>.Instance.IsExistKey("IDNO", IdNumberEdit.Text);
+                exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", AddressEdit.Text);
             }
             else
             {
-                string condition = string.Format("IDNO='{0}' AND ID <> '{1}'", IdNumberEdit.Text.Replace("'", "''"), ID);
+                string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", AddressEdit.Text.Replace("'", "''"), ID);
                 exist = BLLFactory<Patient>.Instance.Find(condition).Count > 0;
             }
 
             if (exist)
             {
-                MessageDxUtil.ShowWarning(string.Format("病人编号={0} 已存在", IdNumberEdit.Text));
+                MessageDxUtil.ShowWarning(string.Format("病人编号={0} 已存在", AddressEdit.Text));
             }
             else
             {
-                MessageDxUtil.ShowTips(string.Format("病人编号={0} 可以使用", IdNumberEdit.Text));
+                MessageDxUtil.ShowTips(string.Format("病人编号={0} 可以使用", AddressEdit.Text));
             }
         }
 

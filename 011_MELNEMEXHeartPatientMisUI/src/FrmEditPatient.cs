@@ -85,7 +85,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				Phone.Text = item.HospitalNo;
 
-				AddressEdit.Text = item.IdNumber;
+				AddressEdit.Text = item.IDNumber;
 
 				AdmissionDate.DateTime = item.InDate;
 
@@ -93,9 +93,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				DischargeDate.DateTime = item.SurgeryDate;
 
-				// Only the stored string "1" counts as checked. Any other value, null included,
-				// leaves the box unchecked.
-				HasHypertension.Checked = item.HasHypertension == "1";
+				// Only the stored string "是" counts as checked, as FillPatientInfo writes it. Any
+				// other value, null included, leaves the box unchecked.
+				HasHypertension.Checked = item.DirectorSurgeon == "是";
 
 				FollowUpDateEdit.DateTime = item.LeaveDate;
 
@@ -109,15 +109,15 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				Gender.Text = item.OuterFilm;
 
-				Education.Text = item.PreMri;
+				Education.Text = item.PreMRI;
 
-				G4CCOBY9Ey.Text = item.PreCt;
+				G4CCOBY9Ey.Text = item.PreCT;
 
 				BloodType.Text = item.PrePicture;
 
 				EducationComboBox.Text = item.MidPathology;
 
-				Department.Text = item.AfterCtMri;
+				Department.Text = item.AfterCTMRI;
 
 				Insurance.Text = item.AfterPicture;
 
@@ -135,7 +135,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				Allergies.Text = item.FilmPath;
 
-				ConsentCheckBox.Checked = item.HasReferral == "1";
+				ConsentCheckBox.Checked = item.HasReferral == "是";
 
 				OnsetDateEdit.DateTime = item.ReferralDate;
 
@@ -145,9 +145,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				HistoryMemo.Text = item.Note;
 
-				HasDiabetes.Checked = item.Report == "1";
+				HasDiabetes.Checked = item.Report == "是";
 
-				DrinkerCheckBox.Checked = item.ForbidRemind == "1";
+				DrinkerCheckBox.Checked = item.ForbitRemind == "是";
 
 				// This runs after both dates are loaded, because it reads them.
 				UpdateDurationText();

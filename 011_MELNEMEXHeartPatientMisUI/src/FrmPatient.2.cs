@@ -54,8 +54,8 @@ namespace MELNEMEX.HeartPatientMis.UI
                 // Each date condition takes its bounds from a pair of date editors; the pairs are
                 // kept in this order and must not be re-paired without checking which editor holds
                 // the start and which the end.
-                s.AddDateCondition(StringResources.GetString(47528), AdmitStartDateEdit, EndDateEdit);
-                s.AddDateCondition(StringResources.GetString(47544), AdmitEndDateEdit, StartDateEdit);
+                s.AddDateCondition(StringResources.GetString(47528), AdmitStartDateEdit, AdmitEndDateEdit);
+                s.AddDateCondition(StringResources.GetString(47544), StartDateEdit, EndDateEdit);
                 s.AddDateCondition(StringResources.GetString(47566), FollowUpDateEdit, DischargeDateEdit);
                 s.AddDateCondition(StringResources.GetString(47592), RegisterDateEdit, LastVisitDateEdit);
 

@@ -24,14 +24,14 @@ namespace Enterprise.Tests.HeartPatientMis
             {
                 if (!schemaMade)
                 {
-                    patients.SqlExecute("DROP TABLE IF EXISTS t_HeartPatient; DROP TABLE IF EXISTS t_Patient;");
+                    patients.SqlExecute("DROP TABLE IF EXISTS t_HeartPatient; DROP TABLE IF EXISTS t_Patient; DROP TABLE IF EXISTS t_PatientBackup;");
                     string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HeartPatientMis.sql");
                     // only the register's own tables: the users and dictionaries belong to other modules' tests
                     string text = File.ReadAllText(script);
                     patients.SqlExecute(text.Substring(0, text.IndexOf("-- The users that log in")));
                     schemaMade = true;
                 }
-                patients.SqlExecute("DELETE FROM t_HeartPatient; DELETE FROM t_Patient;");
+                patients.SqlExecute("DELETE FROM t_HeartPatient; DELETE FROM t_Patient; DELETE FROM t_PatientBackup;");
             }
         }
 
@@ -78,6 +78,20 @@ namespace Enterprise.Tests.HeartPatientMis
             Assert.Equal(year + "0008", bll.GetNextHandNo());
             Assert.True(bll.IsExistKey("IDNumber", "110"));
             Assert.False(bll.IsExistKey("IDNumber", "999"));
+        }
+
+        [Fact]
+        public void ADeletedPatientIsKeptInTheBackupTable()
+        {
+            FreshTables();
+            Patient bll = BLLFactory<Patient>.Instance;
+            PatientInfo info = new PatientInfo { HandNo = 1, Name = "gone", IDNumber = "130" };
+            Assert.True(bll.Insert(info));
+
+            Assert.True(bll.PatientBackup(info.ID));
+            Assert.Null(bll.FindByID(info.ID));
+            Assert.Equal("1", bll.SqlValueList("SELECT COUNT(*) FROM t_PatientBackup WHERE Name = 'gone'"));
+            Assert.False(bll.PatientBackup(info.ID));
         }
     }
 }

@@ -42,6 +42,30 @@ namespace MELNEMEX.HeartPatientMis.BLL
             return (Convert.ToInt64(maxHandNo) + 1).ToString();
         }
 
+        /// <summary>
+        /// 删除病人: the record is kept in the backup table t_PatientBackup, then removed from the register.
+        /// </summary>
+        public bool PatientBackup(string ID)
+        {
+            PatientInfo info = FindByID(ID);
+            if (info == null)
+                return false;
+            AbstractBaseDAL<PatientInfo> backup = (AbstractBaseDAL<PatientInfo>)Activator.CreateInstance(baseDal.GetType());
+            backup.TableName = "t_PatientBackup";
+            backup.DbConfigName = ((AbstractBaseDAL<PatientInfo>)baseDal).DbConfigName;
+            if (backup.IsExistKey("ID", ID))
+                backup.Delete(ID);
+            return backup.Insert(info) && Delete(ID);
+        }
+
+        /// <summary>
+        /// 按条件导出: the records that meet the condition, as a table.
+        /// </summary>
+        public DataTable SelectForCondition(string condition)
+        {
+            return FindToDataTable(condition);
+        }
+
         public Dictionary<string, PatientInfo> GetAllNoPicture()
         {
             // The "as" cast yields null when the data layer does not implement IPatient, and the

@@ -1,0 +1,294 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.HeartPatientMis.BLL;
+
+namespace MELNEMEX.HeartPatientMis.UI
+{
+    /// <summary>
+    /// The form's controls and layout, its constructor and the helpers that its display, save, picture search
+    /// and Word file code call. Each editor stands beside the caption of the column it edits.
+    /// </summary>
+    public partial class FrmEditPatient
+    {
+        private IContainer components;
+        private Panel editorPanel;
+        private TextEdit PatientNameEdit;
+        private ComboBoxEdit CardiacFunction;
+        private ComboBoxEdit ProfessionComboBox;
+        private TextEdit IdNumberEdit;
+        private ComboBoxEdit ReferralComboBox;
+        private TextEdit Age;
+        private DateEdit BirthDate;
+        private TextEdit Phone;
+        private TextEdit AddressEdit;
+        private DateEdit AdmissionDate;
+        private TextEdit MedicalHistory;
+        private DateEdit DischargeDate;
+        private CheckEdit HasHypertension;
+        private DateEdit FollowUpDateEdit;
+        private ComboBoxEdit HeartRhythm;
+        private MemoEdit DiagnosisMemo;
+        private TextEdit Doctor;
+        private ComboBoxEdit DoctorComboBox;
+        private TextEdit Gender;
+        private TextEdit Education;
+        private TextEdit G4CCOBY9Ey;
+        private TextEdit BloodType;
+        private ComboBoxEdit EducationComboBox;
+        private TextEdit Department;
+        private TextEdit Insurance;
+        private TextEdit PatientSource;
+        private ComboBoxEdit DepartmentComboBox;
+        private ComboBoxEdit CarrierComboBox;
+        private ComboBoxEdit ChestPainType;
+        private TextEdit hxtef26k3;
+        private TextEdit EmergencyContactEdit;
+        private TextEdit Allergies;
+        private CheckEdit ConsentCheckBox;
+        private DateEdit OnsetDateEdit;
+        private TextEdit Hometown;
+        private MemoEdit AllergyMemo;
+        private MemoEdit HistoryMemo;
+        private CheckEdit HasDiabetes;
+        private CheckEdit DrinkerCheckBox;
+        private LabelControl DurationText;
+        private LabelControl StatusLabel;
+        private SimpleButton btnCheckDuplicate;
+        private SimpleButton btnSearchPicture;
+        private SimpleButton btnWordFile;
+
+        public FrmEditPatient()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            this.editorPanel = new Panel();
+            this.PatientNameEdit = new TextEdit();
+            this.CardiacFunction = new ComboBoxEdit();
+            this.ProfessionComboBox = new ComboBoxEdit();
+            this.IdNumberEdit = new TextEdit();
+            this.ReferralComboBox = new ComboBoxEdit();
+            this.Age = new TextEdit();
+            this.BirthDate = new DateEdit();
+            this.Phone = new TextEdit();
+            this.AddressEdit = new TextEdit();
+            this.AdmissionDate = new DateEdit();
+            this.MedicalHistory = new TextEdit();
+            this.DischargeDate = new DateEdit();
+            this.HasHypertension = new CheckEdit();
+            this.FollowUpDateEdit = new DateEdit();
+            this.HeartRhythm = new ComboBoxEdit();
+            this.DiagnosisMemo = new MemoEdit();
+            this.Doctor = new TextEdit();
+            this.DoctorComboBox = new ComboBoxEdit();
+            this.Gender = new TextEdit();
+            this.Education = new TextEdit();
+            this.G4CCOBY9Ey = new TextEdit();
+            this.BloodType = new TextEdit();
+            this.EducationComboBox = new ComboBoxEdit();
+            this.Department = new TextEdit();
+            this.Insurance = new TextEdit();
+            this.PatientSource = new TextEdit();
+            this.DepartmentComboBox = new ComboBoxEdit();
+            this.CarrierComboBox = new ComboBoxEdit();
+            this.ChestPainType = new ComboBoxEdit();
+            this.hxtef26k3 = new TextEdit();
+            this.EmergencyContactEdit = new TextEdit();
+            this.Allergies = new TextEdit();
+            this.ConsentCheckBox = new CheckEdit();
+            this.OnsetDateEdit = new DateEdit();
+            this.Hometown = new TextEdit();
+            this.AllergyMemo = new MemoEdit();
+            this.HistoryMemo = new MemoEdit();
+            this.HasDiabetes = new CheckEdit();
+            this.DrinkerCheckBox = new CheckEdit();
+            this.DurationText = new LabelControl();
+            this.StatusLabel = new LabelControl();
+            this.btnCheckDuplicate = new SimpleButton();
+            this.btnSearchPicture = new SimpleButton();
+            this.btnWordFile = new SimpleButton();
+            this.SuspendLayout();
+            this.editorPanel.Dock = DockStyle.Fill;
+            this.editorPanel.AutoScroll = true;
+            AddField(this.editorPanel, this.PatientNameEdit, "病历号", 10, 12);
+            AddField(this.editorPanel, this.CardiacFunction, "床号", 430, 12);
+            AddField(this.editorPanel, this.ProfessionComboBox, "录像地址", 10, 44);
+            AddField(this.editorPanel, this.IdNumberEdit, "病人姓名", 430, 44);
+            AddField(this.editorPanel, this.ReferralComboBox, "性别", 10, 76);
+            AddField(this.editorPanel, this.Age, "年龄", 430, 76);
+            AddField(this.editorPanel, this.BirthDate, "生日", 10, 108);
+            AddField(this.editorPanel, this.Phone, "住院号", 430, 108);
+            AddField(this.editorPanel, this.AddressEdit, "身份证号", 10, 140);
+            AddField(this.editorPanel, this.AdmissionDate, "入院时间", 430, 140);
+            AddField(this.editorPanel, this.MedicalHistory, "入院诊断", 10, 172);
+            AddField(this.editorPanel, this.DischargeDate, "手术日期", 430, 172);
+            this.HasHypertension.Text = "主刀医师";
+            AddField(this.editorPanel, this.HasHypertension, "", 10, 204);
+            AddField(this.editorPanel, this.FollowUpDateEdit, "出院时间", 430, 204);
+            AddField(this.editorPanel, this.HeartRhythm, "肿瘤部位", 10, 236);
+            AddField(this.editorPanel, this.DiagnosisMemo, "出院诊断", 430, 236);
+            AddField(this.editorPanel, this.Doctor, "初发", 10, 268);
+            AddField(this.editorPanel, this.DoctorComboBox, "是否保留标本", 430, 268);
+            AddField(this.editorPanel, this.Gender, "外院影像资料", 10, 300);
+            AddField(this.editorPanel, this.Education, "术前MRI资料", 430, 300);
+            AddField(this.editorPanel, this.G4CCOBY9Ey, "术前CT资料", 10, 332);
+            AddField(this.editorPanel, this.BloodType, "术前其他影像", 430, 332);
+            AddField(this.editorPanel, this.EducationComboBox, "术中病理资料", 10, 364);
+            AddField(this.editorPanel, this.Department, "术后随访MRI资料", 430, 364);
+            AddField(this.editorPanel, this.Insurance, "术后影像", 10, 396);
+            AddField(this.editorPanel, this.PatientSource, "手术视频地址", 430, 396);
+            AddField(this.editorPanel, this.DepartmentComboBox, "出院影像记录", 10, 428);
+            AddField(this.editorPanel, this.CarrierComboBox, "主管单位", 430, 428);
+            AddField(this.editorPanel, this.ChestPainType, "主管医师", 10, 460);
+            AddField(this.editorPanel, this.hxtef26k3, "住址", 430, 460);
+            AddField(this.editorPanel, this.EmergencyContactEdit, "联系电话", 10, 492);
+            AddField(this.editorPanel, this.Allergies, "影像地址", 430, 492);
+            this.ConsentCheckBox.Text = "有无转诊信";
+            AddField(this.editorPanel, this.ConsentCheckBox, "", 10, 524);
+            AddField(this.editorPanel, this.OnsetDateEdit, "转诊日期", 430, 524);
+            AddField(this.editorPanel, this.Hometown, "转诊时间", 10, 556);
+            AddField(this.editorPanel, this.AllergyMemo, "病理号", 430, 556);
+            AddField(this.editorPanel, this.HistoryMemo, "备注", 10, 588);
+            this.HasDiabetes.Text = "手术报告";
+            AddField(this.editorPanel, this.HasDiabetes, "", 430, 588);
+            this.DrinkerCheckBox.Text = "ForbitRemind";
+            AddField(this.editorPanel, this.DrinkerCheckBox, "", 10, 620);
+            this.DurationText.Location = new Point(10, 660);
+            this.DurationText.Size = new Size(400, 20);
+            this.editorPanel.Controls.Add(this.DurationText);
+            this.btnCheckDuplicate.Text = "检查编号";
+            this.btnCheckDuplicate.Location = new Point(10, 690);
+            this.btnCheckDuplicate.Size = new Size(100, 25);
+            this.btnCheckDuplicate.Click += new EventHandler(this.CheckDuplicatePatient);
+            this.btnSearchPicture.Text = "查找影像";
+            this.btnSearchPicture.Location = new Point(120, 690);
+            this.btnSearchPicture.Size = new Size(100, 25);
+            this.btnSearchPicture.Click += new EventHandler(this.OnPictureSearchClick);
+            this.btnWordFile.Text = "Word文件";
+            this.btnWordFile.Location = new Point(230, 690);
+            this.btnWordFile.Size = new Size(100, 25);
+            this.btnWordFile.Click += new EventHandler(this.RefreshPictureCombo);
+            this.StatusLabel.Location = new Point(340, 694);
+            this.StatusLabel.Size = new Size(450, 20);
+            this.editorPanel.Controls.Add(this.btnCheckDuplicate);
+            this.editorPanel.Controls.Add(this.btnSearchPicture);
+            this.editorPanel.Controls.Add(this.btnWordFile);
+            this.editorPanel.Controls.Add(this.StatusLabel);
+            this.AddressEdit.KeyUp += new KeyEventHandler(this.HandleKeyUp);
+            this.OnsetDateEdit.EditValueChanged += new EventHandler(this.HandleClickAction);
+            this.FollowUpDateEdit.EditValueChanged += new EventHandler(this.HandleClickAction);
+            this.ClientSize = new Size(860, 600);
+            this.Controls.Add(this.editorPanel);
+            this.Text = "病人信息";
+            this.ResumeLayout(false);
+        }
+
+        private static void AddField(Control panel, Control editor, string caption, int x, int y)
+        {
+            if (caption.Length > 0)
+            {
+                Label label = new Label();
+                label.Text = caption;
+                label.AutoEllipsis = true;
+                label.Location = new Point(x, y + 3);
+                label.Size = new Size(130, 20);
+                panel.Controls.Add(label);
+            }
+            editor.Location = new Point(x + 135, y);
+            editor.Size = new Size(260, 21);
+            panel.Controls.Add(editor);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region helpers
+
+        /// <summary>The time from start to end as "N天H小时M分钟".</summary>
+        private static string GetDiffTime(DateTime start, DateTime end)
+        {
+            TimeSpan span = end - start;
+            return string.Format("{0}天{1}小时{2}分钟", span.Days, span.Hours, span.Minutes);
+        }
+
+        private static void ShowError(string message)
+        {
+            MessageUtil.ShowError(message);
+        }
+
+        /// <summary>Runs the action on the thread that owns the control.</summary>
+        private static void InvokeOnControl(Control control, MethodInvoker action)
+        {
+            if (control.InvokeRequired)
+                control.Invoke(action);
+            else
+                action();
+        }
+
+        private static void OpenFolder(string path)
+        {
+            try
+            {
+                Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                LogTextHelper.Error(ex);
+                ShowError(ex.Message);
+            }
+        }
+
+        private static void UpdatePatientPicturePath(object bll, string name, string idNumber, string picturePath)
+        {
+            ((Patient)bll).UpdatePicturePath(name, idNumber, picturePath);
+        }
+
+        private static object GetFullPath(string path)
+        {
+            return string.IsNullOrEmpty(path) ? "" : Path.GetFullPath(path);
+        }
+
+        /// <summary>Lets the user pick a Word file and opens it; the file's path, or "" when none was picked.</summary>
+        private static object PickAndOpenWord()
+        {
+            return OpenWordFile(false, "", null);
+        }
+
+        /// <summary>
+        /// Lets the user pick a Word file (starting in the given folder) and opens it, read-only when asked;
+        /// the file's path, or "" when none was picked.
+        /// </summary>
+        private static object OpenWordFile(bool readOnly, string fileName, string initialDirectory)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Word文件(*.doc;*.docx)|*.doc;*.docx|所有文件(*.*)|*.*";
+                dialog.FileName = fileName;
+                dialog.ReadOnlyChecked = readOnly;
+                if (!string.IsNullOrEmpty(initialDirectory))
+                    dialog.InitialDirectory = initialDirectory;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return "";
+                OpenFolder(dialog.FileName);
+                return dialog.FileName;
+            }
+        }
+
+        #endregion
+    }
+}
