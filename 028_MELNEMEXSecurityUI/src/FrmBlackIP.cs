@@ -17,6 +17,7 @@ namespace MELNEMEX.Security.UI
     using System.Windows.Forms;
     using MELNEMEX.Framework.Commons;
     using MELNEMEX.Framework.ControlUtil;
+    using MELNEMEX.Framework.BaseUI;
     using MELNEMEX.Pager.WinControl;
     using MELNEMEX.Security;
     using MELNEMEX.Security.BLL;

@@ -7,6 +7,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Framework.WinFormUI;
+using MELNEMEX.Framework.BaseUI;
 using System.Data;
 using System.Linq;
 using MELNEMEX.Pager.Entity;

@@ -30,7 +30,7 @@ namespace MELNEMEX.Framework.Starter
             }
 
             DateTime birthday = GetBirthdayFromIdCard(idCard);
-            string gender = (string)GetGenderFromIdCard(idCard);
+            string gender = (string)GetSexNameFromIdCard(idCard);
             SetDateEditDate(this.birthDateEdit2, birthday);
             this.genderComboBox.Text = gender;
             this.emailEdit2.Focus();

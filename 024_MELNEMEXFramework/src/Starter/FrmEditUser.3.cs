@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Security.BLL;
-using MELNEMEX.Security.Model;
-using MELNEMEX.Framework.Controls;
 using MELNEMEX.Framework.ControlUtil;
 namespace MELNEMEX.Framework.Starter
 {

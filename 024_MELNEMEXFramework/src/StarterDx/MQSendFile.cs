@@ -32,7 +32,7 @@ namespace MELNEMEX.Framework.StarterDx
     /// </summary>
     public class MQSendFile : IDealMq
     {
-        private SettingsProvider settings;
+        private SettingsProviderNet.SettingsProvider settings;
         private ISettingsStorage store;
         /// <summary>
         /// Settings are stored under the name of the user logged in when this object is created, so
@@ -42,7 +42,7 @@ namespace MELNEMEX.Framework.StarterDx
         {
             string us = Portal.gc.LoginUserInfo.Name;
             store = new DatabaseStorage(us);
-            settings = new SettingsProvider(store);
+            settings = new SettingsProviderNet.SettingsProvider(store);
 
         }
 

@@ -1,5 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.Security.Entity;
@@ -17,6 +20,9 @@ namespace MELNEMEX.Security.UI
         /// <summary>当前登录用户</summary>
         public UserInfo UserInfo;
 
+        /// <summary>当前登录用户（界面基类使用的登录信息）</summary>
+        public LoginUserInfo LoginUserInfo;
+
         /// <summary>当前登录用户的角色</summary>
         public List<RoleInfo> RoleList = new List<RoleInfo>();
 
@@ -25,6 +31,23 @@ namespace MELNEMEX.Security.UI
         {
             UserInfo = user;
             RoleList = user == null ? new List<RoleInfo>() : BLLFactory<Role>.Instance.GetRolesByUser(user.ID);
+            LoginUserInfo = user == null ? null : new LoginUserInfo
+            {
+                ID = user.ID.ToString(),
+                Name = user.Name,
+                LoginName = user.Name,
+                FullName = user.FullName,
+                HandNo = user.HandNo,
+                MobilePhone = user.MobilePhone,
+                Email = user.Email,
+                CompanyId = user.Company_ID,
+                CompanyName = BLLFactory<OU>.Instance.GetName(ToInt(user.Company_ID)),
+                DeptId = user.Dept_ID,
+                DeptName = BLLFactory<OU>.Instance.GetName(ToInt(user.Dept_ID)),
+                RoleIDs = string.Join(",", RoleList.Select(r => r.ID.ToString())),
+                IsAdmin = RoleList.Exists(r => r.Name == "系统管理员")
+            };
+            AppSession.LoginSession = LoginUserInfo;
         }
 
         /// <summary>当前用户是否属于该名称的角色</summary>
@@ -41,6 +64,12 @@ namespace MELNEMEX.Security.UI
             if (top != null)
                 list.Add(top);
             return list;
+        }
+
+        private static int ToInt(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
         }
     }
 }
