@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Controls;
 using System.Data;
 namespace MELNEMEX.CRM.UI.Controls
 {
-    public class CustomGridLookUpEdit : GridLookUpEdit
+    public partial class CustomGridLookUpEdit : GridLookUpEdit
     {
        
 

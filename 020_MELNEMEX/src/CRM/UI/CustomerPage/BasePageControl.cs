@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Security.Entity;
 
 namespace MELNEMEX.CRM.UI.CustomerPage
 {
@@ -61,6 +62,14 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // Derived pages override this to load their data; it is meant to run after layout, not
             // from the constructor.
             this.CustomerID = customerID;
+        }
+
+        /// <summary>
+        /// 客户选择改变后由客户选项卡调用: binds the page to that customer.
+        /// </summary>
+        public virtual void ApplyData(string customerID)
+        {
+            BindData(customerID);
         }
 
         /// <summary>
