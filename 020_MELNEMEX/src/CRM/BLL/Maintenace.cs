@@ -23,7 +23,7 @@ namespace MELNEMEX.CRM.BLL
             this.baseDal.OnOperationLog += new OperationLogEventHandler(MELNEMEX.Security.BLL.OperationLog.OnOperationLog);
         }
 
-        public  string GetHandNo(int userId) {
+        public  string GetHandNo(string userId) {
             string area = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(393378), userId, DateTime.Now.ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(393402)));
             // Today's date with the time dropped, so the two conditions below cover exactly one
             // calendar day, from midnight up to the next midnight.
