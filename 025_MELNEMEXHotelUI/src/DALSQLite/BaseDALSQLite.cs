@@ -118,6 +118,20 @@ namespace MELNEMEX.Hotel.DALSQLite
             return list.Count > 0 ? list[0] : null;
         }
 
+        /// <summary>
+        /// 按条件查找一条记录；条件中的 @0、@1 ... 依次取 values 的值
+        /// </summary>
+        public virtual T FindSingle(string condition, params object[] values)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < values.Length; i++)
+            {
+                parameters["@" + i] = values[i];
+            }
+            DataTable table = HotelDb.GetDataTable(string.Format("SELECT * FROM [{0}]{1} LIMIT 1", tableName, Where(condition)), parameters);
+            return table.Rows.Count > 0 ? ToEntity(table.Rows[0]) : null;
+        }
+
         public virtual List<T> Find(string condition)
         {
             return ToList(FindToDataTable(condition));
