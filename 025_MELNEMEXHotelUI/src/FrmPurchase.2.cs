@@ -18,38 +18,38 @@ namespace MELNEMEX.Hotel.UI
         /// least one item line and an operator must all be present, and the first missing one stops
         /// the save.
         /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (txtPatchNo.Text.Trim() == "")
+            if (LpAUJcFwXX.Text.Trim() == "")
             {
-                MessageUtil.ShowTips(Msg.InputPatchNo);
-                txtPatchNo.Focus();
+                MessageUtil.ShowTips("${res:Msg.InputPatchNo}");
+                LpAUJcFwXX.Focus();
                 return;
             }
 
-            if (cmbSupplierID.Text.Trim() == "")
+            if (rwbUW2fr3Y.Text.Trim() == "")
             {
-                MessageUtil.ShowTips(Msg.InputSupplier);
-                cmbSupplierID.Focus();
+                MessageUtil.ShowTips("${res:Msg.InputSupplier}");
+                rwbUW2fr3Y.Focus();
                 return;
             }
 
-            if (cmbDepID.Text.Trim() == "")
+            if (c4pUlxZBLy.Text.Trim() == "")
             {
-                MessageUtil.ShowTips(Msg.SelectDept);
-                cmbDepID.Focus();
+                MessageUtil.ShowTips("${res:Msg.SelectDept}");
+                c4pUlxZBLy.Focus();
                 return;
             }
 
-            if (lvDetail.Items.Count == 0)
+            if (FHUjhAR3CA.Items.Count == 0)
             {
-                MessageUtil.ShowTips(Msg.NoGoodsAdded);
+                MessageUtil.ShowTips("${res:Msg.NoGoodsAdded}");
                 return;
             }
 
-            if (cmbOperator.Text.Length == 0)
+            if (eIfUCK3qB4.Text.Length == 0)
             {
-                MessageUtil.ShowTips(Msg.SelectOperator);
+                MessageUtil.ShowTips("${res:Msg.SelectOperator}");
                 return;
             }
 
@@ -59,32 +59,32 @@ namespace MELNEMEX.Hotel.UI
                 // every detail line.
                 PurchaseHeaderInfo oHeader = new PurchaseHeaderInfo();
 
-                oHeader.OpDate = dtPurchaseDate.Value;
-                oHeader.OpID = cmbOperator.Text;
-                oHeader.PatchNo = txtPatchNo.Text;
-                oHeader.SupplierID = cmbSupplierID.Text;
-                oHeader.PayType = cmbPayType.Text;
-                oHeader.CurrencyType = "人民币";
+                oHeader.OpDate = oYkUMDbpKE.Value;
+                oHeader.OpID = eIfUCK3qB4.Text;
+                oHeader.PatchNo = LpAUJcFwXX.Text;
+                oHeader.SupplierID = rwbUW2fr3Y.Text;
+                oHeader.PayType = cg6UaZYKwO.Text;
+                oHeader.CurrencyType = "${res:text.currency}";
                 // Convert.ToDecimal throws on non-numeric text here, which the catch below reports
                 // without saving anything.
-                oHeader.Rounding = Convert.ToDecimal(txtRounding.Text);
-                oHeader.Paid = Convert.ToDecimal(txtPaid.Text);
-                oHeader.DepID = cmbDepID.Text;
+                oHeader.Rounding = Convert.ToDecimal(mcfUew5Yun.Text);
+                oHeader.Paid = Convert.ToDecimal(RV2U6c5Bmk.Text);
+                oHeader.DepID = c4pUlxZBLy.Text;
 
                 // A result of zero or less means the header was not stored, so no detail lines or
                 // stock changes are attempted.
                 int intID = BLLFactory<PurchaseHeader>.Instance.Insert2(oHeader);
                 if (intID <= 0)
                 {
-                    MessageUtil.ShowError(Msg.OperateFailed);
+                    MessageUtil.ShowError("${res:Msg.OperateFailed}");
                     return;
                 }
 
-                for (int x = 0; x < lvDetail.Items.Count; x++)
+                for (int x = 0; x < FHUjhAR3CA.Items.Count; x++)
                 {
                     // Only rows whose Tag holds a PurchaseDetailInfo are saved; other rows are
                     // skipped silently.
-                    PurchaseDetailInfo oDetail = lvDetail.Items[x].Tag as PurchaseDetailInfo;
+                    PurchaseDetailInfo oDetail = FHUjhAR3CA.Items[x].Tag as PurchaseDetailInfo;
                     if (oDetail == null)
                         continue;
 
@@ -95,12 +95,12 @@ namespace MELNEMEX.Hotel.UI
                     UpdateGoods(oDetail);
                 }
 
-                MessageUtil.ShowTips(Msg.SaveSuccess);
+                MessageUtil.ShowTips("${res:Msg.SaveSuccess}");
                 ResetBill();
             }
             catch (Exception ex)
             {
-                LogTextHelper.WriteException(ex);
+                LogText.LogError(ex);
                 MessageUtil.ShowError(ex.Message);
             }
         }
@@ -111,18 +111,18 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void UpdateGoods(PurchaseDetailInfo info)
         {
-            string code = cmbDepID.Text;
-            if (code == Global.GoodsDepartment)
+            string code = c4pUlxZBLy.Text;
+            if (code == "${res:Global.GoodsDepartment}")
             {
                 // Quantity is rounded to a whole number by Convert.ToInt32, so 2.5 becomes 2 and
                 // 3.5 becomes 4.
                 BLLFactory<Goods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
-            else if (code == Global.KTVDepartment)
+            else if (code == "${res:Global.KTVDepartment}")
             {
                 BLLFactory<KTVGoods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
-            else if (code == Global.TeaDepartment)
+            else if (code == "${res:Global.TeaDepartment}")
             {
                 BLLFactory<TeaGoods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
@@ -131,9 +131,9 @@ namespace MELNEMEX.Hotel.UI
         private void ResetBill()
         {
             // A new batch number is fetched so the next bill does not reuse the one just saved.
-            txtPatchNo.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true);
-            lvDetail.Items.Clear();
-            BindData();
+            LpAUJcFwXX.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true);
+            FHUjhAR3CA.Items.Clear();
+            lEjULVSYN3();
         }
 
         private void dtPurchaseDate_ValueChanged(object sender, EventArgs e)
@@ -142,25 +142,25 @@ namespace MELNEMEX.Hotel.UI
 
         private void btnClearItems_Click(object sender, EventArgs e)
         {
-            ClearItems();
+            NncUwQ4Dq8();
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            BindData();
+            lEjULVSYN3();
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            BindData();
+            fa8UbaLunJ(null, null);
         }
 
         private void BtnEditExpiredDate_Click(object sender, EventArgs e)
         {
-            if (lvDetail.SelectedItems.Count == 0)
+            if (FHUjhAR3CA.SelectedItems.Count == 0)
                 return;
 
-            PurchaseDetailInfo info = lvDetail.SelectedItems[0].Tag as PurchaseDetailInfo;
+            PurchaseDetailInfo info = FHUjhAR3CA.SelectedItems[0].Tag as PurchaseDetailInfo;
             if (info == null)
                 return;
 
@@ -176,17 +176,17 @@ namespace MELNEMEX.Hotel.UI
 
             // Column 7 of the item list shows the expiry date; the change is kept only on the line
             // in memory until the bill is saved.
-            lvDetail.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
+            FHUjhAR3CA.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
         }
 
         private void cmbSupplierID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ClearItems();
+            NncUwQ4Dq8();
         }
 
         private void cmbDepID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ClearItems();
+            NncUwQ4Dq8();
         }
 
         private void dataGridView1_DoubleClick(object sender, EventArgs e)
@@ -197,16 +197,16 @@ namespace MELNEMEX.Hotel.UI
             PurchaseHeaderInfo oInfo;
             FrmEditPayReceived f;
 
-            if (winGridViewPager1.dataGridView1.Rows.Count == 0)
+            if (kZwUtMFrck.dataGridView1.Rows.Count == 0)
                 return;
 
             // Although this loops over rows, every path returns in the first pass, so only the
             // first row's bill is ever edited.
-            for (i = 0; i < winGridViewPager1.dataGridView1.Rows.Count; i++)
+            for (i = 0; i < kZwUtMFrck.dataGridView1.Rows.Count; i++)
             {
-                dr = winGridViewPager1.dataGridView1.Rows[i];
+                dr = kZwUtMFrck.dataGridView1.Rows[i];
                 // A null cell value here throws, since ToString is called before the empty check.
-                strID = dr.Cells["ID"].Value.ToString();
+                strID = dr.Cells["PatchNo"].Value.ToString();
                 if (string.IsNullOrEmpty(strID))
                     return;
 
@@ -221,8 +221,8 @@ namespace MELNEMEX.Hotel.UI
                 f.txtPaid.Text = oInfo.Paid.ToString("0.00");
                 f.txtReceived.Text = oInfo.Received.ToString("0.00");
 
-                f.txtYinfu.Text = oInfo.Rounding.ToString("0.00");
-                f.txtYinShou.Text = oInfo.Duepay.ToString("0.00");
+                f.txtYinfu.Text = oInfo.Rounding.ToString("${res:text.toll}");
+                f.txtYinShou.Text = oInfo.Duepay.ToString("${res:text.recavoir}");
 
                 if (f.ShowDialog() != DialogResult.OK)
                     return;
@@ -236,7 +236,7 @@ namespace MELNEMEX.Hotel.UI
 
                 BLLFactory<PurchaseHeader>.Instance.Update(oInfo, strID);
 
-                ClearItems();
+                NncUwQ4Dq8();
                 return;
             }
         }

@@ -18,30 +18,30 @@ namespace MELNEMEX.Hotel.UI
         private void btnADD_Click(object sender, EventArgs e)
         {
             int rows = 0;
-            if (this.txtCode.Text.Trim() == "")
+            if (this.X7bVutSjpxp.Text.Trim() == "")
             {
                 MessageBox.Show("请输入单据编号");
-                this.txtCode.Focus();
+                this.X7bVutSjpxp.Focus();
                 return;
             }
-            if (this.cboSupply.Text.Trim() == "")
+            if (this.my9VujQbqZt.Text.Trim() == "")
             {
                 MessageBox.Show("请选择供应商");
-                this.cboSupply.Focus();
+                this.my9VujQbqZt.Focus();
                 return;
             }
-            if (this.cboStore.Text.Trim() == "")
+            if (this.hJ8VufgMoSr.Text.Trim() == "")
             {
                 MessageBox.Show("请选择仓库");
-                this.cboStore.Focus();
+                this.hJ8VufgMoSr.Focus();
                 return;
             }
-            if (this.lvDetail.Items.Count == 0)
+            if (this.caUVS5Er9xo.Items.Count == 0)
             {
                 MessageBox.Show("请选择一行商品信息");
                 return;
             }
-            if (this.cboOperator.Text.Length == 0)
+            if (this.gNoVSvEL99g.Text.Length == 0)
             {
                 MessageBox.Show("请选择经手人");
                 return;
@@ -49,30 +49,30 @@ namespace MELNEMEX.Hotel.UI
             PurchaseHeaderInfo pInfo = new PurchaseHeaderInfo();
             try
             {
-                pInfo.OpDate = this.dtReturn.Value;
-                pInfo.OpID = this.cboOperator.Text;
-                pInfo.PatchNo = this.txtCode.Text;
-                pInfo.SupplierID = this.cboSupply.Text;
-                pInfo.Note = this.txtNote.Text;
-                pInfo.OperationType = "退货";
-                pInfo.DepID = this.cboStore.Text;
-                pInfo.Duepay = (decimal)NumConvert.ToDouble(this.numEdit1.Text);
-                pInfo.Received = (decimal)NumConvert.ToDouble(this.numEdit2.Text);
+                pInfo.HandleDate = this.k6XVuXc2uQo.Value;
+                pInfo.HandleMan = this.gNoVSvEL99g.Text;
+                pInfo.BillNumber = this.X7bVutSjpxp.Text;
+                pInfo.Supplier = this.my9VujQbqZt.Text;
+                pInfo.Remark = this.z25VSBT5NUD.Text;
+                pInfo.BillType = "退货";
+                pInfo.WareHouse = this.hJ8VufgMoSr.Text;
+                pInfo.YinShou = NumConvert.ToDouble(this.BpqVS8nabNG.Text);
+                pInfo.Received = NumConvert.ToDouble(this.z8oVS9tkOuC.Text);
                 // Insert2's result serves as the new header's key: zero or less means the header
                 // was not saved and nothing else is written. Any positive value becomes each
                 // detail line's Pid.
                 rows = BLLFactory<PurchaseHeader>.Instance.Insert2(pInfo);
                 if (rows <= 0)
                 {
-                    MessageUtil.ShowError("退货单保存失败");
+                    ShowError("退货单保存失败");
                     return;
                 }
                 // Each line saves its detail row and then lowers stock before the next line. If a
                 // line fails, the header and the lines already handled stay saved, because nothing
                 // here rolls them back.
-                for (int i = 0; i < this.lvDetail.Items.Count; i++)
+                for (int i = 0; i < this.caUVS5Er9xo.Items.Count; i++)
                 {
-                    PurchaseDetailInfo pdInfo = this.lvDetail.Items[i].Tag as PurchaseDetailInfo;
+                    PurchaseDetailInfo pdInfo = this.caUVS5Er9xo.Items[i].Tag as PurchaseDetailInfo;
                     // Rows whose Tag is not a PurchaseDetailInfo are skipped silently, so they are
                     // neither saved nor taken off stock.
                     if (pdInfo == null)
@@ -80,7 +80,7 @@ namespace MELNEMEX.Hotel.UI
                         continue;
                     }
                     // 明细表
-                    pdInfo.PurchaseID = rows;
+                    pdInfo.Pid = rows;
                     BLLFactory<PurchaseDetail>.Instance.Insert(pdInfo);
                     ImportItemNOLoan(pdInfo);
                 }
@@ -89,8 +89,8 @@ namespace MELNEMEX.Hotel.UI
             }
             catch (Exception ee)
             {
-                LogTextHelper.WriteException(ee);
-                MessageUtil.ShowError(ee.Message);
+                this.PrintError(ee);
+                ShowError(ee.Message);
             }
         }
 
@@ -102,21 +102,21 @@ namespace MELNEMEX.Hotel.UI
         {
             // The warehouse text picks the stock table by exact match. Any other name still saves
             // the bill, but no stock changes.
-            string position = this.cboStore.Text;
-            if (position == Global.GoodsDepartment)
+            string position = this.hJ8VufgMoSr.Text;
+            if (position == "仓库")
             {
                 // The amount is negated so the sync lowers stock. Convert.ToInt32 rounds a
                 // fractional amount to the nearest whole number, with ties going to the even one,
                 // so 2.5 becomes -2.
-                BLLFactory<Goods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<Goods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
             }
-            else if (position == Global.KTVDepartment)
+            else if (position == "KTV")
             {
-                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
             }
-            else if (position == Global.TeaDepartment)
+            else if (position == "茶楼")
             {
-                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
             }
         }
 
@@ -128,12 +128,12 @@ namespace MELNEMEX.Hotel.UI
         {
             // GetMaxBill is called after the insert, so the number it proposes takes the bill just
             // saved into account.
-            this.txtCode.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(false);
-            if (!(this.lvDetail.Items.Count == 0))
+            this.X7bVutSjpxp.Text = BLLFactory<PurchaseHeader>.Instance.GetMaxBill(false);
+            if (!(this.caUVS5Er9xo.Items.Count == 0))
             {
-                this.lvDetail.Items.Clear();
+                this.caUVS5Er9xo.Items.Clear();
             }
-            this.CalculateTotalFee();
+            this.tQ7Vul4GfuR();
         }
 
         private void Control_Changed(object sender, EventArgs e)
@@ -142,17 +142,17 @@ namespace MELNEMEX.Hotel.UI
 
         private void QueryCondition_Changed(object sender, EventArgs e)
         {
-            this.BindData();
+            this.e2KVuogOPbx();
         }
 
         private void ReloadDetail(object sender, EventArgs e)
         {
-            this.CalculateTotalFee();
+            this.tQ7Vul4GfuR();
         }
 
         private void RefreshCurrentCell(object sender, EventArgs e)
         {
-            this.OnSelect(null, null);
+            this.mN9Vu5dDwtQ(null, null);
         }
 
         /// <summary>
@@ -161,40 +161,40 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void EditExpiredDate(object sender, EventArgs e)
         {
-            if (this.lvDetail.SelectedItems.Count == 0)
+            if (this.caUVS5Er9xo.SelectedItems.Count == 0)
             {
                 return;
             }
-            PurchaseDetailInfo info = this.lvDetail.SelectedItems[0].Tag
+            PurchaseDetailInfo info = this.caUVS5Er9xo.SelectedItems[0].Tag
                 as PurchaseDetailInfo;
             if (info == null)
             {
                 return;
             }
             FrmEditExpiredDate frm = new FrmEditExpiredDate();
-            frm.txtDuralDays.Text = info.DuralDays.ToString();
-            frm.txtExpired.Value = info.Expired;
+            frm.txtDuralDays.Text = info.DueDays.ToString();
+            frm.txtExpired.Value = info.ExpiredDate;
             frm.txtItemNo.Text = info.ItemNo;
-            frm.txtName.Text = info.ItemName;
+            frm.txtName.Text = info.Name;
             
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            info.Expired = frm.txtExpired.Value;
+            info.ExpiredDate = frm.txtExpired.Value;
             // Sub-item 7 is taken to be the expiry column, so a change to the list's column order
             // must update this index.
-            this.lvDetail.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
+            this.caUVS5Er9xo.SelectedItems[0].SubItems[7].Text = info.ExpiredDate.ToString("yyyy-MM-dd");
         }
 
         private void QueryOption_Changed(object sender, EventArgs e)
         {
-            this.BindData();
+            this.e2KVuogOPbx();
         }
 
         private void QueryButton_Click(object sender, EventArgs e)
         {
-            this.BindData();
+            this.e2KVuogOPbx();
         }
 
         /// <summary>
@@ -204,10 +204,10 @@ namespace MELNEMEX.Hotel.UI
         private void EditPayReceived(object sender, EventArgs e)
         {
             // The edit always works on the first grid row, whatever row is selected.
-            if (GvRtnHeader.dataGridView1.Rows.Count == 0) return;
-            DataGridViewRow row = GvRtnHeader.dataGridView1.CurrentRow;
+            if (chyVSsffbnC.dataGridView1.Rows.Count == 0) return;
+            DataGridViewRow row = chyVSsffbnC.dataGridView1.Rows[0];
             // A null cell value throws here, before the empty-id check runs.
-            string id = row.Cells["ID"].Value.ToString();
+            string id = row.Cells["column_id"].Value.ToString();
             if (string.IsNullOrEmpty(id))
             {
                 return;
@@ -218,32 +218,32 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
             FrmEditPayReceived frm = new FrmEditPayReceived();
-            frm.lblBillType.Text = p.OperationType;
-            frm.lblBillNo.Text = p.PatchNo;
+            frm.lblBillType.Text = p.BillTypeName;
+            frm.lblBillNo.Text = p.BillNumber;
             frm.txtReceived.Text = p.Received.ToString("0.00");
             frm.txtPaid.Text = p.Paid.ToString("0.00");
-            frm.txtYinShou.Text = p.Duepay.ToString("0.00");
-            frm.txtYinfu.Text = p.Rounding.ToString("0.00");
+            frm.txtYinShou.Text = p.YinShou.ToString("0.00");
+            frm.txtYinfu.Text = p.YingFu.ToString("0.00");
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             // All four amounts are reparsed from the dialog and saved together, so an untouched
             // field is written back with its two-decimal rounded value.
-            p.Received = (decimal)NumConvert.ToDouble(frm.txtReceived.Text);
-            p.Paid = (decimal)NumConvert.ToDouble(frm.txtPaid.Text);
-            p.Duepay = (decimal)NumConvert.ToDouble(frm.txtYinShou.Text);
-            p.Rounding = (decimal)NumConvert.ToDouble(frm.txtYinfu.Text);
+            p.Received = NumConvert.ToDouble(frm.txtReceived.Text);
+            p.Paid = NumConvert.ToDouble(frm.txtPaid.Text);
+            p.YinShou = NumConvert.ToDouble(frm.txtYinShou.Text);
+            p.YingFu = NumConvert.ToDouble(frm.txtYinfu.Text);
             BLLFactory<PurchaseHeader>.Instance.Update(p, id);
             // The query runs again so the grid shows the saved amounts.
-            BindData();
+            e2KVuogOPbx();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (components != null))
+            if (disposing && (wLiVu48s8FY != null))
             {
-                components.Dispose();
+                wLiVu48s8FY.Dispose();
             }
             base.Dispose(disposing);
         }

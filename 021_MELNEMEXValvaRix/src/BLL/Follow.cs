@@ -63,6 +63,14 @@ namespace MELNEMEX.ValvaRix.BLL
             return baseDal.FindSingle(strSql);
         }
 
+        /// <summary>
+        /// 是否有随访记录 for the admission number
+        /// </summary>
+        public bool Exist(string hospitalNo)
+        {
+            return baseDal.IsExistKey("hospitalno", hospitalNo);
+        }
+
         public List<string> GetSFPerson()
         {
             MELNEMEX.ValvaRix.IDAL.IFollow dal = baseDal as MELNEMEX.ValvaRix.IDAL.IFollow;

@@ -92,6 +92,14 @@ namespace MELNEMEX.ValvaRix.BLL
 
 
         /// <summary>
+        /// 保存病人的影像目录 (found by 姓名 and ID号)
+        /// </summary>
+        public bool UpdatePatientFile(string name, string idNumber, string picturePath)
+        {
+            return ((IPatient)baseDal).UpdatePicturePath(name, idNumber, picturePath);
+        }
+
+        /// <summary>
         /// 更新复诊标志
         /// </summary>
         public bool UpdateReminding(int ID, bool enable)

@@ -23,6 +23,10 @@ namespace MELNEMEX.ValvaRix.DALSQLite
             get { return new Review(); }
         }
 
+        public Review() : base("Review", "ID")
+        {
+        }
+
         /// <summary>
         /// 将IDataReader转换为实体对象
         /// </summary>

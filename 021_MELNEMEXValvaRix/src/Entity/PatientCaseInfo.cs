@@ -12,7 +12,7 @@ namespace MELNEMEX.ValvaRix.Entity
     /// stop existing serialized records from loading.
     /// </summary>
     [Serializable]
-    public class PatientCaseInfo : BaseEntity
+    public partial class PatientCaseInfo : BaseEntity
     {
         /// <summary>
         /// Every accessor and the constructor carry NoInlining, so the JIT always emits a real call

@@ -162,7 +162,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.SearchButton.Size = new System.Drawing.Size(50, 23);
             this.SearchButton.TabIndex = 17;
             this.SearchButton.Text = StringTable.Strings.Fg2QNpJNL4(16576);
-            this.SearchButton.Click += new System.EventHandler(this.y9eJ9Abypm);
+            this.SearchButton.Click += new System.EventHandler(this.OnCheckDuplicateClick);
             this.ContactPhoneLabel.AutoSize = true;
             this.ContactPhoneLabel.Location = new System.Drawing.Point(35, 27);
             this.ContactPhoneLabel.Name = StringTable.Strings.Fg2QNpJNL4(16584);

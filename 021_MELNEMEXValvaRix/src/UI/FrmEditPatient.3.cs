@@ -6,8 +6,8 @@ using System.IO;
 using MELNEMEX.ValvaRix.Entity;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.ValvaRix.BLL;
-using MELNEMEX.ValvaRix.ConstData;
 using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.BaseUI;
 using System.Configuration;
 
 
@@ -105,7 +105,7 @@ namespace MELNEMEX.ValvaRix.UI
                 // descending into it, so the first match in enumeration order wins.
                 for (int i = 0; i < info.Length; i++)
                 {
-                    if ((info[i].Name.IndexOf(idNumber) >= 0 && idNumber == "") || info[i].Name.IndexOf(name) >= 0)
+                    if ((info[i].Name.IndexOf(idNumber) >= 0 && idNumber != "") || info[i].Name.IndexOf(name) >= 0)
                     {
                         str = Path.Combine(dir, info[i].Name);
                         return str;
@@ -136,7 +136,7 @@ namespace MELNEMEX.ValvaRix.UI
             // Enter runs the save handler with null sender and args.
             if (!flag)
             {
-                this._btnSave_Click(null, null);
+                this.OnSaveClick(null, null);
             }
         }
     }

@@ -6,7 +6,7 @@ using System.Globalization;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.ValvaRix.BLL;
-using MELNEMEX.ValvaRix.DAL.SqlServer;
+
 using MELNEMEX.ValvaRix.Entity;
 using AltarControlLibrary;
 using MELNEMEX.ValvaRix.UI;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MELNEMEX.ValvaRix.BLL;
+using MELNEMEX.ValvaRix.Entity;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
@@ -134,9 +135,9 @@ namespace MELNEMEX.ValvaRix.UI
 
             for (int i = 0; i < dataGridView.Rows.Count; i++)
             {
-                // Reads the "PatientId" cell of every row in turn; a row whose cell value is null
-                // throws here and ends the paint pass.
-                string patientId = dataGridView.Rows[i].Cells["PatientId"].Value.ToString();
+                // Reads the admission number (the follow-up records' key) of every row in turn; a row
+                // whose cell value is null throws here and ends the paint pass.
+                string patientId = dataGridView.Rows[i].Cells[PatientCaseInfo.FieldLocalCardCode].Value.ToString();
                 // One existence query per row on every repaint, so a grid with 50 rows makes 50
                 // lookups each time the grid is painted.
                 bool haveFollow = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.ValvaRix.BLL.Follow>.Instance.Exist(patientId);
@@ -233,19 +234,14 @@ namespace MELNEMEX.ValvaRix.UI
                 return;
             }
 
-            // Rows are taken only when the sender is the DataGridView itself; any other sender
-            // deletes nothing even after the user confirms.
-            DataGridView grid = sender as DataGridView;
-            if (grid == null)
-            {
-                return;
-            }
+            // The pager raises its events as the sender; the rows are then those of its grid.
+            DataGridView grid = sender as DataGridView ?? gridPager.dataGridView1;
 
             foreach (DataGridViewRow dr in grid.SelectedRows)
             {
-                // Deletes each selected case by its PatientId, one call per row, before the grid
+                // Deletes each selected case by its ID, one call per row, before the grid
                 // is rebound once.
-                BLLFactory<PatientCase>.Instance.Delete(dr.Cells["PatientId"].Value.ToString(), null);
+                BLLFactory<PatientCase>.Instance.Delete(dr.Cells[PatientCaseInfo.FieldID].Value.ToString(), null);
             }
             BindData();
         }

@@ -23,11 +23,8 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
         private void EditSelectedTumors(object sender, EventArgs e)
         {
-            DataGridView view = sender as DataGridView;
-            if (view == null)
-            {
-                return;
-            }
+            // The pager raises its events as the sender; the rows are then those of its grid.
+            DataGridView view = sender as DataGridView ?? gridPager.dataGridView1;
             // Every selected row opens its own modal edit dialog in turn. After each OK the grid
             // is rebound, but the loop keeps walking the SelectedRows collection it took at the
             // start.
@@ -57,17 +54,17 @@ namespace MELNEMEX.ValvaRix.UI
             if (!isBindingSuspended)
             {
                 // When binding is suspended the brief column set is shown; otherwise the full set.
-                gridPager.DisplayColumns = "PatientCaseColumnsFull";
+                gridPager.DisplayColumns = System.Configuration.ConfigurationManager.AppSettings["PatientCaseColumnsFull"];
             }
             else
             {
-                gridPager.DisplayColumns = "PatientCaseColumnsBrief";
+                gridPager.DisplayColumns = System.Configuration.ConfigurationManager.AppSettings["PatientCaseColumnsBrief"];
             }
             gridPager.PrintTitle = "Patient cases";
 
             // These two flags cannot be used together with the form's own filter. An advanced
             // condition skips this check because BuildQueryCondition then ignores the checkboxes.
-            if (rdVG2mTIGP == null && hasPathologyCheck.Checked && hasRecurrenceCheck.Checked)
+            if (_sc == null && hasPathologyCheck.Checked && hasRecurrenceCheck.Checked)
             {
                 MessageUtil.ShowTips("The selected filter options cannot be combined.");
                 return;
@@ -97,7 +94,7 @@ namespace MELNEMEX.ValvaRix.UI
         {
             // A stored advanced condition takes priority: when one is set, none of the form's
             // filter controls are read, so they have no effect until ResetSearch clears it.
-            SearchCondition searchCondition = this.rdVG2mTIGP;
+            SearchCondition searchCondition = this._sc;
             if (searchCondition == null)
             {
                 searchCondition = new SearchCondition();
@@ -109,7 +106,7 @@ namespace MELNEMEX.ValvaRix.UI
                 searchCondition.AddCondition(PatientCaseInfo.FieldPathIDCode, phoneBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldSex, genderCombo.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldCaseName, districtCombo.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldTotalTumorCode, InntwFm3lQ.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTotalTumorCode, addressBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldHospitalCode, hospitalBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldBenFenCode, remarkBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldReportType, doctorComboBox.Text, SqlOperator.Like);
@@ -209,7 +206,7 @@ namespace MELNEMEX.ValvaRix.UI
         {
             // Clearing the advanced condition means the next BindData builds its filter from the
             // on-screen controls again.
-            rdVG2mTIGP = null;
+            _sc = null;
             BindData();
         }
 

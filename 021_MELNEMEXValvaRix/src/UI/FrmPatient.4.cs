@@ -9,6 +9,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.Entity;
 using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Framework.BaseUI;
 
 namespace MELNEMEX.ValvaRix.UI
 {
@@ -182,7 +183,7 @@ namespace MELNEMEX.ValvaRix.UI
             Portal.MainControl.Show();
         }
 
-        private void ImportExcelData(object sender, EventArgs e)
+        internal void ImportExcelData(object sender, EventArgs e)
         {
             string path = txtImportExcelPath.Text.Trim();
             FrmImportExcelData ds = new FrmImportExcelData();

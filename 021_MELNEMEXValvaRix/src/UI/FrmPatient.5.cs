@@ -143,7 +143,7 @@ namespace MELNEMEX.ValvaRix.UI
             }
 
             SetChemoRegimen(pci, dr[StringTable.Strings.GetString(8548)].ToString());
-            SetAdverseReaction(pci, dr[StringTable.Strings.GetString(8560)].ToString());
+            SetChemoAdverseReaction(pci, dr[StringTable.Strings.GetString(8560)].ToString());
             SetResponseEvaluation(pci, dr[StringTable.Strings.GetString(8576)].ToString());
             SetChemoRemark(pci, dr[StringTable.Strings.GetString(8588)].ToString());
             SetIsArchived(pci, dr[StringTable.Strings.GetString(8600)].ToString());

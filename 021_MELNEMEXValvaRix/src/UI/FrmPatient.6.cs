@@ -7,6 +7,7 @@ using MELNEMEX.ValvaRix.Entity;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Framework.BaseUI;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Data.Common;
 using System.Data.SqlClient;

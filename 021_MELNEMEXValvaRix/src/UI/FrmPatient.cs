@@ -6,6 +6,7 @@ using MELNEMEX.Pager.Entity;
 using MELNEMEX.Framework.ControlUtil;
 using Sunisoft.IrisSkin;
 using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Framework.BaseUI;
 
 namespace MELNEMEX.ValvaRix.UI
 {

@@ -48,14 +48,14 @@ namespace MELNEMEX.ValvaRix.UI
 
         private static void app_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
-            string s = string.Format("{0}/n/n出现未知异常 是否继续？",
+            string s = string.Format("{0}\n\n出现未知异常 是否继续？",
                                     e.Exception.Message);
 
             // The exception is logged before the prompt, so it is recorded whatever the user
             // answers.
             LogTextHelper.Error(e.Exception);
 
-            if (System.Windows.Forms.DialogResult.Yes ==
+            if (System.Windows.Forms.DialogResult.No ==
                 MessageUtil.ShowYesNoAndError(s))
                 System.Windows.Forms.Application.Exit();
         }

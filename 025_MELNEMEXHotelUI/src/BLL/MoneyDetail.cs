@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL

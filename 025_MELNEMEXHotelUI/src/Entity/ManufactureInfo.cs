@@ -6,7 +6,5 @@ namespace MELNEMEX.Hotel.Entity
     public class ManufactureInfo
     {
         public int ID { get; set; }
-        public string Code { get; set; }
-        public string Name { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace MELNEMEX.Hotel.Entity
     {
         public int ID { get; set; }
         public string GoodsType { get; set; }
+        public string Remark { get; set; }
     }
 }

@@ -5,10 +5,6 @@ namespace MELNEMEX.OrderWater.Commons
     /// </summary>
     public class CListItem
     {
-        public CListItem(string text) : this(text, text)
-        {
-        }
-
         public CListItem(string text, string value)
         {
             Text = text;
