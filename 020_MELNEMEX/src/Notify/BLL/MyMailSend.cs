@@ -103,7 +103,7 @@ namespace MELNEMEX.Notify.BLL
 
             foreach (var item in mailInfo.Attachments)
             {
-                mailMessage.Attachments.Add(new Attachment(item));
+                mailMessage.Attachments.Add(new System.Net.Mail.Attachment(item));
             }
             // The body is always added as an HTML view whatever IsBodyHtml says. Embedded
             // resources attach to this view and are matched to the HTML by ContentId.
@@ -143,7 +143,7 @@ namespace MELNEMEX.Notify.BLL
             }
             // One log line is written whether sending succeeded or failed.
             string log =
-                string.Format("发送人:{0}(收件人:{1})   {2}  {3}", mailInfo.ToEmail[0], mailInfo.Subject,
+                string.Format("发送人:{0}(收件人:{1})   {2}  {3}", settingInfo.MailFrom, mailInfo.ToEmail,
                     isSucces ? "成功" : "失败", DateTime.Now);
 
             LogTextHelper.Info(log);

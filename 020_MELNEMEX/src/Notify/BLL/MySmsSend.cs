@@ -44,9 +44,8 @@ namespace MELNEMEX.Notify.BLL
             string raw_message = "";
             string serverid = "";
             SMS10690Helper smsHelper = new SMS10690Helper();
-            // The gateway helper takes the password first and the account id third, so the
-            // argument order differs from this method's own parameters.
-            result.Success = smsHelper.Send(Pwd, ExtNo, CorpID, Mobiles, Content, out raw_message, out serverid);
+            // The gateway helper takes the account, its password and the product (extension) number.
+            result.Success = smsHelper.Send(CorpID, Pwd, ExtNo, Mobiles, Content, out raw_message, out serverid);
             if (!result.Success)
             {
                 result.ErrorMessage = raw_message;

@@ -38,7 +38,7 @@ namespace MELNEMEX.Notify.BLL
             else
             {
                 strRequest = new StringBuilder();
-                strRequest.Append("http://www.10690518.com:8000/smsSendApi.ashx?");
+                strRequest.Append(GatewayUrl);
             }
             strRequest.Append("ProductId=").Append(productid);
             strRequest.Append("&UserName=").Append(username);
@@ -50,6 +50,16 @@ namespace MELNEMEX.Notify.BLL
 
             return HttpRequest(strRequest.ToString(), out returnMsg, out taskid);
 
+        }
+
+        /// <summary>The gateway's address: the appSettings key "SmsGatewayUrl", else the operator's own.</summary>
+        private static string GatewayUrl
+        {
+            get
+            {
+                string url = new MELNEMEX.Framework.Commons.AppConfig().AppConfigGet("SmsGatewayUrl");
+                return string.IsNullOrEmpty(url) ? "http://www.10690518.com:8000/smsSendApi.ashx?" : url;
+            }
         }
 
         private readonly object lockObject = new object();
@@ -79,7 +89,7 @@ namespace MELNEMEX.Notify.BLL
                 else
                 {
                     strRequest = new StringBuilder();
-                    strRequest.Append("http://www.10690518.com:8000/smsSendApi.ashx?");
+                    strRequest.Append(GatewayUrl);
                 }
                 strRequest.Append("ProductId=").Append(productid);
                 strRequest.Append("&UserName=").Append(username);

@@ -13,6 +13,10 @@ namespace MELNEMEX.Notify.DALSQL
 	/// </summary>
 	public class BroadHistory : BaseDALSQL<BroadHistoryInfo>, IBroadHistory
 	{
+	    public BroadHistory() : base("TB_BroadHistory", "ID")
+	    {
+	    }
+
 		/// <summary>
 		/// Each read builds a new instance, so callers never share state through this property.
 		/// </summary>

@@ -11,6 +11,10 @@ namespace MELNEMEX.Notify.DALSQL
     /// <summary> 数据访问SQL实现：MailHistory。 </summary>
     public class MailHistory : MELNEMEX.Framework.ControlUtil.BaseDALSQL<MailHistoryInfo >, IMailHistory
     {
+        public MailHistory() : base("TB_MailHistory", "ID")
+        {
+        }
+
         /// <summary>
         /// Builds a new, separate instance on every read; nothing is cached or shared between
         /// callers.

@@ -14,6 +14,10 @@ namespace MELNEMEX.Notify.DALSQL
     /// </summary>	
     public class NotifyTemplate : BaseDALSQL<NotifyTemplateInfo>, INotifyTemplate
     {
+        public NotifyTemplate() : base("TB_NotifyTemplate", "ID")
+        {
+        }
+
 
         /// <summary>
         /// 获取对象实例

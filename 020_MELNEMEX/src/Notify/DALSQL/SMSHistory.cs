@@ -14,6 +14,10 @@ namespace MELNEMEX.Notify.DALSQL
     /// </summary>
     public class SMSHistory : BaseDALSQL<SMSHistoryInfo>, ISMSHistory
      {
+         public SMSHistory() : base("TB_SMSHistory", "ID")
+         {
+         }
+
 
          /// <summary>
          /// Each access builds a new SMSHistory, so callers never share one instance and no state

@@ -13,6 +13,10 @@ namespace MELNEMEX.Notify.DALSQLite
     /// </summary>	
     public class BroadHistory : BaseDALSQLite<BroadHistoryInfo>, IBroadHistory
     {
+        public BroadHistory() : base("TB_BroadHistory", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read builds a new instance, so callers never share one object or its state through
         /// this property.

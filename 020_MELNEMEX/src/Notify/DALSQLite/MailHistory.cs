@@ -15,6 +15,10 @@ namespace MELNEMEX.Notify.DALSQLite
     [Serializable]
     public class MailHistory : BaseDALSQLite<MailHistoryInfo>, IMailHistory
     {
+        public MailHistory() : base("TB_MailHistory", "ID")
+        {
+        }
+
         /// <summary>
         /// Each read returns a new MailHistory, so callers never share one instance or its state;
         /// caching the result in a field is the caller's choice.

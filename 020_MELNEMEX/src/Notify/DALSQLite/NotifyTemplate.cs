@@ -16,6 +16,10 @@ namespace MELNEMEX.Notify.DALSQLite
     /// </summary>
     public class NotifyTemplate : BaseDALSQLite<NotifyTemplateInfo>, INotifyTemplate
     {
+        public NotifyTemplate() : base("TB_NotifyTemplate", "ID")
+        {
+        }
+
         /// <summary>
         /// 静态实例化本类
         /// </summary>

@@ -13,6 +13,10 @@ namespace MELNEMEX.Notify.DALSQLite
     /// </summary>
     public class SMSHistory : BaseDALSQLite<SMSHistoryInfo>, ISMSHistory
     {
+        public SMSHistory() : base("TB_SMSHistory", "ID")
+        {
+        }
+
         /// <summary>
         /// Each access builds a new instance, so callers never share state through this property;
         /// no single instance is cached or reused.

@@ -13,7 +13,7 @@ namespace MELNEMEX.Notify.Entity
     /// 模块 mail历史记录实体类
     /// </summary>
     [DataContract]
-    public class MailHistoryInfo : BaseEntity
+    public partial class MailHistoryInfo : BaseEntity
     {
         public MailHistoryInfo()
         {

@@ -1,0 +1,7 @@
+namespace MELNEMEX.Notify.Entity
+{
+    public partial class NotifyInfo
+    {
+        private bool isReadByUser;
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Linq;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Notify.BLL;
+using MELNEMEX.Notify.Entity;
+using SmsGateway;
+using Xunit;
+
+namespace Enterprise.Tests.Notify
+{
+    /// <summary>
+    /// Notify's mail and SMS sending: mail through the real SMTP server on loopback (tests/TimingTaskService/mailservers.sh),
+    /// SMS through the gateway stand-in on loopback, to which the "SmsGatewayUrl" setting points.
+    /// </summary>
+    public class NotifyTests
+    {
+        private const string Maildir = "/tmp/enterprise-mail/mailtest/Maildir/new";
+
+        private static void ResetDatabase()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            SMSHistory sms = BLLFactory<SMSHistory>.Instance;
+            foreach (string table in new[] { "TB_NotifyTemplate", "TB_MailHistory", "TB_SMSHistory", "TB_BroadHistory" })
+                sms.SqlExecute("DROP TABLE IF EXISTS " + table);
+            sms.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.sql")));
+        }
+
+        [Fact]
+        public void AnSmsGoesToTheGatewayWithTheAccountAndIsRecorded()
+        {
+            ResetDatabase();
+            AppConfig config = new AppConfig();
+            config.AppConfigSet("SmsUserName", "smsuser");
+            config.AppConfigSet("SmsUserPwd", "smspass");
+            config.AppConfigSet("extno", "1069");
+            config.AppConfigSet("SmsGatewayUrl", "http://127.0.0.1:18091/smsSendApi.ashx?");
+            SmsGatewayStandIn gateway = new SmsGatewayStandIn("http://127.0.0.1:18091/", "smsuser", "smspass");
+            File.Delete(gateway.LogFile);
+            gateway.Start();
+            try
+            {
+                SMSHistoryInfo info = new SMSHistoryInfo { Mobiles = "call 13800138000, not 123", Content = "复诊提醒" };
+                Assert.True(new SMSHistory().SendSMS(info));
+
+                SMSHistoryInfo stored = BLLFactory<SMSHistory>.Instance.FindByID(info.ID);
+                Assert.Equal(0, stored.IntStatus);
+                string sent = File.ReadAllText(gateway.LogFile);
+                Assert.Contains("13800138000\t复诊提醒", sent);
+                Assert.DoesNotContain("123\t", sent);
+
+                config.AppConfigSet("SmsUserPwd", "wrong");
+                Assert.False(new SMSHistory().SendSMS(new SMSHistoryInfo { Mobiles = "13800138000", Content = "x" }));
+                Assert.Equal("帐户验证错误", BLLFactory<SMSHistory>.Instance.Find("IntStatus=1").Single().ErrorMsg);
+            }
+            finally
+            {
+                gateway.Stop();
+            }
+        }
+
+        [Fact]
+        public void AMailIsSentThroughTheConfiguredSmtpServerAndRecorded()
+        {
+            ResetDatabase();
+            foreach (string file in Directory.GetFiles(Maildir))
+                File.Delete(file);
+            AppConfig config = new AppConfig();
+            config.AppConfigSet("SmtpServer", "127.0.0.1");
+            config.AppConfigSet("SmtpPort", "10025");
+            config.AppConfigSet("MailFrom", "notice@localhost");
+            MailInfo mail = new MailInfo { ToEmail = "Test <mailtest@localhost>", Subject = "Notice", Body = "<p>hello</p>" };
+
+            Assert.True(new MailHistory().SendMail(mail, "1"));
+
+            MailHistoryInfo stored = BLLFactory<MailHistory>.Instance.Find("").Single();
+            Assert.Equal("成功", stored.Status);
+            Assert.Equal("Test <mailtest@localhost>", stored.ToEmail);
+            string delivered = File.ReadAllText(Directory.GetFiles(Maildir).Single());
+            Assert.Contains("notice@localhost", delivered);
+        }
+    }
+}
