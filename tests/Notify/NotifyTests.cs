@@ -31,11 +31,7 @@ namespace Enterprise.Tests.Notify
         public void AnSmsGoesToTheGatewayWithTheAccountAndIsRecorded()
         {
             ResetDatabase();
-            AppConfig config = new AppConfig();
-            config.AppConfigSet("SmsUserName", "smsuser");
-            config.AppConfigSet("SmsUserPwd", "smspass");
-            config.AppConfigSet("extno", "1069");
-            config.AppConfigSet("SmsGatewayUrl", "http://127.0.0.1:18091/smsSendApi.ashx?");
+            // the tests' config holds the account smsuser/smspass and points SmsGatewayUrl at this gateway
             SmsGatewayStandIn gateway = new SmsGatewayStandIn("http://127.0.0.1:18091/", "smsuser", "smspass");
             File.Delete(gateway.LogFile);
             gateway.Start();
@@ -50,7 +46,9 @@ namespace Enterprise.Tests.Notify
                 Assert.Contains("13800138000\t复诊提醒", sent);
                 Assert.DoesNotContain("123\t", sent);
 
-                config.AppConfigSet("SmsUserPwd", "wrong");
+                gateway.Stop();
+                gateway = new SmsGatewayStandIn("http://127.0.0.1:18091/", "smsuser", "another password");
+                gateway.Start();
                 Assert.False(new SMSHistory().SendSMS(new SMSHistoryInfo { Mobiles = "13800138000", Content = "x" }));
                 Assert.Equal("帐户验证错误", BLLFactory<SMSHistory>.Instance.Find("IntStatus=1").Single().ErrorMsg);
             }
@@ -66,10 +64,7 @@ namespace Enterprise.Tests.Notify
             ResetDatabase();
             foreach (string file in Directory.GetFiles(Maildir))
                 File.Delete(file);
-            AppConfig config = new AppConfig();
-            config.AppConfigSet("SmtpServer", "127.0.0.1");
-            config.AppConfigSet("SmtpPort", "10025");
-            config.AppConfigSet("MailFrom", "notice@localhost");
+            // the tests' config names the SMTP server on loopback and the sender notice@localhost
             MailInfo mail = new MailInfo { ToEmail = "Test <mailtest@localhost>", Subject = "Notice", Body = "<p>hello</p>" };
 
             Assert.True(new MailHistory().SendMail(mail, "1"));

@@ -92,10 +92,9 @@ namespace Enterprise.Tests.TimingTaskService
         {
             ResetDatabase();
             int configId = AddMailbox();
-            string folder = Path.Combine(Path.GetTempPath(), "enterprise-attach");
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "stored-name.txt"), "attached text");
-            new AppConfig().AppConfigSet("AttachmentUrl", new Uri(folder + "/").AbsoluteUri);
+            // the setting AttachmentUrl of the tests' config names this folder
+            Directory.CreateDirectory("/tmp/enterprise-attach");
+            File.WriteAllText("/tmp/enterprise-attach/stored-name.txt", "attached text");
             int mailId = QueueMail("With file", "mailtest@localhost");
             BLLFactory<MailAttach>.Instance.Insert(new MailAttachInfo { MailSend_ID = mailId, RealFilename = "stored-name.txt", Filename = "report.txt" });
             new SendMailService().Excute();

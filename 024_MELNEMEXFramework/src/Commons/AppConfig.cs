@@ -46,6 +46,7 @@ namespace MELNEMEX.Framework.Commons
             }
             element.SetAttribute("value", keyValue);
             document.Save(filePath);
+            ConfigurationManager.RefreshSection("appSettings");
         }
 
         public string Get(string keyName)

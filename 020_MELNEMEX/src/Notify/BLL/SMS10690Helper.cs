@@ -45,7 +45,7 @@ namespace MELNEMEX.Notify.BLL
             strRequest.Append("&Password=").Append(password);
             strRequest.Append("&PhoneNumbers=").Append(string.Join(",",lstphoneno.ToArray()));
             strRequest.Append("&MessageContent=");
-            strRequest.Append(HttpUtility.UrlEncode(message, Encoding.UTF8));
+            strRequest.Append(Uri.EscapeDataString(message));
             strRequest.Append("&scheduleTime=");
 
             return HttpRequest(strRequest.ToString(), out returnMsg, out taskid);
@@ -96,7 +96,7 @@ namespace MELNEMEX.Notify.BLL
                 strRequest.Append("&Password=").Append(password);
                 strRequest.Append("&PhoneNumbers=").Append(phoneno);
                 strRequest.Append("&MessageContent=");
-                strRequest.Append(HttpUtility.UrlEncode(message, Encoding.UTF8));
+                strRequest.Append(Uri.EscapeDataString(message));
                 strRequest.Append("&scheduleTime=");
                 var response = HttpRequest(strRequest.ToString(), out returnMsg, out taskid);
 
