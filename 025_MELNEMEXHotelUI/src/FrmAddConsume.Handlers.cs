@@ -8,6 +8,20 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public partial class FrmAddConsume
     {
+        /// <summary>
+        /// 数量框（双击商品时读取），放在折扣框旁边
+        /// </summary>
+        private NumEdit txtQuantity = new NumEdit { Text = "1", InputType = NumEdit.NumEditType.Integer, Name = "txtQuantity" };
+
+        protected override void OnLoad(EventArgs e)
+        {
+            txtQuantity.Location = new System.Drawing.Point(txtDiscount.Left + txtDiscount.Width + 50, txtDiscount.Top);
+            txtQuantity.Size = new System.Drawing.Size(50, txtDiscount.Height);
+            this.Controls.Add(new Label { Text = "数量：", Location = new System.Drawing.Point(txtDiscount.Right + 8, txtDiscount.Top + 3), AutoSize = true });
+            this.Controls.Add(txtQuantity);
+            base.OnLoad(e);
+        }
+
         private void txtDescription_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == (char)Keys.Enter)

@@ -24,7 +24,7 @@ namespace MELNEMEX.Hotel.UI
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPageCost;
         private System.Windows.Forms.GroupBox groupBoxCost;
-        private MELNEMEX.Pager.WinControl.WinGridView winGridViewCost;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewCost;
         private System.Windows.Forms.GroupBox groupBoxCostSearch;
         private System.Windows.Forms.ComboBox cmbCostWareHouse;
         private System.Windows.Forms.Label lblCostWareHouse;
@@ -41,9 +41,9 @@ namespace MELNEMEX.Hotel.UI
         private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar1;
         private System.Windows.Forms.TabPage tabPageAnalyze;
         private System.Windows.Forms.GroupBox groupBoxSummary;
-        private MELNEMEX.Pager.WinControl.WinGridView winGridViewSummary;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewSummary;
         private System.Windows.Forms.GroupBox groupBoxDetail;
-        private MELNEMEX.Pager.WinControl.WinGridView winGridViewDetail;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewDetail;
         private System.Windows.Forms.GroupBox groupBoxQuery;
         private System.Windows.Forms.ComboBox cmbWareHouse;
         private System.Windows.Forms.Label lblWareHouse;
@@ -545,7 +545,7 @@ namespace MELNEMEX.Hotel.UI
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPageCost = new System.Windows.Forms.TabPage();
             this.groupBoxCost = new System.Windows.Forms.GroupBox();
-            this.winGridViewCost = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGridViewCost = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.groupBoxCostSearch = new System.Windows.Forms.GroupBox();
             this.cmbCostWareHouse = new System.Windows.Forms.ComboBox();
             this.lblCostWareHouse = new System.Windows.Forms.Label();
@@ -558,9 +558,9 @@ namespace MELNEMEX.Hotel.UI
             this.lblCostStart = new System.Windows.Forms.Label();
             this.tabPageAnalyze = new System.Windows.Forms.TabPage();
             this.groupBoxSummary = new System.Windows.Forms.GroupBox();
-            this.winGridViewSummary = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGridViewSummary = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.groupBoxDetail = new System.Windows.Forms.GroupBox();
-            this.winGridViewDetail = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGridViewDetail = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.groupBoxQuery = new System.Windows.Forms.GroupBox();
             this.cmbWareHouse = new System.Windows.Forms.ComboBox();
             this.lblWareHouse = new System.Windows.Forms.Label();

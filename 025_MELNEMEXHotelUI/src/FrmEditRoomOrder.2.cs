@@ -221,7 +221,7 @@ namespace MELNEMEX.Hotel.UI
                 }
 
                 // Stock drops by the consumed quantity only after its record was saved.
-                BLLFactory<Goods>.Instance.UpdateStock(consumer.ItemType, consumer.ItemNo, -consumer.Quantity);
+                BLLFactory<Goods>.Instance.UpdateStock(consumer.ItemNo, consumer.ItemName, -consumer.Quantity);
             }
         }
         #endregion

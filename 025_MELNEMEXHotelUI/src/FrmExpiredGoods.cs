@@ -14,7 +14,7 @@ namespace MELNEMEX.Hotel.UI {
         private TabControl tabControl1;
         private TabPage tabPage1;
         private GroupBox groupBox2;
-        private WinGridView winGridView1;
+        private WinGridViewPager winGridView1;
         private GroupBox groupBox1;
         private ComboBox cbmStorage;
         private Label label3;
@@ -50,7 +50,7 @@ namespace MELNEMEX.Hotel.UI {
             tabControl1 = new TabControl();
             tabPage1 = new TabPage();
             groupBox2 = new GroupBox();
-            winGridView1 = new WinGridView();
+            winGridView1 = new WinGridViewPager();
             groupBox1 = new GroupBox();
             cbmStorage = new ComboBox();
             label3 = new Label();

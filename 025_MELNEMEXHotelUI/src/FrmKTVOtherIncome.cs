@@ -27,7 +27,7 @@ namespace MELNEMEX.Hotel.UI
         private System.Windows.Forms.TextBox txtContent;
         private System.Windows.Forms.Label lblOperateType;
         public System.Windows.Forms.ComboBox cmbOperateType;
-        private MELNEMEX.Pager.WinControl.WinGridView gridView1;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager gridView1;
 
         public FrmKTVOtherIncome()
         {
@@ -244,7 +244,7 @@ namespace MELNEMEX.Hotel.UI
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.mspProcess = new System.Windows.Forms.ToolStripProgressBar();
             this.popDataRight = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.gridView1 = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.gridView1 = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.groupBox1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.SuspendLayout();

@@ -18,38 +18,38 @@ namespace MELNEMEX.Hotel.UI
         /// least one item line and an operator must all be present, and the first missing one stops
         /// the save.
         /// </summary>
-        private void btnAdd_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
-            if (LpAUJcFwXX.Text.Trim() == "")
+            if (txtPatchNo.Text.Trim() == "")
             {
-                MessageUtil.ShowTips("${res:Msg.InputPatchNo}");
-                LpAUJcFwXX.Focus();
+                MessageUtil.ShowTips(Msg.InputPatchNo);
+                txtPatchNo.Focus();
                 return;
             }
 
-            if (rwbUW2fr3Y.Text.Trim() == "")
+            if (cmbSupplierID.Text.Trim() == "")
             {
-                MessageUtil.ShowTips("${res:Msg.InputSupplier}");
-                rwbUW2fr3Y.Focus();
+                MessageUtil.ShowTips(Msg.InputSupplier);
+                cmbSupplierID.Focus();
                 return;
             }
 
-            if (c4pUlxZBLy.Text.Trim() == "")
+            if (cmbDepID.Text.Trim() == "")
             {
-                MessageUtil.ShowTips("${res:Msg.SelectDept}");
-                c4pUlxZBLy.Focus();
+                MessageUtil.ShowTips(Msg.SelectDept);
+                cmbDepID.Focus();
                 return;
             }
 
-            if (FHUjhAR3CA.Items.Count == 0)
+            if (lvDetail.Items.Count == 0)
             {
-                MessageUtil.ShowTips("${res:Msg.NoGoodsAdded}");
+                MessageUtil.ShowTips(Msg.NoGoodsAdded);
                 return;
             }
 
-            if (eIfUCK3qB4.Text.Length == 0)
+            if (cmbOperator.Text.Length == 0)
             {
-                MessageUtil.ShowTips("${res:Msg.SelectOperator}");
+                MessageUtil.ShowTips(Msg.SelectOperator);
                 return;
             }
 
@@ -59,32 +59,32 @@ namespace MELNEMEX.Hotel.UI
                 // every detail line.
                 PurchaseHeaderInfo oHeader = new PurchaseHeaderInfo();
 
-                oHeader.OpDate = oYkUMDbpKE.Value;
-                oHeader.OpID = eIfUCK3qB4.Text;
-                oHeader.PatchNo = LpAUJcFwXX.Text;
-                oHeader.SupplierID = rwbUW2fr3Y.Text;
-                oHeader.PayType = cg6UaZYKwO.Text;
-                oHeader.CurrencyType = "${res:text.currency}";
+                oHeader.OpDate = dtPurchaseDate.Value;
+                oHeader.OpID = cmbOperator.Text;
+                oHeader.PatchNo = txtPatchNo.Text;
+                oHeader.SupplierID = cmbSupplierID.Text;
+                oHeader.PayType = cmbPayType.Text;
+                oHeader.CurrencyType = "人民币";
                 // Convert.ToDecimal throws on non-numeric text here, which the catch below reports
                 // without saving anything.
-                oHeader.Rounding = Convert.ToDecimal(mcfUew5Yun.Text);
-                oHeader.Paid = Convert.ToDecimal(RV2U6c5Bmk.Text);
-                oHeader.DepID = c4pUlxZBLy.Text;
+                oHeader.Rounding = Convert.ToDecimal(txtRounding.Text);
+                oHeader.Paid = Convert.ToDecimal(txtPaid.Text);
+                oHeader.DepID = cmbDepID.Text;
 
                 // A result of zero or less means the header was not stored, so no detail lines or
                 // stock changes are attempted.
                 int intID = BLLFactory<PurchaseHeader>.Instance.Insert2(oHeader);
                 if (intID <= 0)
                 {
-                    MessageUtil.ShowError("${res:Msg.OperateFailed}");
+                    MessageUtil.ShowError(Msg.OperateFailed);
                     return;
                 }
 
-                for (int x = 0; x < FHUjhAR3CA.Items.Count; x++)
+                for (int x = 0; x < lvDetail.Items.Count; x++)
                 {
                     // Only rows whose Tag holds a PurchaseDetailInfo are saved; other rows are
                     // skipped silently.
-                    PurchaseDetailInfo oDetail = FHUjhAR3CA.Items[x].Tag as PurchaseDetailInfo;
+                    PurchaseDetailInfo oDetail = lvDetail.Items[x].Tag as PurchaseDetailInfo;
                     if (oDetail == null)
                         continue;
 
@@ -95,12 +95,12 @@ namespace MELNEMEX.Hotel.UI
                     UpdateGoods(oDetail);
                 }
 
-                MessageUtil.ShowTips("${res:Msg.SaveSuccess}");
+                MessageUtil.ShowTips(Msg.SaveSuccess);
                 ResetBill();
             }
             catch (Exception ex)
             {
-                LogText.LogError(ex);
+                LogTextHelper.WriteException(ex);
                 MessageUtil.ShowError(ex.Message);
             }
         }
@@ -111,18 +111,18 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void UpdateGoods(PurchaseDetailInfo info)
         {
-            string code = c4pUlxZBLy.Text;
-            if (code == "${res:Global.GoodsDepartment}")
+            string code = cmbDepID.Text;
+            if (code == Global.GoodsDepartment)
             {
                 // Quantity is rounded to a whole number by Convert.ToInt32, so 2.5 becomes 2 and
                 // 3.5 becomes 4.
                 BLLFactory<Goods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
-            else if (code == "${res:Global.KTVDepartment}")
+            else if (code == Global.KTVDepartment)
             {
                 BLLFactory<KTVGoods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
-            else if (code == "${res:Global.TeaDepartment}")
+            else if (code == Global.TeaDepartment)
             {
                 BLLFactory<TeaGoods>.Instance.UpdateStock(info.ItemNo, info.ItemName, Convert.ToInt32(info.Quantity));
             }
@@ -131,9 +131,9 @@ namespace MELNEMEX.Hotel.UI
         private void ResetBill()
         {
             // A new batch number is fetched so the next bill does not reuse the one just saved.
-            LpAUJcFwXX.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true);
-            FHUjhAR3CA.Items.Clear();
-            lEjULVSYN3();
+            txtPatchNo.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true);
+            lvDetail.Items.Clear();
+            BindData();
         }
 
         private void dtPurchaseDate_ValueChanged(object sender, EventArgs e)
@@ -142,25 +142,25 @@ namespace MELNEMEX.Hotel.UI
 
         private void btnClearItems_Click(object sender, EventArgs e)
         {
-            NncUwQ4Dq8();
+            ClearItems();
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            lEjULVSYN3();
+            BindData();
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            fa8UbaLunJ(null, null);
+            BindData();
         }
 
         private void BtnEditExpiredDate_Click(object sender, EventArgs e)
         {
-            if (FHUjhAR3CA.SelectedItems.Count == 0)
+            if (lvDetail.SelectedItems.Count == 0)
                 return;
 
-            PurchaseDetailInfo info = FHUjhAR3CA.SelectedItems[0].Tag as PurchaseDetailInfo;
+            PurchaseDetailInfo info = lvDetail.SelectedItems[0].Tag as PurchaseDetailInfo;
             if (info == null)
                 return;
 
@@ -176,17 +176,17 @@ namespace MELNEMEX.Hotel.UI
 
             // Column 7 of the item list shows the expiry date; the change is kept only on the line
             // in memory until the bill is saved.
-            FHUjhAR3CA.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
+            lvDetail.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
         }
 
         private void cmbSupplierID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            NncUwQ4Dq8();
+            ClearItems();
         }
 
         private void cmbDepID_SelectedIndexChanged(object sender, EventArgs e)
         {
-            NncUwQ4Dq8();
+            ClearItems();
         }
 
         private void dataGridView1_DoubleClick(object sender, EventArgs e)
@@ -197,16 +197,16 @@ namespace MELNEMEX.Hotel.UI
             PurchaseHeaderInfo oInfo;
             FrmEditPayReceived f;
 
-            if (kZwUtMFrck.dataGridView1.Rows.Count == 0)
+            if (winGridViewPager1.dataGridView1.Rows.Count == 0)
                 return;
 
             // Although this loops over rows, every path returns in the first pass, so only the
             // first row's bill is ever edited.
-            for (i = 0; i < kZwUtMFrck.dataGridView1.Rows.Count; i++)
+            for (i = 0; i < winGridViewPager1.dataGridView1.Rows.Count; i++)
             {
-                dr = kZwUtMFrck.dataGridView1.Rows[i];
+                dr = winGridViewPager1.dataGridView1.Rows[i];
                 // A null cell value here throws, since ToString is called before the empty check.
-                strID = dr.Cells["PatchNo"].Value.ToString();
+                strID = dr.Cells["ID"].Value.ToString();
                 if (string.IsNullOrEmpty(strID))
                     return;
 
@@ -221,8 +221,8 @@ namespace MELNEMEX.Hotel.UI
                 f.txtPaid.Text = oInfo.Paid.ToString("0.00");
                 f.txtReceived.Text = oInfo.Received.ToString("0.00");
 
-                f.txtYinfu.Text = oInfo.Rounding.ToString("${res:text.toll}");
-                f.txtYinShou.Text = oInfo.Duepay.ToString("${res:text.recavoir}");
+                f.txtYinfu.Text = oInfo.Rounding.ToString("0.00");
+                f.txtYinShou.Text = oInfo.Duepay.ToString("0.00");
 
                 if (f.ShowDialog() != DialogResult.OK)
                     return;
@@ -236,7 +236,7 @@ namespace MELNEMEX.Hotel.UI
 
                 BLLFactory<PurchaseHeader>.Instance.Update(oInfo, strID);
 
-                NncUwQ4Dq8();
+                ClearItems();
                 return;
             }
         }

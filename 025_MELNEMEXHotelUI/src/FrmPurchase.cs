@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
+using MELNEMEX.Pager.WinControl;
 using StringResource = goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2;
 
 namespace MELNEMEX.Hotel.UI
@@ -12,26 +13,26 @@ namespace MELNEMEX.Hotel.UI
 	{
 		private void BindData()
 		{
-			kZwUtMFrck.DisplayColumns = StringResource.VT3Vkhe86xP(141080);
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141278), StringResource.VT3Vkhe86xP(141286));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141294), StringResource.VT3Vkhe86xP(141310));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141322), StringResource.VT3Vkhe86xP(141346));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141354), StringResource.VT3Vkhe86xP(141380));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141390), StringResource.VT3Vkhe86xP(141408));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141420), StringResource.VT3Vkhe86xP(141434));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141446), StringResource.VT3Vkhe86xP(141458));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141470), StringResource.VT3Vkhe86xP(141488));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141500), StringResource.VT3Vkhe86xP(141520));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141532), StringResource.VT3Vkhe86xP(141562));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141576), StringResource.VT3Vkhe86xP(141598));
-			kZwUtMFrck.AddColumnAlias(StringResource.VT3Vkhe86xP(141610), StringResource.VT3Vkhe86xP(141622));
+			winGridViewPager1.DisplayColumns = StringResource.VT3Vkhe86xP(141080);
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141278), StringResource.VT3Vkhe86xP(141286));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141294), StringResource.VT3Vkhe86xP(141310));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141322), StringResource.VT3Vkhe86xP(141346));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141354), StringResource.VT3Vkhe86xP(141380));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141390), StringResource.VT3Vkhe86xP(141408));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141420), StringResource.VT3Vkhe86xP(141434));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141446), StringResource.VT3Vkhe86xP(141458));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141470), StringResource.VT3Vkhe86xP(141488));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141500), StringResource.VT3Vkhe86xP(141520));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141532), StringResource.VT3Vkhe86xP(141562));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141576), StringResource.VT3Vkhe86xP(141598));
+			winGridViewPager1.AddColumnAlias(StringResource.VT3Vkhe86xP(141610), StringResource.VT3Vkhe86xP(141622));
 
 			SearchCondition search = new SearchCondition();
-			search.AddCondition(StringResource.VT3Vkhe86xP(141634), pQ2UXJv0cK.Value.ToString(), SqlOperator.MoreThanOrEqual)
-				.AddCondition(StringResource.VT3Vkhe86xP(141658), GDnUyd9SJR.Value.ToString(), SqlOperator.LessThanOrEqual)
-				.AddCondition(StringResource.VT3Vkhe86xP(141682), DIPUxRfWZN.Text, SqlOperator.Like)
-				.AddCondition(StringResource.VT3Vkhe86xP(141708), Y3cjTSEsxg.Text, SqlOperator.Like)
-				.AddCondition(StringResource.VT3Vkhe86xP(141726), F7ujOJsAlY.Text.Replace(StringResource.VT3Vkhe86xP(141748), ""), SqlOperator.Like)
+			search.AddCondition(StringResource.VT3Vkhe86xP(141634), dtStart.Value.ToString(), SqlOperator.MoreThanOrEqual)
+				.AddCondition(StringResource.VT3Vkhe86xP(141658), dtEnd.Value.ToString(), SqlOperator.LessThanOrEqual)
+				.AddCondition(StringResource.VT3Vkhe86xP(141682), cmbQuerySupplier.Text, SqlOperator.Like)
+				.AddCondition(StringResource.VT3Vkhe86xP(141708), cmbQueryOperator.Text, SqlOperator.Like)
+				.AddCondition(StringResource.VT3Vkhe86xP(141726), cmbQueryDept.Text.Replace(StringResource.VT3Vkhe86xP(141748), ""), SqlOperator.Like)
 				.AddCondition(StringResource.VT3Vkhe86xP(141760), StringResource.VT3Vkhe86xP(141790), SqlOperator.MoreThan);
 			string sql = search.BuildConditionSql(DatabaseType.SqlServer);
 			DataTable data = BLLFactory<PurchaseHeader>.Instance.FindToDataTable(sql);
@@ -57,21 +58,21 @@ namespace MELNEMEX.Hotel.UI
 			drSum[StringResource.VT3Vkhe86xP(141906)] = sumZKAmount.ToString();
 			data.Rows.Add(drSum);
 
-			kZwUtMFrck.DataSource = data.DefaultView;
-			kZwUtMFrck.PrintTitle = Portal.gc.gAppUnit + StringResource.VT3Vkhe86xP(141926);
+			winGridViewPager1.DataSource = data.DefaultView;
+			winGridViewPager1.PrintTitle = Portal.gc.gAppUnit + StringResource.VT3Vkhe86xP(141926);
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (c4pUlxZBLy.Text == "")
+			if (cmbDepID.Text == "")
 			{
 				MessageUtil.ShowTips(StringResource.VT3Vkhe86xP(141952));
 				return;
 			}
 
 			FrmAddPurchaseGoods pfrmAddPurchaseGoods = new FrmAddPurchaseGoods();
-			pfrmAddPurchaseGoods.WareHourse = c4pUlxZBLy.Text;
-			pfrmAddPurchaseGoods.HandNumber = LpAUJcFwXX.Text;
+			pfrmAddPurchaseGoods.WareHourse = cmbDepID.Text;
+			pfrmAddPurchaseGoods.HandNumber = txtPatchNo.Text;
 			if (pfrmAddPurchaseGoods.ShowDialog() != DialogResult.OK)
 			{
 				return;
@@ -88,7 +89,7 @@ namespace MELNEMEX.Hotel.UI
 				item.SubItems.Add(current.Discount.ToString());
 				item.SubItems.Add(current.DiscountAmount.ToString(StringResource.VT3Vkhe86xP(141982)));
 				item.Tag = current;
-				FHUjhAR3CA.Items.Add(item);
+				lvDetail.Items.Add(item);
 			}
 			CalculateTotal();
 		}
@@ -96,27 +97,27 @@ namespace MELNEMEX.Hotel.UI
 		private void CalculateTotal()
 		{
 			decimal total = new decimal(0);
-			for (int i = 0; i < FHUjhAR3CA.Items.Count; i++)
+			for (int i = 0; i < lvDetail.Items.Count; i++)
 			{
-				PurchaseDetailInfo info = FHUjhAR3CA.Items[i].Tag as PurchaseDetailInfo;
+				PurchaseDetailInfo info = lvDetail.Items[i].Tag as PurchaseDetailInfo;
 				if (info != null)
 				{
 					total = total + info.Amount;
 				}
 			}
-			mcfUew5Yun.Text = total.ToString(StringResource.VT3Vkhe86xP(142006));
-			RV2U6c5Bmk.Text = total.ToString(StringResource.VT3Vkhe86xP(142014));
+			txtRounding.Text = total.ToString(StringResource.VT3Vkhe86xP(142006));
+			txtPaid.Text = total.ToString(StringResource.VT3Vkhe86xP(142014));
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			if (FHUjhAR3CA.SelectedIndices.Count == 0)
+			if (lvDetail.SelectedIndices.Count == 0)
 			{
 				return;
 			}
-			for (int i = FHUjhAR3CA.SelectedIndices.Count - 1; i >= 0; i--)
+			for (int i = lvDetail.SelectedIndices.Count - 1; i >= 0; i--)
 			{
-				FHUjhAR3CA.Items.RemoveAt(FHUjhAR3CA.SelectedIndices[i]);
+				lvDetail.Items.RemoveAt(lvDetail.SelectedIndices[i]);
 			}
 			CalculateTotal();
 		}

@@ -21,27 +21,27 @@ namespace MELNEMEX.Hotel.UI
             decimal aa;
             decimal ab;
             DataRow ad;
-            this.chyVSsffbnC.DisplayColumns = "PurchaseID,HandNumber,WareHouseName,Reserved7,TotalPurchaseFee,TaxationFee,DiscountFee,ActualPayFee,PurchaseDate,OperatorName,DepartmentName,Memo";
-            this.chyVSsffbnC.AddColumnAlias("PurchaseID", "采购入库单号");
-            this.chyVSsffbnC.AddColumnAlias("HandNumber", "手单号");
-            this.chyVSsffbnC.AddColumnAlias("WareHouseName", "仓库");
-            this.chyVSsffbnC.AddColumnAlias("Reserved7", "合同号");
-            this.chyVSsffbnC.AddColumnAlias("TotalPurchaseFee", "金额");
-            this.chyVSsffbnC.AddColumnAlias("TaxationFee", "税款");
-            this.chyVSsffbnC.AddColumnAlias("DiscountFee", "折后总额");
-            this.chyVSsffbnC.AddColumnAlias("ActualPayFee", "实付款");
-            this.chyVSsffbnC.AddColumnAlias("PurchaseDate", "入库日期");
-            this.chyVSsffbnC.AddColumnAlias("OperatorName", "操作员");
-            this.chyVSsffbnC.AddColumnAlias("DepartmentName", "部门");
-            this.chyVSsffbnC.AddColumnAlias("Memo", "备注");
+            this.GvRtnHeader.DisplayColumns = "PurchaseID,HandNumber,WareHouseName,Reserved7,TotalPurchaseFee,TaxationFee,DiscountFee,ActualPayFee,PurchaseDate,OperatorName,DepartmentName,Memo";
+            this.GvRtnHeader.AddColumnAlias("PurchaseID", "采购入库单号");
+            this.GvRtnHeader.AddColumnAlias("HandNumber", "手单号");
+            this.GvRtnHeader.AddColumnAlias("WareHouseName", "仓库");
+            this.GvRtnHeader.AddColumnAlias("Reserved7", "合同号");
+            this.GvRtnHeader.AddColumnAlias("TotalPurchaseFee", "金额");
+            this.GvRtnHeader.AddColumnAlias("TaxationFee", "税款");
+            this.GvRtnHeader.AddColumnAlias("DiscountFee", "折后总额");
+            this.GvRtnHeader.AddColumnAlias("ActualPayFee", "实付款");
+            this.GvRtnHeader.AddColumnAlias("PurchaseDate", "入库日期");
+            this.GvRtnHeader.AddColumnAlias("OperatorName", "操作员");
+            this.GvRtnHeader.AddColumnAlias("DepartmentName", "部门");
+            this.GvRtnHeader.AddColumnAlias("Memo", "备注");
             e = new SearchCondition();
             // Each filter compares the date as text in style 120 (yyyy-mm-dd hh:mi:ss), so the
             // bounds are matched as strings against the pickers' own ToString output, and that
             // output follows the current culture. The "全部" entry is stripped to an empty value for
             // the department filter. The Like on PurchaseID with "_RE" limits the list to return
             // records.
-            e.Add("Convert(varchar, PurchaseDate, 120)", this.psOVShBpcUq.Value.ToString(), SqlOperator.GreaterThanOrEqual).Add("Convert(varchar, PurchaseDate, 120)", this.p4AVSwBpkmZ.Value.ToString(), SqlOperator.LessThanOrEqual).Add("CheckOut", this.vq7VSiKBreG.Text, SqlOperator.Equal).Add("OperatorID", this.LE9VSkif7Q2.Text, SqlOperator.Equal).Add("DepartmentID", this.UHMVSdeXCHB.Text.Replace("全部", ""), SqlOperator.Equal).Add("PurchaseID", "_RE", SqlOperator.Like);
-            o = e.ToString(DatabaseType.SqlServer);
+            e.AddCondition("OpDate", this.dtDt1.Value, SqlOperator.GreaterThanOrEqual).AddCondition("OpDate", this.dtDt2.Value, SqlOperator.LessThanOrEqual).AddCondition("SupplierID", this.cboQuerySupply.Text, SqlOperator.Equal, true).AddCondition("OpID", this.cboQueryOperator.Text, SqlOperator.Equal, true).AddCondition("DepID", this.cboQueryStore.Text.Replace("全部", ""), SqlOperator.Equal, true).AddCondition("OperationType", "退货", SqlOperator.Equal);
+            o = e.BuildConditionSql(DatabaseType.SqlServer);
             x = BLLFactory<PurchaseHeader>.Instance.GetPurchaseBriefList(o);
             y = 0;
             z = 0;
@@ -69,8 +69,8 @@ namespace MELNEMEX.Hotel.UI
             ad["DiscountFee"] = aa.ToString();
             ad["ActualPayFee"] = ab.ToString();
             x.Rows.Add(ad);
-            this.chyVSsffbnC.DataSource = x.DefaultView;
-            this.chyVSsffbnC.PrintTitle = Portal.gc.gAppUnit + "退货单报表";
+            this.GvRtnHeader.DataSource = x.DefaultView;
+            this.GvRtnHeader.PrintTitle = Portal.gc.gAppUnit + "退货单报表";
         }
 
         private void btnAddGoods_Click(object e, EventArgs o)
@@ -82,12 +82,12 @@ namespace MELNEMEX.Hotel.UI
             Dictionary<string, PurchaseDetailInfo>.ValueCollection.Enumerator ac;
             // No goods can be picked until a warehouse is chosen, because the dialog is given the
             // warehouse as a filter.
-            ab = this.hJ8VufgMoSr.Text != "";
+            ab = this.cboStore.Text != "";
             if (ab)
             {
                 x = new FrmAddPurchaseGoods();
-                x.WareHourse = this.hJ8VufgMoSr.Text;
-                x.HandNumber = this.X7bVutSjpxp.Text;
+                x.WareHourse = this.cboStore.Text;
+                x.HandNumber = this.txtCode.Text;
                 if (!(x.ShowDialog() == DialogResult.OK))
                 {
                     return;
@@ -100,16 +100,16 @@ namespace MELNEMEX.Hotel.UI
                     while (ac.MoveNext())
                     {
                         z = ac.Current;
-                        aa = new ListViewItem(z.GoodsID);
-                        aa.SubItems.Add(z.GoodsName);
+                        aa = new ListViewItem(z.ItemNo);
+                        aa.SubItems.Add(z.ItemName);
                         aa.SubItems.Add(z.Unit);
-                        aa.SubItems.Add(z.PurchasePrice.ToString("#0.00"));
-                        aa.SubItems.Add(z.PurchaseNum.ToString());
-                        aa.SubItems.Add(z.PurchaseTotalFee.ToString("#0.00"));
-                        aa.SubItems.Add(z.PurchaseTax.ToString());
-                        aa.SubItems.Add(z.PurchaseFee.ToString("#0.00"));
+                        aa.SubItems.Add(z.Price.ToString("#0.00"));
+                        aa.SubItems.Add(z.Quantity.ToString());
+                        aa.SubItems.Add(z.Amount.ToString("#0.00"));
+                        aa.SubItems.Add(z.Discount.ToString());
+                        aa.SubItems.Add(z.DiscountAmount.ToString("#0.00"));
                         aa.Tag = z;
-                        this.caUVS5Er9xo.Items.Add(aa);
+                        this.lvDetail.Items.Add(aa);
                     }
                 }
                 finally
@@ -128,32 +128,32 @@ namespace MELNEMEX.Hotel.UI
             int o;
             PurchaseDetailInfo x;
             // Items whose Tag is not a PurchaseDetailInfo add nothing to the sum.
-            for (o = 0; o < this.caUVS5Er9xo.Items.Count; o++)
+            for (o = 0; o < this.lvDetail.Items.Count; o++)
             {
-                x = (this.caUVS5Er9xo.Items[o].Tag as PurchaseDetailInfo);
+                x = (this.lvDetail.Items[o].Tag as PurchaseDetailInfo);
                 if (x != null)
                 {
-                    e += x.PurchaseTotalFee;
+                    e += x.Amount;
                 }
             }
             // Both total fields get the same sum of PurchaseTotalFee, e.g. lines of 12.50 and 7.25
             // show 19.75 in each.
-            this.BpqVS8nabNG.Text = e.ToString("#0.00");
-            this.z8oVS9tkOuC.Text = e.ToString("#0.00");
+            this.numEdit1.Text = e.ToString("#0.00");
+            this.numEdit2.Text = e.ToString("#0.00");
         }
 
         private void btnDelete_Click(object e, EventArgs o)
         {
             int x;
-            if (this.caUVS5Er9xo.SelectedItems.Count == 0)
+            if (this.lvDetail.SelectedItems.Count == 0)
             {
                 return;
             }
             // Selected items are removed from the last index down, because each removal shrinks
             // SelectedItems. Going forward would skip every second item.
-            for (x = this.caUVS5Er9xo.SelectedItems.Count - 1; x >= 0; x--)
+            for (x = this.lvDetail.SelectedItems.Count - 1; x >= 0; x--)
             {
-                this.caUVS5Er9xo.Items.Remove(this.caUVS5Er9xo.SelectedItems[x]);
+                this.lvDetail.Items.Remove(this.lvDetail.SelectedItems[x]);
             }
             this.CalculateTotalFee();
         }

@@ -18,30 +18,30 @@ namespace MELNEMEX.Hotel.UI
         private void btnADD_Click(object sender, EventArgs e)
         {
             int rows = 0;
-            if (this.X7bVutSjpxp.Text.Trim() == "")
+            if (this.txtCode.Text.Trim() == "")
             {
                 MessageBox.Show("请输入单据编号");
-                this.X7bVutSjpxp.Focus();
+                this.txtCode.Focus();
                 return;
             }
-            if (this.my9VujQbqZt.Text.Trim() == "")
+            if (this.cboSupply.Text.Trim() == "")
             {
                 MessageBox.Show("请选择供应商");
-                this.my9VujQbqZt.Focus();
+                this.cboSupply.Focus();
                 return;
             }
-            if (this.hJ8VufgMoSr.Text.Trim() == "")
+            if (this.cboStore.Text.Trim() == "")
             {
                 MessageBox.Show("请选择仓库");
-                this.hJ8VufgMoSr.Focus();
+                this.cboStore.Focus();
                 return;
             }
-            if (this.caUVS5Er9xo.Items.Count == 0)
+            if (this.lvDetail.Items.Count == 0)
             {
                 MessageBox.Show("请选择一行商品信息");
                 return;
             }
-            if (this.gNoVSvEL99g.Text.Length == 0)
+            if (this.cboOperator.Text.Length == 0)
             {
                 MessageBox.Show("请选择经手人");
                 return;
@@ -49,30 +49,30 @@ namespace MELNEMEX.Hotel.UI
             PurchaseHeaderInfo pInfo = new PurchaseHeaderInfo();
             try
             {
-                pInfo.HandleDate = this.k6XVuXc2uQo.Value;
-                pInfo.HandleMan = this.gNoVSvEL99g.Text;
-                pInfo.BillNumber = this.X7bVutSjpxp.Text;
-                pInfo.Supplier = this.my9VujQbqZt.Text;
-                pInfo.Remark = this.z25VSBT5NUD.Text;
-                pInfo.BillType = "退货";
-                pInfo.WareHouse = this.hJ8VufgMoSr.Text;
-                pInfo.YinShou = NumConvert.ToDouble(this.BpqVS8nabNG.Text);
-                pInfo.Received = NumConvert.ToDouble(this.z8oVS9tkOuC.Text);
+                pInfo.OpDate = this.dtReturn.Value;
+                pInfo.OpID = this.cboOperator.Text;
+                pInfo.PatchNo = this.txtCode.Text;
+                pInfo.SupplierID = this.cboSupply.Text;
+                pInfo.Note = this.txtNote.Text;
+                pInfo.OperationType = "退货";
+                pInfo.DepID = this.cboStore.Text;
+                pInfo.Duepay = (decimal)NumConvert.ToDouble(this.numEdit1.Text);
+                pInfo.Received = (decimal)NumConvert.ToDouble(this.numEdit2.Text);
                 // Insert2's result serves as the new header's key: zero or less means the header
                 // was not saved and nothing else is written. Any positive value becomes each
                 // detail line's Pid.
                 rows = BLLFactory<PurchaseHeader>.Instance.Insert2(pInfo);
                 if (rows <= 0)
                 {
-                    ShowError("退货单保存失败");
+                    MessageUtil.ShowError("退货单保存失败");
                     return;
                 }
                 // Each line saves its detail row and then lowers stock before the next line. If a
                 // line fails, the header and the lines already handled stay saved, because nothing
                 // here rolls them back.
-                for (int i = 0; i < this.caUVS5Er9xo.Items.Count; i++)
+                for (int i = 0; i < this.lvDetail.Items.Count; i++)
                 {
-                    PurchaseDetailInfo pdInfo = this.caUVS5Er9xo.Items[i].Tag as PurchaseDetailInfo;
+                    PurchaseDetailInfo pdInfo = this.lvDetail.Items[i].Tag as PurchaseDetailInfo;
                     // Rows whose Tag is not a PurchaseDetailInfo are skipped silently, so they are
                     // neither saved nor taken off stock.
                     if (pdInfo == null)
@@ -80,7 +80,7 @@ namespace MELNEMEX.Hotel.UI
                         continue;
                     }
                     // 明细表
-                    pdInfo.Pid = rows;
+                    pdInfo.PurchaseID = rows;
                     BLLFactory<PurchaseDetail>.Instance.Insert(pdInfo);
                     ImportItemNOLoan(pdInfo);
                 }
@@ -89,8 +89,8 @@ namespace MELNEMEX.Hotel.UI
             }
             catch (Exception ee)
             {
-                this.PrintError(ee);
-                ShowError(ee.Message);
+                LogTextHelper.WriteException(ee);
+                MessageUtil.ShowError(ee.Message);
             }
         }
 
@@ -102,21 +102,21 @@ namespace MELNEMEX.Hotel.UI
         {
             // The warehouse text picks the stock table by exact match. Any other name still saves
             // the bill, but no stock changes.
-            string position = this.hJ8VufgMoSr.Text;
-            if (position == "仓库")
+            string position = this.cboStore.Text;
+            if (position == Global.GoodsDepartment)
             {
                 // The amount is negated so the sync lowers stock. Convert.ToInt32 rounds a
                 // fractional amount to the nearest whole number, with ties going to the even one,
                 // so 2.5 becomes -2.
-                BLLFactory<Goods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
+                BLLFactory<Goods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
             }
-            else if (position == "KTV")
+            else if (position == Global.KTVDepartment)
             {
-                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
+                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
             }
-            else if (position == "茶楼")
+            else if (position == Global.TeaDepartment)
             {
-                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(e.ItemNo, e.Name, Convert.ToInt32(-e.Amount));
+                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
             }
         }
 
@@ -128,12 +128,12 @@ namespace MELNEMEX.Hotel.UI
         {
             // GetMaxBill is called after the insert, so the number it proposes takes the bill just
             // saved into account.
-            this.X7bVutSjpxp.Text = BLLFactory<PurchaseHeader>.Instance.GetMaxBill(false);
-            if (!(this.caUVS5Er9xo.Items.Count == 0))
+            this.txtCode.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(false);
+            if (!(this.lvDetail.Items.Count == 0))
             {
-                this.caUVS5Er9xo.Items.Clear();
+                this.lvDetail.Items.Clear();
             }
-            this.tQ7Vul4GfuR();
+            this.CalculateTotalFee();
         }
 
         private void Control_Changed(object sender, EventArgs e)
@@ -142,17 +142,17 @@ namespace MELNEMEX.Hotel.UI
 
         private void QueryCondition_Changed(object sender, EventArgs e)
         {
-            this.e2KVuogOPbx();
+            this.BindData();
         }
 
         private void ReloadDetail(object sender, EventArgs e)
         {
-            this.tQ7Vul4GfuR();
+            this.CalculateTotalFee();
         }
 
         private void RefreshCurrentCell(object sender, EventArgs e)
         {
-            this.mN9Vu5dDwtQ(null, null);
+            this.OnSelect(null, null);
         }
 
         /// <summary>
@@ -161,40 +161,40 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void EditExpiredDate(object sender, EventArgs e)
         {
-            if (this.caUVS5Er9xo.SelectedItems.Count == 0)
+            if (this.lvDetail.SelectedItems.Count == 0)
             {
                 return;
             }
-            PurchaseDetailInfo info = this.caUVS5Er9xo.SelectedItems[0].Tag
+            PurchaseDetailInfo info = this.lvDetail.SelectedItems[0].Tag
                 as PurchaseDetailInfo;
             if (info == null)
             {
                 return;
             }
             FrmEditExpiredDate frm = new FrmEditExpiredDate();
-            frm.txtDuralDays.Text = info.DueDays.ToString();
-            frm.txtExpired.Value = info.ExpiredDate;
+            frm.txtDuralDays.Text = info.DuralDays.ToString();
+            frm.txtExpired.Value = info.Expired;
             frm.txtItemNo.Text = info.ItemNo;
-            frm.txtName.Text = info.Name;
+            frm.txtName.Text = info.ItemName;
             
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            info.ExpiredDate = frm.txtExpired.Value;
+            info.Expired = frm.txtExpired.Value;
             // Sub-item 7 is taken to be the expiry column, so a change to the list's column order
             // must update this index.
-            this.caUVS5Er9xo.SelectedItems[0].SubItems[7].Text = info.ExpiredDate.ToString("yyyy-MM-dd");
+            this.lvDetail.SelectedItems[0].SubItems[7].Text = info.Expired.ToString("yyyy-MM-dd");
         }
 
         private void QueryOption_Changed(object sender, EventArgs e)
         {
-            this.e2KVuogOPbx();
+            this.BindData();
         }
 
         private void QueryButton_Click(object sender, EventArgs e)
         {
-            this.e2KVuogOPbx();
+            this.BindData();
         }
 
         /// <summary>
@@ -204,10 +204,10 @@ namespace MELNEMEX.Hotel.UI
         private void EditPayReceived(object sender, EventArgs e)
         {
             // The edit always works on the first grid row, whatever row is selected.
-            if (chyVSsffbnC.dataGridView1.Rows.Count == 0) return;
-            DataGridViewRow row = chyVSsffbnC.dataGridView1.Rows[0];
+            if (GvRtnHeader.dataGridView1.Rows.Count == 0) return;
+            DataGridViewRow row = GvRtnHeader.dataGridView1.CurrentRow;
             // A null cell value throws here, before the empty-id check runs.
-            string id = row.Cells["column_id"].Value.ToString();
+            string id = row.Cells["ID"].Value.ToString();
             if (string.IsNullOrEmpty(id))
             {
                 return;
@@ -218,32 +218,32 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
             FrmEditPayReceived frm = new FrmEditPayReceived();
-            frm.lblBillType.Text = p.BillTypeName;
-            frm.lblBillNo.Text = p.BillNumber;
+            frm.lblBillType.Text = p.OperationType;
+            frm.lblBillNo.Text = p.PatchNo;
             frm.txtReceived.Text = p.Received.ToString("0.00");
             frm.txtPaid.Text = p.Paid.ToString("0.00");
-            frm.txtYinShou.Text = p.YinShou.ToString("0.00");
-            frm.txtYinfu.Text = p.YingFu.ToString("0.00");
+            frm.txtYinShou.Text = p.Duepay.ToString("0.00");
+            frm.txtYinfu.Text = p.Rounding.ToString("0.00");
             if (frm.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             // All four amounts are reparsed from the dialog and saved together, so an untouched
             // field is written back with its two-decimal rounded value.
-            p.Received = NumConvert.ToDouble(frm.txtReceived.Text);
-            p.Paid = NumConvert.ToDouble(frm.txtPaid.Text);
-            p.YinShou = NumConvert.ToDouble(frm.txtYinShou.Text);
-            p.YingFu = NumConvert.ToDouble(frm.txtYinfu.Text);
+            p.Received = (decimal)NumConvert.ToDouble(frm.txtReceived.Text);
+            p.Paid = (decimal)NumConvert.ToDouble(frm.txtPaid.Text);
+            p.Duepay = (decimal)NumConvert.ToDouble(frm.txtYinShou.Text);
+            p.Rounding = (decimal)NumConvert.ToDouble(frm.txtYinfu.Text);
             BLLFactory<PurchaseHeader>.Instance.Update(p, id);
             // The query runs again so the grid shows the saved amounts.
-            e2KVuogOPbx();
+            BindData();
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (wLiVu48s8FY != null))
+            if (disposing && (components != null))
             {
-                wLiVu48s8FY.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -44,9 +44,9 @@ namespace MELNEMEX.Hotel.UI
 		private Label label11;
 		private Label label12;
 		private GroupBox groupBox3;
-		private WinGridView GvRtnHeader;
+		private WinGridViewPager GvRtnHeader;
 		private GroupBox groupBox4;
-		private WinGridView GvRtnDetail;
+		private WinGridViewPager GvRtnDetail;
 		private StatusStrip statusStrip1;
 		private ToolStripProgressBar prgBar;
 		private ContextMenuStrip menuList;
@@ -92,7 +92,7 @@ namespace MELNEMEX.Hotel.UI
 			this.cboQueryStore.Items.AddRange(GetStoreItems(true));
 			this.cboOperator.Items.Clear();
 			this.cboQueryOperator.Items.Clear();
-			List<MELNEMEX.Security.Entity.UserInfo> all = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+			List<MELNEMEX.Security.Entity.UserInfo> all = BLLFactory<Operator>.Instance.GetAll();
 			foreach (MELNEMEX.Security.Entity.UserInfo obj in all)
 			{
 				this.cboOperator.Items.Add(obj.FullName);
@@ -105,7 +105,7 @@ namespace MELNEMEX.Hotel.UI
 			// pattern's precision before it becomes the search range.
 			this.dtDt2.Value = Convert.ToDateTime(DateTime.Now.ToString(Resources.get_Item(213990)));
 			this.dtDt1.Value = Convert.ToDateTime(DateTime.Now.ToString(Resources.get_Item(213940)));
-			this.txtCode.Text = BLLFactory<PurchaseHeader>.Instance.CreateCode(false);
+			this.txtCode.Text = BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(false);
 		}
 
 		private void FrmReturn_Load(object sender, EventArgs e)
@@ -140,7 +140,7 @@ namespace MELNEMEX.Hotel.UI
 			}
 			// Always reads the first grid row, not the double-clicked one, so every double-click
 			// shows the details of whichever return sits at the top of the header grid.
-			DataGridViewRow row = this.GvRtnHeader.dataGridView1.Rows[0];
+			DataGridViewRow row = this.GvRtnHeader.dataGridView1.CurrentRow;
 			string id = row.Cells[Resources.get_Item(209768)].Value.ToString();
 			if (string.IsNullOrEmpty(id))
 			{

@@ -27,17 +27,17 @@ namespace MELNEMEX.Hotel.UI
             // Change due is payment plus the balance from GetConsumptionTypeRate minus the amount.
             // For example, paying 300 with a balance of 200 against 450 shows 50.00, and a
             // negative value means money is still owed.
-            t1dXAMENXb.Text = (dPay + dBalance - dAmount).ToString("F2");
+            textBox1.Text = (dPay + dBalance - dAmount).ToString("F2");
         }
 
         private string GetConsumptionType()
         {
             // This is the fallback text when no payment option is checked.
             string payType = "其他";
-            if (jn2XLPLRXN.Checked) payType = jn2XLPLRXN.Text;
-            else if (e6vXhCNOnE.Checked) payType = e6vXhCNOnE.Text;
-            else if (cb4XwW4s9N.Checked) payType = cb4XwW4s9N.Text;
-            else if (KK4Xil7vRp.Checked) payType = KK4Xil7vRp.Text;
+            if (chkIsMem.Checked) payType = chkIsMem.Text;
+            else if (chkPhone.Checked) payType = chkPhone.Text;
+            else if (checkBox3.Checked) payType = checkBox3.Text;
+            else if (checkBox4.Checked) payType = checkBox4.Text;
 
             return payType;
         }
@@ -47,11 +47,11 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private decimal GetConsumptionTypeRate()
         {
-            decimal rate = Convert.ToDecimal(LPoytJEe0f.Tag);
-            // KK4Xil7vRp is left out on purpose, so only the other three methods can zero the
-            // balance when UAwXHrP8f8 is checked.
-            bool isOn = jn2XLPLRXN.Checked || e6vXhCNOnE.Checked || cb4XwW4s9N.Checked;
-            if (isOn && UAwXHrP8f8.Checked) rate = 0;
+            decimal rate = Convert.ToDecimal(labDeposit.Tag);
+            // checkBox4 is left out on purpose, so only the other three methods can zero the
+            // balance when checkBox5 is checked.
+            bool isOn = chkIsMem.Checked || chkPhone.Checked || checkBox3.Checked;
+            if (isOn && checkBox5.Checked) rate = 0;
 
             return rate;
         }
@@ -62,9 +62,9 @@ namespace MELNEMEX.Hotel.UI
             {
                 if (!UIHelper.ShowConfirmYesNo("确定要执行退房操作吗？")) return;
 
-                // A name is required only when jn2XLPLRXN is the method, because that method takes
+                // A name is required only when chkIsMem is the method, because that method takes
                 // the name from txtName.
-                if (jn2XLPLRXN.Checked && txtName.Text.Trim() == "")
+                if (chkIsMem.Checked && txtName.Text.Trim() == "")
                 {
                     UIHelper.ShowMessage("房客姓名不能为空!");
                     UIHelper.SelectAllText(txtName);
@@ -78,7 +78,7 @@ namespace MELNEMEX.Hotel.UI
 
                 // The payment shortfall is only rejected when no payment method is checked. Any
                 // checked method lets a shortfall through.
-                if (pay + dBalance < amount && !KK4Xil7vRp.Checked && !cb4XwW4s9N.Checked && !e6vXhCNOnE.Checked && !jn2XLPLRXN.Checked)
+                if (pay + dBalance < amount && !checkBox4.Checked && !checkBox3.Checked && !chkPhone.Checked && !chkIsMem.Checked)
                 {
                     UIHelper.ShowMessage("实付金额不能小于应付金额!");
                     UIHelper.SelectAllText(txtPay);
@@ -87,27 +87,27 @@ namespace MELNEMEX.Hotel.UI
 
                 //客户信息
                 RoomBillInfo billInfo = new RoomBillInfo();
-                billInfo.RoomId = n43yXHCs0m.Text;
+                billInfo.RoomId = labroomNumber.Text;
                 billInfo.Amount = amount;
                 billInfo.PayType = GetConsumptionType();
-                billInfo.Paid = Convert.ToDecimal(y7Vy6GxhcG.Tag);
+                billInfo.Paid = Convert.ToDecimal(labHasPay.Tag);
                 billInfo.CheckOutDate = DateTime.Now;
-                billInfo.OperatorName = Portal.gc.LoginInfo.UserName;
-                billInfo.CustomerName = jn2XLPLRXN.Checked ? txtName.Text : Sv7yeEr7J3.Text;
+                billInfo.OperatorName = Portal.gc.LoginInfo.FullName;
+                billInfo.CustomerName = chkIsMem.Checked ? txtName.Text : labCustometName.Text;
                 billInfo.Discount = GetConsumptionTypeRate();
-                billInfo.IsOrder = ygUyK7cTJ7.IsPreOrder;
-                billInfo.NoChange = Hr2X5F4X7B.Checked;
-                billInfo.Change = Convert.ToDecimal(t1dXAMENXb.Text);
-                billInfo.BillNo = zwjX8kEbMm.Text;
-                billInfo.Deposit = Convert.ToDecimal(d03yjLp5vn.Tag);
+                billInfo.IsOrder = orderInfo.IsPreOrder;
+                billInfo.NoChange = chkIsRemark.Checked;
+                billInfo.Change = Convert.ToDecimal(textBox1.Text);
+                billInfo.BillNo = labBillNo.Text;
+                billInfo.Deposit = Convert.ToDecimal(labDeposit.Tag);
                 billInfo.Payback = Convert.ToDecimal(txtAmount.Text);
                 billInfo.Status = "退房";
-                billInfo.Remark = H8vyQGj9Xk.Text;
+                billInfo.Remark = labRemark.Text;
                 // Goods are reversed only when the payment method's text equals the name of
                 // CheckStatus.Quit. Any other text records the room consumption as it is.
                 if (billInfo.PayType == CheckStatus.Quit.ToString())
                 {
-                    List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetGoodsConsumption((string)RoomInfo.ID);
+                    List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
 
                     foreach (ConsumerListInfo item in consumer)
                     {
@@ -123,19 +123,19 @@ namespace MELNEMEX.Hotel.UI
                         // the goods unchanged.
                         if (!opResult) continue;
 
-                        BLLFactory<Goods>.Instance.Out(item.GoodsId, item.GoodsName, quantity);
+                        BLLFactory<Goods>.Instance.Out(item.ItemNo, item.ItemName, quantity);
                     }
                 }
                 else
                 {
-                       List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption((string)RoomInfo.ID);
+                       List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption(RoomInfo.RoomNo);
                        foreach (ConsumerListInfo item in consumer)
                        {
                            BLLFactory<ConsumerList>.Instance.Insert(item);
                        }
                 }
                 List<string> pcid = new List<string>();
-                foreach (ListViewItem lv in H3oXg6FwUa.Items)
+                foreach (ListViewItem lv in listView1.Items)
                 {
                     string xhBarcode = (string)lv.SubItems[0].Tag;
 
@@ -145,32 +145,32 @@ namespace MELNEMEX.Hotel.UI
                 }
 
                 //保存
-                bool ok = BLLFactory<RoomBill>.Instance.CheckOutRoom(billInfo, ygUyK7cTJ7, pcid);
+                bool ok = BLLFactory<RoomBill>.Instance.CheckOutRoom(billInfo, orderInfo, pcid);
                 if (!ok)
                 {
                     UIHelper.ShowMessage("操作失败,请重试!");
                     return;
                 }
 
-                string printerName = UAwXHrP8f8.Checked ? "InitCheckOutPrinter" : "CheckOutPrinter";
+                string printerName = checkBox5.Checked ? "InitCheckOutPrinter" : "CheckOutPrinter";
 
                 // The logged total is the outstanding amount minus what was already paid. When
-                // UAwXHrP8f8 is checked it becomes the negative of the LPoytJEe0f tag instead.
-                decimal total = UguyJf9Jvi - ygUyK7cTJ7.Paid;
-                if (UAwXHrP8f8.Checked)
+                // checkBox5 is checked it becomes the negative of the labDeposit tag instead.
+                decimal total = ConsumerTotal - orderInfo.DepositMoney;
+                if (checkBox5.Checked)
                 {
-                    total = -1 * Convert.ToDecimal(LPoytJEe0f.Tag);
+                    total = -1 * Convert.ToDecimal(labDeposit.Tag);
                 }
 
                 string content = "CheckOut" + printerName;
-                if (cb4XwW4s9N.Checked) content = content + cb4XwW4s9N.Text;
-                else if (e6vXhCNOnE.Checked) content = content + e6vXhCNOnE.Text;
-                else if (KK4Xil7vRp.Checked) content = content + KK4Xil7vRp.Text;
-                else if (jn2XLPLRXN.Checked) content = content + jn2XLPLRXN.Text;
+                if (checkBox3.Checked) content = content + checkBox3.Text;
+                else if (chkPhone.Checked) content = content + chkPhone.Text;
+                else if (checkBox4.Checked) content = content + checkBox4.Text;
+                else if (chkIsMem.Checked) content = content + chkIsMem.Text;
                 else content = content + "0";
                 // The remark has the form "CheckOut" + printer + method, then "|amount|bill
                 // number".
-                content = content + string.Format("|{0}|{1}", billInfo.Amount, zwjX8kEbMm.Text);
+                content = content + string.Format("|{0}|{1}", billInfo.Amount, labBillNo.Text);
                 SaveLog(total, billInfo.RoomId, content);
 
                 DialogResult = DialogResult.OK;
@@ -195,11 +195,11 @@ namespace MELNEMEX.Hotel.UI
             MoneyDetailInfo info = new MoneyDetailInfo();
             info.Amount = total;
             info.ActType = "003";
-            info.Opertor = Portal.gc.LoginInfo.UserName;
+            info.Opertor = Portal.gc.LoginInfo.FullName;
             info.AddDate = DateTime.Now;
-            info.CustomerName = ygUyK7cTJ7.CustomerName;
-            info.OrderNo = ygUyK7cTJ7.OrderNo;
-            info.SourceOpertor = ygUyK7cTJ7.Opertator;
+            info.CustomerName = orderInfo.CustomerName;
+            info.OrderNo = orderInfo.OrderNo;
+            info.SourceOpertor = orderInfo.Createor;
             info.RoomNo = roomInfo;
             info.Remark = str;
             BLLFactory<MoneyDetail>.Instance.Insert(info);

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI.Controls;
+using MELNEMEX.OrderWater.Commons;
 
 using System.Text;
 
@@ -16,7 +17,7 @@ namespace MELNEMEX.Hotel.UI
 	{
 		private void btnPrint_Click(object sender, System.EventArgs e)
 		{
-			if(lstGoods.Items.Count==0)
+			if(listView1.Items.Count==0)
 			{
 				MessageBox.Show("没有可打印的记录");
 				return;
@@ -25,18 +26,18 @@ namespace MELNEMEX.Hotel.UI
 			StringBuilder sb=new StringBuilder();
 			sb.AppendFormat("确认开台单位：{0}\r\n", Portal.gc.gAppUnit);
 			sb.AppendFormat("\r\n");
-			sb.AppendFormat("{0}\r\n", lblRoomName.Text);
+			sb.AppendFormat("{0}\r\n", labRoomDesc.Text);
 			sb.AppendFormat("客户单位：{0}\r\n", txtName.Text);
-			sb.AppendFormat("确认退房房间号码：{0}\r\n", RoomInfo.RoomNO);
+			sb.AppendFormat("确认退房房间号码：{0}\r\n", RoomInfo.RoomNo);
 			sb.AppendFormat("{0}\r\n", DateTime.Now);
 			sb.AppendFormat("\r\n");
 
 			ListViewItem item;
 			string remark;
 
-			for(int index=0;index<lstGoods.Items.Count;index++)
+			for(int index=0;index<listView1.Items.Count;index++)
 			{
-				item=(ListViewItem)lstGoods.Items[index];
+				item=(ListViewItem)listView1.Items[index];
 				// An empty remark becomes a space so the tab-separated columns still line up.
 				remark=(string)item.SubItems[1].Text;
 				if(remark=="")
@@ -52,11 +53,11 @@ namespace MELNEMEX.Hotel.UI
 			sb.AppendFormat("\r\n");
 			// Every total label and text box must hold a decimal. An empty field makes
 			// Decimal.Parse throw, and nothing is printed.
-			sb.AppendFormat("帐款合计：{0}\r\n", Convert.ToDecimal(lblAccounTotal.Text).ToString("0.00"));
+			sb.AppendFormat("帐款合计：{0}\r\n", Convert.ToDecimal(labPriceTotal.Text).ToString("0.00"));
 			sb.AppendFormat("折扣金额：{0}\r\n", Decimal.Parse(txtAmount.Text).ToString("0.00"));
-			sb.AppendFormat("{0}\r\n", CommonFunction.ParseDecimal(txtAmount.Text));
+			sb.AppendFormat("{0}\r\n", RMBUtil.CmycurD(txtAmount.Text));
 			sb.AppendFormat("已付金额：{0}\r\n", Decimal.Parse(txtPay.Text).ToString("0.00"));
-			sb.AppendFormat("实收消费金额：{0}\r\n", Decimal.Parse(lblActualCost.Text).ToString("0.00"));
+			sb.AppendFormat("实收消费金额：{0}\r\n", Decimal.Parse(labAmount.Text).ToString("0.00"));
 			sb.AppendFormat("\r\n");
 
 			Portal.gc.Print(sb.ToString());
@@ -70,7 +71,7 @@ namespace MELNEMEX.Hotel.UI
 			{
 				return;
 			}
-			foreach(ListViewItem item in this.lstGoods.Items)
+			foreach(ListViewItem item in this.listView1.Items)
 			{
 				//取得明细
 				ConsumerListInfo detailInfo=item.Tag as ConsumerListInfo;
@@ -102,7 +103,7 @@ namespace MELNEMEX.Hotel.UI
 					continue;
 
 				//更新临时折扣表
-				RoomTempDiscountInfo rtdInfo=(RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindSingle("PriceID=@0 and RoomID=@1",detailInfo.PriceID,detailInfo.RoomID);
+				RoomTempDiscountInfo rtdInfo=(RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindSingle("PriceID=@0 and RoomNo=@1",detailInfo.PriceID,detailInfo.RoomNo);
 				// A room can have only one temporary discount per price. An existing row gets the
 				// new rate, and a row is inserted only when none exists.
 				if(rtdInfo==null)
@@ -111,7 +112,7 @@ namespace MELNEMEX.Hotel.UI
 					rtdInfo.DiscountRate=discountrate;
 					rtdInfo.PriceID=detailInfo.PriceID;
 					rtdInfo.Remark="";
-					rtdInfo.RoomID=detailInfo.RoomID;
+					rtdInfo.RoomNo=detailInfo.RoomNo;
 					rtdInfo.CreateDate=DateTime.Now;
 					BLLFactory<RoomTempDiscount>.Instance.Insert(rtdInfo);
 				}
@@ -122,7 +123,7 @@ namespace MELNEMEX.Hotel.UI
 				}
 			}
 			// 报进来的折扣重新显示所有的消费金额
-			BindData(RoomInfo);
+			ShowEntity(RoomInfo);
 		}
 
 		private void menuDiscount_Click(object sender, System.EventArgs e)
@@ -132,7 +133,7 @@ namespace MELNEMEX.Hotel.UI
 
 		private void menuCheckOut_Click(object sender, System.EventArgs e)
 		{
-			btnCheckOut_Click(null, null);
+			btnOk_Click(null, null);
 		}
 
 		private void btnChoose_Click(object sender, System.EventArgs e)
@@ -163,7 +164,7 @@ namespace MELNEMEX.Hotel.UI
 			{
 				return;
 			}
-			txtName.Text=info.CustomerUnit;
+			txtName.Text=info.CompanyName;
 		}
 
 		/// <summary>

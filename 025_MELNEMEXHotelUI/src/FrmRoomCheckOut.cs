@@ -90,28 +90,28 @@ namespace MELNEMEX.Hotel.UI
             {
                 return;
             }
-            groupBox2.Text = "[" + roomInfo.RoomID + "]费用明细";
+            groupBox2.Text = "[" + roomInfo.RoomNo + "]费用明细";
             // This call also refills listView1 and sets hasPay, so it must run before hasPay is
             // shown below.
             ConsumerTotal = CalculateConsumerTotal(roomInfo);
 
-            lbTotalRow.Text = string.Format("{0}条记录", ConsumerTotal);
-            labroomNumber.Text = roomInfo.RoomID;
-            labRoomDesc.Text = roomInfo.RoomTypeDesc;
+            lbTotalRow.Text = string.Format("{0}条记录", listView1.Items.Count);
+            labroomNumber.Text = roomInfo.RoomNo;
+            labRoomDesc.Text = roomInfo.RoomType;
 
             // When no order is found for the room, the method stops here: the fee list and room
             // labels show the new room, but the guest, amount and bill-number fields keep their
             // previous values.
-            orderInfo = BLLFactory<Order>.Instance.FindByRoomID(roomInfo.RoomID);
+            orderInfo = BLLFactory<Order>.Instance.GetCurrentOrder(roomInfo.RoomNo);
             if (orderInfo == null)
             {
                 return;
             }
 
-            CustomerInfo customer = BLLFactory<Customer>.Instance.FindByID(orderInfo.CustomerID);
-            labName.Text = orderInfo.Name;
-            txtName.Text = orderInfo.Name;
-            labCustometName.Text = customer.CustomerName;
+            CustomerInfo customer = BLLFactory<Customer>.Instance.FindByID(orderInfo.Customer_ID);
+            labName.Text = orderInfo.CustomerName;
+            txtName.Text = orderInfo.CustomerName;
+            labCustometName.Text = customer.Name;
             labCustomerPhone.Text = customer.Telephone;
 
             labPriceTotal.Text = ConsumerTotal.ToString("N2");
@@ -122,20 +122,20 @@ namespace MELNEMEX.Hotel.UI
             labAmount.Tag = ConsumerTotal;
             labHasPay.Text = hasPay.ToString("N2");
             labHasPay.Tag = hasPay;
-            labDeposit.Text = orderInfo.Deposit.ToString("N2");
-            labDeposit.Tag = orderInfo.Deposit;
+            labDeposit.Text = orderInfo.DepositMoney.ToString("N2");
+            labDeposit.Tag = orderInfo.DepositMoney;
             txtAmount.Text = ConsumerTotal.ToString("N2");
             txtAmount.Tag = ConsumerTotal;
             txtPay.Text = "0.00";
             // txtPay is reset to zero and its change handler is run directly, with null sender and
             // args, so the figures that depend on the payment are recomputed for the newly shown
             // room.
-            txtPay_TextChanged(null, null);
+            txtPay_KeyUp(null, null);
             txtPay.Focus();
 
-            if (!string.IsNullOrEmpty(orderInfo.Remark))
+            if (!string.IsNullOrEmpty(orderInfo.Note))
             {
-                labRemark.Text = orderInfo.Remark;
+                labRemark.Text = orderInfo.Note;
             }
             else
             {
@@ -156,7 +156,7 @@ namespace MELNEMEX.Hotel.UI
         {
             if (roomInfo == null) return 0;
             decimal sum = 0.0M;
-            List<ConsumerListInfo> list = BLLFactory<Room>.Instance.GetAllConsumption(roomInfo.RoomID);
+            List<ConsumerListInfo> list = BLLFactory<Room>.Instance.GetAllConsumption(roomInfo.RoomNo);
             // The list is cleared before refilling, so the grid only ever holds the selected
             // room's items.
             listView1.Items.Clear();
@@ -165,25 +165,25 @@ namespace MELNEMEX.Hotel.UI
             hasPay = 0.0M;
             foreach (ConsumerListInfo item in list)
             {
-                ListViewItem listitem = new ListViewItem(item.ConsumerID);
-                listitem.SubItems.Add(item.ItemDesc);
-                listitem.SubItems.Add(item.ConTotal.ToString("N2"));
+                ListViewItem listitem = new ListViewItem(item.ID.ToString());
+                listitem.SubItems.Add(item.ItemName);
+                listitem.SubItems.Add(item.Price.ToString("N2"));
                 listitem.SubItems.Add(item.Discount.ToString());
                 listitem.SubItems.Add(item.Taxes.ToString("N2"));
                 // hasPay adds ConTotal plus Taxes per item, while the returned sum adds Amount, so
                 // the two totals can differ for the same list.
-                hasPay += item.ConTotal + item.Taxes;
-                listitem.SubItems.Add((item.ConTotal + item.Taxes).ToString("N2"));
-                listitem.SubItems.Add(item.ConNum.ToString());
+                hasPay += item.Price + item.Taxes;
+                listitem.SubItems.Add((item.Price + item.Taxes).ToString("N2"));
+                listitem.SubItems.Add(item.Quantity.ToString());
                 listitem.SubItems.Add(item.Amount.ToString("N2"));
-                listitem.SubItems.Add(item.ConsumerDate.ToString());
-                listitem.SubItems.Add(item.Remark);
+                listitem.SubItems.Add(item.BeginTime.ToString());
+                listitem.SubItems.Add(item.Note);
                 // The whole consumption record is kept on the row so later handlers can read it
                 // without another lookup.
                 listitem.Tag = item;
                 // Rows with a negative ConNum are drawn in red; their Amount is still added to the
                 // total.
-                if (item.ConNum < 0)
+                if (item.Quantity < 0)
                 {
                     listitem.ForeColor = Color.Red;
                 }
@@ -220,15 +220,15 @@ namespace MELNEMEX.Hotel.UI
             treeView1.BeginUpdate();
             foreach (var item in roomTypeList)
             {
-                string name = String.Format("{0}[以入住:{1}]", item.TypeID, item.CheckInCount);
+                string name = String.Format("{0}[以入住:{1}]", item.Name, item.CheckInCount);
                 TreeNode parNode = new TreeNode(name, 0, 0);
                 this.treeView1.Nodes.Add(parNode);
                 // Only rooms whose status is CheckIn are listed under each room type; a type with
                 // no such rooms still gets its parent node.
-                var roomList = BLLFactory<Room>.Instance.FindRooms(item.TypeID, RoomStatus.CheckIn.ToString());
+                var roomList = BLLFactory<Room>.Instance.FindRooms(item.Name, RoomStatus.CheckIn.ToString());
                 foreach (RoomInfo rInfo in roomList)
                 {
-                    var chileNode = new TreeNode(rInfo.RoomID, 1, 1);
+                    var chileNode = new TreeNode(rInfo.RoomNo, 1, 1);
                     // Only room nodes carry a RoomInfo in Tag; room-type parent nodes have none,
                     // which the selection handler relies on.
                     chileNode.Tag = rInfo;

@@ -18,6 +18,7 @@ namespace MELNEMEX.Hotel.BLL
         public virtual bool Delete(object id) { return baseDal.Delete(id); }
         public virtual T FindByID(object id) { return baseDal.FindByID(id); }
         public virtual T FindSingle(string condition) { return baseDal.FindSingle(condition); }
+        public virtual T FindSingle(string condition, params object[] values) { return baseDal.FindSingle(condition, values); }
         public virtual List<T> Find(string condition) { return baseDal.Find(condition); }
         public virtual List<T> Find(string condition, PagerInfo info) { return baseDal.Find(condition, info); }
         public virtual List<T> GetAll() { return baseDal.GetAll(); }

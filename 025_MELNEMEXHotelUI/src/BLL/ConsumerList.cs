@@ -1,12 +1,12 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL
 {
     public class ConsumerList : BaseBLL<ConsumerListInfo>
     {
+        public System.Data.DataTable GetCostAnalyzeReport(string where)
+        {
+            return TradeReport.CostAnalyze("ConsumerList", where);
+        }
     }
 }

@@ -45,10 +45,18 @@ namespace MELNEMEX.Hotel.BLL
         /// <summary>
         /// 改变商品库存（数量为负即减少）
         /// </summary>
-        public bool UpdateStock(string goodsType, string itemNo, double quantity)
+        public bool UpdateStock(string itemNo, string itemName, double quantity)
         {
             return HotelDb.ExecuteNonQuery("UPDATE Goods SET StockQuantity=StockQuantity+@quantity WHERE ItemNo=@itemNo",
                 new Dictionary<string, object> { { "@quantity", quantity }, { "@itemNo", itemNo } }) > 0;
+        }
+
+        /// <summary>
+        /// 退回商品：库存加回数量
+        /// </summary>
+        public bool Out(string itemNo, string itemName, int quantity)
+        {
+            return UpdateStock(itemNo, itemName, quantity);
         }
 
         /// <summary>
@@ -58,6 +66,15 @@ namespace MELNEMEX.Hotel.BLL
         {
             return HotelDb.ExecuteNonQuery("UPDATE Goods SET StockQuantity=StockQuantity-@quantity WHERE ItemNo=@itemNo AND StockQuantity>=@quantity",
                 new Dictionary<string, object> { { "@quantity", quantity }, { "@itemNo", itemNo } }) > 0;
+        }
+    
+
+        /// <summary>
+        /// 退货：库存按数量改变（数量为负即减少）
+        /// </summary>
+        public bool RsyncStockNumber(string itemNo, string itemName, int quantity)
+        {
+            return UpdateStock(itemNo, itemName, quantity);
         }
     }
 }

@@ -1,11 +1,10 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL
 {
+    /// <summary>
+    /// 生产厂家（供应商）
+    /// </summary>
     public class Manufacture : BaseBLL<ManufactureInfo>
     {
     }

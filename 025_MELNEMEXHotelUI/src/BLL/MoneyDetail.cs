@@ -1,7 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL

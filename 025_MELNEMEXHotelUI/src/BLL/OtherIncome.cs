@@ -8,5 +8,9 @@ namespace MELNEMEX.Hotel.BLL
 {
     public class OtherIncome : BaseBLL<OtherIncomeInfo>
     {
+        public DataTable GetTradeDetail(DateTime start, DateTime end, bool income)
+        {
+            return TradeReport.OtherIncome("OtherIncome", start, end, income);
+        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Data;
 using MELNEMEX.Hotel.DALSQLite;
@@ -6,7 +5,18 @@ using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL
 {
+    /// <summary>
+    /// 进货、退货单据的明细
+    /// </summary>
     public class PurchaseDetail : BaseBLL<PurchaseDetailInfo>
     {
+        /// <summary>
+        /// 某单据的明细
+        /// </summary>
+        public DataTable GetDetailTable(int purchaseId)
+        {
+            return HotelDb.GetDataTable("SELECT * FROM PurchaseDetail WHERE PurchaseID=@id ORDER BY ID",
+                new Dictionary<string, object> { { "@id", purchaseId } });
+        }
     }
 }

@@ -98,6 +98,22 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 房间当前订单中的商品消费（有商品编号的）
+        /// </summary>
+        public List<ConsumerListInfo> GetGoodsConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => !string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
+        /// 房间当前订单中的房费等非商品消费
+        /// </summary>
+        public List<ConsumerListInfo> GetRoomConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
         /// 按状态统计全部房间
         /// </summary>
         public RoomStatusInfo GetStatus()

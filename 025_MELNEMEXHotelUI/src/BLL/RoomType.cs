@@ -11,6 +11,19 @@ namespace MELNEMEX.Hotel.BLL
     /// </summary>
     public class RoomType : BaseBLL<RoomTypeInfo>
     {
+        /// <summary>
+        /// 全部房型，含各房型已入住的房间数
+        /// </summary>
+        public override List<RoomTypeInfo> GetAll()
+        {
+            List<RoomTypeInfo> list = base.GetAll();
+            foreach (RoomTypeInfo info in list)
+            {
+                info.CheckInCount = BLLFactory<Room>.Instance.FindRooms(info.Name, RoomStatus.Occupy).Count;
+            }
+            return list;
+        }
+
         public RoomTypeInfo FindByName(string name)
         {
             return FindSingle(string.Format("Name='{0}'", (name ?? "").Replace("'", "''")));

@@ -14,11 +14,29 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 改变商品库存（按商品编号；数量为负即减少）
+        /// </summary>
+        public bool UpdateStock(string itemNo, string itemName, int quantity)
+        {
+            return MELNEMEX.Hotel.DALSQLite.HotelDb.ExecuteNonQuery("UPDATE TeaGoods SET Stock=Stock+@quantity WHERE ID=@id OR Name=@name",
+                new Dictionary<string, object> { { "@quantity", quantity }, { "@id", itemNo }, { "@name", itemName } }) > 0;
+        }
+
+        /// <summary>
         /// 商品的各客户等级折扣
         /// </summary>
         public List<TeaGoodsDiscountInfo> GetDiscountList(int goodsId)
         {
             return BLLFactory<TeaGoodsDiscount>.Instance.Find(string.Format("Goods_ID={0}", goodsId));
+        }
+    
+
+        /// <summary>
+        /// 退货：库存按数量改变（数量为负即减少）
+        /// </summary>
+        public bool RsyncStockNumber(string itemNo, string itemName, int quantity)
+        {
+            return UpdateStock(itemNo, itemName, quantity);
         }
     }
 }

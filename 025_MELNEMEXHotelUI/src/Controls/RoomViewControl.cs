@@ -46,8 +46,10 @@ namespace MELNEMEX.Hotel.UI
                 }
             };
             listView.DoubleClick += delegate { OpenOrderDialog(new FrmAddConsume()); };
-            menu.Items.Add("住店登记", null, delegate { OpenDialog(new FrmEditRoomRegister()); });
+            menu.Items.Add("开房", null, delegate { OpenRoomOrder(); });
+            menu.Items.Add("住店登记", null, delegate { OpenOrderDialog(new FrmEditRoomRegister()); });
             menu.Items.Add("消费入账", null, delegate { OpenOrderDialog(new FrmAddConsume()); });
+            menu.Items.Add("结账退房", null, delegate { OpenOrderDialog(new FrmRoomCheckOut()); });
             menu.Items.Add("更改房态", null, delegate { OpenDialog(new FrmChangeRoomStatus()); });
             menu.Items.Add(new ToolStripSeparator());
             menu.Items.Add("刷新", null, delegate { UpdateStatus(); });
@@ -106,6 +108,23 @@ namespace MELNEMEX.Hotel.UI
         public void ChangeRoomStatus(string roomStatus)
         {
             roomStatusFilter = roomStatus;
+            UpdateStatus();
+        }
+
+        /// <summary>
+        /// 开房：选中的空房为主房间
+        /// </summary>
+        private void OpenRoomOrder()
+        {
+            RoomInfo room = SelectedRoom;
+            if (room == null || room.Status != RoomStatus.Available)
+            {
+                MELNEMEX.OrderWater.Commons.MessageUtil.ShowTips("请选择空房");
+                return;
+            }
+            FrmEditRoomOrder dialog = new FrmEditRoomOrder();
+            dialog.RoomInfo = room;
+            dialog.ShowDialog();
             UpdateStatus();
         }
 

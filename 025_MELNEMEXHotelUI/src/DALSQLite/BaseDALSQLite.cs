@@ -20,13 +20,27 @@ namespace MELNEMEX.Hotel.DALSQLite
         {
             string name = typeof(T).Name;
             tableName = name.EndsWith("Info") ? name.Substring(0, name.Length - 4) : name;
+            HashSet<string> columns = TableColumns(tableName);
             properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanRead && p.CanWrite && IsColumnType(p.PropertyType)).ToArray();
+                .Where(p => p.CanRead && p.CanWrite && IsColumnType(p.PropertyType) && columns.Contains(p.Name)).ToArray();
         }
 
         public string TableName
         {
             get { return tableName; }
+        }
+
+        /// <summary>
+        /// 表的字段名（实体中没有对应字段的属性不读写）
+        /// </summary>
+        private static HashSet<string> TableColumns(string table)
+        {
+            HashSet<string> columns = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (DataRow row in HotelDb.GetDataTable(string.Format("PRAGMA table_info([{0}])", table)).Rows)
+            {
+                columns.Add(row["name"].ToString());
+            }
+            return columns;
         }
 
         private static bool IsColumnType(Type type)
@@ -116,6 +130,20 @@ namespace MELNEMEX.Hotel.DALSQLite
         {
             List<T> list = Find(condition);
             return list.Count > 0 ? list[0] : null;
+        }
+
+        /// <summary>
+        /// 按条件查找一条记录；条件中的 @0、@1 ... 依次取 values 的值
+        /// </summary>
+        public virtual T FindSingle(string condition, params object[] values)
+        {
+            Dictionary<string, object> parameters = new Dictionary<string, object>();
+            for (int i = 0; i < values.Length; i++)
+            {
+                parameters["@" + i] = values[i];
+            }
+            DataTable table = HotelDb.GetDataTable(string.Format("SELECT * FROM [{0}]{1} LIMIT 1", tableName, Where(condition)), parameters);
+            return table.Rows.Count > 0 ? ToEntity(table.Rows[0]) : null;
         }
 
         public virtual List<T> Find(string condition)

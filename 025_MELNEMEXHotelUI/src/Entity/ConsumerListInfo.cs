@@ -15,6 +15,11 @@ namespace MELNEMEX.Hotel.Entity
         public string Unit { get; set; }
         public decimal Price { get; set; }
         public double Discount { get; set; }
+        public double DiscountRate { get; set; }
+        public decimal DiscountAmount { get; set; }
+        public decimal Taxes { get; set; }
+        public string PriceID { get; set; }
+        public string ConsumeReasonID { get; set; }
         public decimal DiscountPrice { get; set; }
         public double Quantity { get; set; }
         public decimal Amount { get; set; }

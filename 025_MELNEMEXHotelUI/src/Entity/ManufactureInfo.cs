@@ -6,5 +6,7 @@ namespace MELNEMEX.Hotel.Entity
     public class ManufactureInfo
     {
         public int ID { get; set; }
+        public string Code { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -24,6 +24,7 @@ namespace MELNEMEX.Hotel.Entity
         public int PreLivedDays { get; set; }
         public bool IsPartTime { get; set; }
         public bool IsCheckOut { get; set; }
+        public bool IsPreOrder { get; set; }
         public DateTime CreateDate { get; set; }
         public string Createor { get; set; }
         public string Note { get; set; }

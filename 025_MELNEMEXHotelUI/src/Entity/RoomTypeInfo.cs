@@ -14,6 +14,10 @@ namespace MELNEMEX.Hotel.Entity
         public decimal HourPrice { get; set; }
         public decimal Deposit { get; set; }
         public bool AllowHour { get; set; }
+        /// <summary>
+        /// 已入住的房间数（由 RoomType.GetAll 统计）
+        /// </summary>
+        public int CheckInCount { get; set; }
         public string Note { get; set; }
     }
 }

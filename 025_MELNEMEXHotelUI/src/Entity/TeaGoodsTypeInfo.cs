@@ -7,6 +7,5 @@ namespace MELNEMEX.Hotel.Entity
     {
         public int ID { get; set; }
         public string GoodsType { get; set; }
-        public string Remark { get; set; }
     }
 }

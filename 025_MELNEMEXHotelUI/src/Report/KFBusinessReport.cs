@@ -39,14 +39,14 @@ namespace MELNEMEX.Hotel.UI.Report
         private System.Windows.Forms.Label lbl_MonthEndDate;
         private System.Windows.Forms.Label lbl_MonthStartDate;
         private System.Windows.Forms.GroupBox grb_MonthReport;
-        private MELNEMEX.Pager.WinControl.WinGridView g_DataGridView;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager g_DataGridView;
         private System.Windows.Forms.ContextMenuStrip cms_Business;
         private System.Windows.Forms.ToolStripMenuItem mnu_Business;
         private System.Windows.Forms.StatusStrip sts_Status;
         private System.Windows.Forms.ToolStripProgressBar tsp_ProgressBar;
         private System.Windows.Forms.ContextMenuStrip cms_Month;
         private System.Windows.Forms.ToolStripMenuItem mnu_Month;
-        private MELNEMEX.Pager.WinControl.WinGridView g_MonthGridView;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager g_MonthGridView;
 
         // 窗体加载
         private void KFBusinessReport_Load(object sender, EventArgs e)
@@ -317,7 +317,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lbl_BusinessEndDate = new System.Windows.Forms.Label();
             this.lbl_BusinessStartDate = new System.Windows.Forms.Label();
             this.grb_BusinessReport = new System.Windows.Forms.GroupBox();
-            this.g_DataGridView = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.g_DataGridView = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.tab_MonthTrade = new System.Windows.Forms.TabPage();
             this.grb_MonthCondition = new System.Windows.Forms.GroupBox();
             this.rdo_MonthCheckOut = new System.Windows.Forms.RadioButton();
@@ -330,7 +330,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lbl_MonthEndDate = new System.Windows.Forms.Label();
             this.lbl_MonthStartDate = new System.Windows.Forms.Label();
             this.grb_MonthReport = new System.Windows.Forms.GroupBox();
-            this.g_MonthGridView = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.g_MonthGridView = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.cms_Business = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnu_Business = new System.Windows.Forms.ToolStripMenuItem();
             this.sts_Status = new System.Windows.Forms.StatusStrip();

@@ -41,9 +41,9 @@ namespace MELNEMEX.Hotel.UI.Report
         private ToolStripProgressBar toolStripProgressBar1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem MenuReport;
-        private WinGridView gridViewBillInfo;
+        private WinGridViewPager gridViewBillInfo;
         private GroupBox groupBox3;
-        private WinGridView gridDetail;
+        private WinGridViewPager gridDetail;
         private ContextMenuStrip contextMenuStrip2;
         private ToolStripMenuItem MenuReport2;
         private ToolStripMenuItem MenuEdit;
@@ -345,14 +345,14 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblTo = new System.Windows.Forms.Label();
             this.lblFrom = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.gridViewBillInfo = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.gridViewBillInfo = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MenuReport = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.gridDetail = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.gridDetail = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.contextMenuStrip2 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.MenuReport2 = new System.Windows.Forms.ToolStripMenuItem();
             this.groupBox1.SuspendLayout();

@@ -19,7 +19,7 @@ namespace MELNEMEX.Hotel.UI.Report
         private System.Windows.Forms.DateTimePicker dtpEndTime;
         private System.Windows.Forms.Label lblOpTime;
         private System.Windows.Forms.Label lblSumAmount;
-        private MELNEMEX.Pager.WinControl.WinGridView winGrid;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGrid;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem ExportXMLMenuItem;
         private System.Windows.Forms.StatusStrip StatusInfo;
@@ -64,7 +64,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblOpTime = new System.Windows.Forms.Label();
             this.lblOpUserName = new System.Windows.Forms.Label();
             this.gpbResult = new System.Windows.Forms.GroupBox();
-            this.winGrid = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGrid = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.ExportXMLMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.StatusInfo = new System.Windows.Forms.StatusStrip();

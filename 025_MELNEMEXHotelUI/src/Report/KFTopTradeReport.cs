@@ -46,8 +46,8 @@ namespace MELNEMEX.Hotel.UI.Report
         private System.Windows.Forms.ComboBox cmbConsumeType;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Button btnSelectItems;
-        private MELNEMEX.Pager.WinControl.WinGridView gridSales;
-        private MELNEMEX.Pager.WinControl.WinGridView gridConsume;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager gridSales;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager gridConsume;
         private System.Windows.Forms.ContextMenuStrip contextMenu1;
         private System.Windows.Forms.ToolStripMenuItem menuItemRefreshSales;
         private System.Windows.Forms.StatusStrip statusStrip1;
@@ -321,7 +321,7 @@ namespace MELNEMEX.Hotel.UI.Report
             label3 = new System.Windows.Forms.Label();
             lblStart1 = new System.Windows.Forms.Label();
             groupBoxSales = new System.Windows.Forms.GroupBox();
-            gridSales = new MELNEMEX.Pager.WinControl.WinGridView();
+            gridSales = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             tabPageConsume = new System.Windows.Forms.TabPage();
             groupBoxSearch2 = new System.Windows.Forms.GroupBox();
             btnSelectItems = new System.Windows.Forms.Button();
@@ -333,7 +333,7 @@ namespace MELNEMEX.Hotel.UI.Report
             lblEnd2 = new System.Windows.Forms.Label();
             lblStart2 = new System.Windows.Forms.Label();
             groupBoxConsume = new System.Windows.Forms.GroupBox();
-            gridConsume = new MELNEMEX.Pager.WinControl.WinGridView();
+            gridConsume = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             contextMenu1 = new System.Windows.Forms.ContextMenuStrip(components);
             menuItemRefreshSales = new System.Windows.Forms.ToolStripMenuItem();
             statusStrip1 = new System.Windows.Forms.StatusStrip();

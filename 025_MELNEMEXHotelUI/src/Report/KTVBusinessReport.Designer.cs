@@ -42,7 +42,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblCheckOutEnd = new System.Windows.Forms.Label();
             this.lblCheckOutStart = new System.Windows.Forms.Label();
             this.groupBoxCheckOutResult = new System.Windows.Forms.GroupBox();
-            this.winGridViewCheckOut = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGridViewCheckOut = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.tabPageMonth = new System.Windows.Forms.TabPage();
             this.groupBoxMonthQuery = new System.Windows.Forms.GroupBox();
             this.rbRechargeCard = new System.Windows.Forms.RadioButton();
@@ -55,7 +55,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblMonthEnd = new System.Windows.Forms.Label();
             this.lblMonthStart = new System.Windows.Forms.Label();
             this.groupBoxMonthResult = new System.Windows.Forms.GroupBox();
-            this.winGridViewMonth = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.winGridViewMonth = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.contextMenuCheckOut = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuExportCheckOut = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
@@ -481,13 +481,13 @@ namespace MELNEMEX.Hotel.UI.Report
         private System.Windows.Forms.Label lblMonthEnd;
         private System.Windows.Forms.Label lblMonthStart;
         private System.Windows.Forms.GroupBox groupBoxMonthResult;
-        private MELNEMEX.Pager.WinControl.WinGridView winGridViewCheckOut;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewCheckOut;
         private System.Windows.Forms.ContextMenuStrip contextMenuCheckOut;
         private System.Windows.Forms.ToolStripMenuItem menuExportCheckOut;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripProgressBar toolStripProgressBar;
         private System.Windows.Forms.ContextMenuStrip contextMenuMonth;
         private System.Windows.Forms.ToolStripMenuItem menuExportMonth;
-        private MELNEMEX.Pager.WinControl.WinGridView winGridViewMonth;
+        private MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewMonth;
     }
 }

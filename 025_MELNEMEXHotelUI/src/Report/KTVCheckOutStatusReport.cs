@@ -64,9 +64,9 @@ namespace MELNEMEX.Hotel.UI.Report
         private ToolStripProgressBar ProcessBar;
         private ContextMenuStrip cmsMenu;
         private ToolStripMenuItem menuItem1;
-        private WinGridView winGridView2;
+        private WinGridViewPager winGridView2;
         private GroupBox groupBox3;
-        private WinGridView winGridView1;
+        private WinGridViewPager winGridView1;
         private ContextMenuStrip contentMenu;
         private ToolStripMenuItem menuItem2;
         private ToolStripMenuItem menuItem3;
@@ -376,13 +376,13 @@ namespace MELNEMEX.Hotel.UI.Report
             this.label2 = new Label();
             this.label13 = new Label();
             this.groupBox2 = new GroupBox();
-            this.winGridView2 = new WinGridView();
+            this.winGridView2 = new WinGridViewPager();
             this.StatusBar1 = new StatusStrip();
             this.ProcessBar = new ToolStripProgressBar();
             this.cmsMenu = new ContextMenuStrip(components);
             this.menuItem1 = new ToolStripMenuItem();
             this.groupBox3 = new GroupBox();
-            this.winGridView1 = new WinGridView();
+            this.winGridView1 = new WinGridViewPager();
             this.contentMenu = new ContextMenuStrip(components);
             this.menuItem2 = new ToolStripMenuItem();
             this.menuItem3 = new ToolStripMenuItem();

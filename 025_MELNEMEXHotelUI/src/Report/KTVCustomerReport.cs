@@ -22,7 +22,7 @@ namespace MELNEMEX.Hotel.UI.Report
         private ComboBox cboSuitType;
         private Label label2;
         private CheckBox chkShowCustomerCount;
-        private WinGridView grid;
+        private WinGridViewPager grid;
         private StatusStrip statusStrip1;
         private ToolStripProgressBar toolStripProgressBar1;
         private ContextMenuStrip memu;
@@ -48,7 +48,7 @@ namespace MELNEMEX.Hotel.UI.Report
             txtContentKeys = new TextBox();
             label3 = new Label();
             groupBox2 = new GroupBox();
-            grid = new WinGridView();
+            grid = new WinGridViewPager();
             statusStrip1 = new StatusStrip();
             toolStripProgressBar1 = new ToolStripProgressBar();
             memu = new ContextMenuStrip(components);

@@ -36,9 +36,9 @@ namespace MELNEMEX.Hotel.UI.Report
         private ToolStripProgressBar toolStripProgressBar1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem toolStripMenuItem1;
-        private WinGridView winGridViewResult;
+        private WinGridViewPager winGridViewResult;
         private GroupBox groupBox3;
-        private WinGridView winGridViewDetail;
+        private WinGridViewPager winGridViewDetail;
         private ContextMenuStrip contextMenuStrip2;
         private ToolStripMenuItem toolStripMenuItem3;
         private ToolStripMenuItem toolStripMenuItem2;
@@ -301,14 +301,14 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblToDate = new Label();
             this.lblFromDate = new Label();
             this.groupBox2 = new GroupBox();
-            this.winGridViewResult = new WinGridView();
+            this.winGridViewResult = new WinGridViewPager();
             this.statusStrip1 = new StatusStrip();
             this.toolStripProgressBar1 = new ToolStripProgressBar();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.toolStripMenuItem1 = new ToolStripMenuItem();
             this.toolStripMenuItem2 = new ToolStripMenuItem();
             this.groupBox3 = new GroupBox();
-            this.winGridViewDetail = new WinGridView();
+            this.winGridViewDetail = new WinGridViewPager();
             this.contextMenuStrip2 = new ContextMenuStrip(this.components);
             this.toolStripMenuItem3 = new ToolStripMenuItem();
             this.btnSelectCustomer = new Button();

@@ -397,9 +397,9 @@ namespace MELNEMEX.Hotel.UI.Report
         private ToolStripProgressBar toolStripProgressBar1;
         private ContextMenuStrip contextMenuStrip1;
         private ToolStripMenuItem menuQuery;
-        private WinGridView winGridViewBill;
+        private WinGridViewPager winGridViewBill;
         private GroupBox groupBox3;
-        private WinGridView winGridViewDetail;
+        private WinGridViewPager winGridViewDetail;
         private ContextMenuStrip contextMenuStrip2;
         private ToolStripMenuItem menuRefresh;
         private ToolStripMenuItem menuEditStatus;
@@ -418,13 +418,13 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblEndTime = new Label();
             this.lblStartTime = new Label();
             this.groupBox2 = new GroupBox();
-            this.winGridViewBill = new WinGridView();
+            this.winGridViewBill = new WinGridViewPager();
             this.statusStrip1 = new StatusStrip();
             this.toolStripProgressBar1 = new ToolStripProgressBar();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.menuQuery = new ToolStripMenuItem();
             this.groupBox3 = new GroupBox();
-            this.winGridViewDetail = new WinGridView();
+            this.winGridViewDetail = new WinGridViewPager();
             this.contextMenuStrip2 = new ContextMenuStrip(this.components);
             this.menuRefresh = new ToolStripMenuItem();
             this.menuEditStatus = new ToolStripMenuItem();

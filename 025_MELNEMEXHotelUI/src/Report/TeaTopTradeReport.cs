@@ -44,8 +44,8 @@ namespace MELNEMEX.Hotel.UI.Report
         private System.Windows.Forms.ComboBox cboCardType;
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.Button btnQryResult;
-        private WinGridView dgvTopTradeReport;
-        private WinGridView dgvQryResult;
+        private WinGridViewPager dgvTopTradeReport;
+        private WinGridViewPager dgvQryResult;
         private System.Windows.Forms.ContextMenuStrip mnuDataResult;
         private System.Windows.Forms.ToolStripMenuItem menuItemCancelPrint;
         private System.Windows.Forms.StatusStrip statusBar;
@@ -93,7 +93,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblCardType = new System.Windows.Forms.Label();
             this.lblBeginTime = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.dgvTopTradeReport = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.dgvTopTradeReport = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.tabResultData = new System.Windows.Forms.TabPage();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.btnQryResult = new System.Windows.Forms.Button();
@@ -105,7 +105,7 @@ namespace MELNEMEX.Hotel.UI.Report
             this.lblFinalDate = new System.Windows.Forms.Label();
             this.lblStartDate = new System.Windows.Forms.Label();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.dgvQryResult = new MELNEMEX.Pager.WinControl.WinGridView();
+            this.dgvQryResult = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.mnuDataResult = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.menuItemCancelPrint = new System.Windows.Forms.ToolStripMenuItem();
             this.statusBar = new System.Windows.Forms.StatusStrip();

@@ -5,6 +5,10 @@ namespace MELNEMEX.OrderWater.Commons
     /// </summary>
     public class CListItem
     {
+        public CListItem(string text) : this(text, text)
+        {
+        }
+
         public CListItem(string text, string value)
         {
             Text = text;

@@ -1,0 +1,14 @@
+namespace MELNEMEX.Hotel.Entity
+{
+    /// <summary>
+    /// 结账单的状态
+    /// </summary>
+    public enum CheckStatus
+    {
+        CheckIn,
+        CheckOut,
+        Quit,
+        Credit,
+        Cancel
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace MELNEMEX.Hotel.Entity
+{
+    [Serializable]
+    public class TeaSuiteBillInfo
+    {
+        public int ID { get; set; }
+        public string BillNumber { get; set; }
+        public string RoomNo { get; set; }
+        public decimal Amount { get; set; }
+        public decimal PayMoney { get; set; }
+        public string CheckStatus { get; set; }
+        public DateTime CreateDate { get; set; }
+    }
+}

@@ -1,0 +1,328 @@
+namespace MELNEMEX.Hotel.UI
+{
+    partial class FrmRoomCheckOut
+    {
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.labAmount = new System.Windows.Forms.Label();
+            this.labName = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.labCustometName = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.labroomNumber = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.labRemark = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.labBillNo = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.labHasPay = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.labDeposit = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.labPriceTotal = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label17 = new System.Windows.Forms.Label();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.button2 = new System.Windows.Forms.Button();
+            this.btnTransferAccount = new System.Windows.Forms.Button();
+            this.checkBox5 = new System.Windows.Forms.CheckBox();
+            this.checkBox3 = new System.Windows.Forms.CheckBox();
+            this.chkPhone = new System.Windows.Forms.CheckBox();
+            this.chkIsRemark = new System.Windows.Forms.CheckBox();
+            this.chkIsMem = new System.Windows.Forms.CheckBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.treeView1 = new System.Windows.Forms.TreeView();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.columnHeader5 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader20 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader21 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader22 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader23 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader24 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader25 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader26 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader29 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeader30 = new System.Windows.Forms.ColumnHeader();
+            this.lbTotalRow = new System.Windows.Forms.Label();
+            this.labRoomDesc = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.labCustomerPhone = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.checkBox4 = new System.Windows.Forms.CheckBox();
+            this.button3 = new System.Windows.Forms.Button();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.button4 = new System.Windows.Forms.Button();
+            this.txtName = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtPay = new System.Windows.Forms.NumEdit();
+            this.txtAmount = new System.Windows.Forms.NumEdit();
+            this.listView1 = new MELNEMEX.Hotel.UI.Controls.PrintableListView();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.SuspendLayout();
+            // 
+            // groupBox3: occupied rooms by type
+            // 
+            this.groupBox3.Text = "住房";
+            this.groupBox3.Dock = System.Windows.Forms.DockStyle.Left;
+            this.groupBox3.Width = 170;
+            this.groupBox3.Controls.Add(this.treeView1);
+            this.treeView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeView1.HideSelection = false;
+            this.treeView1.ImageList = this.imageList1;
+            this.treeView1.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            // 
+            // groupBox2: the bill's items
+            // 
+            this.groupBox2.Text = "费用明细";
+            this.groupBox2.Location = new System.Drawing.Point(175, 5);
+            this.groupBox2.Size = new System.Drawing.Size(610, 250);
+            this.groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.groupBox2.Controls.Add(this.listView1);
+            this.groupBox2.Controls.Add(this.lbTotalRow);
+            this.listView1.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.columnHeader5, this.columnHeader20, this.columnHeader21, this.columnHeader22, this.columnHeader23, this.columnHeader24, this.columnHeader25, this.columnHeader26, this.columnHeader29, this.columnHeader30 });
+            this.columnHeader5.Text = "编号";
+            this.columnHeader20.Text = "项目";
+            this.columnHeader20.Width = 110;
+            this.columnHeader21.Text = "单价";
+            this.columnHeader22.Text = "折扣";
+            this.columnHeader23.Text = "服务费";
+            this.columnHeader24.Text = "小计";
+            this.columnHeader25.Text = "数量";
+            this.columnHeader26.Text = "金额";
+            this.columnHeader29.Text = "时间";
+            this.columnHeader29.Width = 120;
+            this.columnHeader30.Text = "备注";
+            this.listView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.listView1.View = System.Windows.Forms.View.Details;
+            this.listView1.FullRowSelect = true;
+            this.listView1.GridLines = true;
+            this.listView1.ContextMenuStrip = this.contextMenuStrip1;
+            this.lbTotalRow.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lbTotalRow.Height = 18;
+            this.contextMenuStrip1.Items.Add(this.toolStripMenuItem1);
+            this.toolStripMenuItem1.Text = "打折";
+            this.toolStripMenuItem1.Click += new System.EventHandler(this.menuDiscount_Click);
+            // 
+            // groupBox1: order and guest
+            // 
+            this.groupBox1.Text = "结账信息";
+            this.groupBox1.Location = new System.Drawing.Point(175, 260);
+            this.groupBox1.Size = new System.Drawing.Size(250, 200);
+            this.groupBox1.Controls.Add(this.label4);
+            this.groupBox1.Controls.Add(this.labroomNumber);
+            this.groupBox1.Controls.Add(this.label15);
+            this.groupBox1.Controls.Add(this.labRoomDesc);
+            this.groupBox1.Controls.Add(this.label3);
+            this.groupBox1.Controls.Add(this.labCustometName);
+            this.groupBox1.Controls.Add(this.label16);
+            this.groupBox1.Controls.Add(this.labCustomerPhone);
+            this.groupBox1.Controls.Add(this.label2);
+            this.groupBox1.Controls.Add(this.labName);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.labRemark);
+            this.groupBox1.Controls.Add(this.label6);
+            this.groupBox1.Controls.Add(this.labBillNo);
+            // 
+            // groupBox4: amounts and payment
+            // 
+            this.groupBox4.Text = "金额";
+            this.groupBox4.Location = new System.Drawing.Point(430, 260);
+            this.groupBox4.Size = new System.Drawing.Size(355, 200);
+            this.groupBox4.Controls.Add(this.label11);
+            this.groupBox4.Controls.Add(this.labPriceTotal);
+            this.groupBox4.Controls.Add(this.label9);
+            this.groupBox4.Controls.Add(this.labHasPay);
+            this.groupBox4.Controls.Add(this.label10);
+            this.groupBox4.Controls.Add(this.labDeposit);
+            this.groupBox4.Controls.Add(this.label8);
+            this.groupBox4.Controls.Add(this.labAmount);
+            this.groupBox4.Controls.Add(this.label12);
+            this.groupBox4.Controls.Add(this.txtAmount);
+            this.groupBox4.Controls.Add(this.label13);
+            this.groupBox4.Controls.Add(this.txtPay);
+            this.groupBox4.Controls.Add(this.label14);
+            this.groupBox4.Controls.Add(this.textBox1);
+            this.groupBox4.Controls.Add(this.label7);
+            this.groupBox4.Controls.Add(this.txtName);
+            this.groupBox4.Controls.Add(this.button4);
+            this.groupBox4.Controls.Add(this.chkIsMem);
+            this.groupBox4.Controls.Add(this.chkPhone);
+            this.groupBox4.Controls.Add(this.checkBox3);
+            this.groupBox4.Controls.Add(this.checkBox4);
+            this.groupBox4.Controls.Add(this.checkBox5);
+            this.groupBox4.Controls.Add(this.chkIsRemark);
+            this.label4.Location = new System.Drawing.Point(10, 20);
+            this.label4.Size = new System.Drawing.Size(75, 20);
+            this.label4.Text = "房间号：";
+            this.labroomNumber.Location = new System.Drawing.Point(85, 20);
+            this.labroomNumber.Size = new System.Drawing.Size(150, 20);
+            this.labroomNumber.Text = "";
+            this.label15.Location = new System.Drawing.Point(10, 44);
+            this.label15.Size = new System.Drawing.Size(75, 20);
+            this.label15.Text = "房间类型：";
+            this.labRoomDesc.Location = new System.Drawing.Point(85, 44);
+            this.labRoomDesc.Size = new System.Drawing.Size(150, 20);
+            this.labRoomDesc.Text = "";
+            this.label3.Location = new System.Drawing.Point(10, 68);
+            this.label3.Size = new System.Drawing.Size(75, 20);
+            this.label3.Text = "客人姓名：";
+            this.labCustometName.Location = new System.Drawing.Point(85, 68);
+            this.labCustometName.Size = new System.Drawing.Size(150, 20);
+            this.labCustometName.Text = "";
+            this.label16.Location = new System.Drawing.Point(10, 92);
+            this.label16.Size = new System.Drawing.Size(75, 20);
+            this.label16.Text = "联系电话：";
+            this.labCustomerPhone.Location = new System.Drawing.Point(85, 92);
+            this.labCustomerPhone.Size = new System.Drawing.Size(150, 20);
+            this.labCustomerPhone.Text = "";
+            this.label2.Location = new System.Drawing.Point(10, 116);
+            this.label2.Size = new System.Drawing.Size(75, 20);
+            this.label2.Text = "单位：";
+            this.labName.Location = new System.Drawing.Point(85, 116);
+            this.labName.Size = new System.Drawing.Size(150, 20);
+            this.labName.Text = "";
+            this.label5.Location = new System.Drawing.Point(10, 140);
+            this.label5.Size = new System.Drawing.Size(75, 20);
+            this.label5.Text = "备注：";
+            this.labRemark.Location = new System.Drawing.Point(85, 140);
+            this.labRemark.Size = new System.Drawing.Size(150, 20);
+            this.labRemark.Text = "";
+            this.label6.Location = new System.Drawing.Point(10, 164);
+            this.label6.Size = new System.Drawing.Size(75, 20);
+            this.label6.Text = "结账单号：";
+            this.labBillNo.Location = new System.Drawing.Point(85, 164);
+            this.labBillNo.Size = new System.Drawing.Size(150, 20);
+            this.labBillNo.Text = "";
+            this.label11.Location = new System.Drawing.Point(10, 20);
+            this.label11.Size = new System.Drawing.Size(75, 20);
+            this.label11.Text = "消费合计：";
+            this.labPriceTotal.Location = new System.Drawing.Point(85, 20);
+            this.labPriceTotal.Size = new System.Drawing.Size(150, 20);
+            this.labPriceTotal.Text = "";
+            this.label9.Location = new System.Drawing.Point(10, 44);
+            this.label9.Size = new System.Drawing.Size(75, 20);
+            this.label9.Text = "已付金额：";
+            this.labHasPay.Location = new System.Drawing.Point(85, 44);
+            this.labHasPay.Size = new System.Drawing.Size(150, 20);
+            this.labHasPay.Text = "";
+            this.label10.Location = new System.Drawing.Point(10, 68);
+            this.label10.Size = new System.Drawing.Size(75, 20);
+            this.label10.Text = "押金：";
+            this.labDeposit.Location = new System.Drawing.Point(85, 68);
+            this.labDeposit.Size = new System.Drawing.Size(150, 20);
+            this.labDeposit.Text = "";
+            this.label8.Location = new System.Drawing.Point(10, 92);
+            this.label8.Size = new System.Drawing.Size(75, 20);
+            this.label8.Text = "应收金额：";
+            this.labAmount.Location = new System.Drawing.Point(85, 92);
+            this.labAmount.Size = new System.Drawing.Size(150, 20);
+            this.labAmount.Text = "";
+            this.label12.Location = new System.Drawing.Point(10, 116);
+            this.label12.Size = new System.Drawing.Size(75, 20);
+            this.label12.Text = "应付金额：";
+            this.txtAmount.Location = new System.Drawing.Point(85, 113);
+            this.txtAmount.Size = new System.Drawing.Size(90, 21);
+            this.txtAmount.InputType = System.Windows.Forms.NumEdit.NumEditType.Currency;
+            this.txtAmount.Name = "txtAmount";
+            this.label13.Location = new System.Drawing.Point(180, 116);
+            this.label13.Size = new System.Drawing.Size(70, 20);
+            this.label13.Text = "实付金额：";
+            this.txtPay.Location = new System.Drawing.Point(250, 113);
+            this.txtPay.Size = new System.Drawing.Size(90, 21);
+            this.txtPay.InputType = System.Windows.Forms.NumEdit.NumEditType.Currency;
+            this.txtPay.Name = "txtPay";
+            this.txtPay.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtPay_KeyUp);
+            this.label14.Location = new System.Drawing.Point(10, 142);
+            this.label14.Size = new System.Drawing.Size(75, 20);
+            this.label14.Text = "找零：";
+            this.textBox1.Location = new System.Drawing.Point(85, 139);
+            this.textBox1.Size = new System.Drawing.Size(90, 21);
+            this.textBox1.ReadOnly = true;
+            this.label7.Location = new System.Drawing.Point(180, 142);
+            this.label7.Size = new System.Drawing.Size(70, 20);
+            this.label7.Text = "挂账单位：";
+            this.txtName.Location = new System.Drawing.Point(250, 139);
+            this.txtName.Size = new System.Drawing.Size(70, 21);
+            this.txtName.Name = "txtName";
+            this.button4.Location = new System.Drawing.Point(322, 138);
+            this.button4.Size = new System.Drawing.Size(28, 23);
+            this.button4.Text = "...";
+            this.button4.Click += new System.EventHandler(this.btnChoose_Click);
+            this.chkIsMem.Location = new System.Drawing.Point(10, 168);
+            this.chkIsMem.Size = new System.Drawing.Size(55, 22);
+            this.chkIsMem.Text = "挂账";
+            this.chkPhone.Location = new System.Drawing.Point(65, 168);
+            this.chkPhone.Size = new System.Drawing.Size(55, 22);
+            this.chkPhone.Text = "签单";
+            this.checkBox3.Location = new System.Drawing.Point(120, 168);
+            this.checkBox3.Size = new System.Drawing.Size(55, 22);
+            this.checkBox3.Text = "免单";
+            this.checkBox4.Location = new System.Drawing.Point(175, 168);
+            this.checkBox4.Size = new System.Drawing.Size(55, 22);
+            this.checkBox4.Text = "刷卡";
+            this.checkBox5.Location = new System.Drawing.Point(230, 168);
+            this.checkBox5.Size = new System.Drawing.Size(60, 22);
+            this.checkBox5.Text = "不计押金";
+            this.chkIsRemark.Location = new System.Drawing.Point(290, 168);
+            this.chkIsRemark.Size = new System.Drawing.Size(60, 22);
+            this.chkIsRemark.Text = "不找零";
+            // 
+            // buttons
+            // 
+            this.button3.Location = new System.Drawing.Point(430, 470);
+            this.button3.Size = new System.Drawing.Size(80, 27);
+            this.button3.Text = "打折(&D)";
+            this.button3.Click += new System.EventHandler(this.btnDiscount_Click);
+            this.label17.Location = new System.Drawing.Point(175, 475);
+            this.label17.Size = new System.Drawing.Size(240, 20);
+            this.btnTransferAccount.Location = new System.Drawing.Point(515, 470);
+            this.btnTransferAccount.Size = new System.Drawing.Size(80, 27);
+            this.btnTransferAccount.Text = "打印(&P)";
+            this.btnTransferAccount.Click += new System.EventHandler(this.btnPrint_Click);
+            this.btnOK.Location = new System.Drawing.Point(600, 470);
+            this.btnOK.Size = new System.Drawing.Size(90, 27);
+            this.btnOK.Text = "结账退房(&O)";
+            this.btnOK.Click += new System.EventHandler(this.btnOk_Click);
+            this.button2.Location = new System.Drawing.Point(695, 470);
+            this.button2.Size = new System.Drawing.Size(80, 27);
+            this.button2.Text = "关闭(&C)";
+            this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.label1.Visible = false;
+            // 
+            // FrmRoomCheckOut
+            // 
+            this.CancelButton = this.button2;
+            this.ClientSize = new System.Drawing.Size(790, 505);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.groupBox3);
+            this.Controls.Add(this.button3);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.btnTransferAccount);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.button2);
+            this.Controls.Add(this.label1);
+            this.Name = "FrmRoomCheckOut";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "结账退房";
+            this.Load += new System.EventHandler(this.FrmRoomCheckOut_Load);
+            this.ResumeLayout(false);
+        }
+
+        public FrmRoomCheckOut()
+        {
+            InitializeComponent();
+        }
+    }
+}
