@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using MELNEMEX.Attachment.UI;
 using System.Collections.Generic;
 using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.BaseUI;
 // ReSharper disable All
 
 namespace ImageViewer

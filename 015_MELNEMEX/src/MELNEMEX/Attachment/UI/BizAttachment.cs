@@ -487,7 +487,7 @@ namespace MELNEMEX.Attachment.UI
                     {
                         ImageViewerForm images = new ImageViewerForm();
                         Bitmap bmp = ImageHelper.BitmapFromBytes(fileInfo.FileData);
-                        images.Image = bmp;
+                        images.Picture = bmp;
                         images.ShowDialog();
                     }
                     else

@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 
 using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Attachment.BLL;
 using MELNEMEX.Attachment.Entity;
@@ -371,7 +372,7 @@ namespace MELNEMEX.Attachment.UI
                     {                        
                         ImageViewerForm frm = new ImageViewerForm();
                         Bitmap bit = ImageHelper.BitmapFromBytes(model.FileData);
-                        frm.Image = bit;
+                        frm.Picture = bit;
                         frm.ShowDialog();
                     }
                     else
