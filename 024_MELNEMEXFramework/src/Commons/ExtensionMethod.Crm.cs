@@ -12,5 +12,14 @@ namespace MELNEMEX.Framework.Commons
             DateTime value;
             return DateTime.TryParse(text, out value) ? value : DateTime.MinValue;
         }
+
+        /// <summary>
+        /// The number the text holds; the default when it holds none.
+        /// </summary>
+        public static decimal ToDecimal(this string text, decimal defaultValue)
+        {
+            decimal value;
+            return decimal.TryParse((text ?? "").Trim(), out value) ? value : defaultValue;
+        }
     }
 }

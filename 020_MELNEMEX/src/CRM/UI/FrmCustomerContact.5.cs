@@ -8,7 +8,6 @@ using MELNEMEX.CRM.UI.Controls;
 using MELNEMEX.Pager.WinControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
-using MELNEMEX.Dictionary.BaseUI;
 
 namespace MELNEMEX.CRM.UI
 {

@@ -11,7 +11,6 @@ using DevExpress.XtraTab;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Dictionary.Rule;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.UI.Controls;

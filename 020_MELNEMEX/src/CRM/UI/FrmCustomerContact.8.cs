@@ -8,8 +8,6 @@ namespace MELNEMEX.CRM.UI
     using System;
     using System.Collections.Generic;
     using MELNEMEX.CRM.BLL;
-    using MELNEMEX.CRM.Model;
-    using MELNEMEX.CRMDx;
     using MELNEMEX.Framework.BaseUI;
     using MELNEMEX.Framework.Commons;
     using MELNEMEX.Framework.ControlUtil;

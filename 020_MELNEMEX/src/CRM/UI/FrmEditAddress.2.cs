@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.Commons;
-using MELNEMEX.Notify.UI;
 
 namespace MELNEMEX.CRM.UI
 {

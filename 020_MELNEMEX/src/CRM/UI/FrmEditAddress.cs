@@ -5,9 +5,7 @@ using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.CRM.Business;
 using System.Resources;
-using MELNEMEX.FunctionPermission.UI;
 
 namespace MELNEMEX.CRM.UI
 {
