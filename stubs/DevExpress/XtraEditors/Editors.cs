@@ -63,6 +63,8 @@ namespace DevExpress.XtraEditors
                 inner.MouseDown += (s, e) => OnMouseDown(e);
                 inner.MouseUp += (s, e) => { OnMouseUp(e); Properties.RaiseMouseUp(this, e); };
                 inner.TextChanged += (s, e) => OnTextChanged(e);
+                inner.HandleCreated += (s, e) => FitInner();
+                inner.Resize += (s, e) => FitInner();
             }
         }
 
@@ -118,6 +120,17 @@ namespace DevExpress.XtraEditors
         public virtual bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); inner?.Focus(); }
+        bool fitting;
+        /// <summary>Keeps the hosted control filling the editor (Mono gives a multi-line text box its one-line height
+        /// back when its handle is made).</summary>
+        void FitInner()
+        {
+            if (fitting || inner == null || inner.Dock != DockStyle.Fill || inner.Bounds == DisplayRectangle) return;
+            fitting = true;
+            try { PerformLayout(); if (inner.Height != DisplayRectangle.Height && inner is TextBoxBase tb && tb.Multiline) inner.Bounds = DisplayRectangle; }
+            finally { fitting = false; }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitInner(); }
         public new bool Focus() => inner != null ? inner.Focus() : base.Focus();
         public void SelectAll() { (inner as TextBoxBase)?.SelectAll(); }
         public virtual bool DoValidate() => true;
@@ -174,7 +187,7 @@ namespace DevExpress.XtraEditors
     public partial class MemoEdit : TextEdit
     {
         public MemoEdit() { Size = new Size(200, 60); }
-        protected override Control CreateInnerControl() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true };
+        protected override Control CreateInnerControl() => new TextBox { Multiline = true, AutoSize = false, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true };
         protected override RepositoryItem CreateProperties() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         public string[] Lines { get => TextBox.Lines; set => TextBox.Lines = value; }

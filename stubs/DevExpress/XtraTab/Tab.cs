@@ -305,6 +305,8 @@ namespace DevExpress.XtraTabbedMdi
                 if (active >= 0 && strip.SelectedIndex != active) strip.SelectedIndex = active;
                 strip.Visible = Pages.Count > 0;
                 if (strip.Visible) strip.Height = strip.ItemSize.Height + 4;
+                // docked after the other top bars (the ribbon), just above the MDI client area
+                if (strip.Visible) strip.BringToFront();
             }
             finally { syncing = false; }
         }
