@@ -1065,4 +1065,8 @@ INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visi
 INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-sell', 'TAB70', '销售订单', 'SellControl', 1, '-1', '5', 0);
 INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-contract', 'TAB70', '合同', 'ContractControl', 1, '-1', '6', 0);
 INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visible, PID, Seq, IsSystem) VALUES ('tab-invoice', 'TAB70', '发票', 'InvoiceControl', 1, '-1', '7', 0);
+-- CRM menu rows (ribbon page, group, one row per screen)
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M07', '-1', '客户关系', '7', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0701', 'M07', '客户管理', '1', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070101', 'M0701', '客户信息', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMainCustomer, MELNEMEX.CRM', 'Starter');
 -- end of CRM module
