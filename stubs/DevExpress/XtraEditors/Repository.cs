@@ -165,7 +165,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public partial class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
-        public DevExpress.XtraTreeList.TreeList TreeList { get; } = new DevExpress.XtraTreeList.TreeList();
+        public DevExpress.XtraTreeList.TreeList TreeList { get; set; } = new DevExpress.XtraTreeList.TreeList();
     }
 
     public class RepositoryItemCollection : List<RepositoryItem>
