@@ -22,6 +22,11 @@ namespace DateRangeDialogs
         private System.Windows.Forms.Label endLabel;
         private System.Windows.Forms.DateTimePicker endDatePicker;
 
+        public DateRangeForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && this.components != null)

@@ -15,6 +15,11 @@ namespace LookupDialog
         private Label lblCaption;
         private ComboBox ComboBoxCaption;
 
+        public LookupForm()
+        {
+            InitializeComponent();
+        }
+
         private void LookupForm_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)

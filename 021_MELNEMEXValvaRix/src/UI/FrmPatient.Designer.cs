@@ -218,6 +218,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.columnsMenuItem.Name = "columnsMenuItem";
             this.columnsMenuItem.Text = "简要列表(&L)";
             this.columnsMenuItem.CheckOnClick = true;
+            this.columnsMenuItem.Checked = true;
             this.columnsMenuItem.CheckedChanged += new System.EventHandler(this.OnColumnsCheckedChanged);
             // 
             // exportExcelMenuItem
