@@ -20,11 +20,7 @@ namespace Enterprise.Tests.Notify
 
         private static void ResetDatabase()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            SMSHistory sms = BLLFactory<SMSHistory>.Instance;
-            foreach (string table in new[] { "TB_NotifyTemplate", "TB_MailHistory", "TB_SMSHistory", "TB_BroadHistory" })
-                sms.SqlExecute("DROP TABLE IF EXISTS " + table);
-            sms.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "notify.sql")));
+            Enterprise.Tests.TimingTaskService.MailServiceTests.ResetDatabase();
         }
 
         [Fact]

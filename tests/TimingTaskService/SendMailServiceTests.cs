@@ -21,13 +21,14 @@ namespace Enterprise.Tests.TimingTaskService
     {
         private const string Maildir = "/tmp/enterprise-mail/mailtest/Maildir";
 
-        private static void ResetDatabase()
+        internal static void ResetDatabase()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            // the Starter's schema holds the EmailPorter tables (the Starter hosts the mail screens)
             MailSend send = BLLFactory<MailSend>.Instance;
-            foreach (string table in new[] { "TB_MailConfig", "TB_MailUnifiedConfig", "TB_MailSend", "TB_MailAttach", "TB_MailReceive" })
+            foreach (string table in new[] { "TB_MailConfig", "TB_MailUnifiedConfig", "TB_MailSend", "TB_MailAttach", "TB_MailReceive",
+                "TB_NotifyTemplate", "TB_MailHistory", "TB_SMSHistory", "TB_BroadHistory" })
                 send.SqlExecute("DROP TABLE IF EXISTS " + table);
-            send.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TimingTaskService.sql")));
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
             foreach (string folder in new[] { "new", "cur" })
             {
                 foreach (string file in Directory.GetFiles(Path.Combine(Maildir, folder)))
@@ -35,7 +36,7 @@ namespace Enterprise.Tests.TimingTaskService
             }
         }
 
-        private static int AddMailbox()
+        internal static int AddMailbox()
         {
             return BLLFactory<MailConfig>.Instance.Insert2(new MailConfigInfo
             {

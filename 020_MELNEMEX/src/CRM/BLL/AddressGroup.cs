@@ -14,7 +14,7 @@ namespace MELNEMEX.CRM.BLL
     /// <summary>
     /// 通讯录分组的业务类
     /// </summary>
-    public class AddressGroup : BaseBLL<AddressGroupInfo>
+    public partial class AddressGroup : BaseBLL<AddressGroupInfo>
     {
         public AddressGroup()
             : base()

@@ -61,11 +61,11 @@ namespace MELNEMEX.EmailPorter.DALSQLite
 
         public List<string> GetMyTaskConfig(int userId, string userName)
         {
-            List<string> emails = new List<string>();
+            List<string> ids = new List<string>();
             string sql = string.Format("SELECT * FROM {0} WHERE User_ID={1}user OR LoginId={1}name ORDER BY ID", tableName, parameterPrefix);
             foreach (MailConfigInfo info in GetList(sql, new[] { CreateParameter("user", userId), CreateParameter("name", userName) }))
-                emails.Add(info.Email);
-            return emails;
+                ids.Add(info.ID.ToString());
+            return ids;
         }
 
         public void ResetCheckoutAll()
@@ -239,6 +239,21 @@ namespace MELNEMEX.EmailPorter.DALSQLite
             info.DeleteStatus = reader.GetInt32("DeleteStatus");
             info.CheckOut = reader.GetBoolean("CheckOut");
             return info;
+        }
+
+        public override Dictionary<string, string> GetColumnNameAlias()
+        {
+            Dictionary<string, string> alias = new Dictionary<string, string>();
+            alias.Add("Email", "邮箱");
+            alias.Add("MailFrom", "发件人");
+            alias.Add("Senders", "收件人");
+            alias.Add("CarbonCopy", "抄送");
+            alias.Add("Title", "标题");
+            alias.Add("SendDate", "发送时间");
+            alias.Add("ReceivedDate", "接收时间");
+            alias.Add("ToDelete", "从服务器删除");
+            alias.Add("DeleteStatus", "删除状态");
+            return alias;
         }
 
         protected override Hashtable GetHashByEntity(MailReceiveInfo obj)

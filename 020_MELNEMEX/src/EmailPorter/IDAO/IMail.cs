@@ -9,7 +9,7 @@ namespace MELNEMEX.EmailPorter.IDAO
         /// <summary>The user's default mailbox, else the company's.</summary>
         MailConfigInfo GetDefaultMailConfig(int companyId, int userId);
 
-        /// <summary>The e-mail addresses of the mailboxes the user may work on.</summary>
+        /// <summary>The IDs of the mailboxes the user may work on.</summary>
         List<string> GetMyTaskConfig(int userId, string userName);
 
         void ResetCheckoutAll();

@@ -200,7 +200,7 @@ namespace MELNEMEX.EmailPorter.UI
         private string GetSqlWhere()
         {
             SearchCondition conditions = new SearchCondition();
-            conditions.AddIntervalCondition(hd3lQVDlkKhr2wuZsfkB("56"), IwE1bZADRC, cHe12fwM0Q);
+            conditions.AddDateCondition(hd3lQVDlkKhr2wuZsfkB("56"), IwE1bZADRC, cHe12fwM0Q);
             conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("51"), CGv1hgxqjq.Text.Trim(), SqlOperator.Like);
             conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("53"), y4b1SfpGV6.Text.Trim(), SqlOperator.Like);
             conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("55"), AAv1IQUOWb.Text.Trim(), SqlOperator.Like);

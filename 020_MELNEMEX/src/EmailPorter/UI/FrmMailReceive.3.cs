@@ -24,9 +24,9 @@ namespace MELNEMEX.EmailPorter.UI
         {
             if (e.Node != null && e.Node.Tag != null)
             {
-                // The node's Tag holds the MailConfig ID as text; the list reload below filters by
-                // whatever this field holds.
-                YFhMDXOS2o = e.Node.Tag.ToString();
+                // The node's Tag holds the MailConfig ID as text; the list reload below shows that
+                // mailbox's mail.
+                YFhMDXOS2o = "MailConfig_ID=" + ConvertHelper.ToInt32(e.Node.Tag.ToString(), 0);
                 s6h1WdS6ta();
             }
             else
@@ -63,7 +63,7 @@ namespace MELNEMEX.EmailPorter.UI
                 // accounts than the task list returned.
                 if (MailConfig != null)
                 {
-                    TreeNode node = new TreeNode(MailConfig.SMTPAccount, 1, 1);
+                    TreeNode node = new TreeNode(MailConfig.Email, 1, 1);
                     // The ID is stored as a string because the selection handler reads it back
                     // with ToString.
                     node.Tag = string.Format("{0}", MailConfig.ID);
@@ -121,13 +121,13 @@ namespace MELNEMEX.EmailPorter.UI
                 DataRow dr = dtNew.NewRow();
                 dr["序号"] = j++;
                 dr["标题"] = list[i].Title;
-                dr["接收时间"] = list[i].ReceiveDate;
-                dr["发件人"] = list[i].SenderName;
-                dr["发件人邮箱"] = list[i].SenderEmail;
-                dr["收件人"] = list[i].ToEmail;
-                dr["抄送"] = list[i].CcEmail;
-                dr["附件"] = list[i].Attachments;
-                dr["状态"] = list[i].State;
+                dr["接收时间"] = list[i].ReceivedDate;
+                dr["发件人"] = list[i].MailFrom;
+                dr["发件人邮箱"] = list[i].MailFrom;
+                dr["收件人"] = list[i].Senders;
+                dr["抄送"] = list[i].CarbonCopy;
+                dr["附件"] = list[i].AttachGUID;
+                dr["状态"] = list[i].DeleteStatus;
                 dtNew.Rows.Add(dr);
             }
 
@@ -205,7 +205,8 @@ namespace MELNEMEX.EmailPorter.UI
             if (node != null && node.Tag != null)
             {
                 string id = node.Tag.ToString();
-                BLLFactory<MailReceive>.Instance.Delete(id, null);
+                BLLFactory<MailConfig>.Instance.Delete(id, null);
+                IniTreeMailConfig();
             }
             s6h1WdS6ta();
         }

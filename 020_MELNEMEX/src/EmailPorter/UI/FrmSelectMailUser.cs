@@ -372,7 +372,7 @@ namespace MELNEMEX.EmailPorter.UI
                 {
                     // Each top-level entry becomes a root folder node (image 0). Its contacts and
                     // sub-groups are filled in before it is added to the view.
-                    TreeNode a = new TreeNode(((NotifyGroupInfo)c).Category, 0, 0);
+                    TreeNode a = new TreeNode(c.Category, 0, 0);
                     BindTreeNode(a, c);
                     treeView1.Nodes.Add(a);
                 }
@@ -392,7 +392,7 @@ namespace MELNEMEX.EmailPorter.UI
         {
             // Contacts are added before sub-groups, so under each group the people are listed
             // first. The Tag keeps the contact so GetChecked can read its address later.
-            foreach (NotifyContactInfo info in ((NotifyGroupInfo)_nodes).ContactList)
+            foreach (NotifyContactInfo info in _nodes.ContactList)
             {
                 TreeNode sub = new TreeNode(info.ContactName, 1, 1);
 
@@ -404,12 +404,12 @@ namespace MELNEMEX.EmailPorter.UI
             {
                 // A child group with no direct contacts is skipped together with all its nested
                 // groups, even if those hold contacts.
-                if (((NotifyGroupInfo)child).ContactList.Count <= 0)
+                if (child.ContactList.Count <= 0)
                 {
                     continue;
                 }
 
-                TreeNode tnode = new TreeNode(((NotifyGroupInfo)child).Category, 0, 0);
+                TreeNode tnode = new TreeNode(child.Category, 0, 0);
                 tn.Nodes.Add(tnode);
                 BindTreeNode(tnode, child);
             }
@@ -579,7 +579,7 @@ namespace MELNEMEX.EmailPorter.UI
                     nci.ID = ci.ID;
                     nci.Mobile = ci.Mobile;
                     nci.Note = ci.Note;
-                    ((NotifyGroupInfo)customerNodes).ContactList.Add(nci);
+                    customerNodes.ContactList.Add(nci);
                 }
                 customerRoot.Children.Add(customerNodes);
             }
@@ -621,7 +621,7 @@ namespace MELNEMEX.EmailPorter.UI
                     nci.ID = ci.ID;
                     nci.Mobile = ci.Mobile;
                     nci.Note = ci.Note;
-                    ((NotifyGroupInfo)industryNodes).ContactList.Add(nci);
+                    industryNodes.ContactList.Add(nci);
                 }
                 industryRoot.Children.Add(industryNodes);
             }

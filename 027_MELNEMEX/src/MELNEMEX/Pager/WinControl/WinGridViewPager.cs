@@ -218,6 +218,12 @@ namespace MELNEMEX.Pager.WinControl
                 foreach (string field in DisplayColumns.Split(new[] { ',', ';', '|' }, StringSplitOptions.RemoveEmptyEntries))
                     display.Add(field.Trim());
             }
+            // a list that names none of the data's fields shows them all
+            bool anyKnown = false;
+            foreach (DataGridViewColumn column in dataGridView1.Columns)
+                anyKnown |= display.Exists(f => string.Equals(f, string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, StringComparison.OrdinalIgnoreCase));
+            if (!anyKnown)
+                display.Clear();
             foreach (DataGridViewColumn column in dataGridView1.Columns)
             {
                 string name = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
