@@ -8,6 +8,11 @@ namespace MELNEMEX.Hotel.UI
 
     public class FrmBackOrder : BaseForm
     {
+        public FrmBackOrder()
+        {
+            InitializeComponent();
+        }
+
         private IContainer components;
         private Label label2;
         private Label label4;

@@ -2,6 +2,11 @@ namespace MELNEMEX.Hotel.UI
 {
     partial class FrmBookRoomManager
     {
+        public FrmBookRoomManager()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components = null;
 
         protected override void Dispose(bool disposing)

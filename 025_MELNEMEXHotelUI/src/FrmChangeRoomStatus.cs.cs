@@ -15,6 +15,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmChangeRoomStatus : BaseForm
     {
+        public FrmChangeRoomStatus()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 需要修改状态的房间
         /// </summary>

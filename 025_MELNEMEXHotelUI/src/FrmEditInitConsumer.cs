@@ -13,6 +13,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmEditInitConsumer : BaseForm
     {
+        public FrmEditInitConsumer()
+        {
+            InitializeComponent();
+        }
+
         // Fields
         private IContainer components = null;
 

@@ -2,6 +2,11 @@ namespace MELNEMEX.Hotel.UI
 {
     partial class FrmEditOtherIncome
     {
+        public FrmEditOtherIncome()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox groupFrame;
         private System.Windows.Forms.Button btnSave;

@@ -10,6 +10,11 @@ namespace MELNEMEX.Hotel.UI {
     /// elsewhere.
     /// </summary>
     public class FrmExpiredGoods : BaseForm {
+        public FrmExpiredGoods()
+        {
+            InitializeComponent();
+        }
+
         private IContainer components;
         private TabControl tabControl1;
         private TabPage tabPage1;

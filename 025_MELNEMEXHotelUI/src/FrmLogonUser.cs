@@ -14,6 +14,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmLogonUser : BaseForm
     {
+        public FrmLogonUser()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         ///  IDisposable Members　
         /// </summary>

@@ -12,6 +12,11 @@ namespace MELNEMEX.Hotel.UI
 
     public class FrmRoomDiscount : BaseForm
     {
+        public FrmRoomDiscount()
+        {
+            InitializeComponent();
+        }
+
         private Button btnSave;
         private DataGridView dataGridView1;
         private IContainer components;

@@ -18,6 +18,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmRoomView : BaseForm
     {
+        public FrmRoomView()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.ToolStrip toolStrip1;

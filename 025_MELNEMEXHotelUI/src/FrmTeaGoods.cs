@@ -16,6 +16,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmTeaGoods : BaseForm
     {
+        public FrmTeaGoods()
+        {
+            InitializeComponent();
+        }
+
         #region Fields
 
         private IContainer components;

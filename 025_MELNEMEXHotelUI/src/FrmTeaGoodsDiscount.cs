@@ -8,6 +8,11 @@ namespace MELNEMEX.Hotel.UI
 {
 	public class FrmTeaGoodsDiscount : BaseForm
 	{
+	    public FrmTeaGoodsDiscount()
+	    {
+	        InitializeComponent();
+	    }
+
 		/// <summary>
 		/// Must be set before the form loads. When it is empty or matches no item, the labels and
 		/// grid stay unfilled.

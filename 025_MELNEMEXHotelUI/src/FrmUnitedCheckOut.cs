@@ -12,6 +12,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmUnitedCheckOut : BaseForm
     {
+        public FrmUnitedCheckOut()
+        {
+            InitializeComponent();
+        }
+
         /// <summary> 
         /// Required designer variable.
         /// </summary>

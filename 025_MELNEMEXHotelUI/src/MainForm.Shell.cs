@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.Entity;
 using System.Windows.Forms;
+using MELNEMEX.Hotel.UI.Report;
 using MELNEMEX.Hotel.UI.SplashScreen;
 using WeifenLuo.WinFormsUI.Docking;
 
@@ -210,17 +214,17 @@ namespace MELNEMEX.Hotel.UI
         #region 财务菜单
         private void MenuHotelFinance_RevenueReport_Click(object sender, EventArgs e)
         {
-            ShowContent("营业日报表", typeof(FrmRoomView));
+            ShowContent("营业日报表", typeof(KFBusinessReport));
         }
 
         private void MenuHotelFinance_CreditAffirm_Click(object sender, EventArgs e)
         {
-            ShowContent("现金确认", typeof(FrmRoomView));
+            ShowContent("现金确认", typeof(KFMoneyDetailReport));
         }
 
         private void MenuHotelFinance_Item3_Click(object sender, EventArgs e)
         {
-            ShowContent("成本分析", typeof(FrmRoomView));
+            ShowContent("成本分析", typeof(FrmCostAnalyze));
         }
 
         private void MenuHotelFinance_Salary_Click(object sender, EventArgs e)
@@ -269,7 +273,16 @@ namespace MELNEMEX.Hotel.UI
         #region 工具栏
         private void tsbRooming_Click(object sender, EventArgs e)
         {
-            //new FrmEditRoomOrder().ShowDialog();
+            // 开房：以第一间空房为主房间，其它空房可在开房窗体中加入
+            List<RoomInfo> rooms = BLLFactory<Room>.Instance.FindRooms(null, RoomStatus.Available);
+            if (rooms.Count == 0)
+            {
+                MessageBox.Show("没有空房。", "系统提示");
+                return;
+            }
+            FrmEditRoomOrder dialog = new FrmEditRoomOrder();
+            dialog.RoomInfo = rooms[0];
+            dialog.ShowDialog();
         }
 
         private void tsbAppointmentRoom_Click(object sender, EventArgs e)
@@ -289,7 +302,7 @@ namespace MELNEMEX.Hotel.UI
 
         private void tbsbMainReport_Click(object sender, EventArgs e)
         {
-            ShowContent("查看营业", typeof(FrmRoomView));
+            ShowContent("查看营业", typeof(KFCheckOutStatusReport));
         }
 
         private void tbsbRoomSituation_Click(object sender, EventArgs e)

@@ -38,16 +38,29 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 某结账单的消费明细
+        /// </summary>
+        public List<ConsumerListInfo> GetBillDetailReport(string billNo)
+        {
+            RoomBillInfo bill = BLLFactory<RoomBill>.Instance.FindByBillNumber(billNo);
+            if (bill == null)
+            {
+                return new List<ConsumerListInfo>();
+            }
+            return BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", bill.Order_ID));
+        }
+
+        /// <summary>
         /// 房间当前未结账的订单（含消费记录），没有则返回 null
         /// </summary>
         public OrderInfo GetCurrentOrder(string roomNo)
         {
-            List<OrderInfo> list = Find(string.Format("RoomNo='{0}' AND IsCheckOut=0 ORDER BY ID DESC", roomNo.Replace("'", "''")));
+            List<OrderInfo> list = Find(string.Format("RoomNo='{0}' AND IsCheckOut=0", roomNo.Replace("'", "''")));
             if (list.Count == 0)
             {
                 return null;
             }
-            OrderInfo order = list[0];
+            OrderInfo order = list[list.Count - 1];
             order.ConsumList = BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", order.ID));
             return order;
         }

@@ -25,6 +25,42 @@ namespace MELNEMEX.Hotel.BLL
             return TradeReport.CostDetail("ConsumerList", start, end);
         }
 
+        public RoomBillInfo FindByBillNumber(string billNo)
+        {
+            return FindSingle("BillNo=@0", billNo);
+        }
+
+        /// <summary>
+        /// 结账单报表的数据：结账单、订单和房型的各字段，以报表所用的字段名列出
+        /// </summary>
+        private const string CheckOutView = @"SELECT * FROM (SELECT b.ID, b.BillNo AS BillNumber, b.BillNo AS bill_no, b.RoomId AS RoomNo, b.RoomId AS room_id,
+    r.RoomType AS room_type, '' AS code, '' AS alias, '' AS equip_no, '' AS card_no, '' AS pact, b.Status AS bill_status, b.Status AS BillTypeName,
+    b.CheckStatus, b.Invoice, b.CheckOutDate AS leave_time, b.CheckOutDate AS CheckOutTime, b.CheckOutDate AS checkout_time,
+    o.CreateDate AS checkin_time, o.CreateDate AS RoomDate, o.Createor AS Login, b.OperatorName AS CheckOutUserID, b.OperatorName AS operator,
+    b.PayType, b.PayType AS PayTypeName, '' AS TransAccountChName, '' AS AccountCode, b.CustomerName AS GuestName, b.CustomerName AS guest1,
+    b.Remark AS Remark_Bill, o.Note AS OpenBillNote, b.Remark AS CheckOutNote, b.Amount AS AmountBill, b.Paid AS AmountReal,
+    b.Deposit AS deposit, b.Amount AS mondy, b.Amount AS sub_total, IFNULL(o.OriginalPrice, 0) AS rent_price, IFNULL(t.DayPrice, 0) AS roomtype_price,
+    b.Change AS balance, 0 AS bf_fees, b.Paid AS pay_in, b.Payback AS pay_out, b.Paid AS cash_mondy_in, b.Change AS cash_mondy_out,
+    b.Amount AS cons_in, 0 AS cons_out, 0 AS free_mondy_in, 0 AS free_mondy_out, 0 AS master_mondy_in, 0 AS master_mondy_out,
+    0 AS other_main_mondy_in, 0 AS other_main_mondy_out
+    FROM RoomBill b LEFT JOIN [Order] o ON o.ID = b.Order_ID LEFT JOIN Room r ON r.RoomNo = b.RoomId LEFT JOIN RoomType t ON t.Name = r.RoomType) v ";
+
+        /// <summary>
+        /// 按条件（Where 子句）列出结账单
+        /// </summary>
+        public System.Data.DataTable GetCheckOutReport(string where)
+        {
+            return HotelDb.GetDataTable(CheckOutView + where + " ORDER BY ID");
+        }
+
+        /// <summary>
+        /// 按条件（Where 子句）列出结账单的收付款
+        /// </summary>
+        public System.Data.DataTable GetMonthTradeReport(string where)
+        {
+            return HotelDb.GetDataTable(CheckOutView + where + " ORDER BY ID");
+        }
+
         /// <summary>
         /// 新的结账单号：日期加当天的序号
         /// </summary>

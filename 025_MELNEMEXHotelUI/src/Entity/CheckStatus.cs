@@ -9,6 +9,11 @@ namespace MELNEMEX.Hotel.Entity
         CheckOut,
         Quit,
         Credit,
-        Cancel
+        Cancel,
+        NotChecked,
+        Checked,
+        OnCredit,
+        Refunded,
+        Cancelled
     }
 }

@@ -19,6 +19,7 @@ namespace MELNEMEX.Hotel.Entity
         public decimal Payback { get; set; }
         public bool NoChange { get; set; }
         public bool IsOrder { get; set; }
+        public bool Invoice { get; set; }
         public string Status { get; set; }
         public string CheckStatus { get; set; }
         public DateTime CheckOutDate { get; set; }

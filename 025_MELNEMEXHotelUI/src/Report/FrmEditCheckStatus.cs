@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 
 using MELNEMEX.Pager.WinControl;
+using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
 using WeifenLuo.WinFormsUI.Docking;

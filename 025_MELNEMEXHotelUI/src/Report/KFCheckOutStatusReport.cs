@@ -73,7 +73,7 @@ namespace MELNEMEX.Hotel.UI.Report
 
             this.cmbClerk.Items.Clear();
             List<MELNEMEX.Security.Entity.UserInfo> list =
-                MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+                BLLFactory<Operator>.Instance.GetAll();
             foreach (MELNEMEX.Security.Entity.UserInfo info in list)
             {
                 this.cmbClerk.Items.Add(info.FullName);
@@ -297,10 +297,10 @@ namespace MELNEMEX.Hotel.UI.Report
 
                 FrmEditCheckStatus m_Edit = new FrmEditCheckStatus();
 
-                m_Edit.lblBillNumber.Text = m_Info.BillNumber;
-                m_Edit.lblRoomNo.Text = m_Info.RoomNo;
+                m_Edit.lblBillNumber.Text = m_Info.BillNo;
+                m_Edit.lblRoomNo.Text = m_Info.RoomId;
                 m_Edit.lblCheckStatus.Text = m_Info.CheckStatus;
-                m_Edit.txtAmount.Text = m_Info.PayMoney.ToString("F2");
+                m_Edit.txtAmount.Text = m_Info.Paid.ToString("F2");
                 m_Edit.chkFP.Checked = m_Info.Invoice;
 
                 // A cancelled dialog leaves the bill untouched and moves on to the next selected
@@ -314,7 +314,7 @@ namespace MELNEMEX.Hotel.UI.Report
                 m_Info.Invoice = m_Edit.chkFP.Checked;
                 // The amount text must parse as a decimal under the current culture. If it does
                 // not, Convert throws before Update runs and nothing is saved for this bill.
-                m_Info.PayMoney = Convert.ToDecimal(m_Edit.txtAmount.Text);
+                m_Info.Paid = Convert.ToDecimal(m_Edit.txtAmount.Text);
                 BLLFactory<RoomBill>.Instance.Update(m_Info, m_Info.ID.ToString());
                 // The list is queried again after each save so the grid shows the stored status,
                 // amount and invoice flag.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MELNEMEX.OrderWater.Commons;
+using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Security.Entity;
 
 namespace MELNEMEX.Hotel.UI.Report
@@ -21,7 +22,7 @@ namespace MELNEMEX.Hotel.UI.Report
             }
 
             this.cboStaff.Items.Clear();
-            List<UserInfo> userList = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+            List<UserInfo> userList = MELNEMEX.Hotel.BLL.BLLFactory<MELNEMEX.Hotel.BLL.Operator>.Instance.GetAll();
             foreach (UserInfo info in userList)
             {
                 this.cboStaff.Items.Add(info.FullName);
