@@ -653,7 +653,7 @@ namespace MELNEMEX.Framework.Starter
             this.functionTree.SelectedImageIndex = 0;
             this.functionTree.Size = new System.Drawing.Size(863, 603);
             this.functionTree.TabIndex = 1;
-            this.treeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("")));
+            this.treeImageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.treeImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.treeImageList.Images.SetKeyName(0, "");
             this.treeImageList.Images.SetKeyName(1, "");
