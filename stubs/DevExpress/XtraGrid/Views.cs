@@ -505,8 +505,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     Columns.AddSilently(new GridColumn { FieldName = p.Name, Caption = p.DisplayName ?? p.Name, VisibleIndex = i++, AutoCreated = true });
             }
             boundSource = source;
-            BuildColumns();
-            lastFocused = GridControl.InvalidRowHandle;
+            binding = true;
+            try { BuildColumns(); }
+            finally { binding = false; }
             CheckFocusedRow();
             RaiseDataSourceChanged();
         }
@@ -522,7 +523,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (var c in Columns) c.DgvColumn = null;
                 g.Columns.Clear();
                 g.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                foreach (var c in Columns)
+                // added in display order (hidden ones first: Mono fills the width up to the last column), so that the grid's own order is the view's
+                foreach (var c in Columns.OrderBy(x => x.Visible ? x.VisibleIndex : -1).ToList())
                 {
                     var p = fields.Find(c.FieldName, true);
                     c.FieldType = p?.PropertyType != null ? (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) : null;
@@ -600,9 +602,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 TextRenderer.DrawText(e.Graphics, args.Info.DisplayText, g.RowHeadersDefaultCellStyle.Font ?? g.Font, bounds, g.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
         }
 
+        bool binding;
         void CheckFocusedRow()
         {
+            if (binding) return;
             int now = FocusedRowHandle;
+            // the DataGridView drops its current cell for a moment when its handle is made; a view with rows
+            // always has a focused row
+            if (now == GridControl.InvalidRowHandle && RowCount > 0) return;
             if (now == lastFocused) return;
             int prev = lastFocused;
             lastFocused = now;
