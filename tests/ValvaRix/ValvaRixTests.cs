@@ -74,6 +74,15 @@ namespace Enterprise.Tests.ValvaRix
         }
 
         [Fact]
+        public void TheNextStartKeepsTheStoredCases()
+        {
+            BLLFactory<PatientCase>.Instance.Insert(NewCase("0001", "Kept", DateTime.Today));
+            GlobalControl.CreateDatabaseIfMissing();
+            Assert.True(BLLFactory<PatientCase>.Instance.IsExistKey("住院号", "0001"));
+            Assert.Equal(1, BLLFactory<Admin>.Instance.GetRecordCount());
+        }
+
+        [Fact]
         public void CaseIsAddedEditedAndDeletedThroughTheTumourDialogsBusinessObject()
         {
             CPatientCaseBLL bll = new CPatientCaseBLL();
