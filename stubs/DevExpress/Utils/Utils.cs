@@ -92,8 +92,10 @@ namespace DevExpress.Utils
     }
 
     /// <summary>An image list (on ImageList).</summary>
-    public partial class ImageCollection : Component
+    public partial class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ImageList list = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }

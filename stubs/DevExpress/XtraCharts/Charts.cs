@@ -62,8 +62,10 @@ namespace DevExpress.XtraCharts
     }
     public class SimplePointOptions : PiePointOptions { }
 
-    public class SeriesLabelBase
+    public class SeriesLabelBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool LineVisible { get; set; } = true;
         public Font Font { get; set; }
         public bool Visible { get; set; } = true;
@@ -75,7 +77,7 @@ namespace DevExpress.XtraCharts
     public class SideBySideBarSeriesLabel : SeriesLabelBase { }
     public class PointSeriesLabel : SeriesLabelBase { }
 
-    public class SeriesViewBase { public Color Color { get; set; } }
+    public class SeriesViewBase : ISupportInitialize { public Color Color { get; set; } public void BeginInit() { } public void EndInit() { } }
     public class PieSeriesViewBase : SeriesViewBase
     {
         public PieExplodeMode ExplodeMode { get; set; }
@@ -108,8 +110,10 @@ namespace DevExpress.XtraCharts
         public new void AddRange(IEnumerable<string> members) { Clear(); base.AddRange(members); }
     }
 
-    public partial class SeriesBase
+    public partial class SeriesBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public string ArgumentDataMember { get; set; } = "";
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
         public ScaleType ArgumentScaleType { get; set; }
@@ -206,7 +210,7 @@ namespace DevExpress.XtraCharts
     public class AxisX : Axis2D { }
     public class AxisY : Axis2D { }
 
-    public class Diagram { }
+    public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram : Diagram
     {
         public AxisX AxisX { get; } = new AxisX();
@@ -217,8 +221,10 @@ namespace DevExpress.XtraCharts
     public class SimpleDiagram3D : Diagram3D { }
     public class SimpleDiagram : Diagram { }
 
-    public class Legend
+    public class Legend : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool Visible { get; set; } = true;
         public bool EquallySpacedItems { get; set; } = true;
     }

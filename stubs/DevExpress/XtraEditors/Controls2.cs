@@ -61,16 +61,20 @@ namespace DevExpress.XtraEditors
 
     public partial class XtraGroupBox : GroupControl { }
 
-    public partial class PanelControl : Panel
+    public partial class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PanelControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get => base.BorderStyle == System.Windows.Forms.BorderStyle.None ? BorderStyles.NoBorder : BorderStyles.Default; set => base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public partial class BaseListBoxControl : ListBox
+    public partial class BaseListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BaseListBoxControl() { Items = new ListBoxItemCollection { Owner = this }; }
         public new ListBoxItemCollection Items { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -79,8 +83,10 @@ namespace DevExpress.XtraEditors
 
     public partial class ListBoxControl : BaseListBoxControl { }
 
-    public partial class BaseCheckedListBoxControl : CheckedListBox
+    public partial class BaseCheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BaseCheckedListBoxControl() { CheckOnClick = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
@@ -91,8 +97,10 @@ namespace DevExpress.XtraEditors
     public partial class CheckedListBoxControl : BaseCheckedListBoxControl { }
 
     /// <summary>Two panels with a splitter. Horizontal (the default) puts the panels side by side.</summary>
-    public partial class SplitContainerControl : SplitContainer
+    public partial class SplitContainerControl : SplitContainer, ISupportInitialize
     {
+        public new void BeginInit() { }
+        public new void EndInit() { }
         int splitterPosition = -1;
         bool horizontal = true;
         public SplitContainerControl() { Orientation = Orientation.Vertical; }
