@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using MELNEMEX.OrderWater.Commons.Extension;
 using MELNEMEX.OrderWater.Commons;
 
 namespace MELNEMEX.WareHouseMis.BLL

@@ -7,7 +7,7 @@ namespace MELNEMEX.OrderWater.Commons
     /// <summary>
     /// 查询条件的组合，生成 Where 部分的 SQL 语句
     /// </summary>
-    public class SearchCondition
+    public partial class SearchCondition
     {
         private class Condition
         {

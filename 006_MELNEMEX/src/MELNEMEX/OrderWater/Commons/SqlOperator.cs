@@ -10,6 +10,7 @@ namespace MELNEMEX.OrderWater.Commons
         Equal,
         NotEqual,
         MoreThan,
+        GreaterThan = MoreThan,
         LessThan,
         MoreThanOrEqual,
         GreaterThanOrEqual = MoreThanOrEqual,
