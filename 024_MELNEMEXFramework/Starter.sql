@@ -1069,6 +1069,51 @@ INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visi
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M07', '-1', '客户关系', '7', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0701', 'M07', '客户管理', '1', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070101', 'M0701', '客户信息', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMainCustomer, MELNEMEX.CRM', 'Starter');
+-- CRM functions (the control IDs its screens check), held by the administrators' role
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07', '', '客户关系', 'CRM', 'Starter', '07');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0701', 'F07', 'Invoice/Add', 'Invoice/Add', 'Starter', '0701');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0701');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0702', 'F07', 'Invoice/Edit', 'Invoice/Edit', 'Starter', '0702');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0702');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0703', 'F07', 'Invoice/View', 'Invoice/View', 'Starter', '0703');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0703');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0704', 'F07', 'Invoice/Delete', 'Invoice/Delete', 'Starter', '0704');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0704');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0705', 'F07', 'Invoice/Import', 'Invoice/Import', 'Starter', '0705');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0705');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0706', 'F07', 'Invoice/Export', 'Invoice/Export', 'Starter', '0706');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0706');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0707', 'F07', 'Add', 'Add', 'Starter', '0707');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0707');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0708', 'F07', 'Edit', 'Edit', 'Starter', '0708');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0708');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0709', 'F07', 'View', 'View', 'Starter', '0709');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0709');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0710', 'F07', 'Delete', 'Delete', 'Starter', '0710');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0710');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0711', 'F07', 'ImportData', 'ImportData', 'Starter', '0711');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0711');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0712', 'F07', 'ExportData', 'ExportData', 'Starter', '0712');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0712');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0713', 'F07', 'AddFollow', 'AddFollow', 'Starter', '0713');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0713');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0714', 'F07', 'EditFollow', 'EditFollow', 'Starter', '0714');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0714');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0715', 'F07', 'ViewFollow', 'ViewFollow', 'Starter', '0715');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0715');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0716', 'F07', 'DeleteFollow', 'DeleteFollow', 'Starter', '0716');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0716');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0717', 'F07', 'AdvancedSearch', 'AdvancedSearch', 'Starter', '0717');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0717');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0718', 'F07', 'ExportFollowExcel', 'ExportFollowExcel', 'Starter', '0718');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0718');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0719', 'F07', 'AddNewFollow', 'AddNewFollow', 'Starter', '0719');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0719');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0720', 'F07', 'ImportFollowExcel', 'ImportFollowExcel', 'Starter', '0720');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0720');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0721', 'F07', 'ExportToExcel', 'ExportToExcel', 'Starter', '0721');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0721');
 -- end of CRM module
 
 -- EmailPorter and Notify modules (blocks of 020_MELNEMEX/src/EmailPorter/emailporter.sql and src/Notify/notify.sql)
