@@ -1070,7 +1070,7 @@ INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, Sy
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0701', 'M07', '客户管理', '1', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070101', 'M0701', '客户信息', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMainCustomer, MELNEMEX.CRM', 'Starter');
 -- CRM functions (the control IDs its screens check), held by the administrators' role
-INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07', '', '客户关系', 'CRM', 'Starter', '07');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07', 'F01', '客户关系', 'CRM', 'Starter', '07');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0701', 'F07', 'Invoice/Add', 'Invoice/Add', 'Starter', '0701');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0701');
