@@ -9,5 +9,9 @@ namespace EFMixProject
         WCF,
         MixWin,
         Web,
+        // The names the Entity Framework wizard page uses for the same kinds.
+        PureCode = Winform,
+        WebImplment = WCF,
+        WebMvc = MixWin,
     }
 }

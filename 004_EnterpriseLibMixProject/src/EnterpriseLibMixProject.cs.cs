@@ -26,7 +26,11 @@ namespace EnterpriseLibMixProject
         /// <summary>
         /// Web
         /// </summary>
-        Web
+        Web,
+        // The names the Enterprise Library wizard page uses for the same kinds.
+        ALL = MixWin,
+        COMMON = WCF,
+        WEB = Web
     }
 }
 

@@ -13,7 +13,7 @@ namespace MELNEMEX.CodeGenerator.UI
 	/// Main MDI container. It hosts the table tree and custom template tool windows in a DockPanel,
 	/// restores and saves their layout, and routes menu and toolbar commands.
 	/// </summary>
-	public class MainUIForm : System.Windows.Forms.Form
+	public partial class MainUIForm : System.Windows.Forms.Form
 	{
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.MenuStrip menuStrip;
@@ -626,6 +626,9 @@ namespace MELNEMEX.CodeGenerator.UI
             // InitializeComponent must run first because it creates dockPanel, which the tool
             // windows below are shown into.
             InitializeComponent();
+            // Under Mono the DockPanel shows no content with its built-in default theme.
+            this.dockPanel.Theme = new DockTheme(this.dockPanel);
+            this.dockPanel.BringToFront();
 
             // The constructor, MainUIForm_Load and SaveLayout each build this same path. Default
             // left docking happens only when the file is absent; otherwise Load restores positions

@@ -2,7 +2,7 @@
 // returns a placeholder naming the index, never the hidden text.
 namespace StringTable
 {
-    public static class Strings
+    public static partial class Strings
     {
         public static string GetString(int index)
         {

@@ -24,6 +24,11 @@ namespace MELNEMEX.CodeGenerator.DALSQLite
 			get { return new ColumnNameAlias(); }
 		}
 
+        public ColumnNameAlias()
+            : base("ColumnNameAlias", "ID")
+        {
+        }
+
         /// <summary>
         /// 由一个数据行对象转为一个实体对象
         /// </summary>

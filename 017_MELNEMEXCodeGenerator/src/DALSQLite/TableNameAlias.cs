@@ -25,6 +25,11 @@ namespace MELNEMEX.CodeGenerator.DALSQLite
             get { return new TableNameAlias(); }
         }
 
+        public TableNameAlias()
+            : base("TableNameAlias", "ID")
+        {
+        }
+
         /// <summary>
         /// 由一个数据行对象转为一个实体对象
         /// </summary>

@@ -165,7 +165,7 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                         projKind = ProjectType.PureCode;
                     }
 
-                    ProjectManager.Execute(bar.DatabaseInfo, bar.SelectedTableNames, bar.Progress, Portal.gc.AssemblyTypeShortName, projKind, this.txtNameSpace.Text, this.ckbCreateWebProject.Checked);
+                    ProjectManager.Execute(bar.DatabaseInfo, bar.SelectedTableNames, bar.Progress, Portal.gc.AssemblyTypeShortName, projKind, this.txtNameSpace.Text);
                 }
             }
             finally

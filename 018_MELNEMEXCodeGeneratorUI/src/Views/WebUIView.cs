@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.ApplicationBlocks.UIProcess;
 using MELNEMEX.CodeGenerator.UI.Controllers;
 using MELNEMEX.CodeGenerator.DatabaseModel.Schema;
+using MELNEMEX.Windows.Forms;
 
 namespace MELNEMEX.CodeGenerator.UI.Views
 {

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
+// SQLite runs here through Mono's provider (Mono.Data.Sqlite, on the system libsqlite3).
+using SQLiteConnection = Mono.Data.Sqlite.SqliteConnection;
+using SQLiteCommand = Mono.Data.Sqlite.SqliteCommand;
+using SQLiteDataAdapter = Mono.Data.Sqlite.SqliteDataAdapter;
 using MELNEMEX.CodeGenerator.DatabaseModel.Data;
 using MELNEMEX.CodeGenerator.DatabaseModel.Schema;
 using MELNEMEX.Framework.Commons;

@@ -21,6 +21,10 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
         /// </summary>
         protected const string NVELOCITY_PROPERTY = "nvelocity.properties";
         /// <summary>
+        /// log text when a table's file is generated
+        /// </summary>
+        public const string DEFAULT_TEMPLATE_NAME = "generate the code of {0}";
+        /// <summary>
         /// database information
         /// </summary>
         protected DatabaseInfo database;
@@ -330,7 +334,7 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
                 //Get or makeup a context,提取或者建立上下文环境。
                 context = new VelocityContext();
                 //Get the template file,提取模版文件。
-                template = Velocity.GetTemplate(templateFile);
+                template = velocityEngine.GetTemplate(templateFile);
             }
             catch (ResourceNotFoundException resourceNotFoundException)
             {

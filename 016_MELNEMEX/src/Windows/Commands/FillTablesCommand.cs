@@ -15,6 +15,14 @@ namespace MELNEMEX.Windows.Commands
 
         string searchContent;
 
+        public FillTablesCommand(IWin32Window owner, TreeView treeView, DbInstanceInfo dbInstance, string searchContent)
+            : base(owner)
+        {
+            this.treeView = treeView;
+            this.dbInstance = dbInstance;
+            this.searchContent = searchContent;
+        }
+
         /// <summary>
         /// Rebuilds the whole tree from dbInstance.DatabaseList, so any previous selection or
         /// expansion state is lost on every run.

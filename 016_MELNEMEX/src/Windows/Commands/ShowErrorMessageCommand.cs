@@ -12,6 +12,13 @@ namespace MELNEMEX.Windows.Commands
         private bool _isWithStackTrace;
         private DialogResult _result;
 
+        public ShowErrorMessageCommand(IWin32Window owner, Exception error, bool isWithStackTrace)
+            : base(owner)
+        {
+            _error = error;
+            _isWithStackTrace = isWithStackTrace;
+        }
+
         /// <summary>
         /// 执行
         /// </summary>

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Data;
 using System.Data.Common;
 using log4net;
-using NameElement = MELNEMEX.CodeGenerator.DatabaseModel.Name.NameElement;
+using NameElement = MELNEMEX.CodeGenerator.DatabaseModel.Schema.NameElement;
 
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.CodeGenerator.DatabaseModel.Common;

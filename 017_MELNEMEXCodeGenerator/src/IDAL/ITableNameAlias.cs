@@ -1,0 +1,12 @@
+using MELNEMEX.CodeGenerator.Entity;
+using MELNEMEX.Framework.ControlUtil;
+
+namespace MELNEMEX.CodeGenerator.IDAL
+{
+    /// <summary>
+    /// 表名别名的数据访问接口
+    /// </summary>
+    public interface ITableNameAlias : IBaseDAL<TableNameAliasInfo>
+    {
+    }
+}

@@ -1,0 +1,84 @@
+using System.Drawing;
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace MELNEMEX.CodeGenerator.UI
+{
+    /// <summary>
+    /// 停靠面板的主题：沿用面板内置主题的各部件工厂，并给标签页、标题栏设上颜色
+    /// （DockPanel 在内置的默认主题下不显示 DockContent）
+    /// </summary>
+    public class DockTheme : ThemeBase
+    {
+        public DockTheme(DockPanel dockPanel)
+        {
+            DockPanelExtender source = dockPanel.Theme.Extender;
+            Extender.AutoHideStripFactory = new BackAutoHideStripFactory(source.AutoHideStripFactory);
+            Extender.AutoHideWindowFactory = source.AutoHideWindowFactory;
+            Extender.DockIndicatorFactory = source.DockIndicatorFactory;
+            Extender.DockOutlineFactory = source.DockOutlineFactory;
+            Extender.DockPaneCaptionFactory = source.DockPaneCaptionFactory;
+            Extender.DockPaneFactory = source.DockPaneFactory;
+            Extender.DockPaneSplitterControlFactory = source.DockPaneSplitterControlFactory;
+            Extender.DockPaneStripFactory = source.DockPaneStripFactory;
+            Extender.DockWindowFactory = source.DockWindowFactory;
+            Extender.FloatWindowFactory = source.FloatWindowFactory;
+            Extender.PaneIndicatorFactory = source.PaneIndicatorFactory;
+            Extender.PanelIndicatorFactory = source.PanelIndicatorFactory;
+            Extender.WindowSplitterControlFactory = source.WindowSplitterControlFactory;
+            ColorPalette = new DockPanelColorPalette(new PaletteFactory());
+            ImageService = dockPanel.Theme.ImageService;
+            PaintingService = dockPanel.Theme.PaintingService;
+        }
+
+        // Mono does not clip the auto-hide strip to its edges, so over the docked windows it paints the whole panel;
+        // kept behind them, it leaves them visible.
+        private class BackAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory
+        {
+            private readonly DockPanelExtender.IAutoHideStripFactory inner;
+
+            public BackAutoHideStripFactory(DockPanelExtender.IAutoHideStripFactory inner)
+            {
+                this.inner = inner;
+            }
+
+            public AutoHideStripBase CreateAutoHideStrip(DockPanel panel)
+            {
+                AutoHideStripBase strip = inner.CreateAutoHideStrip(panel);
+                panel.Layout += delegate
+                {
+                    if (panel.Controls.GetChildIndex(strip) != panel.Controls.Count - 1)
+                        strip.SendToBack();
+                };
+                return strip;
+            }
+        }
+
+        private class PaletteFactory : IPaletteFactory
+        {
+            public void Initialize(DockPanelColorPalette palette)
+            {
+                palette.MainWindowActive.Background = SystemColors.AppWorkspace;
+                palette.TabSelectedActive.Background = Color.FromArgb(0, 122, 204);
+                palette.TabSelectedActive.Text = Color.White;
+                palette.TabSelectedActive.Button = Color.White;
+                palette.TabSelectedInactive.Background = Color.Silver;
+                palette.TabSelectedInactive.Text = Color.Black;
+                palette.TabSelectedInactive.Button = Color.Black;
+                palette.TabUnselected.Background = Color.Gainsboro;
+                palette.TabUnselected.Text = Color.Black;
+                palette.TabUnselectedHovered.Background = Color.LightSteelBlue;
+                palette.TabUnselectedHovered.Text = Color.Black;
+                palette.ToolWindowCaptionActive.Background = Color.FromArgb(0, 122, 204);
+                palette.ToolWindowCaptionActive.Text = Color.White;
+                palette.ToolWindowCaptionInactive.Background = Color.Silver;
+                palette.ToolWindowCaptionInactive.Text = Color.Black;
+                palette.ToolWindowTabSelectedActive.Background = Color.White;
+                palette.ToolWindowTabSelectedActive.Text = Color.Black;
+                palette.ToolWindowTabSelectedInactive.Background = Color.White;
+                palette.ToolWindowTabSelectedInactive.Text = Color.Black;
+                palette.ToolWindowTabUnselected.Background = Color.Gainsboro;
+                palette.ToolWindowTabUnselected.Text = Color.Black;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace MELNEMEX.Framework.Commons
+{
+    /// <summary>
+    /// MDI 子窗体管理：同一类型的子窗体只开一个。
+    /// </summary>
+    public static partial class ChildWinManagement
+    {
+        /// <summary>
+        /// 在主窗体中找出该类型的子窗体，没有则创建一个并设为 MDI 子窗体，然后激活它。
+        /// </summary>
+        public static Form LoadMdiForm(Form mainDialog, Type formType)
+        {
+            foreach (Form form in mainDialog.MdiChildren)
+            {
+                if (form.GetType() == formType)
+                {
+                    form.Activate();
+                    return form;
+                }
+            }
+            Form child = (Form)Activator.CreateInstance(formType);
+            child.MdiParent = mainDialog;
+            return child;
+        }
+    }
+}
