@@ -1,10 +1,10 @@
 -- The code generator's own data: aliases of table and column names, used in the generated class and property names.
-CREATE TABLE TableNameAlias (
+CREATE TABLE IF NOT EXISTS TableNameAlias (
     ID TEXT PRIMARY KEY,
     TableName TEXT,
     TableAlias TEXT
 );
-CREATE TABLE ColumnNameAlias (
+CREATE TABLE IF NOT EXISTS ColumnNameAlias (
     ID TEXT PRIMARY KEY,
     TableName TEXT,
     ColumnName TEXT,

@@ -169,7 +169,7 @@ namespace TestSqlScript
                 keyTable = ((DatabaseInfo)table.ParentDatabase).TableList[key];
                 // A foreign key pointing back to the same table is skipped so the table does not
                 // count itself.
-                if (keyTable.Name.Equals(table.Name))
+                if (keyTable.Name.Name.ToString() == table.Name.Name.ToString())
                 {
                     continue;
                 }

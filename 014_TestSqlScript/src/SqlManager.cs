@@ -63,6 +63,7 @@ namespace TestSqlScript
 			// folder.
 			fileName = AdapterUtil.GetFilePath(mainSetting.OutputDir, mainSetting.RootNameSpace) + "/3_InsertScript.sql";
 
+			Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 			using(StreamWriter chw = new StreamWriter(fileName)) {
 				chw.WriteLine(@"-- 按照表的依赖关系倒排序");
 				chw.WriteLine();

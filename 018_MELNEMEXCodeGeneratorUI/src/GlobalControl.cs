@@ -210,12 +210,16 @@ namespace MELNEMEX.CodeGenerator.UI
         #region 代码生成
         private void StartWizard(string title, WindowsFormView lastView)
         {
+            StartWizard(title, lastView, new SimpleController());
+        }
+
+        private void StartWizard(string title, WindowsFormView lastView, SimpleController controller)
+        {
             if (DbInstance == null)
             {
                 MessageUtil.ShowWarning("请先选择数据库。");
                 return;
             }
-            SimpleController controller = new SimpleController();
             UIPManager.StartWizard(MainDialog, title, controller,
                 new SelectDatabaseView(), new DatabaseSchemaView(), new GetOutputDirView(), lastView);
         }
@@ -247,7 +251,22 @@ namespace MELNEMEX.CodeGenerator.UI
 
         public void DatabaseDocument_Gen()
         {
-            StartWizard("数据库文档生成", new DatabaseDocumentView());
+            SimpleController controller = new SimpleController();
+            controller.State[MELNEMEX.CodeGenerator.Setting.AppSetting.PatchFile] = DatabaseDocumentColumns();
+            StartWizard("数据库文档生成", new DatabaseDocumentView(), controller);
+        }
+
+        /// <summary>
+        /// 数据库文档中表的各列（名称、说明、类型等），全部列出。
+        /// </summary>
+        public static List<string> DatabaseDocumentColumns()
+        {
+            List<string> columns = new List<string>();
+            foreach (int index in new[] { 104, 128, 170, 324, 362, 390 })
+            {
+                columns.Add(global::Security.ResourceProtection.ResourceVault.DecryptString(index));
+            }
+            return columns;
         }
 
         public void Nhibernate_CodeGen()

@@ -8,14 +8,30 @@ namespace MELNEMEX.CodeGenerator.UI.Controllers
     /// </summary>
     public class SimpleController : ControllerBase
     {
-        public SimpleController()
-        {
-            SelectedTableNames = new List<string>();
-        }
+        /// <summary>
+        /// 表选择页保存所选表的键。
+        /// </summary>
+        private const string SchemaTableKey = "CurrentDatabaseSchemaTable";
 
         public string SelectedDatabaseName { get; set; }
 
-        public List<string> SelectedTableNames { get; set; }
+        /// <summary>
+        /// 表选择页（DatabaseSchemaView）中勾选的表。
+        /// </summary>
+        public List<string> SelectedTableNames
+        {
+            get
+            {
+                List<string> tables = State[SchemaTableKey] as List<string>;
+                if (tables == null)
+                {
+                    tables = new List<string>();
+                    State[SchemaTableKey] = tables;
+                }
+                return tables;
+            }
+            set { State[SchemaTableKey] = value; }
+        }
 
         public string OutputDirectory { get; set; }
     }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.ApplicationBlocks.UIProcess;
 using MELNEMEX.CodeGenerator.UI.Controllers;
+using MELNEMEX.CodeGenerator.DatabaseModel.Schema;
 using MELNEMEX.Framework.Commons;
 
 namespace MELNEMEX.CodeGenerator.UI.Views
@@ -167,12 +168,14 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             // Clearing first stops a repeated Load from adding the entries twice. Every entry
             // starts checked, so by default all items are selected.
             checkedListBoxDatabaseTable.Items.Clear();
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("ACD.Orchestra.WebsiteUser", "ACD.Orchestra.WebsiteUser"), true);
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("SurveyInfo", "SurveyInfo"), true);
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("Community", "Community"), true);
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("tb_intervalNameIndex", "tb_intervalNameIndex"), true);
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("tb_measureGradeClassification", "tb_measureGradeClassification"), true);
-            checkedListBoxDatabaseTable.Items.Add(new CListItem("tb_sysConfigure", "tb_sysConfigure"), true);
+            DatabaseInfo database = Portal.gc.GetDatabase(Controller.SelectedDatabaseName);
+            if (database == null) {
+                return;
+            }
+            foreach (ITableInfo table in database.TableViewList) {
+                string name = table.Name.Name.ToString();
+                checkedListBoxDatabaseTable.Items.Add(new CListItem(name, name), true);
+            }
         }
     }
 }

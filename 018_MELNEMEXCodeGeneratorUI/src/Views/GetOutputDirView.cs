@@ -59,27 +59,6 @@ namespace MELNEMEX.CodeGenerator.UI.Views
         public bool DoNext()
         {
             this.Cursor = Cursors.WaitCursor;
-            string directory = txtRootNameSpace.Text;
-            // '#' marks a folder level, so a root namespace of "A#B" names the nested folder A\B
-            // under the output folder.
-            directory = directory.Replace("#", "\\");
-            {
-                // An empty root namespace makes this the output folder itself, so the whole folder
-                // is deleted; a rooted value replaces the output folder entirely.
-                string path = Path.Combine(txtOutputDir.Text, directory);
-                if (Directory.Exists(path))
-                {
-                    try
-                    {
-                        // Deletes recursively; any failure is ignored, so some files may remain
-                        // and the wizard still moves on.
-                        Directory.Delete(path, true);
-                    }
-                    catch (System.Exception)
-                    {
-                    }
-                }
-            }
             // Requires the controller to be a SimpleController; otherwise the cast yields null.
             GetController().OutputDirectory = txtOutputDir.Text;
 

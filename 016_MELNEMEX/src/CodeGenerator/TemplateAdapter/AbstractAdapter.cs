@@ -265,7 +265,8 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
                 string fileName = path + FileNamePrefix + FileNameOfOutput + FileExtension;
 
 
-                DirectoryInfo dir = new DirectoryInfo(path);
+                // The file name may itself hold folders ("Root/Config"), so its own folder is the one made.
+                DirectoryInfo dir = new DirectoryInfo(Path.GetDirectoryName(fileName));
 
                 if (!dir.Exists)
                 {

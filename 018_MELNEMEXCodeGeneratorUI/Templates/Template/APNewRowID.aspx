@@ -1,0 +1,9 @@
+namespace ${settings}
+{
+    /// <summary>
+    /// APNewRowID
+    /// </summary>
+    public static class APNewRowID
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ${settings}
+{
+    /// <summary>
+    /// APNewRowID_Client
+    /// </summary>
+    public static class APNewRowID_Client
+    {
+    }
+}

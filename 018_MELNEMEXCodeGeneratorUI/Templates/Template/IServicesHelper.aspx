@@ -1,0 +1,9 @@
+namespace ${settings}
+{
+    /// <summary>
+    /// IServicesHelper
+    /// </summary>
+    public static class IServicesHelper
+    {
+    }
+}

@@ -1,0 +1,1 @@
+<%@ ServiceHost Language="C#" Service="${settings}.Services.${classNameCapit}" %>

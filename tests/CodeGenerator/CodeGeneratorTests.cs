@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.IO;
+using System.Linq;
+using MELNEMEX.CodeGenerator.DatabaseModel;
+using MELNEMEX.CodeGenerator.DatabaseModel.Schema;
+using MELNEMEX.CodeGenerator.TemplateAdapter;
+using MELNEMEX.CodeGenerator.UI;
+using MELNEMEX.Windows.Forms;
+using Microsoft.Practices.EnterpriseLibrary.Data;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace Enterprise.Tests.CodeGenerator
+{
+    /// <summary>
+    /// The code generator's jobs on a real SQLite database: registered as the SQLite dialog registers it, read by the
+    /// program's schema reader, and generated from with the templates shipped beside the program.
+    /// </summary>
+    public class CodeGeneratorTests
+    {
+        private readonly string workDir;
+        private readonly string outputDir;
+        private readonly GlobalControl gc = new GlobalControl();
+
+        public CodeGeneratorTests()
+        {
+            workDir = Path.Combine(Path.GetTempPath(), "codegen-" + Guid.NewGuid().ToString("N"));
+            outputDir = Path.Combine(workDir, "out");
+            Directory.CreateDirectory(workDir);
+            string dbFile = Path.Combine(workDir, "sample.db");
+            Execute("Data Source=" + dbFile,
+                "CREATE TABLE Customer (ID INTEGER PRIMARY KEY, Name TEXT NOT NULL, Birthday DATETIME);" +
+                "CREATE TABLE OrderItem (ID INTEGER PRIMARY KEY, CustomerID INTEGER REFERENCES Customer(ID), Amount DECIMAL);");
+
+            // as RegisterSqlite saves it, and as the toolbar's database choice is kept
+            DatabaseConfig.Save(new DatabaseSetting[0]);
+            DatabaseConfig.Add(new DatabaseSetting("Sample", "DatabaseAssembly", DbTypes.SQLITE, "Data Source=" + dbFile));
+            MainSetting setting = new MainSetting { DatabaseType = "Sample", RootNameSpace = "Demo", OutputDir = outputDir, NoPrefixOfTableName = "" };
+            Assert.True(setting.Save());
+
+            // the alias tables, in the program's default database (here the tests' one)
+            Database db = Microsoft.Practices.EnterpriseLibrary.Data.DatabaseFactory.CreateDatabase();
+            using (DbConnection connection = db.CreateConnection())
+            {
+                connection.Open();
+                using (DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CodeGenerator.sql")) +
+                        "DELETE FROM TableNameAlias; DELETE FROM ColumnNameAlias;";
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private static void Execute(string connectionString, string sql)
+        {
+            using (SqliteConnection connection = new SqliteConnection(connectionString))
+            {
+                connection.Open();
+                using (DbCommand command = connection.CreateCommand())
+                {
+                    command.CommandText = sql;
+                    command.ExecuteNonQuery();
+                }
+            }
+        }
+
+        private DatabaseInfo Sample()
+        {
+            gc.RefreshDatabase();
+            return gc.GetDatabase("sample");
+        }
+
+        private string[] OutputFiles()
+        {
+            return Directory.GetFiles(outputDir, "*", SearchOption.AllDirectories).Select(f => f.Substring(outputDir.Length + 1).Replace('\\', '/')).ToArray();
+        }
+
+        [Fact]
+        public void RegisteredSqliteDatabaseListsItsTablesAndColumns()
+        {
+            DatabaseInfo database = Sample();
+
+            Assert.NotNull(database);
+            Assert.Equal(new[] { "Customer", "OrderItem" }, database.TableList.Keys.OrderBy(k => k).ToArray());
+            TableInfo customer = database.TableList["Customer"];
+            Assert.Equal(new[] { "ID", "Name", "Birthday" }, customer.ColumnList.Values.OrderBy(c => c.Ordinal).Select(c => c.Name.Name.ToString()).ToArray());
+            Assert.True(customer.ColumnList["ID"].IsPrimaryKey || customer.ColumnList["ID"].IsKey);
+            Assert.Equal("sqlite", gc.AssemblyTypeShortName);
+        }
+
+        [Fact]
+        public void EntityCodeIsGeneratedForTheChosenTable()
+        {
+            List<FileNameAndCode> files = EFMixProject.ProjectManager.ExecuteString(Sample(), new List<string> { "Customer" }, null);
+
+            FileNameAndCode file = Assert.Single(files);
+            Assert.Equal("Customer.cs", file.FileName);
+            Assert.Contains("namespace Demo.Entity", file.Code);
+            Assert.Contains("public class Customer", file.Code);
+            Assert.Contains("public virtual string Name", file.Code);
+            Assert.Contains("Birthday", file.Code);
+        }
+
+        [Fact]
+        public void TableAndColumnAliasesNameTheGeneratedCode()
+        {
+            Assert.True(gc.SaveAlias("Customer", null, "Client"));
+            Assert.True(gc.SaveAlias("Customer", "Name", "FullName"));
+            Assert.Equal("Client", gc.GetAlias("Customer", null));
+
+            FileNameAndCode file = Assert.Single(EFMixProject.ProjectManager.ExecuteString(Sample(), new List<string> { "Customer" }, null));
+
+            Assert.Equal("Client.cs", file.FileName);
+            Assert.Contains("public class Client", file.Code);
+            Assert.Contains("public virtual string FullName", file.Code);
+        }
+
+        [Fact]
+        public void EntityFrameworkWizardWritesTheLayersOfTheProject()
+        {
+            EFMixProject.ProjectManager.Execute(Sample(), new List<string> { "Customer", "OrderItem" }, null, gc.AssemblyTypeShortName, EFMixProject.ProjectType.PureCode, "DemoService");
+
+            string[] files = OutputFiles();
+            Assert.Contains("Demo/Demo/Entity/Customer.cs", files);
+            Assert.Contains("Demo/Demo/DAL/OrderItem.cs", files);
+            Assert.Contains("Demo/Demo/IBLL/ICustomer.cs", files);
+            Assert.Contains("Demo/Demo/BLL/Customer.cs", files);
+            Assert.Contains("class OrderItem", File.ReadAllText(Path.Combine(outputDir, "Demo/Demo/DAL/OrderItem.cs")));
+        }
+
+        [Fact]
+        public void WebGeneratorsWriteTheirPagesAndControllers()
+        {
+            DatabaseInfo database = Sample();
+            List<string> tables = new List<string> { "Customer" };
+
+            WebUIGenerator.WebUIManager.Execute(database, tables, null);
+            WebUIGenerator.WebUIManager.ExecuteBoostrap(database, tables, null);
+            WebUIGenerator.WebUIManager.ExecuteApiController(database, tables, null);
+
+            string[] files = OutputFiles();
+            Assert.Contains("Demo/WebUI/CustomerList.aspx", files);
+            Assert.Contains("Demo/Bootstrap/CustomerIndex.cshtml", files);
+            Assert.Contains("class CustomerController : ApiController", File.ReadAllText(Path.Combine(outputDir, "Demo/ApiController/CustomerController.cs")));
+        }
+
+        [Fact]
+        public void DatabaseDocumentIsAWordFile()
+        {
+            DatabaseInfo database = Sample();
+            TableBarInfo info = new TableBarInfo(database.TableList.Values.ToList(), null);
+
+            new DatabaseDocument.TableManager(info, GlobalControl.DatabaseDocumentColumns()).CreateDatabaseDocument(outputDir, false);
+
+            string doc = Directory.GetFiles(outputDir, "*.doc", SearchOption.AllDirectories).Single();
+            using (FileStream stream = File.OpenRead(doc))
+            {
+                NPOI.XWPF.UserModel.XWPFDocument word = new NPOI.XWPF.UserModel.XWPFDocument(stream);
+                Assert.NotEmpty(word.Tables);
+            }
+        }
+
+        [Fact]
+        public void InsertScriptOrdersTablesAndStopsAtASelfReference()
+        {
+            Execute("Data Source=" + Path.Combine(workDir, "sample.db"), "CREATE TABLE Category (ID INTEGER PRIMARY KEY, ParentID INTEGER REFERENCES Category(ID), Name TEXT);");
+
+            TestSqlScript.SqlManager.Execute(Sample(), null);
+
+            string script = File.ReadAllText(Directory.GetFiles(outputDir, "3_InsertScript.sql", SearchOption.AllDirectories).Single());
+            Assert.Contains("Category", script);
+            Assert.Contains("OrderItem", script);
+        }
+    }
+}
