@@ -243,6 +243,7 @@ CREATE TABLE [RoomBill] (
     [Payback] REAL DEFAULT 0,
     [NoChange] INTEGER DEFAULT 0,
     [IsOrder] INTEGER DEFAULT 0,
+    [Invoice] INTEGER DEFAULT 0,
     [Status] TEXT,
     [CheckStatus] TEXT,
     [CheckOutDate] TEXT,

@@ -28,6 +28,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmAddConsume));
             this.lbTotalPrice = new System.Windows.Forms.Label();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -212,6 +213,9 @@ namespace MELNEMEX.Hotel.UI
             //
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
+            // The image strip is not in the resources: four blank placeholder images stand in for it.
+            for (int i = this.imageList1.Images.Count; i < 4; i++)
+                this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.Images.SetKeyName(0, "");
             this.imageList1.Images.SetKeyName(1, "");
             this.imageList1.Images.SetKeyName(2, "");

@@ -84,7 +84,7 @@ namespace MELNEMEX.Hotel.DALSQLite
         {
             Dictionary<string, object> values = Values(obj, false);
             string sql = string.Format("INSERT INTO [{0}] ({1}) VALUES ({2}); SELECT last_insert_rowid();", tableName,
-                string.Join(",", values.Keys.Select(k => k.Substring(1)).ToArray()), string.Join(",", values.Keys.ToArray()));
+                string.Join(",", values.Keys.Select(k => "[" + k.Substring(1) + "]").ToArray()), string.Join(",", values.Keys.ToArray()));
             int id = Convert.ToInt32(HotelDb.ExecuteScalar(sql, values));
             PropertyInfo key = typeof(T).GetProperty(primaryKey);
             if (key != null && key.PropertyType == typeof(int))
@@ -103,7 +103,7 @@ namespace MELNEMEX.Hotel.DALSQLite
         {
             Dictionary<string, object> values = Values(obj, false);
             string sql = string.Format("UPDATE [{0}] SET {1} WHERE {2}=@_id", tableName,
-                string.Join(",", values.Keys.Select(k => k.Substring(1) + "=" + k).ToArray()), primaryKey);
+                string.Join(",", values.Keys.Select(k => "[" + k.Substring(1) + "]=" + k).ToArray()), primaryKey);
             values["@_id"] = id;
             return HotelDb.ExecuteNonQuery(sql, values) > 0;
         }
