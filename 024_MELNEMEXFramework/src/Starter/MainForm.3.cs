@@ -47,7 +47,7 @@ namespace MELNEMEX.Framework.Starter
             if (DesignMode)
                 return;
             Splasher.Status = "正在打开首页...";
-            ChildWinManagement.LoadMdiForm(this, typeof(FrmFirst));
+            ChildWinManagement.LoadMdiForm(this, typeof(FrmFirst)).Show();
             RefreshMachineStatus();
             timerHelper.Start();
 
@@ -159,7 +159,7 @@ namespace MELNEMEX.Framework.Starter
 
         private void firstPageItem_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ChildWinManagement.LoadMdiForm(this, typeof(FrmFirst));
+            ChildWinManagement.LoadMdiForm(this, typeof(FrmFirst)).Show();
         }
 
         /// <summary>关闭所有打开的界面</summary>

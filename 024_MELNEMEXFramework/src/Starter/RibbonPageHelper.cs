@@ -74,7 +74,7 @@ namespace MELNEMEX.Framework.Starter
             }
             try
             {
-                ChildWinManagement.LoadMdiForm(mainForm, type);
+                ChildWinManagement.LoadMdiForm(mainForm, type).Show();
             }
             catch (Exception ex)
             {
