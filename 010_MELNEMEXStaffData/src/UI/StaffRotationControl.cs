@@ -90,44 +90,44 @@ namespace MELNEMEX.StaffData.UI
             this.gridView.Name = "gridViewHandOver";
             this.gridView.OptionsView.ShowGroupPanel = false;
             this.gridView.CustomDrawRowIndicator += new RowIndicatorCustomDrawEventHandler(this.gridView_CustomDrawRowIndicator);
-            this.colOperationID.Caption = "Code";
-            this.colOperationID.FieldName = "OperationID";
+            this.colOperationID.Caption = "开始日期";
+            this.colOperationID.FieldName = "StartDate";
             this.colOperationID.Name = "colCode";
             this.colOperationID.Visible = true;
             this.colOperationID.VisibleIndex = 0;
             this.colOperationID.Width = 0x4c;
-            this.colBuDuiCode.Caption = "BuDuiCode";
-            this.colBuDuiCode.FieldName = "BuDuiCode";
+            this.colBuDuiCode.Caption = "结束日期";
+            this.colBuDuiCode.FieldName = "EndDate";
             this.colBuDuiCode.Name = "BuDuiCode";
             this.colBuDuiCode.Visible = true;
             this.colBuDuiCode.VisibleIndex = 1;
             this.colBuDuiCode.Width = 0x4e;
-            this.colStartDate.Caption = "StartDate";
-            this.colStartDate.FieldName = "StartDate";
+            this.colStartDate.Caption = "轮转科室";
+            this.colStartDate.FieldName = "Department";
             this.colStartDate.Name = "StartDate";
             this.colStartDate.Visible = true;
             this.colStartDate.VisibleIndex = 3;
             this.colStartDate.Width = 0x7c;
-            this.colActionTypeName.Caption = "ActionTypeName";
-            this.colActionTypeName.FieldName = "ActionTypeName";
+            this.colActionTypeName.Caption = "亚专业";
+            this.colActionTypeName.FieldName = "SubSpecialty";
             this.colActionTypeName.Name = "ActionTypeName";
             this.colActionTypeName.Visible = true;
             this.colActionTypeName.VisibleIndex = 4;
             this.colActionTypeName.Width = 0x77;
-            this.colIsRotation.Caption = "IsRotation";
-            this.colIsRotation.FieldName = "IsRotation";
+            this.colIsRotation.Caption = "月数";
+            this.colIsRotation.FieldName = "Months";
             this.colIsRotation.Name = "IsRotation";
             this.colIsRotation.Visible = true;
             this.colIsRotation.VisibleIndex = 5;
             this.colIsRotation.Width = 0x5d;
-            this.colStartCourse.Caption = "StartCourse";
-            this.colStartCourse.FieldName = "StartCourse";
+            this.colStartCourse.Caption = "证明人";
+            this.colStartCourse.FieldName = "Witness";
             this.colStartCourse.Name = "StartCourse";
             this.colStartCourse.Visible = true;
             this.colStartCourse.VisibleIndex = 6;
             this.colStartCourse.Width = 0x69;
-            this.colRemark.Caption = "Remark";
-            this.colRemark.FieldName = "Remark";
+            this.colRemark.Caption = "备注";
+            this.colRemark.FieldName = "Note";
             this.colRemark.Name = "Remark";
             this.colRemark.Visible = true;
             this.colRemark.VisibleIndex = 7;
@@ -184,8 +184,8 @@ namespace MELNEMEX.StaffData.UI
             this.btnDown.TabIndex = 1;
             this.btnDown.Text = "上移";
             this.btnDown.Click += new EventHandler(this.btnDown_Click);
-            this.colBuDuiName.Caption = "BuDuiName";
-            this.colBuDuiName.FieldName = "BuDuiName";
+            this.colBuDuiName.Caption = "证明人电话";
+            this.colBuDuiName.FieldName = "WitnessPhone";
             this.colBuDuiName.Name = "BuDuiName";
             this.colBuDuiName.Visible = true;
             this.colBuDuiName.VisibleIndex = 2;
@@ -260,7 +260,7 @@ namespace MELNEMEX.StaffData.UI
                 // Quotes are doubled so an apostrophe in StaffID stays inside the literal. Rows
                 // come back by StartDate, not by the sequence that moves swap.
                 string strSql = string.Format("select * from V_Staff_StaffRotation WHERE StaffID = '{0}' order by StartDate ASC", this.StaffID.Replace("'", "''"));
-                DataTable table = BLLFactory<StaffRotation>.Instance.FindToDataTable(strSql, null);
+                DataTable table = BLLFactory<StaffRotation>.Instance.SqlTable(strSql);
                 this.gridControl.DataSource = table;
             }
         }

@@ -265,6 +265,9 @@ namespace MELNEMEX.StaffData.UI
             ucStaffFamily1.StaffID = ID;
             ucStaffFamily1.BindData();
 
+            ucStaffPicture1.StaffID = ID;
+            ucStaffPicture1.BindData();
+
             ucStaffResearch1.StaffID = ID;
             ucStaffResearch1.BindData();
 

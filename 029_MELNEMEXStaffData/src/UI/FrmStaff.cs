@@ -518,13 +518,13 @@ namespace MELNEMEX.StaffData.UI
                         dataEntitys.Add("FormalObjectInfo", new List<StaffInfo>() { si });
 
                         // One filter string serves all ten history services. They are all keyed by
-                        // the same personnel-ID column and use the same start-date sort field. A
+                        // the same personnel-ID column and sorted by start date (titles, family and research, which have none, by Seq). A
                         // null ID becomes an empty string.
                         string filter = string.Format("{0} = '{1}'", StaffStudyInfo.FIELD_PERSONNEL_ID, (si.ID ?? "").Replace("'", "''"));
                         studyList = CallerFactory<IStaffStudyService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
                         dataEntitys.Add("TableA1", studyList);
 
-                        titlesList = CallerFactory<IStaffTitlesService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
+                        titlesList = CallerFactory<IStaffTitlesService>.Instance.Find2(filter, StaffTitlesInfo.FieldSeq);
                         dataEntitys.Add("TITLES", titlesList);
 
                         resumeList = CallerFactory<IStaffResumeService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
@@ -536,10 +536,10 @@ namespace MELNEMEX.StaffData.UI
                         academicList = CallerFactory<IStaffAcademicService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
                         dataEntitys.Add("TableA5", academicList);
 
-                        familyList = CallerFactory<IStaffFamilyService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
+                        familyList = CallerFactory<IStaffFamilyService>.Instance.Find2(filter, StaffFamilyInfo.FieldSeq);
                         dataEntitys.Add("TableA6", familyList);
 
-                        researchList = CallerFactory<IStaffResearchService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);
+                        researchList = CallerFactory<IStaffResearchService>.Instance.Find2(filter, StaffResearchInfo.FieldSeq);
                         dataEntitys.Add("TableA7", researchList);
 
                         vacationList = CallerFactory<IStaffVacationService>.Instance.Find2(filter, StaffStudyInfo.FIELD_START_DATE);

@@ -85,7 +85,7 @@ namespace MELNEMEX.StaffData.UI
             int[] indexs = this.winGridView1.GridView1.GetSelectedRows();
             foreach (int index in indexs)
             {
-                string id = this.winGridView1.GridView1.GetRowCellDisplayText(index, "SRResearch_ID");
+                string id = this.winGridView1.GridView1.GetRowCellDisplayText(index, "ID");
 
                 CallerFactory<IStaffResearchService>.Instance.Delete(id);
             }
@@ -95,14 +95,14 @@ namespace MELNEMEX.StaffData.UI
         //修改
         void winGridView1_EditClick(object sender, EventArgs e)
         {
-            string SRCareer_ID = this.winGridView1.gridView1.GetFocusedRowCellDisplayText("SRResearch_ID");
+            string SRCareer_ID = this.winGridView1.gridView1.GetFocusedRowCellDisplayText("ID");
 
             // Every row ID is collected in grid order and passed to the edit form as IDList,
             // alongside the focused row's ID.
             List<string> SIDList = new List<string>();
             for (int i = 0; i < winGridView1.gridView1.RowCount; i++)
             {
-                string sid = this.winGridView1.GridView1.GetRowCellDisplayText(i, "SRResearch_ID");
+                string sid = this.winGridView1.GridView1.GetRowCellDisplayText(i, "ID");
                 SIDList.Add(sid);
             }
             // Without a focused row the ID is empty and no form opens.
@@ -153,9 +153,9 @@ namespace MELNEMEX.StaffData.UI
         //获取查询条件
         public string GetConditionSql()
         {
-            // The filter matches only the current category and staff member. ISNULL turns NULL
+            // The filter matches only the current category and staff member. COALESCE turns NULL
             // columns into '', so rows stored with NULL still match an empty filter value.
-            string sql = String.Format(@"ISNULL(Category,'')='{0}' and ISNULL(Staff_ID,'')='{1}'", EscapeSqlValue(_Category), EscapeSqlValue(StaffID));
+            string sql = String.Format(@"COALESCE(Category,'')='{0}' and COALESCE(Staff_ID,'')='{1}'", EscapeSqlValue(_Category), EscapeSqlValue(StaffID));
             return sql;
         }
 
@@ -209,7 +209,7 @@ namespace MELNEMEX.StaffData.UI
                 dt.Columns.Add("Col109", typeof(System.Drawing.Image));
                 foreach (DataRow dr in dt.Rows)
                 {
-                    string FileSID = dr["FileSID"].ToString();
+                    string FileSID = dr["AttachGUID"].ToString();
                     // The file service is called once for every row, so binding time grows with
                     // the number of records.
                     Dictionary<string, string> dicFiles = CallerFactory<IFileUploadService>.Instance.GetFileNames(FileSID);
