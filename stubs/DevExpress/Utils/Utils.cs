@@ -150,7 +150,7 @@ namespace DevExpress.Utils
     public class ToolTipTitleItem : BaseToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }
 
-    public class ToolTipItemCollection : List<BaseToolTipItem> { }
+    public class ToolTipItemCollection : List<BaseToolTipItem> { public new int Add(BaseToolTipItem item) { base.Add(item); return Count - 1; } }
 
     public class SuperToolTip
     {
