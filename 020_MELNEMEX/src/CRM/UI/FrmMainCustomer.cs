@@ -25,6 +25,7 @@ namespace MELNEMEX.CRM.UI
     {
         private const string TabCategory = "TAB70";
         private const string SellOrderPage = "SellControl";
+        private const string PageSettingCategory = "客户选项卡";
 
         private SplitContainer splitContainer1;
         private PanelControl panelSearch;
@@ -32,6 +33,7 @@ namespace MELNEMEX.CRM.UI
         private TextEdit txtSearch;
         private SimpleButton btnSearch;
         private SimpleButton btnImport;
+        private SimpleButton btnPageSetting;
         private WinGridViewPager winGridViewPager1;
         private XtraTabControl xtraTabControl1;
         private string customerId;
@@ -57,6 +59,7 @@ namespace MELNEMEX.CRM.UI
             this.txtSearch = new TextEdit();
             this.btnSearch = new SimpleButton();
             this.btnImport = new SimpleButton();
+            this.btnPageSetting = new SimpleButton();
             this.winGridViewPager1 = new WinGridViewPager();
             this.xtraTabControl1 = new XtraTabControl();
             this.SuspendLayout();
@@ -77,12 +80,18 @@ namespace MELNEMEX.CRM.UI
             this.btnImport.Location = new Point(441, 6);
             this.btnImport.Size = new Size(75, 23);
             this.btnImport.Click += new EventHandler(btnImport_Click);
+            this.btnPageSetting.Name = "btnPageSetting";
+            this.btnPageSetting.Text = "选项卡设置";
+            this.btnPageSetting.Location = new Point(522, 6);
+            this.btnPageSetting.Size = new Size(90, 23);
+            this.btnPageSetting.Click += new EventHandler(btnPageSetting_Click);
             this.panelSearch.Dock = DockStyle.Top;
             this.panelSearch.Height = 36;
             this.panelSearch.Controls.Add(this.lblSearch);
             this.panelSearch.Controls.Add(this.txtSearch);
             this.panelSearch.Controls.Add(this.btnSearch);
             this.panelSearch.Controls.Add(this.btnImport);
+            this.panelSearch.Controls.Add(this.btnPageSetting);
 
             this.winGridViewPager1.Name = "winGridViewPager1";
             this.winGridViewPager1.Dock = DockStyle.Fill;
@@ -141,13 +150,18 @@ namespace MELNEMEX.CRM.UI
             BindData();
         }
 
-        /// <summary>One tab per TAB70 node, holding the CustomerPage control the node names.</summary>
+        /// <summary>
+        /// One tab per TAB70 node, holding the CustomerPage control the node names; the user's page setting
+        /// (客户选项卡), when there is one, leaves out the pages not chosen.
+        /// </summary>
         private void CreateTab()
         {
             xtraTabControl1.TabPages.Clear();
+            List<string> chosen = LoginUserInfo == null ? new List<string>()
+                : BLLFactory<UserTreeSetting>.Instance.GetTreeSetting(PageSettingCategory, LoginUserInfo.ID);
             foreach (SystemTreeNodeInfo node in BLLFactory<SystemTree>.Instance.GetTree(TabCategory))
             {
-                if (!node.Visible)
+                if (!node.Visible || (chosen.Count > 0 && !chosen.Contains(node.ID)))
                     continue;
                 XtraTabPage page = new XtraTabPage();
                 page.Name = node.SpecialTag;
@@ -220,6 +234,21 @@ namespace MELNEMEX.CRM.UI
         private void winGridViewPager1_OnStartExport(object sender, EventArgs e)
         {
             winGridViewPager1.AllToExport = BLLFactory<Customer>.Instance.Find(GetConditionSql());
+        }
+
+        /// <summary>客户选项卡设置: saving it builds the pages again.</summary>
+        private void btnPageSetting_Click(object sender, EventArgs e)
+        {
+            CustomerPageSetting dlg = new CustomerPageSetting();
+            dlg.InitFunction(LoginUserInfo, FunctionDict);
+            dlg.OnDataSaved += delegate
+            {
+                CreateTab();
+                string id = customerId;
+                customerId = null;
+                customerID = id;
+            };
+            dlg.ShowDialog();
         }
 
         /// <summary>导入客户资料: each row of the sheet becomes a customer.</summary>

@@ -524,6 +524,8 @@ namespace MELNEMEX.CRM.UI
             // 
             this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
             this.imageList1.TransparentColor = Color.Transparent;
+            // the list's pictures were not recovered: blank ones stand in
+            while (this.imageList1.Images.Count < 9) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList1.Images.SetKeyName(0, "Image0");
             this.imageList1.Images.SetKeyName(1, "Image1");
             this.imageList1.Images.SetKeyName(2, "Image2");

@@ -61,8 +61,8 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // cascade to every tab at once.
             root.Checked = true;
 
-            //读取树
-            List<SystemTreeNodeInfo> nodeList = BLLFactory<SystemTree>.Instance.GetTree(C_CATEGORY_NAME);
+            //读取树: the tab pages are the system tree's TAB70 nodes, as the customer screen builds them
+            List<SystemTreeNodeInfo> nodeList = BLLFactory<SystemTree>.Instance.GetTree("TAB70");
             // Depth 1 starts below the root; each depth also serves as the image index, so the
             // root uses image 0 and the first tab level uses image 1.
             TreeNodeInfo(nodeList, root, 1);
@@ -368,6 +368,8 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // 
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList.ImageStream")));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
+            // the list's pictures were not recovered: blank ones stand in
+            while (this.imageList.Images.Count < 8) this.imageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageList.Images.SetKeyName(0, "image0");
             this.imageList.Images.SetKeyName(1, "image1");
             this.imageList.Images.SetKeyName(2, "image2");
