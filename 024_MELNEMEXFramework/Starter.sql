@@ -1178,7 +1178,8 @@ CREATE TABLE IF NOT EXISTS TB_NotifyTemplate (ID TEXT PRIMARY KEY, TemplateType 
 CREATE TABLE IF NOT EXISTS TB_MailHistory (ID TEXT PRIMARY KEY, Title TEXT, Content TEXT, ToEmail TEXT, BCC TEXT, CC TEXT, Attachments TEXT, IntStatus INTEGER DEFAULT 0, Status TEXT, ErrorMsg TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
 CREATE TABLE IF NOT EXISTS TB_SMSHistory (ID TEXT PRIMARY KEY, SendTime DATETIME, Mobiles TEXT, Content TEXT, IntStatus INTEGER DEFAULT 0, Status TEXT, ErrorMsg TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
 CREATE TABLE IF NOT EXISTS TB_BroadHistory (ID TEXT PRIMARY KEY, Title TEXT, Content TEXT, Category TEXT, ToUser TEXT, FromUser TEXT, Attachments TEXT, IntReadStatus INTEGER DEFAULT 0, ReadStatus TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
-INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M07', '-1', '邮件通知', '7', '', 1, '', 'Starter');
-INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0701', 'M07', '邮件收发', '1', '', 1, '', 'Starter');
-INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070101', 'M0701', '收件箱', '1', '', 1, 'MELNEMEX.EmailPorter.UI.FrmMailReceive, MELNEMEX.EmailPorter.UI', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M08', '-1', '邮件通知', '8', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0801', 'M08', '邮件收发', '1', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M080101', 'M0801', '收件箱', '1', '', 1, 'MELNEMEX.EmailPorter.UI.FrmMailReceive, MELNEMEX.EmailPorter.UI', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M080102', 'M0801', '发送广播', '2', '', 1, 'MELNEMEX.Notify.UI.FrmSendBroad, MELNEMEX.CRM', 'Starter');
 -- end of EmailPorter and Notify modules

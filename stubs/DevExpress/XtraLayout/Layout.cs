@@ -42,7 +42,7 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm
     {
-        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
         public bool ShowPropertyGrid { get; set; }
     }
 

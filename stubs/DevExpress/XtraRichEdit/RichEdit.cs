@@ -112,7 +112,7 @@ namespace DevExpress.XtraRichEdit.API.Native
     }
 
     /// <summary>The editor's document.</summary>
-    public class Document
+    public partial class Document
     {
         readonly RichEditControl editor;
         internal Document(RichEditControl editor) { this.editor = editor; }

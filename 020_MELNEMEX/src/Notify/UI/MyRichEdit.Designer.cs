@@ -307,7 +307,7 @@ namespace MELNEMEX.Notify.UI
             barButtonItem1.Id = 48;
             barButtonItem1.ImageIndex = 1;
             barButtonItem1.Name = "barButtonItem1";
-            barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(barButtonItem1_ItemClick);
+            barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(btnCapture_ItemClick);
             //
             // commonBar1
             //

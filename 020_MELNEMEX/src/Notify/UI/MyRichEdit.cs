@@ -10,13 +10,13 @@ namespace MELNEMEX.Notify.UI
 	{
 		/// <summary>
 		/// Constructor order matters: the designer setup runs first so richEditControl1 and the
-		/// bars exist before the font bar flag is set and the DocumentCreated handler is attached.
+		/// bars exist before the DocumentCreated handler is attached.
 		/// </summary>
 		public MyRichEdit()
 		{
 			OtlH11SIYcalBBGfomWr();
 			ShowFontBar = true;
-			UHgEWpKxwiT();
+			InitializeComponent();
 			yFSCfvSIiRpP1rhSUeZr(richEditControl1, new EventHandler(richEditControl1_DocumentCreated));
 			// Called after the handler is attached, so the first blank document already gets the
 			// default font applied.
@@ -52,7 +52,7 @@ namespace MELNEMEX.Notify.UI
 			{
 				return;
 			}
-			of3BFxSIcuBxlY4aBlrs(UEmEWRati0f, false);
+			of3BFxSIcuBxlY4aBlrs(fontBar1, false);
 		}
 
 		/// <summary>
@@ -79,7 +79,7 @@ namespace MELNEMEX.Notify.UI
 			// This test is always true at this point, because the block above clears the field.
 			if (TrRER9RHbTp == null)
 			{
-				TrRER9RHbTp = new seoxCWuABEHrZNOHoQ.HlWZLsknh6e5TxJ8if();
+				TrRER9RHbTp = new MELNEMEX.CRM.UI.ScreenCutterForm();
 				VmKhu5SI1qa0jTkwtnrr(TrRER9RHbTp, new EventHandler(OnCaptureCompleted));
 			}
 
