@@ -15,6 +15,50 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
+        /// 表格的列在绑定数据之后才设置字段名时，重新绑定一次，使各列显示对应的字段
+        /// （Mono 的 DataGridView 不会因字段名改变而重读数据）
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (DataGridView grid in FindGrids(this))
+            {
+                DataGridView target = grid;
+                bool pending = false;
+                target.ColumnDataPropertyNameChanged += delegate
+                {
+                    if (pending || !target.IsHandleCreated)
+                    {
+                        return;
+                    }
+                    pending = true;
+                    target.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        pending = false;
+                        object dataSource = target.DataSource;
+                        target.DataSource = null;
+                        target.DataSource = dataSource;
+                    }));
+                };
+            }
+            base.OnLoad(e);
+        }
+
+        private static System.Collections.Generic.IEnumerable<DataGridView> FindGrids(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is DataGridView)
+                {
+                    yield return (DataGridView)control;
+                }
+                foreach (DataGridView grid in FindGrids(control))
+                {
+                    yield return grid;
+                }
+            }
+        }
+
+        /// <summary>
         /// 主窗体刷新全部窗体前调用
         /// </summary>
         public virtual void BeforeRefreshData()

@@ -238,7 +238,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter6.Name = "lblFilter6";
             this.lblFilter6.Size = new System.Drawing.Size(53, 12);
             this.lblFilter6.TabIndex = 0;
-            this.lblFilter6.Text = "条件6";
+            this.lblFilter6.Text = "备注";
             // 
             // txtFilter5
             // 
@@ -256,7 +256,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter5.Name = "lblFilter5";
             this.lblFilter5.Size = new System.Drawing.Size(53, 12);
             this.lblFilter5.TabIndex = 0;
-            this.lblFilter5.Text = "条件5";
+            this.lblFilter5.Text = "地址";
             // 
             // txtFilter4
             // 
@@ -274,7 +274,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter4.Name = "lblFilter4";
             this.lblFilter4.Size = new System.Drawing.Size(53, 12);
             this.lblFilter4.TabIndex = 0;
-            this.lblFilter4.Text = "条件4";
+            this.lblFilter4.Text = "单位名称";
             // 
             // txtFilter3
             // 
@@ -292,7 +292,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter3.Name = "lblFilter3";
             this.lblFilter3.Size = new System.Drawing.Size(53, 12);
             this.lblFilter3.TabIndex = 0;
-            this.lblFilter3.Text = "条件3";
+            this.lblFilter3.Text = "证件号码";
             // 
             // txtFilter2
             // 
@@ -310,7 +310,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter2.Name = "lblFilter2";
             this.lblFilter2.Size = new System.Drawing.Size(53, 12);
             this.lblFilter2.TabIndex = 0;
-            this.lblFilter2.Text = "条件2";
+            this.lblFilter2.Text = "电话";
             // 
             // txtFilter1
             // 
@@ -328,7 +328,7 @@ namespace MELNEMEX.Hotel.UI
             this.lblFilter1.Name = "lblFilter1";
             this.lblFilter1.Size = new System.Drawing.Size(53, 12);
             this.lblFilter1.TabIndex = 0;
-            this.lblFilter1.Text = "条件1";
+            this.lblFilter1.Text = "客户姓名";
             // 
             // statusStrip1
             // 

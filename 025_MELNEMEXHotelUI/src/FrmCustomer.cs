@@ -117,9 +117,9 @@ namespace MELNEMEX.Hotel.UI
                 return;
             foreach (DataGridViewRow row in grid.SelectedRows)
             {
-                // Rows are deleted one at a time by their fCustomerID cell. The grid is rebound
+                // Rows are deleted one at a time by their ID cell. The grid is rebound
                 // once, after all deletes.
-                BLLFactory<Customer>.Instance.Delete(row.Cells["fCustomerID"].Value.ToString());
+                BLLFactory<Customer>.Instance.Delete(row.Cells["ID"].Value.ToString());
             }
             BindData();
         }
@@ -136,7 +136,7 @@ namespace MELNEMEX.Hotel.UI
             foreach (DataGridViewRow row in grid.SelectedRows)
             {
                 FrmEditCustomer dlg = new FrmEditCustomer();
-                dlg.ID = row.Cells["fCustomerID"].Value.ToString();
+                dlg.ID = row.Cells["ID"].Value.ToString();
                 if (DialogResult.OK == dlg.ShowDialog())
                 {
                     BindData();
@@ -209,22 +209,22 @@ namespace MELNEMEX.Hotel.UI
             {
                 condition = new SearchCondition();
                 // Every text field and combo box adds a Like condition, even when it is empty.
-                // Filter5 is placed in its own condition group, "Group1".
-                condition.AddCondition("Filter2", txtFilter2.Text, SqlOperator.Like)
-                    .AddCondition("Filter1", txtFilter1.Text, SqlOperator.Like)
+                // The address is placed in its own condition group, "Group1".
+                condition.AddCondition("Telephone", txtFilter2.Text, SqlOperator.Like)
+                    .AddCondition("Name", txtFilter1.Text, SqlOperator.Like)
                     .AddCondition("CustomerType", cmbCustomerType.Text, SqlOperator.Like)
                     .AddCondition("Source", cmbSource.Text, SqlOperator.Like)
-                    .AddCondition("Filter3", txtFilter3.Text, SqlOperator.Like)
-                    .AddCondition("Filter4", txtFilter4.Text, SqlOperator.Like)
-                    .AddCondition("Filter6", txtFilter6.Text, SqlOperator.Like)
-                    .AddCondition("Filter5", txtFilter5.Text, SqlOperator.Like, true, "Group1");
+                    .AddCondition("IDNumber", txtFilter3.Text, SqlOperator.Like)
+                    .AddCondition("CompanyName", txtFilter4.Text, SqlOperator.Like)
+                    .AddCondition("Note", txtFilter6.Text, SqlOperator.Like)
+                    .AddCondition("Address", txtFilter5.Text, SqlOperator.Like, true, "Group1");
 
                 if (chkDate.Checked)
                 {
                     // The end date is moved forward one day, so customers dated on the chosen end
                     // day itself are included. For example, an end day of D is sent as "<= D+1".
-                    condition.AddCondition("DateField", dtStart.Value.ToString("yyyy-MM-dd"), SqlOperator.MoreThanOrEqual, true)
-                        .AddCondition("DateField", dtEnd.Value.AddDays(1).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
+                    condition.AddCondition("RegistrationDate", dtStart.Value.ToString("yyyy-MM-dd"), SqlOperator.MoreThanOrEqual, true)
+                        .AddCondition("RegistrationDate", dtEnd.Value.AddDays(1).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
                 }
 
                 where = condition.BuildConditionSql(DatabaseType.SqlServer).Replace("Where", "");
@@ -240,14 +240,14 @@ namespace MELNEMEX.Hotel.UI
                 {
                     // With 10 days, the range is from today minus 10 through tomorrow, as
                     // date-only strings.
-                    condition.AddCondition("DateField", DateTime.Now.AddDays(-1 * recentDays).ToString("yyyy-MM-dd"), SqlOperator.MoreThanOrEqual, true)
-                        .AddCondition("DateField", DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
+                    condition.AddCondition("RegistrationDate", DateTime.Now.AddDays(-1 * recentDays).ToString("yyyy-MM-dd"), SqlOperator.MoreThanOrEqual, true)
+                        .AddCondition("RegistrationDate", DateTime.Now.AddDays(1).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
                 }
                 else
                 {
                     // Only an upper bound is set here. Every record dated on or before today minus
                     // 30 is returned.
-                    condition.AddCondition("DateField", DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
+                    condition.AddCondition("RegistrationDate", DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd"), SqlOperator.LessThanOrEqual, true);
                 }
 
                 where = condition.BuildConditionSql(DatabaseType.SqlServer).Replace("Where", "");

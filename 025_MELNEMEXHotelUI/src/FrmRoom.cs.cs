@@ -14,7 +14,7 @@ namespace MELNEMEX.Hotel.UI
     /// Back-office screen listing room types in the upper grid and rooms in the lower grid. Each
     /// grid has buttons plus a context menu whose items call the same handlers.
     /// </summary>
-    public class FrmRoom : BaseForm
+    public partial class FrmRoom : BaseForm
     {
         private IContainer components;
         private GroupBox groupBox1;
@@ -191,17 +191,17 @@ namespace MELNEMEX.Hotel.UI
             this.dgVew.Columns[5].DataPropertyName = "Eloc";
             this.dgVew.Columns[6].DataPropertyName = "Status";
             this.dgVew.Columns[7].DataPropertyName = "IsPostPay";
-            this.dgVew.Columns[8].DataPropertyName = "Remark";
+            this.dgVew.Columns[8].DataPropertyName = "Note";
             this.dgRoom.DataSource = BLLFactory<Room>.Instance.GetAllToDataTable();
             // The indexes follow the column order given to dgRoom.Columns.AddRange. Cell 0 read by
             // btnConfig_Click and btnQuery_Click is the one bound to "ID".
             this.dgRoom.Columns[0].DataPropertyName = "ID";
-            this.dgRoom.Columns[1].DataPropertyName = "RoomTypeID";
+            this.dgRoom.Columns[1].DataPropertyName = "RoomType";
             this.dgRoom.Columns[2].DataPropertyName = "EntryInfo";
             this.dgRoom.Columns[3].DataPropertyName = "Eloc";
             this.dgRoom.Columns[4].DataPropertyName = "Status";
-            this.dgRoom.Columns[5].DataPropertyName = "Code";
-            this.dgRoom.Columns[6].DataPropertyName = "Remark";
+            this.dgRoom.Columns[5].DataPropertyName = "RoomNo";
+            this.dgRoom.Columns[6].DataPropertyName = "Note";
         }
 
         private void InitializeComponent()
@@ -369,7 +369,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnQuery.TabIndex = 3;
             this.btnQuery.Text = "查询过滤";
             this.btnQuery.UseVisualStyleBackColor = true;
-            this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+            this.btnQuery.Click += new EventHandler(this.ddlRoomType_SelectedIndexChanged);
             this.btnConfig.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnConfig.Location = new Point(0x32b, 148);
             this.btnConfig.Name = "btnConfig";
@@ -385,7 +385,7 @@ namespace MELNEMEX.Hotel.UI
             this.btnDisable.TabIndex = 1;
             this.btnDisable.Text = "停用/启用";
             this.btnDisable.UseVisualStyleBackColor = true;
-            this.btnDisable.Click += new EventHandler(this.btnDisable_Click);
+            this.btnDisable.Click += new EventHandler(this.btnDisableRoom_Click);
             this.btnAdd.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnAdd.Location = new Point(0x32b, 66);
             this.btnAdd.Name = "btnAdd";
@@ -515,9 +515,9 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
             SearchCondition condition = new SearchCondition();
-            // listItem.Value is the type Name set in InitData, not an ID. For the first entry it
-            // is the empty string.
-            condition.AddCondition("RoomTypeID", listItem.Value, SqlOperator.Equal, true);
+            // listItem.Value is the type Name set in InitData; rooms keep their type by name. For
+            // the first entry it is the empty string, which leaves the filter out.
+            condition.AddCondition("RoomType", listItem.Value, SqlOperator.Equal, true);
             // The built condition text begins with the WHERE keyword. Every occurrence of "WHERE"
             // is removed, so only the bare condition is passed to FindToDataTable.
             string where = condition.BuildConditionSql(DatabaseType.SqlServer).Replace("WHERE", "");
@@ -560,7 +560,7 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Opens the multi-room edit dialog. The bulk add menu item is routed here as well.
+        /// Opens the multi-room edit dialog from the bulk add menu item.
         /// </summary>
         private void btnDisable_Click(object sender, EventArgs e)
         {
@@ -572,8 +572,8 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Deletes the selected rooms after a single confirmation. The lower grid's delete menu
-        /// item is routed here.
+        /// Deletes the selected rooms after a single confirmation, from the lower grid's delete
+        /// menu item.
         /// </summary>
         private void btnQuery_Click(object sender, EventArgs e)
         {

@@ -57,7 +57,10 @@ namespace MELNEMEX.OrderWater.Commons
                 string text;
                 switch (c.Operator)
                 {
-                    case SqlOperator.Like: text = string.Format("{0} LIKE '%{1}%'", c.Field, value.Replace("'", "''")); break;
+                    case SqlOperator.Like:
+                        // An empty pattern matches every row, an empty (NULL) field too.
+                        text = value == "" ? string.Format("({0} LIKE '%%' OR {0} IS NULL)", c.Field) : string.Format("{0} LIKE '%{1}%'", c.Field, value.Replace("'", "''"));
+                        break;
                     case SqlOperator.NotLike: text = string.Format("{0} NOT LIKE '%{1}%'", c.Field, value.Replace("'", "''")); break;
                     case SqlOperator.NotEqual: text = string.Format("{0} <> {1}", c.Field, quoted); break;
                     case SqlOperator.MoreThan: text = string.Format("{0} > {1}", c.Field, quoted); break;
