@@ -25,7 +25,7 @@ namespace Aspose.Words
         public DateTime LastSavedTime { get; set; }
     }
 
-    public class Document
+    public partial class Document
     {
         internal readonly XWPFDocument Inner = new XWPFDocument();
 

@@ -42,7 +42,7 @@ namespace MELNEMEX.StaffData.UI
                 // Single quotes are doubled so the name stays inside the SQL literal. The same
                 // filter is reused for the award, research, study, titles, resume, abroad and
                 // family queries.
-                String whereString = String.Format(" dr.UserName= '{0}'", ID == null ? null : ID.Replace("'", "''"));
+                String whereString = String.Format(" Staff_ID= '{0}'", ID == null ? null : ID.Replace("'", "''"));
 
                 Dictionary<String, String> dictionary = new Dictionary<string, string>();
                 StaffInfo curStaff = CallerFactory<IStaffService>.Instance.FindByID(ID);
@@ -70,8 +70,8 @@ namespace MELNEMEX.StaffData.UI
                     dictionary.Add("职称时间", curStaff.TitlesDate);
                     dictionary.Add("子女情况", curStaff.ChildStatus);
                     dictionary.Add("EMail", curStaff.Email);
-                    dictionary.Add("办公电话", curStaff.Mobile);
-                    dictionary.Add("手机号码", curStaff.OfficePhone);
+                    dictionary.Add("办公电话", curStaff.OfficePhone);
+                    dictionary.Add("手机号码", curStaff.Mobile);
                     dictionary.Add("家庭电话", curStaff.HomePhone);
                     dictionary.Add("现从事专业", curStaff.Academic);
                     dictionary.Add("研究方向", curStaff.Research);

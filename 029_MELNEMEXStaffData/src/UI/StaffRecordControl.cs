@@ -13,7 +13,7 @@ namespace MELNEMEX.StaffData.UI
     /// <summary>
     /// 人员子表记录的列表: the records of one kind (study, titles, resume ...) of the staff member StaffID, in a
     /// grid that is edited in place. 新增 adds a row, 删除 deletes the selected rows, 保存 writes the changed
-    /// and new rows through the record's service, 刷新 reloads. The rows are sorted by Seq; the buttons stay
+    /// and new rows through the record's service, 刷新 reloads. The rows are sorted by Seq (where the record has one); the buttons stay
     /// off until the staff member is saved, because every record is keyed by the staff ID.
     /// </summary>
     public class StaffRecordControl<T> : UserControl where T : class, new()
@@ -122,7 +122,7 @@ namespace MELNEMEX.StaffData.UI
             {
                 try
                 {
-                    list = service().Find2(Condition(), "Seq ASC") ?? list;
+                    list = service().Find2(Condition(), typeof(T).GetProperty("Seq") != null ? "Seq ASC" : null) ?? list;
                 }
                 catch (Exception ex)
                 {
