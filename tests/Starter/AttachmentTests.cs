@@ -2,6 +2,8 @@ using System.Drawing;
 using System.IO;
 using MELNEMEX.Attachment.BLL;
 using MELNEMEX.Attachment.Entity;
+using MELNEMEX.Attachment.Facade;
+using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.Framework.ControlUtil;
 using Xunit;
 
@@ -26,6 +28,7 @@ namespace Enterprise.Tests.Starter
             Assert.True(files.Upload(info).Success);
 
             Assert.Equal("scan.png", Assert.Single(files.GetFileNames("group-1")).Value);
+            Assert.Equal("scan.png", CallerFactory<IFileUploadService>.Instance.GetFileNames("group-1")[info.ID]);
             Assert.Equal(png, files.Download(info.ID).FileData);
             using (Image thumbnail = Image.FromStream(new MemoryStream(files.Download(info.ID, 48, 48).FileData)))
                 Assert.Equal(new Size(48, 24), thumbnail.Size);

@@ -155,6 +155,22 @@ namespace MELNEMEX.Attachment.BLL
             return names;
         }
 
+        /// <summary>删除用户上传的、保存在该相对路径的附件</summary>
+        public bool DeleteByFilePath(string relativeFilePath, string userId)
+        {
+            bool done = false;
+            foreach (FileUploadInfo info in FileDal.FindByFields(new Dictionary<string, string> { { "SavePath", relativeFilePath ?? "" }, { "Editor", userId } }, null))
+                done |= Delete(info.ID);
+            return done;
+        }
+
+        /// <summary>附件组别中第一个文件的完整路径（没有时为空）</summary>
+        public string GetFirstFilePath(string attachmentGUID)
+        {
+            List<FileUploadInfo> list = GetByAttachGUID(attachmentGUID);
+            return list.Count == 0 ? "" : FullPath(list[list.Count - 1]);
+        }
+
         private static string FullPath(FileUploadInfo info)
         {
             return Path.Combine(string.IsNullOrEmpty(info.BasePath) ? BasePath : info.BasePath, info.SavePath ?? "");
