@@ -117,7 +117,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public bool BestFitWidth { get; set; }
+        public int BestFitWidth { get; set; }
         public Image InitialImage { get; set; }
     }
 

@@ -4,14 +4,15 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 
-namespace MELNEMEX.StaffData.UI
+namespace MELNEMEX.Framework.Commons
 {
     /// <summary>
-    /// The image lists of the screens' resources: their pictures are missing, so each list is read back as the
-    /// given number of blank images of the given size (blank placeholders), which the designer code names.
+    /// A screen's image list in its resources, whose pictures are missing: stored under the designer's
+    /// "....ImageStream" key, it is read back as the given number of blank images of the given size (blank
+    /// placeholders), so that the designer code can name them.
     /// </summary>
     [Serializable]
-    internal sealed class BlankImageStream : IObjectReference
+    public sealed class BlankImageStream : IObjectReference
     {
         public int Count;
         public int Size;
