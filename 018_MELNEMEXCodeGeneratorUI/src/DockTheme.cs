@@ -30,6 +30,20 @@ namespace MELNEMEX.CodeGenerator.UI
             PaintingService = dockPanel.Theme.PaintingService;
         }
 
+        /// <summary>
+        /// 停靠面板自己管理文档窗体（不用系统的 MDI 子窗体）；Mono 下 MDI 客户区会盖住停靠面板，故隐藏它。
+        /// </summary>
+        public static void HideMdiClient(System.Windows.Forms.Form form)
+        {
+            foreach (System.Windows.Forms.Control control in form.Controls)
+            {
+                if (control is System.Windows.Forms.MdiClient)
+                {
+                    control.Visible = false;
+                }
+            }
+        }
+
         // Mono does not clip the auto-hide strip to its edges, so over the docked windows it paints the whole panel;
         // kept behind them, it leaves them visible.
         private class BackAutoHideStripFactory : DockPanelExtender.IAutoHideStripFactory

@@ -280,7 +280,7 @@ namespace MELNEMEX.CodeGenerator.UI
 
         public void Winform_CodeGen()
         {
-            // WINFORM-TODO
+            MainDialog.ShowContent("Winform 界面生成", typeof(WinformClass));
         }
 
         /// <summary>

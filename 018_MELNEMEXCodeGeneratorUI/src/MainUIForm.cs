@@ -628,7 +628,7 @@ namespace MELNEMEX.CodeGenerator.UI
             InitializeComponent();
             // Under Mono the DockPanel shows no content with its built-in default theme.
             this.dockPanel.Theme = new DockTheme(this.dockPanel);
-            this.dockPanel.BringToFront();
+            this.Shown += delegate { DockTheme.HideMdiClient(this); };
 
             // The constructor, MainUIForm_Load and SaveLayout each build this same path. Default
             // left docking happens only when the file is absent; otherwise Load restores positions

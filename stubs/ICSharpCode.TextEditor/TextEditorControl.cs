@@ -28,7 +28,11 @@ namespace ICSharpCode.TextEditor
         public override string Text
         {
             get { return textBox.Text; }
-            set { textBox.Text = (value ?? string.Empty).Replace("\r\n", "\n").Replace("\n", "\r\n"); }
+            set
+            {
+                textBox.Text = (value ?? string.Empty).Replace("\r\n", "\n").Replace("\n", "\r\n");
+                textBox.Select(0, 0);
+            }
         }
 
         public Encoding Encoding { get; set; }

@@ -118,32 +118,48 @@ namespace NVelocity.Runtime.Parser
                     {
                         bool lineStart = LineStartsBlank(text);
                         int directiveStart = pos;
-                        Node node = null;
-                        string closing = null;
                         pos += directive.Length + 1;
                         if (pos < s.Length && s[pos] == '{') pos++;
                         if (pos < s.Length && s[pos] == '}') pos++;
-                        switch (directive)
+                        if (directive == "else" || directive == "elseif" || directive == "end")
                         {
-                            case "set": node = ParseSet(); break;
-                            case "if": node = ParseIf(); break;
-                            case "foreach": node = ParseForeach(); break;
-                            case "else": closing = "else"; break;
-                            case "elseif": closing = "elseif"; break;
-                            case "end": closing = "end"; break;
-                        }
-                        // A directive alone on its line takes the line's indentation and newline with it.
-                        if (lineStart && RestOfLineBlank())
-                        {
-                            TrimLineStart(text);
-                            SkipRestOfLine();
-                        }
-                        Flush(block, text);
-                        if (closing != null)
-                        {
-                            end = closing;
-                            if (closing == "elseif") pos = directiveStart + 7;
+                            // A directive alone on its line takes the line's indentation and newline with it.
+                            if (lineStart && RestOfLineBlank())
+                            {
+                                TrimLineStart(text);
+                                SkipRestOfLine();
+                            }
+                            Flush(block, text);
+                            end = directive;
+                            if (directive == "elseif") pos = directiveStart + 7;
                             return block;
+                        }
+                        // The header "(...)" is read first; a line holding only the directive then leaves no trace.
+                        Expect('(');
+                        Node node;
+                        if (directive == "set")
+                        {
+                            node = ParseSetHeader();
+                            EndDirectiveLine(lineStart, text);
+                            Flush(block, text);
+                        }
+                        else
+                        {
+                            Expr header = directive == "if" ? ParseExpr() : null;
+                            string varName = null;
+                            if (directive == "foreach")
+                            {
+                                Expect('$');
+                                varName = ReadId();
+                                SkipSpaces();
+                                if (string.Compare(s, pos, "in", 0, 2, StringComparison.Ordinal) != 0) throw Error("'in' expected");
+                                pos += 2;
+                                header = ParseExpr();
+                            }
+                            Expect(')');
+                            EndDirectiveLine(lineStart, text);
+                            Flush(block, text);
+                            node = directive == "if" ? ParseIfBody(header) : ParseForeachBody(varName, header);
                         }
                         block.Children.Add(node);
                         continue;
@@ -242,9 +258,17 @@ namespace NVelocity.Runtime.Parser
             pos++;
         }
 
-        private Node ParseSet()
+        private void EndDirectiveLine(bool lineStart, StringBuilder text)
         {
-            Expect('(');
+            if (lineStart && RestOfLineBlank())
+            {
+                TrimLineStart(text);
+                SkipRestOfLine();
+            }
+        }
+
+        private Node ParseSetHeader()
+        {
             SkipSpaces();
             Expect('$');
             string varName = ReadId();
@@ -254,12 +278,9 @@ namespace NVelocity.Runtime.Parser
             return new SetNode { Name = varName, Value = value };
         }
 
-        private Node ParseIf()
+        private Node ParseIfBody(Expr condition)
         {
             IfNode node = new IfNode();
-            Expect('(');
-            Expr condition = ParseExpr();
-            Expect(')');
             while (true)
             {
                 string end;
@@ -270,6 +291,7 @@ namespace NVelocity.Runtime.Parser
                     Expect('(');
                     condition = ParseExpr();
                     Expect(')');
+                    EndDirectiveLine(true, new StringBuilder());
                     continue;
                 }
                 if (end == "else")
@@ -281,16 +303,8 @@ namespace NVelocity.Runtime.Parser
             }
         }
 
-        private Node ParseForeach()
+        private Node ParseForeachBody(string varName, Expr source)
         {
-            Expect('(');
-            Expect('$');
-            string varName = ReadId();
-            SkipSpaces();
-            if (string.Compare(s, pos, "in", 0, 2, StringComparison.Ordinal) != 0) throw Error("'in' expected");
-            pos += 2;
-            Expr source = ParseExpr();
-            Expect(')');
             string end;
             BlockNode body = ParseBlock(out end);
             if (end != "end") throw Error("#foreach without #end");

@@ -132,6 +132,29 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void WinformCodeIsGeneratedForTheChosenTable()
+        {
+            List<string> fields = new List<string> { "Name", "Birthday" };
+            List<FileNameAndCode> files = WinformUIProject.WinformUIManager.ExecuteString(Sample(), new List<string> { "Customer" }, "Default", "Net40",
+                fields, new List<string> { "ID", "Name" }, "xml", fields, new List<string> { "Name" }, "", null);
+
+            Assert.Equal(4, files.Count);
+            FileNameAndCode edit = files.Single(f => f.FileName == "EditCustomer.cs");
+            Assert.Contains("class EditCustomer : Form", edit.Code);
+            Assert.Contains("txtName.Text", edit.Code);
+        }
+
+        [Fact]
+        public void EnterpriseLibraryWizardWritesTheLayersOfTheProject()
+        {
+            EnterpriseLibMixProject.ProjectManager.Execute(Sample(), new List<string> { "Customer" }, null, gc.AssemblyTypeShortName, EnterpriseLibMixProject.ProjectType.WEB, "DemoService");
+
+            string[] files = OutputFiles();
+            Assert.Contains("Demo/Demo/Entity/Customer.cs", files);
+            Assert.Contains("Demo/Demo/IDAL/ICustomer.cs", files);
+        }
+
+        [Fact]
         public void WebGeneratorsWriteTheirPagesAndControllers()
         {
             DatabaseInfo database = Sample();

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace MELNEMEX.CodeGenerator.UI.SettingData
 {
     [Serializable]
-    public class MasterClassData
+    public partial class MasterClassData
     {
         public MasterClassData()
         {

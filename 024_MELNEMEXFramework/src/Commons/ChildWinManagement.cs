@@ -22,7 +22,11 @@ namespace MELNEMEX.Framework.Commons
                 }
             }
             Form child = (Form)Activator.CreateInstance(formType);
-            child.MdiParent = mainDialog;
+            // A docking window (IDockContent) is placed by its dock panel, which sets its parent itself.
+            if (formType.GetInterface("IDockContent") == null)
+            {
+                child.MdiParent = mainDialog;
+            }
             return child;
         }
     }

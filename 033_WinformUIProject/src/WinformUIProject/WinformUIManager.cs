@@ -75,12 +75,12 @@ namespace WinformUIProject
             }
 
             //生成列表查询页面代码
-            adp = new SearchFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, searchFields, searchDisplay, listDataType, ProjectPath + templateFolderName);
+            adp = new SearchFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, searchFields, searchDisplay, listDataType, ProjectPath + templateFolderName + "/SearchForm.vm");
             // AddRange keeps the adapters' order, so list forms come before designer files, which
             // come before edit forms.
             fileNameAndCodeList.AddRange(adp.ExecuteString());
             //生成列表查询页面Designer代码
-            adp = new SearchFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, searchFields, searchDisplay, listDataType, ProjectPath + originalFileFolderName);
+            adp = new SearchFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, searchFields, searchDisplay, listDataType, ProjectPath + originalFileFolderName + "/SearchFormDesiner.vm");
             fileNameAndCodeList.AddRange(adp.ExecuteString());
 
             // The edit forms choose their folder separately but by the same rule as the list
@@ -99,10 +99,10 @@ namespace WinformUIProject
             }
 
             //生成编辑页面代码
-            adp = new EditFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editFields, editCheck, duplicateCheckField, ProjectPath + editFormTemplateFolderName);
+            adp = new EditFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editFields, editCheck, duplicateCheckField, ProjectPath + editFormTemplateFolderName + "/EditForm.vm");
             fileNameAndCodeList.AddRange(adp.ExecuteString());
             //生成编辑页面Designer代码
-            adp = new EditFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editFields, editCheck, duplicateCheckField, ProjectPath + editFormOriginalFileFolderName);
+            adp = new EditFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editFields, editCheck, duplicateCheckField, ProjectPath + editFormOriginalFileFolderName + "/EditFormDesiner.vm");
             fileNameAndCodeList.AddRange(adp.ExecuteString());
 
             return fileNameAndCodeList;
@@ -163,10 +163,10 @@ namespace WinformUIProject
             }
 
             //生成列表查询页面代码
-            adp = new MasterSearchFormAdapter(databaseInfo, masterTableName, uiThremeType, framework, searchFields, searchDisplay, listDataType, slaveTableName, slaveForeignKey, slaveSearchDisplay, isShowSummary, slaveSummaryFields, editData, ProjectPath + masterTemplateFolderName);
+            adp = new MasterSearchFormAdapter(databaseInfo, masterTableName, uiThremeType, framework, searchFields, searchDisplay, listDataType, slaveTableName, slaveForeignKey, slaveSearchDisplay, isShowSummary, slaveSummaryFields, editData, ProjectPath + masterTemplateFolderName + "/MasterSearchForm.vm");
             fileNameAndCodeList.AddRange(adp.ExecuteString());
             //生成列表查询页面Designer代码
-            adp = new MasterSearchFormDesinerAdapter(databaseInfo, masterTableName, uiThremeType, framework, searchFields, searchDisplay, listDataType, slaveTableName, slaveForeignKey, slaveSearchDisplay, isShowSummary, slaveSummaryFields, editData, ProjectPath + masterOriginalFileFolderName);
+            adp = new MasterSearchFormDesinerAdapter(databaseInfo, masterTableName, uiThremeType, framework, searchFields, searchDisplay, listDataType, slaveTableName, slaveForeignKey, slaveSearchDisplay, isShowSummary, slaveSummaryFields, editData, ProjectPath + masterOriginalFileFolderName + "/MasterSearchFormDesiner.vm");
             fileNameAndCodeList.AddRange(adp.ExecuteString());
 
             // Edit forms are produced only when editData is not null and showEdit is true. A null
@@ -190,10 +190,10 @@ namespace WinformUIProject
                 List<string> selectedTableNames = new List<string>() { masterTableName };
                 // The edit fields, checks and duplicate-check field come from editData, not from
                 // the search arguments.
-                adp = new EditFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editData.editFields, editData.editCheck, editData.duplicateCheckField, ProjectPath + editFormTemplateFolderName);
+                adp = new EditFormAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editData.editFields, editData.editCheck, editData.duplicateCheckField, ProjectPath + editFormTemplateFolderName + "/EditForm.vm");
                 fileNameAndCodeList.AddRange(adp.ExecuteString());
                 //生成编辑页面Designer代码
-                adp = new EditFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editData.editFields, editData.editCheck, editData.duplicateCheckField, ProjectPath + editFormOriginalFileFolderName);
+                adp = new EditFormDesinerAdapter(databaseInfo, selectedTableNames, uiThremeType, framework, editData.editFields, editData.editCheck, editData.duplicateCheckField, ProjectPath + editFormOriginalFileFolderName + "/EditFormDesiner.vm");
                 fileNameAndCodeList.AddRange(adp.ExecuteString());
             }
 
