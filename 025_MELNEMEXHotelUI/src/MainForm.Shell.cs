@@ -292,7 +292,16 @@ namespace MELNEMEX.Hotel.UI
 
         private void tsbCheckIn_Click(object sender, EventArgs e)
         {
-            new FrmEditRoomRegister().ShowDialog();
+            // 住店登记：修改第一间住房的登记信息
+            List<RoomInfo> rooms = BLLFactory<Room>.Instance.FindRooms(null, RoomStatus.Occupy);
+            if (rooms.Count == 0)
+            {
+                MessageBox.Show("没有住房。", "系统提示");
+                return;
+            }
+            FrmEditRoomRegister dialog = new FrmEditRoomRegister();
+            dialog.RoomInfo = rooms[0];
+            dialog.ShowDialog();
         }
 
         private void tsbCheckInPhone_Click(object sender, EventArgs e)

@@ -8,6 +8,11 @@ namespace MELNEMEX.Hotel.UI.Report
 {
     partial class FrmEditCheckStatus
     {
+        public FrmEditCheckStatus()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>

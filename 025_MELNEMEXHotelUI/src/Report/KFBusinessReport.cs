@@ -13,6 +13,11 @@ namespace MELNEMEX.Hotel.UI.Report
 {
     public class KFBusinessReport : BaseForm
     {
+        public KFBusinessReport()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tab_Control;
         private System.Windows.Forms.TabPage tab_Business;

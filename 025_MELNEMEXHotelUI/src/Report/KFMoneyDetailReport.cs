@@ -10,6 +10,11 @@ namespace MELNEMEX.Hotel.UI.Report
 {
     public partial class KFMoneyDetailReport : BaseForm
     {
+        public KFMoneyDetailReport()
+        {
+            InitializeComponent();
+        }
+
         private void InitDictItem()
         {
             this.cboPayType.Items.Clear();
