@@ -544,7 +544,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         internal static object GetWorksheetAt(object worksheets, int index)
         {
             // Index is zero-based; a new workbook starts with a single sheet at index 0.
-            return ((Aspose.Cells.Worksheets)worksheets)[index];
+            return ((Aspose.Cells.WorksheetCollection)worksheets)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

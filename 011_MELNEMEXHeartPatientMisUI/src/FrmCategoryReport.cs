@@ -141,13 +141,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             //创建查询条件
             SearchCondition oSearchCondition = new SearchCondition();
             #region 出院日期
-            // Discharge date maps to i_outpatientdate and admission date to i_inpatientdate; the
-            // column names differ from the on-screen labels.
-            oSearchCondition.SetBetweenValue("i_outpatientdate", dischargeStartDate,
+            // Discharge date maps to LeaveDate and admission date to InDate.
+            oSearchCondition.SetBetweenValue("LeaveDate", dischargeStartDate,
                 this.dischargeEndDate);
             #endregion 
             #region 入院日期
-            oSearchCondition.SetBetweenValue("i_inpatientdate", admitStartDate, this.admitEndDate);
+            oSearchCondition.SetBetweenValue("InDate", admitStartDate, this.admitEndDate);
             #endregion 
 
             //住院诊断
@@ -169,9 +168,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             Series series = new Series("<series name>", viewType);
             series.DataSource = dataTable;
             series.ArgumentScaleType = ScaleType.Qualitative;
-            series.ArgumentDataMember = "<argument member>";
+            series.ArgumentDataMember = "Name";
             series.ValueScaleType = ScaleType.Numerical;
-            series.ValueDataMembers.AddRange(new string[] { "<value member>" });
+            series.ValueDataMembers.AddRange(new string[] { "Count" });
             series.PointOptions.PointView = PointView.ArgumentAndValues;
             series.PointOptions.ValueNumericOptions.Format = format;
             series.LabelsVisibility = DefaultBoolean.True;

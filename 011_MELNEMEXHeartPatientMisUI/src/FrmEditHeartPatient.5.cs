@@ -24,6 +24,8 @@ namespace MELNEMEX.HeartPatientMis.UI
         public FrmEditHeartPatient()
         {
             InitializeComponent();
+            // The record that a new entry fills; DisplayData replaces it when an existing one is shown.
+            J7ESNet6vZ = new HeartPatientInfo();
             // A record that gets its name and number gets its attachment group too (SaveForm).
             this.patientNameEdit.Leave += new EventHandler(OnPatientFieldChanged);
             this.idNumberEdit.Leave += new EventHandler(OnPatientFieldModified);

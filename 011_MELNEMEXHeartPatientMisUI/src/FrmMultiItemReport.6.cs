@@ -473,7 +473,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         /// </summary>
         internal static object GetWorksheetAt(object worksheets, int index)
         {
-            return ((Aspose.Cells.Worksheets)worksheets)[index];
+            return ((Aspose.Cells.WorksheetCollection)worksheets)[index];
         }
 
         internal static object GetWorksheetPageSetup(object worksheet)

@@ -12,6 +12,11 @@ namespace MELNEMEX.HeartPatientMis.UI
     public class FrmPatientReport : BaseDock
     {
         private IContainer components;
+
+        public FrmPatientReport()
+        {
+            InitializeComponent();
+        }
         #region Win 代码
         #region 语法部分
         #region 方法

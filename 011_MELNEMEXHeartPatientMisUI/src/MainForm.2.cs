@@ -158,11 +158,12 @@ namespace MELNEMEX.HeartPatientMis.UI {
             ((IDisposable)target).Dispose();
         }
         /// <summary>
-        /// The argument must be an XtraForm. The flag is passed straight through to Dispose(bool).
+        /// The argument must be an XtraForm. Dispose(bool) is not reachable from here, so the form is
+        /// disposed through its public Dispose, which passes true.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeForm(object form, bool disposing) {
-            ((XtraForm)form).Dispose(disposing);
+            ((XtraForm)form).Dispose();
         }
         /// <summary>
         /// Resolves a type handle from a numeric token. Together with GetTypeFromHandle it gives
