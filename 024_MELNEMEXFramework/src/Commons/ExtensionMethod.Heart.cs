@@ -1,4 +1,3 @@
-using System;
 using DevExpress.XtraEditors;
 
 namespace MELNEMEX.Framework.Commons
@@ -8,19 +7,6 @@ namespace MELNEMEX.Framework.Commons
     /// </summary>
     public static partial class ExtensionMethod
     {
-        /// <summary>
-        /// The field lies in the dates of the two editors, the whole last day included; an empty editor leaves
-        /// that end open.
-        /// </summary>
-        public static SearchCondition AddDateCondition(this SearchCondition condition, string fieldName, DateEdit startDate, DateEdit endDate)
-        {
-            if (HasValue(startDate))
-                condition.AddCondition(fieldName, startDate.DateTime.Date, SqlOperator.MoreThanOrEqual);
-            if (HasValue(endDate))
-                condition.AddCondition(fieldName, endDate.DateTime.Date.AddDays(1), SqlOperator.LessThan);
-            return condition;
-        }
-
         /// <summary>The field lies in the numbers of the two editors; an empty or non-numeric editor leaves that end open.</summary>
         public static SearchCondition AddNumberCondition(this SearchCondition condition, string fieldName, BaseEdit from, BaseEdit to)
         {
@@ -42,11 +28,6 @@ namespace MELNEMEX.Framework.Commons
         public static SearchConditionText GetConditions(this SearchCondition condition)
         {
             return new SearchConditionText(condition);
-        }
-
-        private static bool HasValue(DateEdit edit)
-        {
-            return edit != null && edit.EditValue != null && edit.Text.Trim().Length > 0 && edit.DateTime > DateTime.MinValue;
         }
     }
 
