@@ -187,12 +187,14 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.aRtuzDctYy.Location = new System.Drawing.Point(10, 352);
             this.aRtuzDctYy.Size = new System.Drawing.Size(820, 160);
             this.attachmentTab.Controls.Add(this.aRtuzDctYy);
-            this.mainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            // The pages fill the form above the base form's button row.
+            this.mainTabControl.Bounds = new System.Drawing.Rectangle(0, 0, 860, 515);
+            this.mainTabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.mainTabControl.TabPages.AddRange(new XtraTabPage[] { this.basicInfoTab, this.diagnosisTab, this.attachmentTab });
             this.ClientSize = new System.Drawing.Size(860, 560);
             this.Controls.Add(this.mainTabControl);
             this.Text = "心脏骤停病人信息";
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
         }
 
         private static void AddField(Control page, Control editor, string caption, int x, int y)

@@ -117,7 +117,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.btnSearchPicture = new SimpleButton();
             this.btnWordFile = new SimpleButton();
             this.SuspendLayout();
-            this.editorPanel.Dock = DockStyle.Fill;
+            // The editors fill the form above the base form's button row.
+            this.editorPanel.Bounds = new Rectangle(0, 0, 860, 555);
+            this.editorPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.editorPanel.AutoScroll = true;
             AddField(this.editorPanel, this.PatientNameEdit, "病历号", 10, 12);
             AddField(this.editorPanel, this.CardiacFunction, "床号", 430, 12);
@@ -189,7 +191,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.ClientSize = new Size(860, 600);
             this.Controls.Add(this.editorPanel);
             this.Text = "病人信息";
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
         }
 
         private static void AddField(Control panel, Control editor, string caption, int x, int y)

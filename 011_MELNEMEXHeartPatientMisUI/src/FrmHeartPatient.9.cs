@@ -19,7 +19,8 @@ namespace MELNEMEX.HeartPatientMis.UI
 
         /// <summary>
         /// Lays out the screen and joins the pager's commands (page, refresh, add, edit, delete, export of the
-        /// current list) and its menu (advanced search, import from Excel) to their handlers.
+        /// current list) and its menu (advanced search, import from Excel) to their handlers. The date display
+        /// handler (OnGridCustomColumnDisplayText) stays unjoined: it parses a hidden string as its cut-off date.
         /// </summary>
         public FrmHeartPatient()
         {
@@ -30,7 +31,6 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.gridPager.OnEditSelected += new EventHandler(OnEditClick);
             this.gridPager.OnDeleteSelected += new EventHandler(OnDeleteClick);
             this.gridPager.OnStartExport += new EventHandler(OnExportClick);
-            this.gridPager.gridView1.CustomColumnDisplayText += OnGridCustomColumnDisplayText;
             this.gridPager.gridView1.DataSourceChanged += new EventHandler(AutoSizeGridColumns);
             this.contextMenuStrip.Items.Add("高级查询", null, new EventHandler(InitializeSearchColumns));
             this.contextMenuStrip.Items.Add("导入Excel数据", null, new EventHandler(OnImportClick));

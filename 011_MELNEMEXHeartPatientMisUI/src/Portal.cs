@@ -80,7 +80,6 @@ namespace MELNEMEX.HeartPatientMis.UI
                 System.Environment.Exit(1);
                 return;
             }
-            System.Console.WriteLine("Failed to start the application.");
         }
         static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
