@@ -11,11 +11,12 @@ namespace MELNEMEX.HeartPatientMis.UI
 	public partial class FrmEditPatient : BaseEditForm
 	{
 		#region 自定义方法
+		// Each list offers the values already stored in the column that its editor edits.
 		private void InitComboBoxes()
 		{
-			FillComboBox(ChestPainType, "ChestPainType");
-			FillComboBox(HeartRhythm, "HeartRhythm");
-			FillComboBox(CardiacFunction, "CardiacFunction");
+			FillComboBox(ChestPainType, "Professor");
+			FillComboBox(HeartRhythm, "TumorPart");
+			FillComboBox(CardiacFunction, "BedNo");
 		}
 
 		private void FillComboBox(ComboBoxEdit comboBox, string fieldName)

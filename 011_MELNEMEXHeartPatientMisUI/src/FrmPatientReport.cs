@@ -136,6 +136,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             // ImgLstTree
             // 
             this.ImgLstTree.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImgLstTree.ImageStream")));
+            // The image strip is missing from the resources: blank pictures stand in its ten places.
+            while (this.ImgLstTree.Images.Count < 10) this.ImgLstTree.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.ImgLstTree.TransparentColor = System.Drawing.Color.Transparent;
             this.ImgLstTree.Images.SetKeyName(0, "Folder.bmp");
             this.ImgLstTree.Images.SetKeyName(1, "DoneTask.bmp");
