@@ -315,7 +315,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         public bool CheckTimeString()
         {
             string strTime;
-            strTime = IsolatedStorageHelper.GetDataTime();
+            strTime = IsolatedStorageHelper.GetDataTime().ToString();
             DateTime FirstRunTimeCalc;
             DateTime currTime;
             TimeSpan span = default(TimeSpan);
