@@ -146,8 +146,29 @@ namespace MELNEMEX.CRM.UI
 
         public override void FormOnLoad()
         {
+            if (FunctionDict == null && LoginUserInfo != null)
+                FunctionDict = GetUserFunctions();
             CreateTab();
             BindData();
+        }
+
+        /// <summary>
+        /// 当前用户的功能 (control ID to name), when the opener gave none: the functions the user's roles hold in
+        /// this system, which decide the buttons the customer pages enable.
+        /// </summary>
+        private Dictionary<string, string> GetUserFunctions()
+        {
+            Dictionary<string, string> functions = new Dictionary<string, string>();
+            int userId;
+            if (!int.TryParse(LoginUserInfo.ID, out userId))
+                return functions;
+            string systemType = new AppConfig().AppConfigGet("SystemType");
+            foreach (MELNEMEX.Security.Entity.FunctionInfo info in BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionsByUser(userId, systemType))
+            {
+                if (!string.IsNullOrEmpty(info.ControlID))
+                    functions[info.ControlID] = info.Name;
+            }
+            return functions;
         }
 
         /// <summary>
