@@ -36,7 +36,7 @@ namespace MELNEMEX.Security.UI
                 txtIP.Focus();
                 return false;
             }
-            if (txtAuth.SelectedIndex < 0)
+            if (!Enum.IsDefined(typeof(AuthrizeType), txtAuth.Text))
             {
                 MessageUtil.ShowTips("请选择授权类型");
                 txtAuth.Focus();
@@ -53,7 +53,7 @@ namespace MELNEMEX.Security.UI
             if (info == null)
                 return;
             txtIP.Text = info.IP;
-            txtAuth.SelectedIndex = (int)info.Auth;
+            txtAuth.Text = info.Auth.ToString();
             txtDescription.Text = info.Description;
             chkIsOpen.Checked = info.isopen;
         }
@@ -61,7 +61,7 @@ namespace MELNEMEX.Security.UI
         private void SetInfo(BlackIPInfo info)
         {
             info.IP = txtIP.Text.Trim();
-            info.Auth = (AuthrizeType)txtAuth.SelectedIndex;
+            info.Auth = (AuthrizeType)Enum.Parse(typeof(AuthrizeType), txtAuth.Text);
             info.Description = txtDescription.Text;
             info.isopen = chkIsOpen.Checked;
             if (Portal.gc.UserInfo != null)
