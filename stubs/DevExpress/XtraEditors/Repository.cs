@@ -90,8 +90,10 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemDateEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "yyyy-MM-dd"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "yyyy-MM-dd"; }
-        public RepositoryItemDateEdit CalendarTimeProperties => this;
-        public RepositoryItemDateEdit VistaTimeProperties => this;
+        RepositoryItemDateEdit calendarTime, vistaTime;
+        /// <summary>Settings of the time part of the calendar drop-down (kept apart: its buttons are not the editor's).</summary>
+        public RepositoryItemDateEdit CalendarTimeProperties => calendarTime ?? (calendarTime = new RepositoryItemDateEdit());
+        public RepositoryItemDateEdit VistaTimeProperties => vistaTime ?? (vistaTime = new RepositoryItemDateEdit());
         public DateTime NullDateCalendarValue { get; set; }
         public DateTime NullDate { get; set; } = DateTime.MinValue;
         public DateTime MinValue { get; set; } = DateTime.MinValue;

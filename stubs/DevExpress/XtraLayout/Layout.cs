@@ -262,11 +262,20 @@ namespace DevExpress.XtraLayout
             if (items.Any(i => !i.Size.IsEmpty))
             {
                 int designWidth = Math.Max(1, items.Max(i => i.Location.X + i.Size.Width));
-                double sx = inner.Width > designWidth ? (double)inner.Width / designWidth : 1.0;
+                // wider than designed: the items keep their places and the ones ending at the right edge take the
+                // extra width (up to their maximum); narrower: all shrink in proportion
+                double sx = inner.Width < designWidth ? Math.Max(0.5, (double)inner.Width / designWidth) : 1.0;
+                int extra = Math.Max(0, inner.Width - designWidth);
                 int bottom = 0;
                 foreach (var item in items)
                 {
                     var r = new Rectangle(inner.X + (int)(item.Location.X * sx), inner.Y + item.Location.Y, (int)Math.Round(item.Size.Width * sx), item.Size.Height);
+                    if (extra > 0 && item.Location.X + item.Size.Width >= designWidth)
+                    {
+                        int w = r.Width + extra;
+                        if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0) w = Math.Max(r.Width, Math.Min(w, item.MaxSize.Width));
+                        r.Width = w;
+                    }
                     if (item.Size.IsEmpty) r.Size = new Size(inner.Width, PreferredHeight(item, inner.Width, used));
                     Place(item, r, labelWidth, used);
                     if (item.Visible) bottom = Math.Max(bottom, r.Bottom - inner.Y);
