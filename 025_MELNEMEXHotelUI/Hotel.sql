@@ -436,6 +436,8 @@ INSERT INTO [DictData] (DictType, Name, Value) VALUES ('客源类型', '网络�
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('证件类型', '身份证', '身份证');
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('证件类型', '护照', '护照');
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('证件类型', '军官证', '军官证');
+INSERT INTO [DictData] (DictType, Name, Value) VALUES ('国籍', '中国', '中国');
+INSERT INTO [DictData] (DictType, Name, Value) VALUES ('国籍', '其他', '其他');
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('预付款类型', '押金', '押金');
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('预付款类型', '预付房费', '预付房费');
 INSERT INTO [DictData] (DictType, Name, Value) VALUES ('支付类型', '现金', '现金');

@@ -19,33 +19,33 @@ namespace MELNEMEX.Hotel.UI
         {
             // With nothing selected there is nothing to remove, and the refresh below is skipped
             // too.
-            if (this.cqjV8Vvmr2A.SelectedItems.Count == 0)
+            if (this.lvRooms.SelectedItems.Count == 0)
             {
                 return;
             }
 
-            ListViewItem item = cqjV8Vvmr2A.SelectedItems[0];
+            ListViewItem item = lvRooms.SelectedItems[0];
             if (item != null && item.Tag != null)
             {
                 RoomInfo room = item.Tag as RoomInfo;
-                // Only the room whose number matches RoomInfo.RoomNo is taken out of UYEV8P80iel;
-                // any other selected room skips this step.
-                if (room != null && room.RoomNo == RoomInfo.RoomNo)
+                // The main room (RoomInfo.RoomNo) stays in the order; any other selected room is
+                // taken out of selectedRooms.
+                if (room != null && room.RoomNo != RoomInfo.RoomNo)
                 {
-                    UYEV8P80iel.Remove(room.RoomNo);
+                    selectedRooms.Remove(room.RoomNo);
                 }
             }
 
             // The refresh runs even when no room was removed.
-            UcpV96gUg6H();
-            M9LV9eHNROX();
+            LoadRoomTree();
+            RefreshOrderList();
         }
         #endregion
 
         #region  trvType_DoubleClick  双击添加房间号
         private void trvType_DoubleClick(object sender, System.EventArgs e)
         {
-            X5iV9fjltkJ(null, null);
+            AddSelectedRoom(null, null);
         }
         #endregion
 

@@ -13,27 +13,27 @@ namespace MELNEMEX.Hotel.UI
         void btnConfirm_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.None;
-            if (EhZV8NIAf3R.Text.Trim().Length == 0)
+            if (txtName.Text.Trim().Length == 0)
             {
                 MessageUtil.ShowTips("客人姓名不能为空");
-                EhZV8NIAf3R.Focus();
+                txtName.Focus();
                 return;
             }
-            if (c7bV8sCMV3H.Text.Trim().Length == 0)
+            if (selectedRooms.Count == 0)
             {
                 MessageUtil.ShowTips("请选择房号!");
-                c7bV8sCMV3H.Focus();
+                tvRooms.Focus();
                 return;
             }
-            if (PcqV80095JE.Text.Length == 0)
+            if (cmbCustomerType.Text.Length == 0)
             {
-                MessageUtil.ShowTips("请选择房型!");
-                PcqV80095JE.Focus();
+                MessageUtil.ShowTips("请选择客户类型!");
+                cmbCustomerType.Focus();
                 return;
             }
 
-            string customerName = EhZV8NIAf3R.Text.Trim();
-            CustomerInfo customerInfo = BLLFactory<Customer>.Instance.FindByNameAndNo(customerName, c7bV8sCMV3H.Text);
+            string customerName = txtName.Text.Trim();
+            CustomerInfo customerInfo = BLLFactory<Customer>.Instance.FindByNameAndNo(customerName, txtIDNumber.Text);
             if (customerInfo == null)
             {
                 string message = string.Format("");
@@ -58,7 +58,7 @@ namespace MELNEMEX.Hotel.UI
                 }
             }
 
-            customerInfo = BLLFactory<Customer>.Instance.FindByNameAndNo(customerName, c7bV8sCMV3H.Text);
+            customerInfo = BLLFactory<Customer>.Instance.FindByNameAndNo(customerName, txtIDNumber.Text);
             if (customerInfo == null)
             {
                 return;
@@ -66,34 +66,34 @@ namespace MELNEMEX.Hotel.UI
 
             try
             {
-                foreach (string roomID in UYEV8P80iel.Keys)
+                foreach (string roomID in selectedRooms.Keys)
                 {
                     OrderInfo orderInfo = GetOrderInfo(customerInfo);
-                    orderInfo.RoomID = roomID;
-                    orderInfo.RoomTypeID = UYEV8P80iel[roomID].RoomTypeID;
-                    if (v6vV8YELNCn.Checked)
+                    orderInfo.RoomNo = roomID;
+                    orderInfo.RoomType = selectedRooms[roomID].RoomType;
+                    if (chkSplitDeposit.Checked)
                     {
-                        orderInfo.Deposit = Convert.ToDecimal(vGkV8W22NmM.Text) / Convert.ToDecimal(UYEV8P80iel.Count);
+                        orderInfo.DepositMoney = Convert.ToDecimal(txtDeposit.Text) / Convert.ToDecimal(selectedRooms.Count);
                     }
-                    else if (RoomInfo.ID == roomID)
+                    else if (RoomInfo.RoomNo == roomID)
                     {
-                        orderInfo.Deposit = Convert.ToDecimal(vGkV8W22NmM.Text);
+                        orderInfo.DepositMoney = Convert.ToDecimal(txtDeposit.Text);
                     }
 
                     RoomTypeInfo roomType =
                         (RoomTypeInfo)
-                            BLLFactory<RoomType>.Instance.FindByID(UYEV8P80iel[roomID].RoomTypeID);
-                    orderInfo.Price = roomType.Price;
+                            BLLFactory<RoomType>.Instance.FindByName(selectedRooms[roomID].RoomType);
+                    orderInfo.OriginalPrice = roomType.Price;
                     double discountRate = 1;
-                    RoomDiscountInfo roomDiscount = BLLFactory<RoomType>.Instance.GetRoomDiscount(roomType.ID, PcqV80095JE.Text);
+                    RoomDiscountInfo roomDiscount = BLLFactory<RoomType>.Instance.GetRoomDiscount(roomType.Name, cmbCustomerType.Text);
                     if (roomDiscount != null)
                     {
-                        discountRate = roomDiscount.Discount;
+                        discountRate = roomDiscount.DiscountRate;
                     }
-                    orderInfo.ConsumePrice = roomType.Price * Convert.ToDecimal(discountRate);
-                    orderInfo.Discount = discountRate;
+                    orderInfo.DiscountPrice = roomType.Price * Convert.ToDecimal(discountRate);
+                    orderInfo.DiscountRate = Convert.ToDecimal(discountRate);
                     int orderID = BLLFactory<Order>.Instance.Insert2(orderInfo);
-                    AddInitConsumers(orderID, orderInfo.RoomTypeID, orderInfo.RoomID);
+                    AddInitConsumers(orderID, orderInfo.RoomType, orderInfo.RoomNo);
                 }
                 MessageUtil.ShowTips("");
                 this.DialogResult = DialogResult.OK;
@@ -114,25 +114,25 @@ namespace MELNEMEX.Hotel.UI
             {
                 Entity.ConsumerListInfo add = new ConsumerListInfo()
                 {
-                    GoodsID = item.GoodsID,
-                    CreateTime = DateTime.Now,
-                    Operator = Portal.gc.LoginInfo.Name,
-                    GoodsName = item.GoodsName,
+                    ItemNo = item.ItemNo,
+                    BeginTime = DateTime.Now,
+                    Creator = Portal.gc.LoginInfo.FullName,
+                    ItemName = item.ItemName,
                     Unit = item.Unit,
-                    ConsumeTime = DateTime.Now,
+                    EndTime = DateTime.Now,
                     Price = item.Price,
-                    GoodsNum = item.Num,
+                    Quantity = item.Quantity,
                     Discount = item.Discount,
-                    OrderID = orderID,
-                    TotalMoney = item.TotalMoney,
+                    Order_ID = orderID,
+                    Amount = item.Amount,
                     Note = item.Note,
-                    RoomID = roomID,
-                    ConsumeType = "",
+                    RoomNo = roomID,
+                    ItemType = item.ItemType,
                 };
                 bool ret = BLLFactory<ConsumerList>.Instance.Insert(add);
                 if (ret)
                 {
-                    BLLFactory<Goods>.Instance.UpdateGoodsNum(add.GoodsID, add.GoodsName, -Convert.ToInt32(add.GoodsNum));
+                    BLLFactory<Goods>.Instance.UpdateStock(add.ItemNo, add.ItemName, -add.Quantity);
                 }
             }
         }
@@ -140,54 +140,53 @@ namespace MELNEMEX.Hotel.UI
         private OrderInfo GetOrderInfo(CustomerInfo cust)
         {
             OrderInfo myOrderInfo = new OrderInfo();
-            myOrderInfo.OrderTime = DateTime.Now;
-            myOrderInfo.Operator = Portal.gc.LoginInfo.Name;
+            myOrderInfo.CreateDate = DateTime.Now;
+            myOrderInfo.Createor = Portal.gc.LoginInfo.FullName;
             myOrderInfo.CustomerName = cust.Name; //客户姓名
-            myOrderInfo.CustomerID = cust.ID; //客户id
-            myOrderInfo.CustomerNo = cust.CustomerNo;
-            myOrderInfo.Title = HWyV87XRIyx.Text;
-            myOrderInfo.MainRoomID = RoomInfo.ID;
-            myOrderInfo.Note = NjTV86wN2YB.Text;
-            myOrderInfo.OrderSource = MOLV8DeAoPp.Text;
-            myOrderInfo.GuestCount = Convert.ToInt32(OOiV836Y9oj.Text);
-            myOrderInfo.Days = Convert.ToInt32(p9LV8Ji6xl9.Text);
-            myOrderInfo.IsFree = false;
+            myOrderInfo.Customer_ID = cust.ID; //客户id
+            myOrderInfo.CustomerIDCard = cust.IDNumber;
+            myOrderInfo.CustomerTelephone = cust.Telephone;
+            myOrderInfo.MasterRoomNo = RoomInfo.RoomNo;
+            myOrderInfo.Note = txtOrderNote.Text;
+            myOrderInfo.PayType = cmbPayType.Text;
+            myOrderInfo.Persons = Convert.ToInt32(txtGuestCount.Text);
+            myOrderInfo.PreLivedDays = Convert.ToInt32(txtDays.Text);
+            myOrderInfo.IsCheckOut = false;
             return myOrderInfo;
         }
 
         private bool AddCustomer()
         {
             CustomerInfo cust = new CustomerInfo();
-            cust.Name = EhZV8NIAf3R.Text.Trim();
-            cust.Code = WWbV8G3tJst.Text;
-            cust.Note = E8mV8cN6nSy.Text;
-            cust.CustomerType = PcqV80095JE.Text;
-            cust.GuestType = qp9V81X9t1X.Text;
-            cust.CustomerNo = c7bV8sCMV3H.Text;
-            cust.Title = HWyV87XRIyx.Text;
-            cust.CreateTime = DateTime.Now;
-            cust.Source = istV8mh1xjA.Text;
-            cust.CustomerLevel = sIGV8S0byN3.Text;
-            cust.Telephone = rneV8gMxBKM.Text;
+            cust.Name = txtName.Text.Trim();
+            cust.Address = txtAddress.Text;
+            cust.Telephone = txtTelephone.Text;
+            cust.CustomerType = cmbCustomerType.Text;
+            cust.IDCarType = cmbCertificateType.Text;
+            cust.IDNumber = txtIDNumber.Text;
+            cust.Note = txtNote.Text;
+            cust.RegistrationDate = DateTime.Now;
+            cust.Sex = cmbSex.Text;
+            cust.Nation = cmbNationality.Text;
             bool ret = BLLFactory<Customer>.Instance.Insert(cust);
             return ret;
         }
 
         private void AddSelectedRoom(object sender, EventArgs e)
         {
-            TreeNode component = Qt3V8Qh0pLL.SelectedNode;
+            TreeNode component = tvRooms.SelectedNode;
             if (component == null || component.Tag == null)
                 return;
             RoomInfo sysCatalogInfo = component.Tag as RoomInfo;
             if (sysCatalogInfo != null)
             {
-                bool checkState = !UYEV8P80iel.ContainsKey(sysCatalogInfo.ID);
+                bool checkState = !selectedRooms.ContainsKey(sysCatalogInfo.RoomNo);
                 if (checkState)
                 {
-                    UYEV8P80iel.Add(sysCatalogInfo.ID, sysCatalogInfo);
+                    selectedRooms.Add(sysCatalogInfo.RoomNo, sysCatalogInfo);
                 }
-                UcpV96gUg6H();
-                M9LV9eHNROX();
+                LoadRoomTree();
+                RefreshOrderList();
             }
         }
     }

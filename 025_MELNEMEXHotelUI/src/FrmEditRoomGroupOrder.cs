@@ -10,47 +10,47 @@ namespace MELNEMEX.Hotel.UI
     {
         private void InitComboBoxes()
         {
-            this.MOLV8DeAoPp.Items.Clear();
-            this.MOLV8DeAoPp.Items.AddRange(GetPayTypeList());
+            this.cmbPayType.Items.Clear();
+            this.cmbPayType.Items.AddRange(GetPayTypeList());
             // Only set the first entry when the list has items, because index 0 on an empty list
             // throws.
-            if (this.MOLV8DeAoPp.Items.Count > 0)
+            if (this.cmbPayType.Items.Count > 0)
             {
-                this.MOLV8DeAoPp.SelectedIndex = 0;
+                this.cmbPayType.SelectedIndex = 0;
             }
 
-            this.PcqV80095JE.Items.Clear();
-            this.PcqV80095JE.Items.AddRange(GetCustomerTypeList());
-            if (this.PcqV80095JE.Items.Count > 0)
+            this.cmbCustomerType.Items.Clear();
+            this.cmbCustomerType.Items.AddRange(GetCustomerTypeList());
+            if (this.cmbCustomerType.Items.Count > 0)
             {
-                this.PcqV80095JE.SelectedIndex = 0;
+                this.cmbCustomerType.SelectedIndex = 0;
             }
 
-            this.qp9V81X9t1X.Items.Clear();
-            this.qp9V81X9t1X.Items.AddRange(GetCertificateTypeList());
-            if (this.qp9V81X9t1X.Items.Count > 0)
+            this.cmbCertificateType.Items.Clear();
+            this.cmbCertificateType.Items.AddRange(GetCertificateTypeList());
+            if (this.cmbCertificateType.Items.Count > 0)
             {
-                this.qp9V81X9t1X.SelectedIndex = 0;
+                this.cmbCertificateType.SelectedIndex = 0;
             }
 
-            this.sIGV8S0byN3.Items.Clear();
-            this.sIGV8S0byN3.Items.AddRange(GetNationalityList());
-            if (this.sIGV8S0byN3.Items.Count > 0)
+            this.cmbNationality.Items.Clear();
+            this.cmbNationality.Items.AddRange(GetNationalityList());
+            if (this.cmbNationality.Items.Count > 0)
             {
-                this.sIGV8S0byN3.SelectedIndex = 0;
+                this.cmbNationality.SelectedIndex = 0;
             }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            this.p9LV8Ji6xl9.Focus();
+            this.txtDays.Focus();
             if (this.RoomInfo == null)
             {
                 return;
             }
             // Dictionary.Add throws on a room code that is already in the order, so the tree must
             // never offer a chosen room again.
-            this.UYEV8P80iel.Add(this.RoomInfo.Code, this.RoomInfo);
+            this.selectedRooms.Add(this.RoomInfo.RoomNo, this.RoomInfo);
             // Rebuild the tree so the room just added drops out of the free list.
             this.LoadRoomTree();
             this.RefreshOrderList();
@@ -58,58 +58,58 @@ namespace MELNEMEX.Hotel.UI
 
         private void LoadRoomTree()
         {
-            this.Qt3V8Qh0pLL.Nodes.Clear();
+            this.tvRooms.Nodes.Clear();
             // Redrawing is paused while nodes are added and resumes at EndUpdate.
-            this.Qt3V8Qh0pLL.BeginUpdate();
+            this.tvRooms.BeginUpdate();
             List<RoomTypeInfo> roomTypes = BLLFactory<RoomType>.Instance.GetAll();
             foreach (RoomTypeInfo roomType in roomTypes)
             {
-                string text = string.Format("{0} {1}", roomType.Code, roomType.Price.ToString("F2"));
+                string text = string.Format("{0} {1}", roomType.Name, roomType.Price.ToString("F2"));
                 TreeNode typeNode = new TreeNode(text, 0, 0);
-                this.Qt3V8Qh0pLL.Nodes.Add(typeNode);
+                this.tvRooms.Nodes.Add(typeNode);
                 // Only rooms whose status is Empty are listed under each type.
-                List<RoomInfo> rooms = BLLFactory<Room>.Instance.FindRooms(roomType.Code, RoomStatus.Empty.ToString());
+                List<RoomInfo> rooms = BLLFactory<Room>.Instance.FindRooms(roomType.Name, RoomStatus.Empty.ToString());
                 foreach (RoomInfo room in rooms)
                 {
                     // Rooms already in this order are left out, so one room cannot be booked
                     // twice.
-                    if (this.UYEV8P80iel.ContainsKey(room.Code))
+                    if (this.selectedRooms.ContainsKey(room.RoomNo))
                     {
                         continue;
                     }
-                    TreeNode roomNode = new TreeNode(room.Code, 1, 1);
+                    TreeNode roomNode = new TreeNode(room.RoomNo, 1, 1);
                     roomNode.Tag = room;
                     typeNode.Nodes.Add(roomNode);
                 }
             }
-            this.Qt3V8Qh0pLL.EndUpdate();
+            this.tvRooms.EndUpdate();
         }
 
         private void RefreshOrderList()
         {
-            this.cqjV8Vvmr2A.Items.Clear();
+            this.lvRooms.Items.Clear();
             int index = 0;
-            foreach (string key in this.UYEV8P80iel.Keys)
+            foreach (string key in this.selectedRooms.Keys)
             {
                 ListViewItem item = new ListViewItem((index + 1).ToString());
                 item.SubItems.Add(key);
-                RoomTypeInfo roomType = BLLFactory<RoomType>.Instance.FindByCode(this.UYEV8P80iel[key].RoomTypeCode);
-                item.SubItems.Add(roomType.Code);
+                RoomTypeInfo roomType = BLLFactory<RoomType>.Instance.FindByName(this.selectedRooms[key].RoomType);
+                item.SubItems.Add(roomType.Name);
                 item.SubItems.Add(roomType.Price.ToString("F2"));
                 // 1.0 means full price when no discount is set for this room type and customer
                 // type. For example, a price of 200.00 with a rate of 0.85 shows 170.00.
                 decimal discount = 1.0M;
                 // The discount depends on the customer type currently shown, so the list must be
                 // refreshed after that type changes.
-                RoomDiscountInfo discountInfo = BLLFactory<RoomType>.Instance.GetRoomDiscountInfo(roomType.Code, this.PcqV80095JE.Text);
+                RoomDiscountInfo discountInfo = BLLFactory<RoomType>.Instance.GetRoomDiscount(roomType.Name, this.cmbCustomerType.Text);
                 if (discountInfo != null)
                 {
-                    discount = Convert.ToDecimal(discountInfo.RoomOffRate);
+                    discount = Convert.ToDecimal(discountInfo.DiscountRate);
                 }
                 item.SubItems.Add(discount.ToString("F2"));
                 item.SubItems.Add((roomType.Price * discount).ToString("F2"));
-                item.Tag = this.UYEV8P80iel[key];
-                this.cqjV8Vvmr2A.Items.Add(item);
+                item.Tag = this.selectedRooms[key];
+                this.lvRooms.Items.Add(item);
                 index++;
             }
         }
@@ -132,25 +132,25 @@ namespace MELNEMEX.Hotel.UI
             {
                 return;
             }
-            this.WWbV8G3tJst.Text = customer.Address;
-            this.qp9V81X9t1X.Text = customer.CertificateType;
-            this.E8mV8cN6nSy.Text = customer.Telephone;
+            this.txtAddress.Text = customer.Address;
+            this.cmbCertificateType.Text = customer.IDCarType;
+            this.txtTelephone.Text = customer.Telephone;
             // FindString does a case-insensitive prefix match and returns -1 when nothing matches,
             // which leaves no customer type selected.
-            int index = this.PcqV80095JE.FindString(customer.CustomerType);
-            this.PcqV80095JE.SelectedIndex = index;
-            this.c7bV8sCMV3H.Text = customer.Mobile;
-            this.EhZV8NIAf3R.Text = customer.IDNumber;
-            this.istV8mh1xjA.Text = customer.Sex;
-            this.rneV8gMxBKM.Text = customer.Name;
-            this.sIGV8S0byN3.Text = customer.Nationality;
-            this.HWyV87XRIyx.Text = customer.Note;
+            int index = this.cmbCustomerType.FindString(customer.CustomerType);
+            this.cmbCustomerType.SelectedIndex = index;
+            this.txtMobile.Text = customer.Telephone;
+            this.txtIDNumber.Text = customer.IDNumber;
+            this.cmbSex.Text = customer.Sex;
+            this.txtName.Text = customer.Name;
+            this.cmbNationality.Text = customer.Nation;
+            this.txtNote.Text = customer.Note;
         }
 
         private void btnSelectCustomerByID_Click(object sender, EventArgs e)
         {
             FrmCustomerSearch search = new FrmCustomerSearch();
-            search.txtName.Text = this.EhZV8NIAf3R.Text;
+            search.txtName.Text = this.txtIDNumber.Text;
             if (search.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -167,7 +167,7 @@ namespace MELNEMEX.Hotel.UI
         private void btnSelectCustomerByMobile_Click(object sender, EventArgs e)
         {
             FrmCustomerSearch search = new FrmCustomerSearch();
-            search.txtName.Text = this.c7bV8sCMV3H.Text;
+            search.txtName.Text = this.txtMobile.Text;
             if (search.ShowDialog() != DialogResult.OK)
             {
                 return;
@@ -182,7 +182,7 @@ namespace MELNEMEX.Hotel.UI
         private void btnSelectCustomer_Click(object sender, EventArgs e)
         {
             FrmCustomerSearch search = new FrmCustomerSearch();
-            search.txtName.Text = this.rneV8gMxBKM.Text;
+            search.txtName.Text = this.txtName.Text;
             if (search.ShowDialog() != DialogResult.OK)
             {
                 return;

@@ -306,7 +306,16 @@ namespace MELNEMEX.Hotel.UI
 
         private void tsbCheckInPhone_Click(object sender, EventArgs e)
         {
-            //new FrmEditRoomGroupOrder().ShowDialog();
+            // 团体开房：以第一间空房为主房间，其它空房在房间树中加入
+            List<RoomInfo> rooms = BLLFactory<Room>.Instance.FindRooms(null, RoomStatus.Available);
+            if (rooms.Count == 0)
+            {
+                MessageBox.Show("没有空房。", "系统提示");
+                return;
+            }
+            FrmEditRoomGroupOrder dialog = new FrmEditRoomGroupOrder();
+            dialog.RoomInfo = rooms[0];
+            dialog.ShowDialog();
         }
 
         private void tbsbMainReport_Click(object sender, EventArgs e)

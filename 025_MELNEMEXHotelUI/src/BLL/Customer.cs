@@ -17,6 +17,14 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 按姓名和证件号查找客户，没有返回 null
+        /// </summary>
+        public CustomerInfo FindByNameAndNo(string name, string idNumber)
+        {
+            return CheckUser(name, idNumber);
+        }
+
+        /// <summary>
         /// 按姓名和国籍查找客户，没有返回 null
         /// </summary>
         public CustomerInfo FindCustomer(string name, string nation)

@@ -47,6 +47,7 @@ namespace MELNEMEX.Hotel.UI
             };
             listView.DoubleClick += delegate { OpenOrderDialog(new FrmAddConsume()); };
             menu.Items.Add("开房", null, delegate { OpenRoomOrder(); });
+            menu.Items.Add("团体开房", null, delegate { OpenGroupOrder(); });
             menu.Items.Add("住店登记", null, delegate { OpenOrderDialog(new FrmEditRoomRegister()); });
             menu.Items.Add("消费入账", null, delegate { OpenOrderDialog(new FrmAddConsume()); });
             menu.Items.Add("结账退房", null, delegate { OpenOrderDialog(new FrmRoomCheckOut()); });
@@ -123,6 +124,23 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
             FrmEditRoomOrder dialog = new FrmEditRoomOrder();
+            dialog.RoomInfo = room;
+            dialog.ShowDialog();
+            UpdateStatus();
+        }
+
+        /// <summary>
+        /// 团体开房：选中的空房为主房间
+        /// </summary>
+        private void OpenGroupOrder()
+        {
+            RoomInfo room = SelectedRoom;
+            if (room == null || room.Status != RoomStatus.Available)
+            {
+                MELNEMEX.OrderWater.Commons.MessageUtil.ShowTips("请选择空房");
+                return;
+            }
+            FrmEditRoomGroupOrder dialog = new FrmEditRoomGroupOrder();
             dialog.RoomInfo = room;
             dialog.ShowDialog();
             UpdateStatus();
