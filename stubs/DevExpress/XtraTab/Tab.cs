@@ -280,6 +280,8 @@ namespace DevExpress.XtraTabbedMdi
                 Pages.List.Add(page);
                 child.FormClosed += (s, a) => Remove(page);
                 child.TextChanged += (s, a) => Sync();
+                // a tab shows the child without a frame of its own, filling the MDI area
+                child.FormBorderStyle = FormBorderStyle.None;
                 if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
