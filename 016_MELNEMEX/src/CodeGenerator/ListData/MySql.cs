@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 
 using MELNEMEX.CodeGenerator.DatabaseModel.Schema;
 using System.Text.RegularExpressions;
@@ -524,7 +524,7 @@ namespace MELNEMEX.CodeGenerator.ListData
 
                     try
                     {
-                        string sql = string.Format("select top 1 * from {0}.{1}", QuoteName(views[key].Table_Schema), QuoteName(key));
+                        string sql = string.Format("select * from {0}.{1} limit 1", QuoteName(views[key].Table_Schema), QuoteName(key));
                         IDbCommand comm = new MySqlCommand(sql, connection);
                         IDataReader sd = comm.ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo);
 
