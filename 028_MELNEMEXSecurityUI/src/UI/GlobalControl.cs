@@ -48,6 +48,8 @@ namespace MELNEMEX.Security.UI
                 IsAdmin = RoleList.Exists(r => r.Name == "系统管理员")
             };
             AppSession.LoginSession = LoginUserInfo;
+            // the hosted screens read the logged-in user from the cache under this name
+            Cache.Instance["LoginUserInfo"] = LoginUserInfo;
         }
 
         /// <summary>当前用户是否属于该名称的角色</summary>
