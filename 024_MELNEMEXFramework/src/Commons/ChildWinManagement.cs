@@ -9,7 +9,7 @@ namespace MELNEMEX.Framework.Commons
     public static partial class ChildWinManagement
     {
         /// <summary>
-        /// 在主窗体中找出该类型的子窗体，没有则创建一个并设为 MDI 子窗体，然后激活它。
+        /// 在主窗体中找出该类型的子窗体，没有则创建一个并设为 MDI 子窗体并显示，然后激活它。
         /// </summary>
         public static Form LoadMdiForm(Form mainDialog, Type formType)
         {
@@ -26,6 +26,7 @@ namespace MELNEMEX.Framework.Commons
             if (formType.GetInterface("IDockContent") == null)
             {
                 child.MdiParent = mainDialog;
+                child.Show();
             }
             return child;
         }
