@@ -417,6 +417,15 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// 绑定数据
         /// </summary>
         /// <param name="customerID"></param>
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ChanceControl()
+        {
+            InitializeComponent();
+            this.Load += new EventHandler(frmOperationOrgSetting_Load);
+        }
+
         public override void BindData(string customerID)
         {
             // The base call comes first so that CustomerID is available to GetQWhere during
@@ -459,9 +468,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 qWhere.AddCondition("Customer_ID", CustomerID, SqlOperator.Equal);
             }
 
-            // Removes every occurrence of the text "AND" from the built condition, not just a
-            // leading one, so a value or column name containing those letters is changed as well.
-            string result = qWhere.BuildConditionSql().Replace("AND", "");
+            // The built condition (" Where (1=1) AND ...") is used whole; removing its ANDs left
+            // the conditions without their joins.
+            string result = qWhere.BuildConditionSql();
             return result;
         }
 

@@ -28,6 +28,15 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// <summary>
         /// 窗口加载
         /// </summary>
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public FollowControl()
+        {
+            InitializeComponent();
+            this.Load += new EventHandler(FollowControl_Load);
+        }
+
         private void FollowControl_Load(object sender, EventArgs e)
         {
             if (this.HasFunction("EditFollow") || this.HasFunction("ViewFollow"))
@@ -174,7 +183,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             {
                 //只返回与客户相关的
                 searchCondition = new SearchCondition();
-                searchCondition.AddCondition("Customer.ID", this.CustomerID, SqlOperator.Equal);  //根据客户ID搜索
+                searchCondition.AddCondition("Customer_ID", this.CustomerID, SqlOperator.Equal);  //根据客户ID搜索
             }
             string temp = searchCondition.BuildConditionSql();
             // BuildConditionSql returns a full SELECT; the prefix is cut off so only the WHERE
