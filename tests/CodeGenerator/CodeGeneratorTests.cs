@@ -132,6 +132,35 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void WizardTablePageListsTheSchemaAndTheOutputPageKeepsTheFolder()
+        {
+            Portal.gc.RefreshDatabase();
+            MELNEMEX.CodeGenerator.UI.Controllers.SimpleController controller = new MELNEMEX.CodeGenerator.UI.Controllers.SimpleController { SelectedDatabaseName = "sample" };
+            MELNEMEX.CodeGenerator.UI.Views.DatabaseSchemaView tables = new MELNEMEX.CodeGenerator.UI.Views.DatabaseSchemaView { Controller = controller };
+            typeof(MELNEMEX.CodeGenerator.UI.Views.DatabaseSchemaView).GetMethod("IndexChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(tables, new object[] { null, EventArgs.Empty });
+
+            Assert.True(tables.DoNext());
+            Assert.Equal(new[] { "Customer", "OrderItem" }, controller.SelectedTableNames.OrderBy(t => t).ToArray());
+
+            string earlier = Path.Combine(outputDir, "Demo", "Keep.cs");
+            Directory.CreateDirectory(Path.GetDirectoryName(earlier));
+            File.WriteAllText(earlier, "// earlier output");
+            MELNEMEX.CodeGenerator.UI.Views.GetOutputDirView output = new MELNEMEX.CodeGenerator.UI.Views.GetOutputDirView { Controller = controller };
+            SetText(output, "txtOutputDir", outputDir);
+            SetText(output, "txtRootNameSpace", "Demo");
+
+            Assert.True(output.DoNext());
+            Assert.Equal(outputDir, controller.OutputDirectory);
+            Assert.True(File.Exists(earlier));
+        }
+
+        private static void SetText(object form, string field, string text)
+        {
+            ((System.Windows.Forms.Control)form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).Text = text;
+        }
+
+        [Fact]
         public void WinformCodeIsGeneratedForTheChosenTable()
         {
             List<string> fields = new List<string> { "Name", "Birthday" };
