@@ -17,7 +17,7 @@ namespace Enterprise.Tests.HeartPatientMis
         private static readonly object schemaLock = new object();
         private static bool schemaMade;
 
-        private static void FreshTables()
+        internal static void FreshTables()
         {
             Patient patients = BLLFactory<Patient>.Instance;
             lock (schemaLock)

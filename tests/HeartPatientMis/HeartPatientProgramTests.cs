@@ -1,0 +1,43 @@
+using System;
+using System.Data;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.HeartPatientMis.BLL;
+using MELNEMEX.HeartPatientMis.Entity;
+using MELNEMEX.HeartPatientMis.UI;
+using Xunit;
+
+namespace Enterprise.Tests.HeartPatientMis
+{
+    /// <summary>The register's licence check and its category report, through the program's own classes.</summary>
+    public class HeartPatientProgramTests
+    {
+        [Fact]
+        public void NoSerialPassesTheLicenceCheckWhileTheTrialRuns()
+        {
+            GlobalControl control = new GlobalControl();
+            Assert.False(control.Register("0000-0000-0000"));
+            Assert.False(control.Register(control.GetHardNumber()));
+            Assert.True(control.CheckTimeString());
+            Assert.True(DateTime.Now >= control.FirstRunTime);
+        }
+
+        [Fact]
+        public void TheCategoryReportCountsPatientsPerValueOverTheDateRange()
+        {
+            HeartPatientDataTests.FreshTables();
+            Patient bll = BLLFactory<Patient>.Instance;
+            bll.Insert(new PatientInfo { Name = "a", Sex = "男", InDate = new DateTime(2025, 3, 1) });
+            bll.Insert(new PatientInfo { Name = "b", Sex = "男", InDate = new DateTime(2025, 3, 2) });
+            bll.Insert(new PatientInfo { Name = "c", Sex = "女", InDate = new DateTime(2025, 3, 3) });
+            bll.Insert(new PatientInfo { Name = "d", Sex = "女", InDate = new DateTime(2024, 1, 1) });
+
+            string condition = new SearchCondition().AddCondition("InDate", new DateTime(2025, 1, 1), SqlOperator.MoreThanOrEqual).BuildConditionSql();
+            DataTable report = bll.GetReportData("Sex", condition);
+
+            Assert.Equal(2, report.Rows.Count);
+            Assert.Equal(1, Convert.ToInt32(report.Select("Name = '女'")[0]["Count"]));
+            Assert.Equal(2, Convert.ToInt32(report.Select("Name = '男'")[0]["Count"]));
+        }
+    }
+}
