@@ -1168,6 +1168,20 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0720');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0721', 'F07', 'ExportToExcel', 'ExportToExcel', 'Starter', '0721');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0721');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0722', 'F07', 'FuncChance_AddEdit', 'FuncChance_AddEdit', 'Starter', '0722');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0722');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0723', 'F07', 'FuncChance_AddNew', 'FuncChance_AddNew', 'Starter', '0723');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0723');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0724', 'F07', 'CRM_Follow_Create', 'CRM_Follow_Create', 'Starter', '0724');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0724');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0725', 'F07', 'CRM_Follow_Edit', 'CRM_Follow_Edit', 'Starter', '0725');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0725');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0726', 'F07', 'Activity/Add', 'Activity/Add', 'Starter', '0726');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0726');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0727', 'F07', 'Activity/Edit', 'Activity/Edit', 'Starter', '0727');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0727');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0728', 'F07', 'Upd', 'Upd', 'Starter', '0728');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0728');
 -- end of CRM module
 
 -- EmailPorter and Notify modules (blocks of 020_MELNEMEX/src/EmailPorter/emailporter.sql and src/Notify/notify.sql)
