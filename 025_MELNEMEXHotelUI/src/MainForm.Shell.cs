@@ -224,7 +224,7 @@ namespace MELNEMEX.Hotel.UI
 
         private void MenuHotelFinance_Item3_Click(object sender, EventArgs e)
         {
-            ShowContent("成本分析", typeof(FrmCostAnalyze));
+            new FrmEditOtherIncome().ShowDialog();
         }
 
         private void MenuHotelFinance_Salary_Click(object sender, EventArgs e)
