@@ -19,7 +19,7 @@ namespace MELNEMEX.CodeGenerator.UI
             Extender.DockPaneCaptionFactory = source.DockPaneCaptionFactory;
             Extender.DockPaneFactory = source.DockPaneFactory;
             Extender.DockPaneSplitterControlFactory = source.DockPaneSplitterControlFactory;
-            Extender.DockPaneStripFactory = source.DockPaneStripFactory;
+            Extender.DockPaneStripFactory = new TabStripFactory();
             Extender.DockWindowFactory = source.DockWindowFactory;
             Extender.FloatWindowFactory = source.FloatWindowFactory;
             Extender.PaneIndicatorFactory = source.PaneIndicatorFactory;
@@ -64,6 +64,104 @@ namespace MELNEMEX.CodeGenerator.UI
                         strip.SendToBack();
                 };
                 return strip;
+            }
+        }
+
+        private class TabStripFactory : DockPanelExtender.IDockPaneStripFactory
+        {
+            public DockPaneStripBase CreateDockPaneStrip(DockPane pane)
+            {
+                return new TabStrip(pane);
+            }
+        }
+
+        // The built-in theme draws no tabs; this strip lists the pane's windows by their tab text, the active one
+        // highlighted, and a click on a tab brings its window forward.
+        private class TabStrip : DockPaneStripBase
+        {
+            public TabStrip(DockPane pane)
+                : base(pane)
+            {
+                SetStyle(System.Windows.Forms.ControlStyles.ResizeRedraw | System.Windows.Forms.ControlStyles.UserPaint
+                    | System.Windows.Forms.ControlStyles.AllPaintingInWmPaint | System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer, true);
+                Font = SystemFonts.MenuFont;
+            }
+
+            protected override int MeasureHeight()
+            {
+                return Font.Height + 8;
+            }
+
+            protected override void EnsureTabVisible(IDockContent content)
+            {
+            }
+
+            private Rectangle TabRect(int index)
+            {
+                int x = 2;
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    int width = System.Windows.Forms.TextRenderer.MeasureText(Tabs[i].Content.DockHandler.TabText ?? string.Empty, Font).Width + 16;
+                    if (i == index)
+                    {
+                        return new Rectangle(x, 2, width, Height - 2);
+                    }
+                    x += width + 2;
+                }
+                return Rectangle.Empty;
+            }
+
+            protected override int HitTest(Point point)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    if (TabRect(i).Contains(point))
+                    {
+                        return i;
+                    }
+                }
+                return -1;
+            }
+
+            public override System.Drawing.Drawing2D.GraphicsPath GetOutline(int index)
+            {
+                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
+                path.AddRectangle(RectangleToScreen(TabRect(index)));
+                return path;
+            }
+
+            protected override Rectangle GetTabBounds(Tab tab)
+            {
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    if (Tabs[i] == tab)
+                    {
+                        return TabRect(i);
+                    }
+                }
+                return Rectangle.Empty;
+            }
+
+            protected override void OnRefreshChanges()
+            {
+                Invalidate();
+            }
+
+            protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+            {
+                e.Graphics.Clear(SystemColors.Control);
+                for (int i = 0; i < Tabs.Count; i++)
+                {
+                    Rectangle rect = TabRect(i);
+                    bool active = DockPane.ActiveContent == Tabs[i].Content;
+                    using (Brush back = new SolidBrush(active ? Color.FromArgb(0, 122, 204) : Color.Gainsboro))
+                    {
+                        e.Graphics.FillRectangle(back, rect);
+                    }
+                    System.Windows.Forms.TextRenderer.DrawText(e.Graphics, Tabs[i].Content.DockHandler.TabText, Font, rect,
+                        active ? Color.White : Color.Black,
+                        System.Windows.Forms.TextFormatFlags.HorizontalCenter | System.Windows.Forms.TextFormatFlags.VerticalCenter);
+                }
             }
         }
 
