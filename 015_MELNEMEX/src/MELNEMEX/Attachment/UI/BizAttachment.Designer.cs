@@ -110,7 +110,7 @@ namespace MELNEMEX.Attachment.UI
             // 
             // imageListLarge
             // 
-            this.imageListLarge.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListLarge.ImageStream")));
+            for (int i = 0; i < 28; i++) this.imageListLarge.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageListLarge.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListLarge.Images.SetKeyName(0, "icon0");
             this.imageListLarge.Images.SetKeyName(1, "icon1");
@@ -143,7 +143,7 @@ namespace MELNEMEX.Attachment.UI
             // 
             // imageListSmall
             // 
-            this.imageListSmall.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListSmall.ImageStream")));
+            for (int i = 0; i < 28; i++) this.imageListSmall.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageListSmall.TransparentColor = System.Drawing.Color.Transparent;
             this.imageListSmall.Images.SetKeyName(0, "icon0");
             this.imageListSmall.Images.SetKeyName(1, "icon1");

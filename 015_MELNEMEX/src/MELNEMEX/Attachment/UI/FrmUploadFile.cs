@@ -80,6 +80,7 @@ namespace MELNEMEX.Attachment.UI
 
         private void InitializeComponent()
         {
+            ClientSize = new Size(484, 260);
             lstFiles = new ListBox { Name = "lstFiles", Location = new Point(12, 12), Size = new Size(460, 200), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right };
             btnBrowse = new Button { Name = "btnBrowse", Text = "选择文件", Location = new Point(12, 224), Width = 90, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             btnUpload = new Button { Name = "btnUpload", Text = "上传", Location = new Point(300, 224), Width = 80, Anchor = AnchorStyles.Bottom | AnchorStyles.Right };
@@ -88,7 +89,6 @@ namespace MELNEMEX.Attachment.UI
             btnUpload.Click += btnUpload_Click;
             Controls.AddRange(new Control[] { lstFiles, btnBrowse, btnUpload, btnCancel });
             CancelButton = btnCancel;
-            ClientSize = new Size(484, 260);
             Name = "FrmUploadFile";
             StartPosition = FormStartPosition.CenterParent;
             Text = "上传附件";
