@@ -1182,6 +1182,18 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0727');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0728', 'F07', 'Upd', 'Upd', 'Starter', '0728');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0728');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0729', 'F07', 'Contract/Add', 'Contract/Add', 'Starter', '0729');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0729');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0730', 'F07', 'Contract/Edit', 'Contract/Edit', 'Starter', '0730');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0730');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0731', 'F07', 'Contract/View', 'Contract/View', 'Starter', '0731');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0731');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0732', 'F07', 'Contract/Delete', 'Contract/Delete', 'Starter', '0732');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0732');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0733', 'F07', 'Contract/Import', 'Contract/Import', 'Starter', '0733');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0733');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0734', 'F07', 'Contract/Export', 'Contract/Export', 'Starter', '0734');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0734');
 -- end of CRM module
 
 -- EmailPorter and Notify modules (blocks of 020_MELNEMEX/src/EmailPorter/emailporter.sql and src/Notify/notify.sql)
