@@ -51,6 +51,8 @@ namespace MELNEMEX.Framework.Commons
             btnCancel.Text = "取消";
             btnCancel.Location = new Point(320, 100);
             btnCancel.DialogResult = DialogResult.Cancel;
+            // shown modeless too (GlobalControl.ShowRegDlg), where a dialog result alone does not close it
+            btnCancel.Click += delegate { Close(); };
             Controls.Add(btnCancel);
             AcceptButton = btnOK;
             CancelButton = btnCancel;
@@ -67,6 +69,7 @@ namespace MELNEMEX.Framework.Commons
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(UIConstants.SoftwareRegistryKey))
                 key.SetValue(UIConstants.hasClientRegisted, serial);
             DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }
