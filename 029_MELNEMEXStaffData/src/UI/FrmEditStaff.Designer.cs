@@ -433,7 +433,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl1.Name = "groupControl1";
             this.groupControl1.Location = new System.Drawing.Point(4, 4);
             this.groupControl1.Size = new System.Drawing.Size(808, 236);
-            this.groupControl1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageTitle.Controls.Add(this.groupControl1);
             this.ucStudy1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStudy1.Name = "ucStudy1";
@@ -442,7 +441,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Location = new System.Drawing.Point(4, 244);
             this.groupControl2.Size = new System.Drawing.Size(808, 236);
-            this.groupControl2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageTitle.Controls.Add(this.groupControl2);
             this.ucTitles1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucTitles1.Name = "ucTitles1";
@@ -451,7 +449,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl3.Name = "groupControl3";
             this.groupControl3.Location = new System.Drawing.Point(4, 4);
             this.groupControl3.Size = new System.Drawing.Size(808, 236);
-            this.groupControl3.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageResume.Controls.Add(this.groupControl3);
             this.ucStaffResume1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffResume1.Name = "ucStaffResume1";
@@ -460,7 +457,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl4.Name = "groupControl4";
             this.groupControl4.Location = new System.Drawing.Point(4, 244);
             this.groupControl4.Size = new System.Drawing.Size(808, 236);
-            this.groupControl4.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageResume.Controls.Add(this.groupControl4);
             this.ucStaffAboard1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffAboard1.Name = "ucStaffAboard1";
@@ -473,7 +469,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl11.Name = "groupControl11";
             this.groupControl11.Location = new System.Drawing.Point(4, 4);
             this.groupControl11.Size = new System.Drawing.Size(808, 480);
-            this.groupControl11.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.xtraTabPageAcademic.Controls.Add(this.groupControl11);
             this.ucAcademic1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucAcademic1.Name = "ucAcademic1";
@@ -482,7 +477,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl5.Name = "groupControl5";
             this.groupControl5.Location = new System.Drawing.Point(4, 4);
             this.groupControl5.Size = new System.Drawing.Size(808, 236);
-            this.groupControl5.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageDtb.Controls.Add(this.groupControl5);
             this.ucStaffFamily1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffFamily1.Name = "ucStaffFamily1";
@@ -491,7 +485,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl6.Name = "groupControl6";
             this.groupControl6.Location = new System.Drawing.Point(4, 244);
             this.groupControl6.Size = new System.Drawing.Size(808, 236);
-            this.groupControl6.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.xtraTabPageDtb.Controls.Add(this.groupControl6);
             this.ucStaffPicture1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffPicture1.Name = "ucStaffPicture1";
@@ -503,7 +496,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl7.Name = "groupControl7";
             this.groupControl7.Location = new System.Drawing.Point(4, 4);
             this.groupControl7.Size = new System.Drawing.Size(808, 480);
-            this.groupControl7.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.xtraTabPageAward.Controls.Add(this.groupControl7);
             this.memAwardNote.Name = "memAwardNote";
             this.memAwardNote.Location = new System.Drawing.Point(8, 24);
@@ -518,7 +510,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl8.Name = "groupControl8";
             this.groupControl8.Location = new System.Drawing.Point(4, 4);
             this.groupControl8.Size = new System.Drawing.Size(808, 480);
-            this.groupControl8.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.xtraTabPageVacation.Controls.Add(this.groupControl8);
             this.ucStaffVacation1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffVacation1.Name = "ucStaffVacation1";
@@ -527,7 +518,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl9.Name = "groupControl9";
             this.groupControl9.Location = new System.Drawing.Point(4, 4);
             this.groupControl9.Size = new System.Drawing.Size(808, 480);
-            this.groupControl9.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.xtraTabPageBusinessTrip.Controls.Add(this.groupControl9);
             this.ucStaffBusinessTrip1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffBusinessTrip1.Name = "ucStaffBusinessTrip1";
@@ -536,7 +526,6 @@ namespace MELNEMEX.StaffData.UI
             this.groupControl10.Name = "groupControl10";
             this.groupControl10.Location = new System.Drawing.Point(4, 4);
             this.groupControl10.Size = new System.Drawing.Size(808, 480);
-            this.groupControl10.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right | System.Windows.Forms.AnchorStyles.Bottom;
             this.xtraTabPageRotation.Controls.Add(this.groupControl10);
             this.ucStaffRotation1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ucStaffRotation1.Name = "ucStaffRotation1";

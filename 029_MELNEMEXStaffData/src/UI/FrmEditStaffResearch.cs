@@ -46,6 +46,7 @@ namespace MELNEMEX.StaffData.UI
             this.txtTitle = new DevExpress.XtraEditors.TextEdit();
             this.spinSeq = new DevExpress.XtraEditors.SpinEdit();
             this.txtNote = new DevExpress.XtraEditors.MemoEdit();
+            this.ClientSize = new System.Drawing.Size(430, 230);
             this.SuspendLayout();
             this.lblCategory.Location = new System.Drawing.Point(16, 19);
             this.lblCategory.Text = "类别";
@@ -71,7 +72,6 @@ namespace MELNEMEX.StaffData.UI
             this.Controls.Add(this.txtTitle);
             this.Controls.Add(this.lblNote);
             this.Controls.Add(this.txtNote);
-            this.ClientSize = new System.Drawing.Size(430, 230);
             this.Name = "FrmEditStaffResearch";
             this.Text = "科研信息";
             this.ResumeLayout(false);
