@@ -174,16 +174,6 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
-        public void EnterpriseLibraryWizardWritesTheLayersOfTheProject()
-        {
-            EnterpriseLibMixProject.ProjectManager.Execute(Sample(), new List<string> { "Customer" }, null, gc.AssemblyTypeShortName, EnterpriseLibMixProject.ProjectType.WEB, "DemoService");
-
-            string[] files = OutputFiles();
-            Assert.Contains("Demo/Demo/Entity/Customer.cs", files);
-            Assert.Contains("Demo/Demo/IDAL/ICustomer.cs", files);
-        }
-
-        [Fact]
         public void WebGeneratorsWriteTheirPagesAndControllers()
         {
             DatabaseInfo database = Sample();

@@ -24,8 +24,11 @@ namespace Enterprise.Tests.StaffData
             schemaMade = true;
             // the Starter's shipped schema, on a new database of the test's own
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.db"));
-            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.sql"));
-            BLLFactory<MELNEMEX.StaffData.BLL.Staff>.Instance.SqlExecute(script);
+            // the framework makes a missing database from the script of its name beside it (test-staff.sql),
+            // unless it already did so earlier in this run
+            MELNEMEX.StaffData.BLL.Staff staff = BLLFactory<MELNEMEX.StaffData.BLL.Staff>.Instance;
+            if (staff.SqlValueList("SELECT COUNT(*) FROM sqlite_master WHERE name='XT_Staff'") == "0")
+                staff.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "test-staff.sql")));
         }
 
         [Fact]

@@ -23,7 +23,10 @@ namespace MELNEMEX.Framework.ControlUtil
             object source;
             if (!builder.TryGetValue("Data Source", out source))
                 return;
-            string file = source.ToString().Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory);
+            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            if (!baseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                baseDirectory += Path.DirectorySeparatorChar;
+            string file = source.ToString().Replace("|DataDirectory|", baseDirectory);
             if (!Path.IsPathRooted(file))
                 file = Path.GetFullPath(file);
             lock (checkedFiles)
