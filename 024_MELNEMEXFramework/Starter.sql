@@ -1123,6 +1123,7 @@ INSERT OR IGNORE INTO T_CRM_SystemTree (ID, Category, TreeName, SpecialTag, Visi
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M07', '-1', '客户关系', '7', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0701', 'M07', '客户管理', '1', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070101', 'M0701', '客户信息', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMainCustomer, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070102', 'M0701', '商机管理', '2', '', 1, 'MELNEMEX.CRM.UI.FrmChance, MELNEMEX.CRM', 'Starter');
 -- CRM functions (the control IDs its screens check), held by the administrators' role
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07', 'F01', '客户关系', 'CRM', 'Starter', '07');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07');
@@ -1194,6 +1195,18 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0733');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0734', 'F07', 'Contract/Export', 'Contract/Export', 'Starter', '0734');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0734');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0735', 'F07', 'Chance/Add', 'Chance/Add', 'Starter', '0735');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0735');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0736', 'F07', 'Chance/Edit', 'Chance/Edit', 'Starter', '0736');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0736');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0737', 'F07', 'Chance/View', 'Chance/View', 'Starter', '0737');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0737');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0738', 'F07', 'Chance/Delete', 'Chance/Delete', 'Starter', '0738');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0738');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0739', 'F07', 'Chance/Import', 'Chance/Import', 'Starter', '0739');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0739');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0740', 'F07', 'Chance/Export', 'Chance/Export', 'Starter', '0740');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- end of CRM module
 
 -- EmailPorter and Notify modules (blocks of 020_MELNEMEX/src/EmailPorter/emailporter.sql and src/Notify/notify.sql)

@@ -73,11 +73,11 @@ namespace MELNEMEX.CRM.UI
             if (condition == null)
             {
                 condition = new MELNEMEX.Framework.Commons.SearchCondition();
-                condition.AddCondition("Source_ID", this.VegLrfn8Y5.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("ChanceName", this.SlILoVG27Y.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Country_ID", this.OUFLzKURqw.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("PersonType", this.WVt6Dccga8.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Scale_ID", this.aiG6EYejyj.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Category", this.VegLrfn8Y5.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Title", this.SlILoVG27Y.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Status", this.OUFLzKURqw.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Importance", this.WVt6Dccga8.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Source", this.aiG6EYejyj.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
             }
             // The leading "Where" keyword is stripped so the result can be passed as a bare
             // filter.
@@ -93,14 +93,14 @@ namespace MELNEMEX.CRM.UI
         private void RefreshGridPager()
         {
             // Column names here must match the property names of ChanceInfo.
-            this.M4ELyyqfkM.DisplayColumns = "ChanceName,Source_ID,Country_ID,PersonType,Scale_ID";
+            this.M4ELyyqfkM.DisplayColumns = "Customer_ID,HandNo,Category,Title,Source,Importance,SaleMoney,SaleTime,SalePossibility,Contact,ContactPhone,Status,Creator,CreateTime";
             this.M4ELyyqfkM.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.GetColumnNameAlias();
             string where = this.GetWhere();
 
             // The pager control supplies the page number and size and takes back the total count.
             System.Collections.Generic.List<MELNEMEX.CRM.Entity.ChanceInfo> list2 = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.FindWithPager(where, this.M4ELyyqfkM.Pager, null);
             
-            this.M4ELyyqfkM.SetBinding(new MELNEMEX.Pager.WinControl.SortableBindingList<MELNEMEX.CRM.Entity.ChanceInfo>(list2));
+            this.M4ELyyqfkM.DataSource = (new MELNEMEX.Pager.WinControl.SortableBindingList<MELNEMEX.CRM.Entity.ChanceInfo>(list2));
             this.M4ELyyqfkM.PrintTitle = "机会管理";
         }
         #endregion
@@ -179,7 +179,7 @@ namespace MELNEMEX.CRM.UI
             MELNEMEX.Framework.BaseUI.FrmImportExcelData win = new MELNEMEX.Framework.BaseUI.FrmImportExcelData();
             // The template is looked for in the application's startup folder.
             win.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
-            win.ButtonImportClickHandler += new MELNEMEX.Framework.BaseUI.FrmImportExcelData.SaveDataHandler(win_ButtonImportClickHandler);
+            win.OnDataSave += new MELNEMEX.Framework.BaseUI.FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
             win.OnRefreshData += new EventHandler(win_OnRefreshData);
             
             win.ShowDialog();

@@ -48,28 +48,25 @@ namespace MELNEMEX.CRM.UI
             info.Customer_ID = customerInfo.ID;
             info.HandNo = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55540)].ToString();
             info.Title = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55548)].ToString();
-            info.ChanceSource = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55560)].ToString();
-            info.ChanceType = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55576)].ToString();
-            info.ContactPerson = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55592)].ToString();
-            info.Stage = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55604)].ToString();
+            info.Source = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55560)].ToString();
+            info.Category = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55576)].ToString();
+            info.Contact = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55592)].ToString();
             // Unparseable amounts fall back to 0, so a bad cell imports as zero rather than
             // failing the row.
-            info.ExpectAmount = ConvertHelper.ConvertToDecimal(dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55616)].ToString(), 0m);
+            info.SaleMoney = ConvertHelper.ConvertToDecimal(dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55616)].ToString(), 0m);
 
             converted = DateTime.TryParse(dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55632)].ToString(), out dt);
             // A date only counts when it parses and is later than the default cutoff; otherwise
             // ExpectDate stays unset rather than holding an early placeholder date.
             if (converted && dt > dtDefault)
             {
-                info.ExpectDate = dt;
+                info.SaleTime = dt;
             }
 
-            info.SuccessRate = ConvertHelper.ConvertToDecimal(dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55648)].ToString(), 0m);
+            info.SalePossibility = ConvertHelper.ConvertToDecimal(dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55648)].ToString(), 0m);
             info.Status = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55666)].ToString();
-            info.Requirement = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55676)].ToString();
-            info.Competitor = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55690)].ToString();
+            info.Content = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55676)].ToString();
             info.Note = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55704)].ToString();
-            info.Manager = dr[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55712)].ToString();
 
             // Creator, department and company come from the logged-in user, not from the sheet, so
             // imported rows belong to whoever runs the import.
@@ -91,7 +88,7 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            string where = GetConditionSql();
+            string where = GetWhere();
             // The export uses the same condition as the list, so the file holds only the filtered
             // opportunities, not the whole table.
             List<ChanceInfo> list = BLLFactory<Chance>.Instance.Find(where, null);
@@ -107,18 +104,15 @@ namespace MELNEMEX.CRM.UI
                 row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55932)] = BLLFactory<Customer>.Instance.GetCustomerName(list[i].Customer_ID, null);
                 row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55944)] = list[i].HandNo;
                 row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55952)] = list[i].Title;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55964)] = list[i].ChanceSource;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55980)] = list[i].ChanceType;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55996)] = list[i].ContactPerson;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56008)] = list[i].Stage;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56020)] = list[i].ExpectAmount;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56036)] = list[i].ExpectDate;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56052)] = list[i].SuccessRate;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55964)] = list[i].Source;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55980)] = list[i].Category;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55996)] = list[i].Contact;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56020)] = list[i].SaleMoney;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56036)] = list[i].SaleTime;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56052)] = list[i].SalePossibility;
                 row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56070)] = list[i].Status;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56080)] = list[i].Requirement;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56094)] = list[i].Competitor;
+                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56080)] = list[i].Content;
                 row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56108)] = list[i].Note;
-                row[HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56116)] = list[i].Manager;
                 table.Rows.Add(row);
             }
 
@@ -168,7 +162,7 @@ namespace MELNEMEX.CRM.UI
             // The condition is stored before rebinding so that BindData, and later exports through
             // GetConditionSql, see the new filter.
             W7a6wsXohP = condition;
-            BindData();
+            RefreshGridPager();
         }
     }
 }

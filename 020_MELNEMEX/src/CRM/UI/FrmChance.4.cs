@@ -41,11 +41,11 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode splitChance = new TreeNode("商机类型", 1, 1);
             v0K6c2KcDg.Nodes.Add(splitChance);
-            DictDataTreeNodeHelper(splitChance, 0, "ChanceType");
+            DictDataTreeNodeHelper(splitChance, 0, "Category");
 
             TreeNode phaseChance = new TreeNode("商机阶段", 2, 2);
             v0K6c2KcDg.Nodes.Add(phaseChance);
-            DictDataTreeNodeHelper(phaseChance, 0, "ChancePhase");
+            DictDataTreeNodeHelper(phaseChance, 0, "Status");
 
             TreeNode indusChance = new TreeNode("所属行业", 3, 3);
             v0K6c2KcDg.Nodes.Add(indusChance);
@@ -78,10 +78,10 @@ namespace MELNEMEX.CRM.UI
             List<DictDataInfo> cInfos = BLLFactory<DictData>.Instance.FindByDictType(root.Text);
             foreach (DictDataInfo dictInfo in cInfos)
             {
-                TreeNode treeNode1 = new TreeNode(dictInfo.DictKey, code, code);
+                TreeNode treeNode1 = new TreeNode(dictInfo.Name, code, code);
                 // The tag holds a ready filter fragment comparing the field with the entry's Guid,
                 // e.g. "Source = '<guid>'".
-                treeNode1.Tag = string.Format("{0} = '{1}'", fieldName, dictInfo.DictGuid);
+                treeNode1.Tag = string.Format("{0} = '{1}'", fieldName, dictInfo.Value);
                 root.Nodes.Add(treeNode1);
             }
         }
@@ -96,7 +96,7 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 this.gA66RmvUCi = "";
-                BindData();
+                RefreshGridPager();
                 return;
             }
 
@@ -105,7 +105,7 @@ namespace MELNEMEX.CRM.UI
             if (!e.Node.FullPath.StartsWith("商机年份"))
             {
                 this.gA66RmvUCi = e.Node.Tag.ToString();
-                BindData();
+                RefreshGridPager();
                 return;
             }
 
@@ -115,12 +115,12 @@ namespace MELNEMEX.CRM.UI
             SearchCondition sc = new SearchCondition();
             // The range is half-open, so 2015 gives CreateDate >= 2015-01-01 and < 2016-01-01,
             // covering the whole year.
-            sc.AddCondition("CreateDate", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
-            sc.AddCondition("CreateDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+            sc.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+            sc.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
 
             // The leading " Where" is removed so that only the condition text remains.
             this.gA66RmvUCi = sc.BuildConditionSql().Replace(" Where", "");
-            BindData();
+            RefreshGridPager();
         }
 
         private void menuExpandAll_Click(object sender, EventArgs e)

@@ -45,21 +45,21 @@ namespace MELNEMEX.CRM.UI
             // needs the colour list and map built above.
             InitStateColor();
 
-            this.M4ELyyqfkM.OnPageChanged += new EventHandler(winGridViewPager1_OnPageChanged);
-            this.M4ELyyqfkM.OnStartExport += new EventHandler(winGridViewPager1_OnStartExport);
+            this.M4ELyyqfkM.OnPageChanged += new EventHandler(Pager_AfterTurnPage);
+            this.M4ELyyqfkM.OnStartExport += new EventHandler(Pager_OnStartExport);
             // Handlers are attached only when the user has the permission, so without it the
             // matching grid action does nothing.
             if (HasFunction("Chance/View") || HasFunction("Chance/Edit"))
             {
-                this.M4ELyyqfkM.OnEditSelected += new EventHandler(winGridViewPager1_OnEditSelected);
+                this.M4ELyyqfkM.OnEditSelected += new EventHandler(btnEdit_Click);
             }
             if (HasFunction("Chance/Add"))
             {
-                this.M4ELyyqfkM.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
+                this.M4ELyyqfkM.OnAddNew += new EventHandler(Pager_OnAddNew);
             }
             if (HasFunction("Chance/Delete"))
             {
-                this.M4ELyyqfkM.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
+                this.M4ELyyqfkM.OnDeleteSelected += new EventHandler(tsBtnDel_Click);
             }
             this.M4ELyyqfkM.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
 
@@ -76,7 +76,7 @@ namespace MELNEMEX.CRM.UI
             {
                 // Every control in the search panel runs the query on Enter through the shared
                 // key-up handler.
-                control.KeyUp += new KeyEventHandler(SearchControl_KeyUp);
+                control.KeyUp += new KeyEventHandler(FrmChance_KeyDown);
             }
 
             this.E3ZL39t1iF.Enabled = HasFunction("Chance/Add");
@@ -96,9 +96,9 @@ namespace MELNEMEX.CRM.UI
 
             // Only the state and probability cells are tinted; other columns in the row keep their
             // normal appearance.
-            if (e.Column.FieldName == "ChanceState" || e.Column.FieldName == "Probability")
+            if (e.Column.FieldName == "Status" || e.Column.FieldName == "SalePossibility")
             {
-                state = M4ELyyqfkM.gridView1.GetRowCellValue(e.RowHandle, "ChanceState").ToString();
+                state = M4ELyyqfkM.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
                 color = Color.Empty;
                 if (x9T6LPiYkR.ContainsKey(state))
                 {
@@ -132,7 +132,7 @@ namespace MELNEMEX.CRM.UI
                     }
                 }
             }
-            else if (e.Column.FieldName == "ClientId")
+            else if (e.Column.FieldName == "Customer_ID")
             {
                 if (e.Value != null)
                 {
@@ -141,7 +141,7 @@ namespace MELNEMEX.CRM.UI
                     e.DisplayText = MELNEMEX.Framework.ControlUtil.BLLFactory<Customer>.Instance.GetCustomerName(e.Value.ToString(), null);
                 }
             }
-            else if (e.Column.FieldName == "CreateUserId" || e.Column.FieldName == "SalemanId" || e.Column.FieldName == "DeptId")
+            else if (e.Column.FieldName == "Creator" || e.Column.FieldName == "Editor")
             {
                 if (e.Value != null)
                 {
@@ -150,13 +150,13 @@ namespace MELNEMEX.CRM.UI
                     e.DisplayText = SecurityHelper.GetFullNameByID(e.Value.ToString());
                 }
             }
-            else if (e.Column.FieldName == "Gain")
+            else if (e.Column.FieldName == "SaleMoney")
             {
                 if (e.Value != null)
                 {
                     // "#.00" drops a leading zero: 1234.5 shows as "1234.50", and 0 or text that
                     // can't be parsed shows as ".00".
-                    e.DisplayText = Convert_.ToDecimal(e.Value.ToString(), 0).ToString("#.00");
+                    e.DisplayText = ConvertHelper.ToDecimal(e.Value.ToString(), 0).ToString("#.00");
                 }
             }
         }
@@ -177,10 +177,10 @@ namespace MELNEMEX.CRM.UI
                 }
 
                 //特殊设置的宽度
-                SetGridColumWidth("ChanceTitle", 200);
-                SetGridColumWidth("ChanceCode", 200);
-                SetGridColumWidth("AreaName", 200);
-                SetGridColumWidth("LinkTel", 200);
+                SetGridColumWidth("Title", 200);
+                SetGridColumWidth("HandNo", 200);
+                SetGridColumWidth("Customer_ID", 200);
+                SetGridColumWidth("ContactPhone", 200);
             }
         }
 
@@ -201,20 +201,23 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         public override void FormOnLoad()
         {
+            // the edit dialog takes its functions from here: the user's, when the opener gave none
+            if (FunctionDict == null && LoginUserInfo != null)
+                FunctionDict = FrmMainCustomer.GetUserFunctions(LoginUserInfo);
             // Drop-down items are loaded before the first data bind.
-            InitDictItem();
-            BindData();
+            InitializeTreeView();
+            RefreshGridPager();
         }
 
         //绑定字典项，并为机会状态分配颜色
         private void InitStateColor()
         {
-            aiG6EYejyj.BindDictItems("FromType");
-            OUFLzKURqw.BindDictItems("ChanceState");
-            VegLrfn8Y5.BindDictItems("ChanceType");
-            WVt6Dccga8.BindDictItems("ChanceLevel");
+            aiG6EYejyj.BindDictItems("DictSourceType");
+            OUFLzKURqw.BindDictItems("DictChanceStatus");
+            VegLrfn8Y5.BindDictItems("DictChanceCategory");
+            WVt6Dccga8.BindDictItems("DictImportance");
 
-            Dictionary<string, string> dict = BLLFactory<DictData>.Instance.GetDictByDictType("ChanceState");
+            Dictionary<string, string> dict = BLLFactory<DictData>.Instance.GetDictByDictType("DictChanceStatus");
             int index = 0;
             foreach (string key in dict.Keys)
             {
@@ -232,7 +235,7 @@ namespace MELNEMEX.CRM.UI
         //刷新
         private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
         {
-            BindData();
+            RefreshGridPager();
         }
     }
 }

@@ -147,7 +147,7 @@ namespace MELNEMEX.CRM.UI
         public override void FormOnLoad()
         {
             if (FunctionDict == null && LoginUserInfo != null)
-                FunctionDict = GetUserFunctions();
+                FunctionDict = GetUserFunctions(LoginUserInfo);
             CreateTab();
             BindData();
         }
@@ -156,11 +156,11 @@ namespace MELNEMEX.CRM.UI
         /// 当前用户的功能 (control ID to name), when the opener gave none: the functions the user's roles hold in
         /// this system, which decide the buttons the customer pages enable.
         /// </summary>
-        private Dictionary<string, string> GetUserFunctions()
+        internal static Dictionary<string, string> GetUserFunctions(LoginUserInfo user)
         {
             Dictionary<string, string> functions = new Dictionary<string, string>();
             int userId;
-            if (!int.TryParse(LoginUserInfo.ID, out userId))
+            if (!int.TryParse(user.ID, out userId))
                 return functions;
             string systemType = new AppConfig().AppConfigGet("SystemType");
             foreach (MELNEMEX.Security.Entity.FunctionInfo info in BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionsByUser(userId, systemType))
