@@ -8,18 +8,25 @@ namespace Microsoft.Practices.EnterpriseLibrary.Data
 {
     public static class DatabaseFactory
     {
+        private static string machineNames;
         /// <summary>The connection string named by the config key "DefaultDatabase", else the first one the program's config declares.</summary>
         public static Database CreateDatabase()
         {
             string name = ConfigurationManager.AppSettings["DefaultDatabase"];
             if (!string.IsNullOrEmpty(name))
                 return CreateDatabase(name);
-            ConnectionStringSettingsCollection machine = ConfigurationManager.OpenMachineConfiguration().ConnectionStrings.ConnectionStrings;
+            if (machineNames == null)
+            {
+                // machine.config's own entries (read once): the program's come after them
+                string names = "|";
+                foreach (ConnectionStringSettings setting in ConfigurationManager.OpenMachineConfiguration().ConnectionStrings.ConnectionStrings)
+                    names += setting.Name + "|";
+                machineNames = names;
+            }
             ConnectionStringSettingsCollection all = ConfigurationManager.ConnectionStrings;
             for (int i = all.Count - 1; i >= 0; i--)
             {
-                // machine.config's own entries come first; the program's come last
-                if (machine[all[i].Name] == null)
+                if (machineNames.IndexOf("|" + all[i].Name + "|", StringComparison.Ordinal) < 0)
                     return Create(all[i]);
             }
             throw new ConfigurationErrorsException("No connection string is configured.");
