@@ -106,7 +106,12 @@ CREATE TABLE [KTVGoods] (
     [GoodsType] TEXT,
     [UnitName] TEXT,
     [Price] REAL DEFAULT 0,
-    [StockQuantity] INTEGER DEFAULT 0
+    [UnitCost] REAL DEFAULT 0,
+    [StockQuantity] INTEGER DEFAULT 0,
+    [AlarmQuantity] INTEGER DEFAULT 0,
+    [DuralDays] REAL DEFAULT 0,
+    [Flag] INTEGER DEFAULT 0,
+    [Note] TEXT
 );
 
 CREATE TABLE [KTVGoodsType] (
@@ -136,6 +141,22 @@ CREATE TABLE [KTVSuiteType] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] TEXT,
     [Price] REAL DEFAULT 0
+);
+
+CREATE TABLE [KTVCaculteType] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [Name] TEXT,
+    [Price] REAL DEFAULT 0
+);
+
+CREATE TABLE [KTVSuite] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [RoomNo] TEXT,
+    [RoomType] TEXT,
+    [Status] INTEGER DEFAULT 0,
+    [Region] TEXT,
+    [Waiter] TEXT,
+    [Note] TEXT
 );
 
 CREATE TABLE [Manufacture] (
@@ -301,7 +322,11 @@ CREATE TABLE [TeaConsumerList] (
     [ItemType] TEXT,
     [Price] REAL DEFAULT 0,
     [Quantity] REAL DEFAULT 0,
+    [Discount] REAL DEFAULT 1,
+    [DiscountPrice] REAL DEFAULT 0,
     [Amount] REAL DEFAULT 0,
+    [Waiter] TEXT,
+    [Creator] TEXT,
     [BeginTime] TEXT
 );
 
@@ -351,7 +376,45 @@ CREATE TABLE [TeaSuiteBill] (
 CREATE TABLE [TeaSuiteType] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] TEXT,
+    [Price] REAL DEFAULT 0,
+    [CaculateType] TEXT,
+    [AtLeaseMoney] REAL DEFAULT 0,
+    [BuyOutPrice] REAL DEFAULT 0,
+    [Persons] INTEGER DEFAULT 0,
+    [Note] TEXT
+);
+
+CREATE TABLE [TeaCaculteType] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [Name] TEXT,
     [Price] REAL DEFAULT 0
+);
+
+CREATE TABLE [TeaSuite] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [RoomNo] TEXT,
+    [RoomType] TEXT,
+    [Status] INTEGER DEFAULT 0,
+    [Note] TEXT
+);
+
+CREATE TABLE [TeaOrder] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [OrderNo] TEXT,
+    [RoomNo] TEXT,
+    [RoomType] TEXT,
+    [CaculateType] TEXT,
+    [Price] REAL DEFAULT 0,
+    [BuyOutPrice] REAL DEFAULT 0,
+    [IsBuyOut] INTEGER DEFAULT 0,
+    [AtLeaseMoney] REAL DEFAULT 0,
+    [DepositMoney] REAL DEFAULT 0,
+    [Persons] INTEGER DEFAULT 0,
+    [Waiter] TEXT,
+    [IsCheckOut] INTEGER DEFAULT 0,
+    [CreateDate] TEXT,
+    [Createor] TEXT,
+    [Note] TEXT
 );
 
 CREATE TABLE [User] (
@@ -456,3 +519,12 @@ INSERT INTO [Goods] (ItemNo, Name, GoodsType, Unit, Price, StockQuantity) VALUES
 INSERT INTO [Goods] (ItemNo, Name, GoodsType, Unit, Price, StockQuantity) VALUES ('G004', '欢迎水果', '客房赠送', '份', 20, 50);
 
 INSERT INTO [Manufacture] (Code, Name) VALUES ('GYS01', '本地供应商');
+
+INSERT INTO [KTVSuiteType] (Name, Price) VALUES ('小包', 88);
+INSERT INTO [KTVSuiteType] (Name, Price) VALUES ('大包', 168);
+INSERT INTO [KTVCaculteType] (Name, Price) VALUES ('按小时', 88);
+INSERT INTO [KTVSuite] (RoomNo, RoomType, Status, Region, Waiter, Note) VALUES ('K01', '小包', 0, '二楼', '', '');
+INSERT INTO [KTVSuite] (RoomNo, RoomType, Status, Region, Waiter, Note) VALUES ('K02', '大包', 0, '二楼', '', '');
+INSERT INTO [TeaCaculteType] (Name, Price) VALUES ('按位', 30);
+INSERT INTO [TeaSuiteType] (Name, Price, CaculateType, AtLeaseMoney, BuyOutPrice, Persons, Note) VALUES ('雅座', 30, '按位', 100, 200, 4, '');
+INSERT INTO [TeaSuite] (RoomNo, RoomType, Status, Note) VALUES ('T01', '雅座', 0, '');

@@ -12,6 +12,11 @@ namespace MELNEMEX.Hotel.UI {
     /// 功能描述：     包厢管理
     /// </summary>
     public partial class FrmEditKTV : BaseForm {
+        public FrmEditKTV()
+        {
+            InitializeComponent();
+        }
+
 
         public string ID;
 

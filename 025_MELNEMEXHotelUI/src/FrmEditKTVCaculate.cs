@@ -13,6 +13,11 @@ namespace MELNEMEX.Hotel.UI
 	/// </summary>
 	public class FrmEditKTVCaculate : BaseForm
 	{
+		public FrmEditKTVCaculate()
+		{
+			InitializeComponent();
+		}
+
 		public string ID;
 		private IContainer components = null;
 		private Label label2;

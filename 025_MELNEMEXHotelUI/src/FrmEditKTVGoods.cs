@@ -18,6 +18,11 @@ namespace MELNEMEX.Hotel.UI
 	/// </summary>
 	public class FrmEditKTVGoods : BaseForm
 	{
+		public FrmEditKTVGoods()
+		{
+		    InitializeComponent();
+		}
+
 		public string ID = string.Empty;
 
         private void FrmEditKTVType_Load(object sender, EventArgs e)

@@ -10,6 +10,11 @@ namespace MELNEMEX.Hotel.UI
 {
 	public partial class FrmEditSuiteType : BaseForm
 	{
+		public FrmEditSuiteType()
+		{
+		    InitializeComponent();
+		}
+
 		public String ID = string.Empty;
 		protected override void Dispose(bool disposing)
 		{
@@ -41,6 +46,7 @@ namespace MELNEMEX.Hotel.UI
 
 		void FrmEditSuiteType_Load(object sender, EventArgs e)
 		{ 
+			InitCaculateType();
 			//表示编辑状态
 			if (string.IsNullOrEmpty(this.ID) == false)
 			{

@@ -10,6 +10,11 @@ namespace MELNEMEX.Hotel.UI
 {
 	public class FrmEditTeaOrder : BaseForm
 	{
+        public FrmEditTeaOrder()
+        {
+            InitializeComponent();
+        }
+
         public TeaSuiteInfo RoomInfo = null;
 
 		private System.ComponentModel.IContainer components;
@@ -59,6 +64,7 @@ namespace MELNEMEX.Hotel.UI
 
 		private void FrmAddTea_Load(object sender, System.EventArgs e)
 		{
+			BindCaculteType();
 			// Without RoomInfo the form keeps its designer defaults: empty room labels and zero
 			// prices.
 			if (RoomInfo == null)

@@ -11,6 +11,11 @@ namespace MELNEMEX.Hotel.Entity
         public string GoodsType { get; set; }
         public string UnitName { get; set; }
         public decimal Price { get; set; }
+        public decimal UnitCost { get; set; }
         public int StockQuantity { get; set; }
+        public int AlarmQuantity { get; set; }
+        public double DuralDays { get; set; }
+        public bool Flag { get; set; }
+        public string Note { get; set; }
     }
 }

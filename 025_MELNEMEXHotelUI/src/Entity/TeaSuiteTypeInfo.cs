@@ -8,5 +8,10 @@ namespace MELNEMEX.Hotel.Entity
         public int ID { get; set; }
         public string Name { get; set; }
         public decimal Price { get; set; }
+        public string CaculateType { get; set; }
+        public decimal AtLeaseMoney { get; set; }
+        public decimal BuyOutPrice { get; set; }
+        public int Persons { get; set; }
+        public string Note { get; set; }
     }
 }

@@ -20,6 +20,7 @@ namespace System.Windows.Forms
             Integer,
             Int = Integer,
             IntegerPositive,
+            Int_Un = IntegerPositive,
             OnlyNumber,
             OnlyPoint,
             货币 = Currency,

@@ -1,0 +1,8 @@
+using MELNEMEX.Hotel.Entity;
+
+namespace MELNEMEX.Hotel.BLL
+{
+    public class TeaCaculteType : BaseBLL<TeaCaculteTypeInfo>
+    {
+    }
+}

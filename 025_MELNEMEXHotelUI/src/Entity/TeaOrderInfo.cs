@@ -1,0 +1,28 @@
+using System;
+
+namespace MELNEMEX.Hotel.Entity
+{
+    /// <summary>
+    /// 茶楼开台单
+    /// </summary>
+    [Serializable]
+    public class TeaOrderInfo
+    {
+        public int ID { get; set; }
+        public string OrderNo { get; set; }
+        public string RoomNo { get; set; }
+        public string RoomType { get; set; }
+        public string CaculateType { get; set; }
+        public decimal Price { get; set; }
+        public decimal BuyOutPrice { get; set; }
+        public bool IsBuyOut { get; set; }
+        public decimal AtLeaseMoney { get; set; }
+        public decimal DepositMoney { get; set; }
+        public int Persons { get; set; }
+        public string Waiter { get; set; }
+        public bool IsCheckOut { get; set; }
+        public DateTime CreateDate { get; set; }
+        public string Createor { get; set; }
+        public string Note { get; set; }
+    }
+}
