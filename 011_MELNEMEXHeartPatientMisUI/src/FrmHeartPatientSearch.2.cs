@@ -8,7 +8,6 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.HeartPatientMis.BLL;
 using MELNEMEX.HeartPatientMis.Entity;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Pager.WinControlDx;
 
 namespace  MELNEMEX.HeartPatientMis.UI
 {
@@ -118,7 +117,7 @@ namespace  MELNEMEX.HeartPatientMis.UI
         private void OnAddClicked(object sender, EventArgs e)
         {
             FrmEditHeartPatient dlg = new FrmEditHeartPatient();
-            AddDataSavedHandler(dlg, new EventHandler(g88o0cIcsk));
+            AddDataSavedHandler(dlg, new EventHandler(OnEditFormDataSaved));
             // The list reloads only when the dialog returns OK; a cancelled dialog leaves the grid
             // as it was.
             if (DialogResult.OK != dlg.ShowDialog())

@@ -10,7 +10,6 @@ using MELNEMEX.Framework.Commons;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using MELNEMEX.Pager.WinControlDx;
 namespace MELNEMEX.HeartPatientMis.UI
 {
     public partial class FrmHeartPatientSearch : BaseDock

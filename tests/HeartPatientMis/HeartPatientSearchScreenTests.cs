@@ -1,0 +1,83 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.HeartPatientMis.BLL;
+using MELNEMEX.HeartPatientMis.Entity;
+using MELNEMEX.HeartPatientMis.UI;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+
+namespace Enterprise.Tests.HeartPatientMis
+{
+    /// <summary>The heart-patient search screen: its list, a search, and a new patient through its edit dialog.</summary>
+    [Collection("Starter database")]
+    public class HeartPatientSearchScreenTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Fills the edit dialog the screen opens (department, name, number) and saves it.</summary>
+        private static Timer AnswerEditDialog(Form screen)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open == screen || !open.Visible)
+                        continue;
+                    if (open is FrmEditHeartPatient)
+                    {
+                        Field<ComboBoxEdit>(open, "comboBoxEdit18").Text = "ICU";
+                        Field<TextEdit>(open, "patientNameEdit").Text = "patient 3";
+                        Field<TextEdit>(open, "idNumberEdit").Text = "300";
+                        ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open)).PerformClick();
+                    }
+                    else
+                        open.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void TheScreenListsSearchesAndAddsPatients()
+        {
+            // the dictionaries that the screen's and the dialog's combos read are in the Starter's schema
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            HeartPatientDataTests.FreshTables();
+            HeartPatient bll = BLLFactory<HeartPatient>.Instance;
+            bll.Insert(new HeartPatientInfo { Name = "patient 1", Hospital = "H1", IDNumber = "100" });
+            bll.Insert(new HeartPatientInfo { Name = "patient 2", Hospital = "H2", IDNumber = "200" });
+
+            using (FrmHeartPatientSearch form = new FrmHeartPatientSearch())
+            using (Timer timer = AnswerEditDialog(form))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "GridPager");
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                // the advanced search hands its condition to the screen, which reloads the list with it
+                form.GetType().GetMethod("OnConditionChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { new SearchCondition().AddCondition("Name", "patient 2", SqlOperator.Like) });
+                Assert.Equal(1, pager.gridView1.RowCount);
+
+                // the search button drops that condition and reads the (empty) search fields again
+                Field<SimpleButton>(form, "searchButton").PerformClick();
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                Field<SimpleButton>(form, "addButton").PerformClick();
+                Assert.Equal(3, pager.gridView1.RowCount);
+                HeartPatientInfo added = bll.GetAll().Single(p => p.Name == "patient 3");
+                Assert.Equal("300", added.IDNumber);
+            }
+        }
+    }
+}
