@@ -95,7 +95,11 @@ CREATE TABLE [KTVConsumerList] (
     [ItemType] TEXT,
     [Price] REAL DEFAULT 0,
     [Quantity] REAL DEFAULT 0,
+    [Discount] REAL DEFAULT 1,
+    [DiscountPrice] REAL DEFAULT 0,
     [Amount] REAL DEFAULT 0,
+    [Waiter] TEXT,
+    [Creator] TEXT,
     [BeginTime] TEXT
 );
 
@@ -140,7 +144,31 @@ CREATE TABLE [KTVSuiteBill] (
 CREATE TABLE [KTVSuiteType] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] TEXT,
-    [Price] REAL DEFAULT 0
+    [Price] REAL DEFAULT 0,
+    [CaculateType] TEXT,
+    [AtLeaseMoney] REAL DEFAULT 0,
+    [BuyOutPrice] REAL DEFAULT 0
+);
+
+CREATE TABLE [KTVOrder] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [OrderNo] TEXT,
+    [RoomNo] TEXT,
+    [RoomType] TEXT,
+    [CaculateType] TEXT,
+    [Price] REAL DEFAULT 0,
+    [BuyOutPrice] REAL DEFAULT 0,
+    [IsBuyOut] INTEGER DEFAULT 0,
+    [AtLeaseMoney] REAL DEFAULT 0,
+    [DepositMoney] REAL DEFAULT 0,
+    [Persons] INTEGER DEFAULT 0,
+    [CustomerName] TEXT,
+    [BeginDate] TEXT,
+    [Waiter] TEXT,
+    [IsCheckOut] INTEGER DEFAULT 0,
+    [CreateDate] TEXT,
+    [Createor] TEXT,
+    [Note] TEXT
 );
 
 CREATE TABLE [KTVCaculteType] (
@@ -520,8 +548,8 @@ INSERT INTO [Goods] (ItemNo, Name, GoodsType, Unit, Price, StockQuantity) VALUES
 
 INSERT INTO [Manufacture] (Code, Name) VALUES ('GYS01', '本地供应商');
 
-INSERT INTO [KTVSuiteType] (Name, Price) VALUES ('小包', 88);
-INSERT INTO [KTVSuiteType] (Name, Price) VALUES ('大包', 168);
+INSERT INTO [KTVSuiteType] (Name, Price, CaculateType, AtLeaseMoney, BuyOutPrice) VALUES ('小包', 88, '按小时', 100, 300);
+INSERT INTO [KTVSuiteType] (Name, Price, CaculateType, AtLeaseMoney, BuyOutPrice) VALUES ('大包', 168, '按小时', 200, 600);
 INSERT INTO [KTVCaculteType] (Name, Price) VALUES ('按小时', 88);
 INSERT INTO [KTVSuite] (RoomNo, RoomType, Status, Region, Waiter, Note) VALUES ('K01', '小包', 0, '二楼', '', '');
 INSERT INTO [KTVSuite] (RoomNo, RoomType, Status, Region, Waiter, Note) VALUES ('K02', '大包', 0, '二楼', '', '');

@@ -15,6 +15,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmChangeKTVStatus : BaseForm
     {
+        public FrmChangeKTVStatus()
+        {
+            InitializeComponent();
+        }
+
         private IContainer components;
         private ToolStripButton toolBtnSaveAndVacant;
         private ToolStripButton toolBtnSaveAndRepair;
@@ -259,8 +264,7 @@ namespace MELNEMEX.Hotel.UI
             }
             else
             {
-                // The repair button stores the Idle member's name.
-                BLL.BLLFactory<KTVSuite>.Instance.SetRoomStatus(RoomInfo.RoomNo, KTVSuiteStatus.Idle.ToString());
+                BLL.BLLFactory<KTVSuite>.Instance.SetRoomStatus(RoomInfo.RoomNo, KTVSuiteStatus.Repair.ToString());
                 this.DialogResult = DialogResult.OK;
             }
         }

@@ -102,6 +102,7 @@ namespace MELNEMEX.Hotel.UI
         private void FrmEditKTVOrder_Load(object sender, EventArgs e)
         {
             KTVSuiteTypeInfo roomTypeInfo = null;
+            InitCaculateType();
             // Without a room, every field keeps its designer placeholder text.
             if (RoomInfo == null)
                 return;

@@ -13,6 +13,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmTeaTransferOrder : BaseForm
     {
+        public FrmTeaTransferOrder()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Cancel closes the form, and its DialogResult reports Cancel.
         /// </summary>

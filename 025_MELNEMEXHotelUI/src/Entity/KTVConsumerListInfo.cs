@@ -13,7 +13,11 @@ namespace MELNEMEX.Hotel.Entity
         public string ItemType { get; set; }
         public decimal Price { get; set; }
         public double Quantity { get; set; }
+        public decimal Discount { get; set; }
+        public decimal DiscountPrice { get; set; }
         public decimal Amount { get; set; }
+        public string Waiter { get; set; }
+        public string Creator { get; set; }
         public DateTime BeginTime { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace MELNEMEX.Hotel.Entity
         Free = 0,
         空闲 = Free,
         Idle = Free,
+        FIRST = Free,
         Occupy = 1,
         Book = 2,
         已预约 = Book,

@@ -8,5 +8,8 @@ namespace MELNEMEX.Hotel.Entity
         public int ID { get; set; }
         public string Name { get; set; }
         public decimal Price { get; set; }
+        public string CaculateType { get; set; }
+        public decimal AtLeaseMoney { get; set; }
+        public decimal BuyOutPrice { get; set; }
     }
 }

@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.DALSQLite;
+using MELNEMEX.Hotel.Entity;
+using Xunit;
+
+namespace Enterprise.Tests.Hotel
+{
+    // The KTV jobs through the program's business layer, on a database made fresh from Hotel.sql.
+    public class KTVJobTests
+    {
+        public KTVJobTests()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "hotel-ktv-test-" + Guid.NewGuid().ToString("N") + ".db");
+            HotelDb.ConnectionString = "Data Source=" + file;
+        }
+
+        [Fact]
+        public void AnOpenedSuiteOrderMovesWithItsConsumptionToAFreeSuite()
+        {
+            KTVOrderInfo order = new KTVOrderInfo { RoomNo = "K01", RoomType = "小包", Price = 88 };
+            int id = BLLFactory<KTVOrder>.Instance.Insert2(order);
+            BLLFactory<KTVConsumerList>.Instance.Insert(new KTVConsumerListInfo { Order_ID = id, RoomNo = "K01", ItemName = "包房费", Price = 88, Quantity = 1, Amount = 88 });
+
+            Assert.Equal(KTVSuiteStatus.Occupy, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01").Status);
+            KTVOrderInfo current = BLLFactory<KTVOrder>.Instance.GetCurrentOrder("K01");
+            Assert.True(BLLFactory<KTVOrder>.Instance.SwitchRoom(current, "K02", true));
+
+            Assert.Null(BLLFactory<KTVOrder>.Instance.GetCurrentOrder("K01"));
+            Assert.Equal(id, BLLFactory<KTVOrder>.Instance.GetCurrentOrder("K02").ID);
+            Assert.Equal(KTVSuiteStatus.Free, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01").Status);
+            Assert.Equal(KTVSuiteStatus.Occupy, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K02").Status);
+            Assert.Equal("K02", BLLFactory<KTVConsumerList>.Instance.Find("Order_ID=" + id)[0].RoomNo);
+        }
+    }
+}
