@@ -113,10 +113,10 @@ namespace MELNEMEX.CRM.UI
             int year = int.Parse(e.Node.Tag.ToString());
 
             SearchCondition sc = new SearchCondition();
-            // The range is half-open, so 2015 gives CreateDate >= 2015-01-01 and < 2016-01-01,
+            // The range is half-open, so 2015 gives SaleTime >= 2015-01-01 and < 2016-01-01,
             // covering the whole year.
-            sc.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
-            sc.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+            sc.AddCondition("SaleTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+            sc.AddCondition("SaleTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
 
             // The leading " Where" is removed so that only the condition text remains.
             this.gA66RmvUCi = sc.BuildConditionSql().Replace(" Where", "");
