@@ -171,6 +171,19 @@ CREATE TABLE [KTVOrder] (
     [Note] TEXT
 );
 
+CREATE TABLE [KTVBook] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [BookNo] TEXT,
+    [RoomNo] TEXT,
+    [CustomerName] TEXT,
+    [CustomerTel] TEXT,
+    [PreArrivalTime] TEXT,
+    [PreOffTime] TEXT,
+    [RetentionTime] TEXT,
+    [IN] INTEGER DEFAULT 0,
+    [Note] TEXT
+);
+
 CREATE TABLE [KTVCaculteType] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] TEXT,

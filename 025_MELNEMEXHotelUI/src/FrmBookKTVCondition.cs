@@ -9,6 +9,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public partial class FrmBookKTVCondition : BaseForm
     {
+        public FrmBookKTVCondition()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// Rebuilds the list from the store for RoomInfo's room; when RoomInfo is null nothing is
         /// cleared, so rows already shown stay.
