@@ -226,3 +226,19 @@ CREATE TABLE TB_DictData (
   Editor TEXT,
   LastUpdated DATETIME
 );
+
+-- The files attached to a heart patient's record (the edit form's attachment list, Attachment module).
+CREATE TABLE TB_FileUpload (
+  ID TEXT PRIMARY KEY,
+  Owner_ID TEXT,
+  AttachmentGUID TEXT,
+  FileName TEXT,
+  BasePath TEXT,
+  SavePath TEXT,
+  Category TEXT,
+  FileSize INTEGER,
+  FileExtend TEXT,
+  Editor TEXT,
+  AddTime DATETIME,
+  DeleteFlag INTEGER
+);
