@@ -19,7 +19,14 @@ namespace MELNEMEX.Framework.BaseUI
         public event EventHandler OnDataSaved;
 
         /// <summary>The user's functions (control id to name) that decide which buttons are enabled.</summary>
-        public Dictionary<string, string> FunctionDict { get; set; }
+        public Dictionary<string, string> FunctionDict
+        {
+            // the logged-in user's functions until the opener gives its own (screens check them while being built)
+            get { return functionDict ?? MELNEMEX.Framework.Commons.Cache.Instance["FunctionDict"] as Dictionary<string, string>; }
+            set { functionDict = value; }
+        }
+
+        private Dictionary<string, string> functionDict;
 
         /// <summary>Takes the user and the functions given by the opener.</summary>
         public virtual void InitFunction(LoginUserInfo userInfo, Dictionary<string, string> functionDict)
