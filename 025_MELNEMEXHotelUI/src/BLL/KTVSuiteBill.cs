@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL
@@ -15,6 +16,29 @@ namespace MELNEMEX.Hotel.BLL
         public DataTable GetTradeDetail(DateTime start, DateTime end)
         {
             return TradeReport.Detail("KTVSuiteBill", "CreateDate", start, end);
+        }
+
+        /// <summary>
+        /// 营业报表的数据：结账单以报表所用的字段名列出
+        /// </summary>
+        private const string BusinessView = @"SELECT * FROM (SELECT ID, BillNumber, BillNumber AS WareName, RoomNo, CheckStatus AS BillStatus,
+    CreateDate AS OrderDate, CreateDate AS JoinDate, 0 AS ShareCost, 0 AS ServiceCost, 0 AS TaxCost, 0 AS DiscountCost, 0 AS OtherCost,
+    Amount AS TotalCost, PayMoney AS PayedCost, 0 AS InvoiceAmount, 0 AS GiftCostTaxPrice FROM KTVSuiteBill) v ";
+
+        /// <summary>
+        /// 按条件（Where 子句）列出结账单
+        /// </summary>
+        public DataTable GetCheckOutReport(string where)
+        {
+            return HotelDb.GetDataTable(BusinessView + where + " ORDER BY ID");
+        }
+
+        /// <summary>
+        /// 按条件（Where 子句）列出结账单的交易统计
+        /// </summary>
+        public DataTable GetMonthTradeReport(string where)
+        {
+            return HotelDb.GetDataTable(BusinessView + where + " ORDER BY ID");
         }
 
         public DataTable GetTradeCostDetail(DateTime start, DateTime end)

@@ -11,6 +11,7 @@ namespace MELNEMEX.Hotel.Entity
         Credit,
         Cancel,
         NotChecked,
+        UnCheck = NotChecked,
         Checked,
         OnCredit,
         Refunded,

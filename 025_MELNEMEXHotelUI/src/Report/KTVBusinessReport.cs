@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.BLL;
-using Portal;
+using MELNEMEX.Pager.WinControl;
+using static MELNEMEX.Hotel.UI.Portal;
 
 namespace MELNEMEX.Hotel.UI.Report
 {

@@ -9,7 +9,6 @@ namespace MELNEMEX.Hotel.UI.Report
     using MELNEMEX.Hotel.BLL;
     using MELNEMEX.Hotel.Entity;
     using MELNEMEX.Hotel.UI;
-    using MELNEMEX.Hotel.UI.Reservation;
     using MELNEMEX.OrderWater.Commons;
     using MELNEMEX.Pager.WinControl;
 
