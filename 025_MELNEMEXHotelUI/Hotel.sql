@@ -126,7 +126,9 @@ CREATE TABLE [KTVGoodsType] (
 CREATE TABLE [KTVOtherIncome] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Project] TEXT,
+    [OperateType] TEXT,
     [Amount] REAL DEFAULT 0,
+    [Creator] TEXT,
     [OperateDate] TEXT,
     [Note] TEXT
 );

@@ -7,7 +7,9 @@ namespace MELNEMEX.Hotel.Entity
     {
         public int ID { get; set; }
         public string Project { get; set; }
+        public string OperateType { get; set; }
         public decimal Amount { get; set; }
+        public string Creator { get; set; }
         public DateTime OperateDate { get; set; }
         public string Note { get; set; }
     }
