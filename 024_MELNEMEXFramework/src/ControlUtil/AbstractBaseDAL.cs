@@ -395,12 +395,12 @@ namespace MELNEMEX.Framework.ControlUtil
             return list;
         }
 
-        /// <summary>One row per column of the table: ColumnName and DataType (the .NET type's full name).</summary>
+        /// <summary>One row per column of the table: FIELD_NAME and FIELD_TYPE (the .NET type's full name), as the search dialogs read it.</summary>
         public virtual DataTable GetFieldTypeList()
         {
             DataTable result = new DataTable();
-            result.Columns.Add("ColumnName");
-            result.Columns.Add("DataType");
+            result.Columns.Add("FIELD_NAME");
+            result.Columns.Add("FIELD_TYPE");
             foreach (DataColumn column in SqlTable(string.Format("SELECT {0} FROM {1} WHERE 1=2", selectedFields, tableName)).Columns)
                 result.Rows.Add(column.ColumnName, column.DataType.FullName);
             return result;
