@@ -427,6 +427,22 @@ CREATE TABLE [TeaSuiteType] (
     [Note] TEXT
 );
 
+CREATE TABLE [TeaBook] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [UserName] TEXT,
+    [Telephone] TEXT,
+    [RoomNo] TEXT,
+    [RoomTypeId] TEXT,
+    [RoomTypeName] TEXT,
+    [Price] REAL DEFAULT 0,
+    [BookStime] TEXT,
+    [BookEtime] TEXT,
+    [BookIn] INTEGER DEFAULT 0,
+    [Note] TEXT,
+    [Creator] TEXT,
+    [CreateTime] TEXT
+);
+
 CREATE TABLE [TeaCaculteType] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [Name] TEXT,

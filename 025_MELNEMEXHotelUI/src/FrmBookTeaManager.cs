@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Pager.Entity;
+using MELNEMEX.Pager.WinControl;
 using MELNEMEX.OrderWater.Commons;
 namespace MELNEMEX.Hotel.UI
 {
@@ -15,6 +16,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public class FrmBookTeaManager : BaseForm
     {
+        public FrmBookTeaManager()
+        {
+            InitializeComponent();
+        }
+
         #region	定义变量
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tabControlMain;
