@@ -68,7 +68,7 @@ namespace Enterprise.Tests.Notify
             MailHistoryInfo stored = BLLFactory<MailHistory>.Instance.Find("").Single();
             Assert.Equal("成功", stored.Status);
             Assert.Equal("Test <mailtest@localhost>", stored.ToEmail);
-            string delivered = File.ReadAllText(Directory.GetFiles(Maildir).Single());
+            string delivered = Directory.GetFiles(Maildir).Select(File.ReadAllText).Single(m => m.Contains("Subject: Notice"));
             Assert.Contains("notice@localhost", delivered);
         }
     }

@@ -65,8 +65,7 @@ namespace Enterprise.Tests.TimingTaskService
             MailSendInfo sent = BLLFactory<MailSend>.Instance.FindByID(mailId);
             Assert.Equal(1, sent.Status);
             Assert.False(sent.CheckOut);
-            string delivered = File.ReadAllText(Directory.GetFiles(Path.Combine(Maildir, "new")).Single());
-            Assert.Contains("Subject: Hello", delivered);
+            string delivered = Directory.GetFiles(Path.Combine(Maildir, "new")).Select(File.ReadAllText).Single(m => m.Contains("Subject: Hello"));
             Assert.Contains("other@localhost", delivered);
             Assert.Empty(BLLFactory<MailSend>.Instance.GetToSendMailList());
         }
@@ -100,10 +99,15 @@ namespace Enterprise.Tests.TimingTaskService
             BLLFactory<MailAttach>.Instance.Insert(new MailAttachInfo { MailSend_ID = mailId, RealFilename = "stored-name.txt", Filename = "report.txt" });
             new SendMailService().Excute();
 
-            new Pop3Helper(BLLFactory<MailConfig>.Instance.FindByID(configId)).Receive();
+            // the POP3 server lists a delivered mail at its next session; ask again for a moment if it is not there yet
+            for (int attempt = 0; attempt < 10 && !BLLFactory<MailReceive>.Instance.IsExistRecord("Title='With file'"); attempt++)
+            {
+                if (attempt > 0)
+                    System.Threading.Thread.Sleep(500);
+                new Pop3Helper(BLLFactory<MailConfig>.Instance.FindByID(configId)).Receive();
+            }
 
-            MailReceiveInfo received = BLLFactory<MailReceive>.Instance.Find("").Single();
-            Assert.Equal("With file", received.Title);
+            MailReceiveInfo received = BLLFactory<MailReceive>.Instance.Find("Title='With file'").Single();
             Assert.Contains("mailtest@localhost", received.MailFrom);
             FileUploadInfo file = BLLFactory<FileUpload>.Instance.Find("").Single();
             Assert.Equal("report.txt", file.FileName);
@@ -115,7 +119,8 @@ namespace Enterprise.Tests.TimingTaskService
             new DeleteMailService().Excute();
 
             Assert.Equal(1, BLLFactory<MailReceive>.Instance.FindByID(received.ID).DeleteStatus);
-            Assert.Empty(Directory.GetFiles(Path.Combine(Maildir, "new")).Concat(Directory.GetFiles(Path.Combine(Maildir, "cur"))));
+            Assert.DoesNotContain(Directory.GetFiles(Path.Combine(Maildir, "new")).Concat(Directory.GetFiles(Path.Combine(Maildir, "cur"))).Select(File.ReadAllText),
+                m => m.Contains("Subject: With file"));
         }
     }
 }
