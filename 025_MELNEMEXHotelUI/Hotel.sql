@@ -136,10 +136,14 @@ CREATE TABLE [KTVOtherIncome] (
 CREATE TABLE [KTVSuiteBill] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [BillNumber] TEXT,
+    [Order_ID] INTEGER DEFAULT 0,
     [RoomNo] TEXT,
     [Amount] REAL DEFAULT 0,
     [PayMoney] REAL DEFAULT 0,
     [CheckStatus] TEXT,
+    [PayType] TEXT,
+    [Cashier] TEXT,
+    [Invoice] INTEGER DEFAULT 0,
     [CreateDate] TEXT
 );
 
@@ -409,10 +413,14 @@ CREATE TABLE [TeaOtherIncome] (
 CREATE TABLE [TeaSuiteBill] (
     ID INTEGER PRIMARY KEY AUTOINCREMENT,
     [BillNumber] TEXT,
+    [Order_ID] INTEGER DEFAULT 0,
     [RoomNo] TEXT,
     [Amount] REAL DEFAULT 0,
     [PayMoney] REAL DEFAULT 0,
     [CheckStatus] TEXT,
+    [PayType] TEXT,
+    [Cashier] TEXT,
+    [Invoice] INTEGER DEFAULT 0,
     [CreateDate] TEXT
 );
 

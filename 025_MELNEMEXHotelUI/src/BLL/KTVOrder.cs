@@ -39,6 +39,16 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 结账单的消费明细
+        /// </summary>
+        public IList<KTVConsumerListInfo> GetBillDetailReport(string billNumber)
+        {
+            return new BaseDALSQLite<KTVConsumerListInfo>().ToList(HotelDb.GetDataTable(
+                "SELECT c.* FROM KTVConsumerList c JOIN KTVSuiteBill b ON b.Order_ID = c.Order_ID WHERE b.BillNumber=@bill ORDER BY c.ID",
+                new Dictionary<string, object> { { "@bill", billNumber } }));
+        }
+
+        /// <summary>
         /// 转包厢：开房单和它的消费记录移到新包厢，原包厢空闲、新包厢使用中
         /// </summary>
         public bool SwitchRoom(KTVOrderInfo order, string newRoomNo, bool keepBill)

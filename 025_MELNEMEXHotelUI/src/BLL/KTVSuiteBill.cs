@@ -19,11 +19,18 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
-        /// 营业报表的数据：结账单以报表所用的字段名列出
+        /// 营业报表和结账状态报表的数据：结账单以报表所用的字段名列出
         /// </summary>
-        private const string BusinessView = @"SELECT * FROM (SELECT ID, BillNumber, BillNumber AS WareName, RoomNo, CheckStatus AS BillStatus,
-    CreateDate AS OrderDate, CreateDate AS JoinDate, 0 AS ShareCost, 0 AS ServiceCost, 0 AS TaxCost, 0 AS DiscountCost, 0 AS OtherCost,
-    Amount AS TotalCost, PayMoney AS PayedCost, 0 AS InvoiceAmount, 0 AS GiftCostTaxPrice FROM KTVSuiteBill) v ";
+        private const string BusinessView = @"SELECT * FROM (SELECT ID, BillNumber, BillNumber AS WareName, RoomNo, RoomNo AS RoomNoDesc, CheckStatus AS BillStatus,
+    CreateDate AS OrderDate, CreateDate AS JoinDate, CreateDate AS CheckOutTime, PayType, PayType AS Payway, Cashier, Cashier AS PayName,
+    '' AS SaleMan, '' AS CoverArea, 0 AS ShareCost, 0 AS ServiceCost, 0 AS TaxCost, 0 AS DiscountCost, 0 AS OtherCost, Amount AS TotalCost,
+    PayMoney AS PayedCost, 0 AS InvoiceAmount, 0 AS GiftCostTaxPrice, 0 AS FaDingJine, Amount AS NetAmount, Amount AS OriginalAmount,
+    Amount AS PayMoney, PayMoney AS ReceiveMoney, 0 AS EMoney, 0 AS ZFBMoney, 0 AS CreditMoney, 0 AS AliPayMoney FROM KTVSuiteBill) v ";
+
+        public KTVSuiteBillInfo FindByBillNumber(string billNumber)
+        {
+            return FindSingle("BillNumber=@0", billNumber);
+        }
 
         /// <summary>
         /// 按条件（Where 子句）列出结账单

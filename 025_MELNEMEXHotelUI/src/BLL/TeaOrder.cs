@@ -1,8 +1,19 @@
+using System.Collections.Generic;
+using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 
 namespace MELNEMEX.Hotel.BLL
 {
     public class TeaOrder : BaseBLL<TeaOrderInfo>
     {
+        /// <summary>
+        /// 结账单的消费明细
+        /// </summary>
+        public List<TeaConsumerListInfo> GetBillDetailReport(string billNumber)
+        {
+            return new BaseDALSQLite<TeaConsumerListInfo>().ToList(HotelDb.GetDataTable(
+                "SELECT c.* FROM TeaConsumerList c JOIN TeaSuiteBill b ON b.Order_ID = c.Order_ID WHERE b.BillNumber=@bill ORDER BY c.ID",
+                new Dictionary<string, object> { { "@bill", billNumber } }));
+        }
     }
 }

@@ -17,6 +17,11 @@ namespace MELNEMEX.Hotel.UI.Report
     /// </summary>
     public class KTVCheckOutStatusReport : BaseForm
     {
+        public KTVCheckOutStatusReport()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
         /// åŸºæœ¬é‡‘åˆè®¡
         /// </summary>
@@ -99,7 +104,7 @@ namespace MELNEMEX.Hotel.UI.Report
 
             // Every user is listed by full name; the cashier filter later compares against this
             // name text.
-            var usarList = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+            var usarList = BLLFactory<Operator>.Instance.GetAll();
 
             this.cboUser.Items.Clear();
 

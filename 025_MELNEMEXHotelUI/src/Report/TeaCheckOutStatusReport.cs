@@ -85,7 +85,7 @@ namespace MELNEMEX.Hotel.UI.Report
             #region 初始化入账人
 
             cmbChargeRegister.Items.Clear();
-            List<MELNEMEX.Security.Entity.UserInfo> users = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll(); //获取所有系统中的用户
+            List<MELNEMEX.Security.Entity.UserInfo> users = BLLFactory<Operator>.Instance.GetAll(); //获取所有系统中的用户
             foreach (var userInfo in users)
             {
                 cmbChargeRegister.Items.Add(userInfo.FullName);
