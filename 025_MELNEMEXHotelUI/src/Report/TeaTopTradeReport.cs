@@ -19,6 +19,11 @@ namespace MELNEMEX.Hotel.UI.Report
     /// </summary>
     public class TeaTopTradeReport : BaseForm
     {
+        public TeaTopTradeReport()
+        {
+            InitializeComponent();
+        }
+
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tabTopTrade;
         private System.Windows.Forms.TabPage tabParam;
@@ -492,7 +497,7 @@ namespace MELNEMEX.Hotel.UI.Report
         private void PopUpData()
         {
             this.cboCardType.Items.Clear();
-            List<MELNEMEX.Security.Entity.UserInfo> userList = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+            List<MELNEMEX.Security.Entity.UserInfo> userList = BLLFactory<Operator>.Instance.GetAll();
             foreach (MELNEMEX.Security.Entity.UserInfo item in userList)
             {
                 this.cboCardType.Items.Add(item.FullName);
