@@ -140,6 +140,7 @@ CREATE TABLE [KTVSuiteBill] (
     [RoomNo] TEXT,
     [Amount] REAL DEFAULT 0,
     [PayMoney] REAL DEFAULT 0,
+    [ReceivedMoney] REAL DEFAULT 0,
     [CheckStatus] TEXT,
     [PayType] TEXT,
     [Cashier] TEXT,

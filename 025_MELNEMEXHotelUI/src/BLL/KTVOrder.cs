@@ -41,7 +41,7 @@ namespace MELNEMEX.Hotel.BLL
         /// <summary>
         /// 结账单的消费明细
         /// </summary>
-        public IList<KTVConsumerListInfo> GetBillDetailReport(string billNumber)
+        public List<KTVConsumerListInfo> GetBillDetailReport(string billNumber)
         {
             return new BaseDALSQLite<KTVConsumerListInfo>().ToList(HotelDb.GetDataTable(
                 "SELECT c.* FROM KTVConsumerList c JOIN KTVSuiteBill b ON b.Order_ID = c.Order_ID WHERE b.BillNumber=@bill ORDER BY c.ID",

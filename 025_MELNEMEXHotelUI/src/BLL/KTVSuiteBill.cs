@@ -27,6 +27,17 @@ namespace MELNEMEX.Hotel.BLL
     PayMoney AS PayedCost, 0 AS InvoiceAmount, 0 AS GiftCostTaxPrice, 0 AS FaDingJine, Amount AS NetAmount, Amount AS OriginalAmount,
     Amount AS PayMoney, PayMoney AS ReceiveMoney, 0 AS EMoney, 0 AS ZFBMoney, 0 AS CreditMoney, 0 AS AliPayMoney FROM KTVSuiteBill) v ";
 
+        /// <summary>
+        /// 签单报表：挂账的结账单，条件（Where 子句）可用 o.SigningDate、o.PayType、o.CreateBy、o.HotelUnit
+        /// </summary>
+        public DataTable GetSigningReport(string where)
+        {
+            return HotelDb.GetDataTable(@"SELECT * FROM (SELECT b.ID, b.BillNumber, b.RoomNo, IFNULL(k.CustomerName, '') AS CustomerName,
+    b.CheckStatus AS SingedLabel, b.Amount AS TotalMoney, b.Amount - b.PayMoney AS SavingMoney, b.ReceivedMoney, b.CreateDate AS SigningDate,
+    b.PayType, b.Cashier AS CreateBy, 1 AS HotelUnit FROM KTVSuiteBill b LEFT JOIN KTVOrder k ON k.ID = b.Order_ID
+    WHERE b.CheckStatus IN ('Credit', 'OnCredit')) o " + where + " ORDER BY ID");
+        }
+
         public KTVSuiteBillInfo FindByBillNumber(string billNumber)
         {
             return FindSingle("BillNumber=@0", billNumber);

@@ -11,6 +11,7 @@ namespace MELNEMEX.Hotel.Entity
         public string RoomNo { get; set; }
         public decimal Amount { get; set; }
         public decimal PayMoney { get; set; }
+        public decimal ReceivedMoney { get; set; }
         public string CheckStatus { get; set; }
         public string PayType { get; set; }
         public string Cashier { get; set; }

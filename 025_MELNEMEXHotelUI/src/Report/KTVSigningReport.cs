@@ -14,6 +14,11 @@ namespace MELNEMEX.Hotel.UI.Report
 
     public class KTVSigningReport : BaseForm
     {
+        public KTVSigningReport()
+        {
+            InitializeComponent();
+        }
+
         private decimal _quantity;
         private decimal _totalQty;
         private decimal _totalSum;
@@ -65,7 +70,7 @@ namespace MELNEMEX.Hotel.UI.Report
                 this.cmbPayType.SelectedIndex = 0;
             }
             this.cmbOperator.Items.Clear();
-            List<MELNEMEX.Security.Entity.UserInfo> all = MELNEMEX.Security.BLL.BLLFactory<MELNEMEX.Security.BLL.User>.Instance.GetAll();
+            List<MELNEMEX.Security.Entity.UserInfo> all = BLLFactory<Operator>.Instance.GetAll();
             foreach (MELNEMEX.Security.Entity.UserInfo info in all)
             {
                 this.cmbOperator.Items.Add(info.FullName);
@@ -144,7 +149,7 @@ namespace MELNEMEX.Hotel.UI.Report
             condition.AddCondition("o.SigningDate", this.fromDateTimePicker.Value.ToString(), SqlOperator.GreaterThanOrEqual)
                 .AddCondition("o.SigningDate", this.toDateTimePicker.Value.ToString(), SqlOperator.LessThanOrEqual)
                 .AddCondition("o.PayType", this.cmbPayType.Text, SqlOperator.Equal)
-                .AddCondition("", this.txtName.Text, SqlOperator.Equal)
+                .AddCondition("o.CustomerName", this.txtName.Text, SqlOperator.Equal, true)
                 .AddCondition("o.HotelUnit", "0", SqlOperator.NotEqual);
             if (!string.IsNullOrEmpty(this.cmbOperator.Text) && this.cmbOperator.Text != ConstObject.ALL_ITEM)
             {
