@@ -349,7 +349,7 @@ INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, Sy
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0601', 'M06', '人事管理', '1', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M060101', 'M0601', '员工信息', '1', '', 1, 'MELNEMEX.StaffData.UI.FrmStaff, MELNEMEX.StaffData', 'Starter');
 
--- CRM module: the content of 020_MELNEMEX/src/CRM/crm.sql
+-- CRM module (tables, seed rows, menu rows and functions of 020_MELNEMEX/src/CRM)
 -- CRM tables (020_MELNEMEX/src/CRM): the columns the SQLite data layers read and write, one CREATE TABLE per block.
 
 CREATE TABLE IF NOT EXISTS T_CRM_Activity (
@@ -1209,7 +1209,7 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- end of CRM module
 
--- EmailPorter and Notify modules (blocks of 020_MELNEMEX/src/EmailPorter/emailporter.sql and src/Notify/notify.sql)
+-- EmailPorter and Notify modules (the EmailPorter tables as in 020_MELNEMEX/src/EmailPorter/emailporter.sql, which the timing service runs on its own database)
 CREATE TABLE IF NOT EXISTS TB_MailConfig (ID INTEGER PRIMARY KEY AUTOINCREMENT, Company_ID INTEGER DEFAULT 0, User_ID INTEGER DEFAULT 0, Email TEXT, LoginId TEXT, Password TEXT, SmtpServer TEXT, SmtpPort INTEGER DEFAULT 25, Pop3Server TEXT, Pop3Port INTEGER DEFAULT 110, UseSSL INTEGER DEFAULT 0, IsDefault INTEGER DEFAULT 0, CheckOut INTEGER DEFAULT 0);
 CREATE TABLE IF NOT EXISTS TB_MailUnifiedConfig (ID INTEGER PRIMARY KEY AUTOINCREMENT, Company_ID INTEGER DEFAULT 0, User_ID INTEGER DEFAULT 0, NofityEmail TEXT, HtmlAlternateText TEXT, EmailTail TEXT, UnifiedReplyTo TEXT, UnifiedDisplayName TEXT);
 CREATE TABLE IF NOT EXISTS TB_MailSend (ID INTEGER PRIMARY KEY AUTOINCREMENT, Company_ID INTEGER DEFAULT 0, User_ID INTEGER DEFAULT 0, MailConfig_ID TEXT, Title TEXT, MailBody TEXT, Receivers TEXT, CarbonCopy TEXT, UseMultiSendJob INTEGER DEFAULT 0, Status INTEGER DEFAULT 0, ErrorMessage TEXT, CheckOut INTEGER DEFAULT 0, CreateTime DATETIME, SendTime DATETIME);

@@ -1,5 +1,0 @@
--- Notify tables (SQLite): templates and the histories of sent mails, SMS and broadcasts.
-CREATE TABLE TB_NotifyTemplate (ID TEXT PRIMARY KEY, TemplateType INTEGER DEFAULT 0, Category TEXT, Title TEXT, Content TEXT, Attachments TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
-CREATE TABLE TB_MailHistory (ID TEXT PRIMARY KEY, Title TEXT, Content TEXT, ToEmail TEXT, BCC TEXT, CC TEXT, Attachments TEXT, IntStatus INTEGER DEFAULT 0, Status TEXT, ErrorMsg TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
-CREATE TABLE TB_SMSHistory (ID TEXT PRIMARY KEY, SendTime DATETIME, Mobiles TEXT, Content TEXT, IntStatus INTEGER DEFAULT 0, Status TEXT, ErrorMsg TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
-CREATE TABLE TB_BroadHistory (ID TEXT PRIMARY KEY, Title TEXT, Content TEXT, Category TEXT, ToUser TEXT, FromUser TEXT, Attachments TEXT, IntReadStatus INTEGER DEFAULT 0, ReadStatus TEXT, IsSystem INTEGER DEFAULT 0, Editor TEXT, AddTime DATETIME, Dept_ID TEXT, Company_ID TEXT);
