@@ -149,8 +149,9 @@ namespace MELNEMEX.Framework.ControlUtil
         /// <summary>A parameter for SQL of this table's database; name it in the SQL with parameterPrefix.</summary>
         protected DbParameter CreateParameter(string name, object value)
         {
-            DbCommand command = CreateDatabase().GetSqlStringCommand("");
-            Bind(CreateDatabase(), command, name, value);
+            Database db = CreateDatabase();
+            DbCommand command = db.GetSqlStringCommand("");
+            Bind(db, command, name, value);
             DbParameter parameter = command.Parameters[0];
             command.Parameters.Clear();
             return parameter;
@@ -180,13 +181,20 @@ namespace MELNEMEX.Framework.ControlUtil
             return list;
         }
 
+        /// <summary>The rows a page skips and takes: all rows (take = int.MaxValue) when the page size is 0 or less.</summary>
+        private static void PageRange(PagerInfo info, out int skip, out int take)
+        {
+            take = info.PageSize <= 0 ? int.MaxValue : info.PageSize;
+            skip = take == int.MaxValue ? 0 : Math.Max(0, info.CurrenetPageIndex - 1) * take;
+        }
+
         protected List<T> GetListWithPager(string sql, PagerInfo info, DbParameter[] paramList = null, DbTransaction trans = null)
         {
             // the given SQL is a whole query: page over it as a sub-query
             string inner = "(" + sql + ") pagedSource";
             info.RecordCount = Convert.ToInt32(CreateDatabaseScalar("SELECT COUNT(*) FROM " + inner, paramList, trans));
-            int take = info.PageSize <= 0 ? int.MaxValue : info.PageSize;
-            int skip = Math.Max(0, info.CurrenetPageIndex - 1) * (take == int.MaxValue ? 0 : take);
+            int skip, take;
+            PageRange(info, out skip, out take);
             return GetList(PagingSql("*", inner, OrderBy(null, isDescending), skip, take), paramList, trans);
         }
 
@@ -331,8 +339,8 @@ namespace MELNEMEX.Framework.ControlUtil
         public virtual List<T> FindWithPager(string condition, PagerInfo info, string fieldToSort, bool desc, DbTransaction trans = null)
         {
             info.RecordCount = GetRecordCount(condition, trans);
-            int take = info.PageSize <= 0 ? int.MaxValue : info.PageSize;
-            int skip = take == int.MaxValue ? 0 : Math.Max(0, info.CurrenetPageIndex - 1) * take;
+            int skip, take;
+            PageRange(info, out skip, out take);
             return GetList(PagingSql(selectedFields, tableName + Where(condition), OrderBy(fieldToSort, desc), skip, take), (DbParameter[])null, trans);
         }
 
@@ -354,8 +362,8 @@ namespace MELNEMEX.Framework.ControlUtil
         public virtual DataTable FindToDataTable(string condition, PagerInfo info, DbTransaction trans = null)
         {
             info.RecordCount = GetRecordCount(condition, trans);
-            int take = info.PageSize <= 0 ? int.MaxValue : info.PageSize;
-            int skip = take == int.MaxValue ? 0 : Math.Max(0, info.CurrenetPageIndex - 1) * take;
+            int skip, take;
+            PageRange(info, out skip, out take);
             return SqlTable(PagingSql(selectedFields, tableName + Where(condition), OrderBy(null, isDescending), skip, take), trans);
         }
 

@@ -13,9 +13,16 @@ namespace MELNEMEX.Framework.ControlUtil
     public static class SQLiteSchema
     {
         private static readonly HashSet<string> checkedFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly HashSet<string> checkedConnections = new HashSet<string>();
 
         public static void EnsureCreated(Database db)
         {
+            // every database call passes here: a connection string already looked at needs no second look
+            lock (checkedConnections)
+            {
+                if (!checkedConnections.Add(db.ConnectionString))
+                    return;
+            }
             if (db.DbProviderFactory.GetType().FullName.IndexOf("Sqlite", StringComparison.OrdinalIgnoreCase) < 0)
                 return;
             DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
