@@ -45,5 +45,17 @@ namespace MELNEMEX.Security.BLL
         {
             return ((IFunction)baseDal).GetFunctionsByUser(userId, systemTypeId);
         }
+
+        /// <summary>用户在某系统中拥有的功能: control ID to name, as the screens check them (FunctionDict)</summary>
+        public Dictionary<string, string> GetFunctionDictByUser(int userId, string systemTypeId)
+        {
+            Dictionary<string, string> functions = new Dictionary<string, string>();
+            foreach (FunctionInfo info in GetFunctionsByUser(userId, systemTypeId))
+            {
+                if (!string.IsNullOrEmpty(info.ControlID))
+                    functions[info.ControlID] = info.Name;
+            }
+            return functions;
+        }
     }
 }

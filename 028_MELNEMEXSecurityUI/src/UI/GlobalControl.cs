@@ -51,16 +51,8 @@ namespace MELNEMEX.Security.UI
             // the hosted screens read the logged-in user from the cache under this name
             Cache.Instance["LoginUserInfo"] = LoginUserInfo;
             // and check the user's functions (control ID to name) as soon as they are built
-            Dictionary<string, string> functions = new Dictionary<string, string>();
-            if (user != null)
-            {
-                foreach (FunctionInfo function in BLLFactory<Function>.Instance.GetFunctionsByUser(user.ID, new AppConfig().AppConfigGet("SystemType")))
-                {
-                    if (!string.IsNullOrEmpty(function.ControlID))
-                        functions[function.ControlID] = function.Name;
-                }
-            }
-            Cache.Instance["FunctionDict"] = functions;
+            Cache.Instance["FunctionDict"] = user == null ? new Dictionary<string, string>()
+                : BLLFactory<Function>.Instance.GetFunctionDictByUser(user.ID, new AppConfig().AppConfigGet("SystemType"));
         }
 
         /// <summary>当前用户是否属于该名称的角色</summary>

@@ -158,17 +158,10 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         internal static Dictionary<string, string> GetUserFunctions(LoginUserInfo user)
         {
-            Dictionary<string, string> functions = new Dictionary<string, string>();
             int userId;
             if (!int.TryParse(user.ID, out userId))
-                return functions;
-            string systemType = new AppConfig().AppConfigGet("SystemType");
-            foreach (MELNEMEX.Security.Entity.FunctionInfo info in BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionsByUser(userId, systemType))
-            {
-                if (!string.IsNullOrEmpty(info.ControlID))
-                    functions[info.ControlID] = info.Name;
-            }
-            return functions;
+                return new Dictionary<string, string>();
+            return BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(userId, new AppConfig().AppConfigGet("SystemType"));
         }
 
         /// <summary>
