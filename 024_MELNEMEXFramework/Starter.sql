@@ -1207,6 +1207,12 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0739');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0740', 'F07', 'Chance/Export', 'Chance/Export', 'Starter', '0740');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
+-- CRM contacts and customers (menu rows M0702.., functions F07A..)
+-- CRM quotations and sales orders (menu rows M0703.., functions F07B..)
+-- CRM service: after-sales, maintenance, complaints, visits, activities (menu rows M0704.., functions F07C..)
+-- CRM records: follow-ups, contracts, invoices, products, competitors (menu rows M0705.., functions F07D..)
+-- CRM address books (menu rows M0706.., functions F07E..)
+-- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
 -- end of CRM module
 
 -- EmailPorter and Notify modules (the EmailPorter tables as in 020_MELNEMEX/src/EmailPorter/emailporter.sql, which the timing service runs on its own database)
