@@ -8,21 +8,6 @@ namespace MELNEMEX.Hotel.UI
 {
     public partial class FrmAddKTVConsume : BaseForm
     {
-        private void btnAdd_Click(Object e, EventArgs o)
-        {
-            // Each listed row with goods info on its Tag is added as its own consumption line,
-            // using the current quantity box.
-            foreach (ListViewItem it in KUGHUiC3jX.Items)
-            {
-                KTVGoodsInfo rhinfo = it.Tag as KTVGoodsInfo;
-                if (rhinfo != null)
-                {
-                    AddToHot(rhinfo);
-                }
-            }
-            O32HumSrHx();
-        }
-
         private void AddToHot(KTVGoodsInfo info)
         {
             int quantity;
@@ -30,29 +15,22 @@ namespace MELNEMEX.Hotel.UI
             // the event handler fails before any insert or stock change.
             quantity = Convert.ToInt32(txtQuantity.Text);
             KTVConsumerListInfo rhinfo = new KTVConsumerListInfo();
-            // The ID is the goods ID followed by the quantity, so adding the same goods twice with
-            // the same quantity gives the same ID; for example, goods "A01" with quantity 2 gives
-            // "A01" plus "2".
-            rhinfo.ID = info.GoodsID + quantity.ToString();
-            rhinfo.CreateTime = DateTime.Now;
-            rhinfo.Opertor = Portal.gc.LoginInfo.OpUserName;
+            rhinfo.BeginTime = DateTime.Now;
+            rhinfo.Creator = Portal.gc.LoginInfo.FullName;
             rhinfo.Discount = 1;
-            rhinfo.GoodsID = info.GoodsID;
-            rhinfo.UpdateTime = DateTime.Now;
             rhinfo.Price = info.Price;
-            rhinfo.CostPrice = info.CostPrice;
-            rhinfo.ItemName = info.ItemName;
-            rhinfo.ItemNo = info.GoodsID;
+            rhinfo.ItemName = info.Name;
+            rhinfo.ItemNo = info.ItemNo;
             rhinfo.Quantity = quantity;
-            rhinfo.SuiteNo = RoomInfo.SuiteNo;
-            rhinfo.Status = "";
-            rhinfo.OrderNo = d04ikAYeON.OrderNo;
+            rhinfo.RoomNo = RoomInfo.RoomNo;
+            rhinfo.ItemType = "";
+            rhinfo.Order_ID = d04ikAYeON.ID;
 
             //Add 消费明细
             BLLFactory<KTVConsumerList>.Instance.Insert(rhinfo);
 
             //修改库存
-            BLLFactory<KTVGoods>.Instance.UpdateCurrentNum(rhinfo.GoodsID, rhinfo.ItemName, -Convert.ToInt32(rhinfo.Quantity));
+            BLLFactory<KTVGoods>.Instance.UpdateStock(rhinfo.ItemNo, rhinfo.ItemName, -Convert.ToInt32(rhinfo.Quantity));
 
             // The quantity box goes back to 1 after each item, so in a multi-item add only the
             // first item gets the typed quantity.
@@ -69,7 +47,7 @@ namespace MELNEMEX.Hotel.UI
             {
                 AddToHot(info);
             }
-            O32HumSrHx();
+            ResetCart();
         }
 
         private void btnClose_Click(Object e, EventArgs o)
@@ -82,9 +60,9 @@ namespace MELNEMEX.Hotel.UI
 
             ListViewItem item = null;
             KTVConsumerListInfo rhinfo;
-            if (nZxiV390VO.Items.Count != 0)
+            if (nZxiV390VO.SelectedItems.Count != 0)
             {
-                item = nZxiV390VO.Items[0];
+                item = nZxiV390VO.SelectedItems[0];
             }
             else
             {
@@ -109,7 +87,7 @@ namespace MELNEMEX.Hotel.UI
         private void btnBack_Click(Object e, EventArgs o)
         {
             ListViewItem item = null;
-            if (nZxiV390VO.Items.Count != 0) item = nZxiV390VO.Items[0];
+            if (nZxiV390VO.SelectedItems.Count != 0) item = nZxiV390VO.SelectedItems[0];
             else return;
             KTVConsumerListInfo info = item.Tag as KTVConsumerListInfo;
             // A return needs a positive quantity; the dialog shows that quantity as the allowed
@@ -124,13 +102,13 @@ namespace MELNEMEX.Hotel.UI
                     int reduceCount = Convert.ToInt32(frm.txtBackCount.Text);
                     string reason = frm.txtReason.Text;
                     // The order number is set from the current order before the return call.
-                    info.OrderNo = d04ikAYeON.OrderNo;
+                    info.Order_ID = d04ikAYeON.ID;
                     bool re = BLLFactory<KTVSuite>.Instance.BackOrder(info, reduceCount, reason);
                     if (re)
                     {
                         // Stock is put back only after the return call reports success; on a
                         // failure or an exception the count stays as it was.
-                        BLLFactory<KTVGoods>.Instance.UpdateCurrentNum(info.GoodsID, info.ItemName, reduceCount);
+                        BLLFactory<KTVGoods>.Instance.UpdateStock(info.ItemNo, info.ItemName, reduceCount);
                         MessageUtil.ShowTips("退货成功");
                     }
                     else
@@ -138,7 +116,7 @@ namespace MELNEMEX.Hotel.UI
                         MessageUtil.ShowWarning("退货操作失败，请重试");
                     }
                     // The room view is refreshed whether the return succeeded or not.
-                    HcFHSShryg(RoomInfo);
+                    RefCart(RoomInfo);
                 }
                 catch (Exception ex)
                 {
@@ -146,17 +124,17 @@ namespace MELNEMEX.Hotel.UI
                     MessageUtil.ShowError(ex.Message);
                 }
             }
-            O32HumSrHx();
+            ResetCart();
         }
 
         private void btnTransfer_Click(Object e, EventArgs o)
         {
-            if (nZxiV390VO.Items.Count == 0) return;
-            ListViewItem item = nZxiV390VO.Items[0];
+            if (nZxiV390VO.SelectedItems.Count == 0) return;
+            ListViewItem item = nZxiV390VO.SelectedItems[0];
             KTVConsumerListInfo re = item.Tag as KTVConsumerListInfo;
             if (re == null) return;
             FrmKTVTransferOrder trans = new FrmKTVTransferOrder();
-            trans.lblRoomNo.Text = RoomInfo.SuiteNo;
+            trans.lblRoomNo.Text = RoomInfo.RoomNo;
             // The amount is shown with at most two decimal places, so 12.5 shows as "12.5".
             trans.lblAmount.Text = re.Amount.ToString("0.##");
             trans.lblItemName.Text = re.ItemName;
@@ -164,7 +142,7 @@ namespace MELNEMEX.Hotel.UI
             {
                 try
                 {
-                    bool re1 = BLLFactory<KTVSuite>.Instance.TransforRoom(trans.txtTargetRoom.Text, RoomInfo.SuiteNo, re);
+                    bool re1 = BLLFactory<KTVSuite>.Instance.TransforRoom(trans.txtTargetRoom.Text, RoomInfo.RoomNo, re);
                     if (re1)
                     {
                         MessageUtil.ShowTips("订单转操成功");
@@ -173,7 +151,7 @@ namespace MELNEMEX.Hotel.UI
                     {
                         MessageUtil.ShowWarning("订单转操失败，请重试");
                     }
-                    HcFHSShryg(RoomInfo);
+                    RefCart(RoomInfo);
                 }
                 catch (Exception ex)
                 {
@@ -181,7 +159,7 @@ namespace MELNEMEX.Hotel.UI
                     MessageUtil.ShowError(ex.Message);
                 }
             }
-            O32HumSrHx();
+            ResetCart();
         }
     }
 }

@@ -20,13 +20,13 @@ namespace MELNEMEX.Hotel.UI
             }
             // Without an open order for this room, the form stays unfilled. The goods list,
             // category tree and cart are not loaded.
-            this.d04ikAYeON = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetByKTVSuiteId(RoomInfo.ID);
+            this.d04ikAYeON = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(RoomInfo.RoomNo);
             if (this.d04ikAYeON == null)
             {
                 return;
             }
-            this.DapHQwQFlP.Text = RoomInfo.ID;
-            this.cbYHCPpEdQ.Text = string.Format("{0}号包厢", RoomInfo.ID, this.cbYHCPpEdQ.Text);
+            this.DapHQwQFlP.Text = RoomInfo.RoomNo;
+            this.cbYHCPpEdQ.Text = string.Format("{0}号包厢", RoomInfo.RoomNo, this.cbYHCPpEdQ.Text);
             this.GoodsFind();
             this.ResetTypeTreeView();
             this.ResetCart();
@@ -40,7 +40,7 @@ namespace MELNEMEX.Hotel.UI
 
 
         /// <summary>
-        /// Rebuilds the consumption list for the suite and returns the summed Price. It also stores
+        /// Rebuilds the consumption list for the suite and returns the summed Amount. It also stores
         /// the sum in gYUidcL0bh. A null suite yields 0 and leaves the list untouched.
         /// </summary>
         decimal RefCart(KTVSuiteInfo suite)
@@ -51,25 +51,25 @@ namespace MELNEMEX.Hotel.UI
                 gYUidcL0bh = amount;
                 return amount;
             }
-            List<KTVConsumerListInfo> consumerList = BLLFactory<KTVSuite>.Instance.GetAllConsumption(suite.ID);
+            List<KTVConsumerListInfo> consumerList = BLLFactory<KTVSuite>.Instance.GetAllConsumption(suite.RoomNo);
 
             this.nZxiV390VO.Items.Clear();
 
             foreach (KTVConsumerListInfo item in consumerList)
             {
-                ListViewItem lvi = new ListViewItem(item.GoodsID);
-                lvi.SubItems.Add(item.GoodsName);
-                lvi.SubItems.Add(item.UnitPrice.ToString("0.00"));
-                lvi.SubItems.Add(item.Discount.ToString());
-                lvi.SubItems.Add(item.Num.ToString());
+                ListViewItem lvi = new ListViewItem(item.ItemNo);
+                lvi.SubItems.Add(item.ItemName);
                 lvi.SubItems.Add(item.Price.ToString("0.00"));
-                lvi.SubItems.Add(item.ComDate.ToString());
-                lvi.SubItems.Add(item.Note);
-                lvi.SubItems.Add(item.oprater);
+                lvi.SubItems.Add(item.Discount.ToString());
+                lvi.SubItems.Add(item.Quantity.ToString());
+                lvi.SubItems.Add(item.Amount.ToString("0.00"));
+                lvi.SubItems.Add(item.BeginTime.ToString());
+                lvi.SubItems.Add(item.ItemType);
+                lvi.SubItems.Add(item.Creator);
                 lvi.Tag = item;
                 // A negative quantity marks a returned item. It is shown in red, and its negative
-                // Price lowers the running total.
-                if (item.Num < 0)
+                // Amount lowers the running total.
+                if (item.Quantity < 0)
                 {
                     lvi.ForeColor = Color.Red;
                 }
@@ -77,7 +77,7 @@ namespace MELNEMEX.Hotel.UI
                 this.nZxiV390VO.Items.Add(lvi);
                 // Returns are netted here. For example, lines priced 30.00 and -10.00 give a total
                 // of 20.00.
-                amount = amount + item.Price;
+                amount = amount + item.Amount;
             }
             gYUidcL0bh = amount;
             decimal totalConsumption = amount;
@@ -102,7 +102,7 @@ namespace MELNEMEX.Hotel.UI
                 ListViewItem lvi = new ListViewItem(item.ID.ToString());
                 lvi.SubItems.Add(item.Name);
                 lvi.SubItems.Add(item.Price.ToString("0.00"));
-                lvi.SubItems.Add(item.KeepNum.ToString());
+                lvi.SubItems.Add(item.StockQuantity.ToString());
                 lvi.Tag = item;
                 this.KUGHUiC3jX.Items.Add(lvi);
             }
@@ -118,9 +118,9 @@ namespace MELNEMEX.Hotel.UI
             foreach (KTVGoodsTypeInfo item in goodsTypes)
             {
                 // Image index 0 marks a category node and index 1 marks a goods node.
-                TreeNode tn = new TreeNode(item.Name, 0, 0);
+                TreeNode tn = new TreeNode(item.GoodsType, 0, 0);
                 this.fZpHjwGHTu.Nodes.Add(tn);
-                List<KTVGoodsInfo> goodsList = BLLFactory<KTVGoods>.Instance.FindByGoodsType(item.Name);
+                List<KTVGoodsInfo> goodsList = BLLFactory<KTVGoods>.Instance.FindByGoodsType(item.GoodsType);
                 foreach (KTVGoodsInfo t in goodsList)
                 {
                     string txt = t.Name + "(" + t.Price.ToString() + ")";
@@ -193,7 +193,7 @@ namespace MELNEMEX.Hotel.UI
             int quantity = int.Parse(this.txtQuantity.Text);
             if (goods != null)
             {
-                this.hfrH0gmgu5(goods);
+                this.AddToHot(goods);
             }
             // The cart is re-read after adding, so the list and total reflect the stored
             // consumption rather than a local tally.

@@ -20,6 +20,24 @@ namespace MELNEMEX.Hotel.BLL
     
 
         /// <summary>
+        /// 名称中含有所给文字的商品
+        /// </summary>
+        public List<KTVGoodsInfo> FindByName(string name)
+        {
+            return baseDal.ToList(HotelDb.GetDataTable("SELECT * FROM KTVGoods WHERE Name LIKE @name ORDER BY ID",
+                new Dictionary<string, object> { { "@name", "%" + name + "%" } }));
+        }
+
+        /// <summary>
+        /// 某类别的商品
+        /// </summary>
+        public List<KTVGoodsInfo> FindByGoodsType(string goodsType)
+        {
+            return baseDal.ToList(HotelDb.GetDataTable("SELECT * FROM KTVGoods WHERE GoodsType=@type ORDER BY ID",
+                new Dictionary<string, object> { { "@type", goodsType } }));
+        }
+
+        /// <summary>
         /// 退货：库存按数量改变（数量为负即减少）
         /// </summary>
         public bool RsyncStockNumber(string itemNo, string itemName, int quantity)

@@ -36,6 +36,56 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 包厢当前开房单的全部消费
+        /// </summary>
+        public List<KTVConsumerListInfo> GetAllConsumption(string roomNo)
+        {
+            KTVOrderInfo order = BLLFactory<KTVOrder>.Instance.GetCurrentOrder(roomNo);
+            if (order == null)
+            {
+                return new List<KTVConsumerListInfo>();
+            }
+            return new BaseDALSQLite<KTVConsumerListInfo>().ToList(HotelDb.GetDataTable("SELECT * FROM KTVConsumerList WHERE Order_ID=@id ORDER BY ID",
+                new Dictionary<string, object> { { "@id", order.ID } }));
+        }
+
+        /// <summary>
+        /// 退货：在开房单中记一条数量、金额为负的消费，备注退货原因
+        /// </summary>
+        public bool BackOrder(KTVConsumerListInfo info, int quantity, string reason)
+        {
+            KTVConsumerListInfo back = new KTVConsumerListInfo();
+            back.Order_ID = info.Order_ID;
+            back.RoomNo = info.RoomNo;
+            back.ItemNo = info.ItemNo;
+            back.ItemName = info.ItemName;
+            back.ItemType = string.IsNullOrEmpty(reason) ? "退货" : "退货:" + reason;
+            back.Price = info.Price;
+            back.Discount = info.Discount;
+            back.DiscountPrice = info.DiscountPrice;
+            back.Quantity = -quantity;
+            back.Amount = -info.DiscountPrice * quantity;
+            back.Waiter = info.Waiter;
+            back.Creator = info.Creator;
+            back.BeginTime = DateTime.Now;
+            return BLLFactory<KTVConsumerList>.Instance.Insert(back);
+        }
+
+        /// <summary>
+        /// 转台：把一条消费转到目标包厢当前的开房单；目标包厢没有开房单时不转
+        /// </summary>
+        public bool TransforRoom(string targetRoomNo, string roomNo, KTVConsumerListInfo info)
+        {
+            KTVOrderInfo target = BLLFactory<KTVOrder>.Instance.GetCurrentOrder(targetRoomNo);
+            if (target == null || targetRoomNo == roomNo)
+            {
+                return false;
+            }
+            return HotelDb.ExecuteNonQuery("UPDATE KTVConsumerList SET RoomNo=@room, Order_ID=@order WHERE ID=@id",
+                new Dictionary<string, object> { { "@room", target.RoomNo }, { "@order", target.ID }, { "@id", info.ID } }) > 0;
+        }
+
+        /// <summary>
         /// 设置包厢状态（状态名称为 KTVSuiteStatus 的成员名）
         /// </summary>
         public bool SetRoomStatus(string roomNo, string status)
