@@ -73,7 +73,7 @@ namespace Enterprise.Tests.Hotel
 
             Assert.Null(BLLFactory<Order>.Instance.GetCurrentOrder("103"));
             Assert.Equal(RoomStatus.Dirty, BLLFactory<Room>.Instance.FindByRoomNo("103").Status);
-            string where = new SearchCondition().AddCondition("bill_status", "退房", SqlOperator.Like)
+            string where = new SearchCondition().AddCondition("bill_status", CheckStatus.CheckOut.ToString(), SqlOperator.Like)
                 .AddCondition("leave_time", DateTime.Today, SqlOperator.MoreThanOrEqual).BuildConditionSql(DatabaseType.SqlServer);
             DataTable report = BLLFactory<RoomBill>.Instance.GetCheckOutReport(where);
             Assert.Equal(1, report.Rows.Count);

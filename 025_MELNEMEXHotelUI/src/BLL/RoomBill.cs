@@ -34,7 +34,7 @@ namespace MELNEMEX.Hotel.BLL
         /// 结账单报表的数据：结账单、订单和房型的各字段，以报表所用的字段名列出
         /// </summary>
         private const string CheckOutView = @"SELECT * FROM (SELECT b.ID, b.BillNo AS BillNumber, b.BillNo AS bill_no, b.RoomId AS RoomNo, b.RoomId AS room_id,
-    r.RoomType AS room_type, '' AS code, '' AS alias, '' AS equip_no, '' AS card_no, '' AS pact, b.Status AS bill_status, b.Status AS BillTypeName,
+    r.RoomType AS room_type, '' AS code, '' AS alias, '' AS equip_no, '' AS card_no, '' AS pact, CASE b.Status WHEN '退房' THEN 'CheckOut' ELSE b.Status END AS bill_status, b.Status AS BillTypeName,
     b.CheckStatus, b.Invoice, b.CheckOutDate AS leave_time, b.CheckOutDate AS CheckOutTime, b.CheckOutDate AS checkout_time,
     o.CreateDate AS checkin_time, o.CreateDate AS RoomDate, o.Createor AS Login, b.OperatorName AS CheckOutUserID, b.OperatorName AS operator,
     b.PayType, b.PayType AS PayTypeName, '' AS TransAccountChName, '' AS AccountCode, b.CustomerName AS GuestName, b.CustomerName AS guest1,
@@ -54,11 +54,14 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
-        /// 按条件（Where 子句）列出结账单的收付款
+        /// 按条件（Where 子句）选出的结账单，按月份（sub_total）合计收付款
         /// </summary>
         public System.Data.DataTable GetMonthTradeReport(string where)
         {
-            return HotelDb.GetDataTable(CheckOutView + where + " ORDER BY ID");
+            return HotelDb.GetDataTable(@"SELECT substr(leave_time, 1, 7) AS sub_total, SUM(cash_mondy_in) AS cash_mondy_in, SUM(cash_mondy_out) AS cash_mondy_out,
+    SUM(master_mondy_in) AS master_mondy_in, SUM(master_mondy_out) AS master_mondy_out, SUM(other_main_mondy_in) AS other_main_mondy_in,
+    SUM(other_main_mondy_out) AS other_main_mondy_out, SUM(free_mondy_in) AS free_mondy_in, SUM(free_mondy_out) AS free_mondy_out, SUM(mondy) AS mondy
+    FROM (" + CheckOutView + where + ") m GROUP BY substr(leave_time, 1, 7) ORDER BY sub_total");
         }
 
         /// <summary>

@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace MELNEMEX.Hotel.DALSQLite
@@ -73,7 +75,7 @@ namespace MELNEMEX.Hotel.DALSQLite
 
         private static SqliteCommand Command(SqliteConnection conn, string sql, IDictionary<string, object> parameters)
         {
-            SqliteCommand cmd = new SqliteCommand(sql, conn);
+            SqliteCommand cmd = new SqliteCommand(DatesAsStored(sql), conn);
             if (parameters != null)
             {
                 foreach (KeyValuePair<string, object> p in parameters)
@@ -82,6 +84,19 @@ namespace MELNEMEX.Hotel.DALSQLite
                 }
             }
             return cmd;
+        }
+
+        /// <summary>
+        /// 条件中的日期是按当前区域格式写出的文本（DateTime.ToString()），SQL Server 会把它换成日期再比较，
+        /// SQLite 只比较文本：换成保存日期的格式
+        /// </summary>
+        private static string DatesAsStored(string sql)
+        {
+            return Regex.Replace(sql, "'([^']*)'", m =>
+            {
+                DateTime date;
+                return DateTime.TryParseExact(m.Groups[1].Value, new[] { "G", "g", "d" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? "'" + ToDb(date) + "'" : m.Value;
+            });
         }
 
         /// <summary>

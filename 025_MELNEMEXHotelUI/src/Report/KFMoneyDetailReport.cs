@@ -46,6 +46,7 @@ namespace MELNEMEX.Hotel.UI.Report
         {
             this.winGrid.ProgressBar = this.toolStripProgressBar1.ProgressBar;
             this.winGrid.AppendedMenu = this.contextMenuStrip1;
+            InitDictItem();
 
             this.dtpBeginTime.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 00:00:00"));
             this.dtpEndTime.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy-MM-dd 23:59:59"));

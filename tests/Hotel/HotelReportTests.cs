@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.DALSQLite;
+using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.UI.Report;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+
+namespace Enterprise.Tests.Hotel
+{
+    // The Hotel reports and stock screens as the screens query them (their own date pickers and buttons),
+    // each on a database made fresh from Hotel.sql.
+    public class HotelReportTests
+    {
+        private static readonly DateTime TwoDaysAgo = DateTime.Now.AddDays(-2);
+
+        public HotelReportTests()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "hotel-report-test-" + Guid.NewGuid().ToString("N") + ".db");
+            HotelDb.ConnectionString = "Data Source=" + file;
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        private static DataView Rows(object form, string grid)
+        {
+            return (DataView)Field<WinGridViewPager>(form, grid).DataSource;
+        }
+
+        // A room checked out two days ago the way the check-out screen saves it: bill and cash record.
+        private static void CheckedOutTwoDaysAgo(string roomNo)
+        {
+            OrderInfo order = new OrderInfo { RoomNo = roomNo, MasterRoomNo = roomNo, RoomType = "标准间", CustomerName = "Guest", OriginalPrice = 180, CreateDate = TwoDaysAgo.AddDays(-1) };
+            BLLFactory<Order>.Instance.Insert2(order);
+            RoomBillInfo bill = new RoomBillInfo { RoomId = roomNo, Amount = 190, Paid = 200, Change = 10, PayType = "现金", Status = "退房", CheckOutDate = TwoDaysAgo, OperatorName = "系统管理员" };
+            Assert.True(BLLFactory<RoomBill>.Instance.CheckOutRoom(bill, order, new List<string>()));
+            BLLFactory<MoneyDetail>.Instance.Insert(new MoneyDetailInfo { Amount = 190, ActType = "003", Opertor = "系统管理员", AddDate = TwoDaysAgo, OrderNo = order.OrderNo, RoomNo = roomNo });
+        }
+
+        [Fact]
+        public void BusinessReportFindsTheBillsInItsDateRangeAndTotalsThemByMonth()
+        {
+            CheckedOutTwoDaysAgo("101");
+            using (KFBusinessReport report = new KFBusinessReport())
+            {
+                Field<DateTimePicker>(report, "dtp_BusinessStartDate").Value = TwoDaysAgo.AddDays(-1);
+                Field<DateTimePicker>(report, "dtp_BusinessEndDate").Value = DateTime.Now;
+                Field<RadioButton>(report, "rdo_BusinessCheckOut").Checked = true;
+                Call(report, "btn_BusinessQuery_Click", null, EventArgs.Empty);
+                DataView bills = Rows(report, "g_DataGridView");
+                Assert.Equal(4, bills.Count);
+                Assert.Equal("101", bills[0]["room_id"]);
+
+                Field<DateTimePicker>(report, "dtp_BusinessStartDate").Value = TwoDaysAgo.AddHours(1);
+                Call(report, "btn_BusinessQuery_Click", null, EventArgs.Empty);
+                Assert.Equal(0, Rows(report, "g_DataGridView").Count);
+
+                Field<DateTimePicker>(report, "dtp_MonthStartDate").Value = TwoDaysAgo.AddDays(-1);
+                Field<DateTimePicker>(report, "dtp_MonthEndDate").Value = DateTime.Now;
+                Call(report, "btn_MonthQuery_Click", null, EventArgs.Empty);
+                DataView months = Rows(report, "g_MonthGridView");
+                Assert.Equal(TwoDaysAgo.ToString("yyyy-MM"), months[0]["sub_total"]);
+                Assert.Equal(190m, Convert.ToDecimal(months[0]["mondy"]));
+            }
+        }
+
+        [Fact]
+        public void CashDetailReportListsThePaymentsOfItsRangeUnderTheBillsPayType()
+        {
+            CheckedOutTwoDaysAgo("102");
+            using (KFMoneyDetailReport report = new KFMoneyDetailReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtpBeginTime").Value = TwoDaysAgo.Date;
+                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                DataView payments = Rows(report, "winGrid");
+                Assert.Equal("现金", Field<ComboBox>(report, "cboPayType").Text);
+                Assert.Equal("102", payments[0]["RoomNo"]);
+                Assert.Equal("现金", payments[0]["PayType"]);
+                Assert.Equal(190m, Convert.ToDecimal(payments[payments.Count - 1]["ActualAmount"]));
+            }
+        }
+
+        [Fact]
+        public void CheckOutStatusReportListsTheBillsOfItsRange()
+        {
+            CheckedOutTwoDaysAgo("103");
+            using (KFCheckOutStatusReport report = new KFCheckOutStatusReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtBeginDate").Value = TwoDaysAgo.Date;
+                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.Equal("103", Rows(report, "gridViewBillInfo")[0]["RoomNo"]);
+            }
+        }
+    }
+}
