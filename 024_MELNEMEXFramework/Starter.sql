@@ -1213,6 +1213,22 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- CRM records: follow-ups, contracts, invoices, products, competitors (menu rows M0705.., functions F07D..)
 -- CRM address books (menu rows M0706.., functions F07E..)
 -- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0707', 'M07', '档案字典', '7', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070701', 'M0707', '客户档案', '1', '', 1, 'MELNEMEX.CRM.UI.FrmFileData, MELNEMEX.CRM', 'Starter');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F1', 'F07', 'FileData/Add', 'FileData/Add', 'Starter', '07F1');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F1');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F2', 'F07', 'FileData/Edit', 'FileData/Edit', 'Starter', '07F2');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F2');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F3', 'F07', 'FileData/View', 'FileData/View', 'Starter', '07F3');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F3');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F4', 'F07', 'FileData/Delete', 'FileData/Delete', 'Starter', '07F4');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F4');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F5', 'F07', 'FileData/Import', 'FileData/Import', 'Starter', '07F5');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F5');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F6', 'F07', 'FileData/Export', 'FileData/Export', 'Starter', '07F6');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F6');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F7', 'F07', 'Update', 'Update', 'Starter', '07F7');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F7');
 -- end of CRM module
 
 -- EmailPorter and Notify modules (the EmailPorter tables as in 020_MELNEMEX/src/EmailPorter/emailporter.sql, which the timing service runs on its own database)

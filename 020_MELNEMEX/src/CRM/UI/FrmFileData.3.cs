@@ -22,7 +22,7 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             InitDictItem();
 
-            this.Pf3R4Luga2.AfterPageChanged += new EventHandler(Pager_AfterPageChanged);
+            this.Pf3R4Luga2.OnPageChanged += new EventHandler(Pager_AfterPageChanged);
             this.Pf3R4Luga2.OnStartExport += new EventHandler(Pager_OnStartExport);
             // Edit and View share one handler; rights are handed to the edit form through
             // InitFunction, which decides what the user may change.
@@ -97,7 +97,7 @@ namespace MELNEMEX.CRM.UI
                     }
                 }
             }
-            else if (e.Column.FieldName == "CompanyName")
+            else if (e.Column.FieldName == "Customer_ID")
             {
                 if (e.Value != null)
                 {
@@ -216,8 +216,8 @@ namespace MELNEMEX.CRM.UI
             f.ID = ID;
             f.IDList = IDList;
             // A save inside the dialog reloads the list, and closing with OK reloads it again.
-            f.Saved += new EventHandler(editForm_Saved);
-            f.InitFunction(UserInfo, base.FunctionDict);
+            f.OnDataSaved += new EventHandler(editForm_Saved);
+            f.InitFunction(LoginUserInfo, base.FunctionDict);
 
             if (DialogResult.OK == f.ShowDialog())
             {

@@ -27,7 +27,7 @@ namespace MELNEMEX.CRM.UI
             a7OZEGMNZA.Nodes.Add(rootDept);
             // The dictionary is looked up by this node's text, so the caption must stay equal to
             // the dictionary type name.
-            subInfo(rootDept, 0, "部门ID");
+            subInfo(rootDept, 0, "Dept_ID");
 
             //按年份汇总
             TreeNode rootYear = new TreeNode("按年分类", 8, 8);
@@ -104,8 +104,8 @@ namespace MELNEMEX.CRM.UI
             {
                 int year = int.Parse(e.Node.Tag.ToString());
                 SearchCondition s = new SearchCondition();
-                s.AddCondition("录入时间", Convert.ToDateTime(string.Format("{0}-02-02", year)), SqlOperator.MoreThanOrEqual);
-                s.AddCondition("录入时间", Convert.ToDateTime(string.Format("{0}-03-02", year + 1)), SqlOperator.LessThan);
+                s.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                s.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The keyword is stripped so this string has the same bare-condition form as the
                 // other node tags.
                 this.IkWZwQ66aa = s.BuildConditionSql().Replace("Where", "");

@@ -1,0 +1,157 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.UI;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+
+namespace Enterprise.Tests.CRM
+{
+    /// <summary>
+    /// The customer documents list (客户档案) opened as the Starter opens it, with its edit dialog.
+    /// </summary>
+    [Collection("Starter database")]
+    public class CrmDocumentTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static object Call(object owner, string name, params object[] args)
+        {
+            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        private static CustomerInfo NewDocuments()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            // logged in as the seeded administrator, whose role holds the screens' functions
+            Cache.Instance["LoginUserInfo"] = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin", DeptId = "3", CompanyId = "2" };
+            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
+            // the CRM tables outlive the reset: the documents start empty
+            BLLFactory<FileData>.Instance.SqlExecute("DELETE FROM T_CRM_FileData");
+            CustomerInfo customer = new CustomerInfo { Name = "document customer " + Guid.NewGuid().ToString("N"), HandNo = "C1" };
+            BLLFactory<Customer>.Instance.Insert(customer);
+            BLLFactory<FileData>.Instance.Insert(new FileDataInfo { Customer_ID = customer.ID, HandNo = "DA-1", Category = "合同", CreateTime = new DateTime(2015, 3, 1) });
+            BLLFactory<FileData>.Instance.Insert(new FileDataInfo { Customer_ID = customer.ID, HandNo = "DA-2", Category = "资质", CreateTime = new DateTime(2016, 3, 1) });
+            return customer;
+        }
+
+        /// <summary>Answers the dialogs the screen opens: the edit dialog gets a customer and a number and is saved,
+        /// a question is answered yes.</summary>
+        private static Timer AnswerDialogs(Form screen, CustomerInfo customer, string code)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open == screen || !open.Visible)
+                        continue;
+                    FrmEditFileData edit = open as FrmEditFileData;
+                    if (edit != null)
+                    {
+                        edit.CustomerID = customer.ID;
+                        Field<TextEdit>(edit, "txtCustomerName").Text = customer.Name;
+                        Field<TextEdit>(edit, "txtCode").Text = code;
+                        ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit)).PerformClick();
+                    }
+                    else
+                        open.DialogResult = DialogResult.Yes;
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void TheDocumentListSearchesByNumberAndByYear()
+        {
+            NewDocuments();
+            using (FrmFileData form = new FrmFileData())
+            {
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pager");
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                Field<TextEdit>(form, "txtSearchKey").Text = "DA-2";
+                Call(form, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.Equal(1, pager.gridView1.RowCount);
+                Assert.Equal(1, pager.PagerInfo.RecordCount);
+
+                // the year node of the tree lists that year's documents
+                Field<TextEdit>(form, "txtSearchKey").Text = "";
+                TreeView tree = Field<TreeView>(form, "treeViewData");
+                TreeNode year = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "按年分类").Nodes.Cast<TreeNode>().Single(n => n.Text == "2015");
+                Call(form, "treeView1_AfterSelect", tree, new TreeViewEventArgs(year));
+                Assert.Equal(1, pager.gridView1.RowCount);
+                Assert.Equal("DA-1", pager.gridView1.GetRowCellDisplayText(0, "HandNo"));
+            }
+        }
+
+        [Fact]
+        public void DocumentsAreAddedEditedAndDeletedThroughTheList()
+        {
+            CustomerInfo customer = NewDocuments();
+            using (FrmFileData form = new FrmFileData())
+            using (Timer timer = AnswerDialogs(form, customer, "DA-3"))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pager");
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                Field<SimpleButton>(form, "btnAdd").PerformClick();
+                Assert.Equal(3, pager.gridView1.RowCount);
+                FileDataInfo added = BLLFactory<FileData>.Instance.GetAll().Single(f => f.HandNo == "DA-3");
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.Equal("1", added.Creator);
+
+                // the edit dialog opens on the focused row and saves it under the number typed
+                pager.gridView1.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => pager.gridView1.GetRowCellDisplayText(i, "HandNo") == "DA-1");
+                timer.Stop();
+                using (Timer edit = AnswerDialogs(form, customer, "DA-1b"))
+                    Field<SimpleButton>(form, "btnModify").PerformClick();
+                Assert.Contains(BLLFactory<FileData>.Instance.GetAll(), f => f.HandNo == "DA-1b");
+                Assert.DoesNotContain(BLLFactory<FileData>.Instance.GetAll(), f => f.HandNo == "DA-1");
+
+                pager.gridView1.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => pager.gridView1.GetRowCellDisplayText(i, "HandNo") == "DA-3");
+                using (Timer yes = AnswerDialogs(form, customer, ""))
+                    Field<SimpleButton>(form, "btnDelete").PerformClick();
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.DoesNotContain(BLLFactory<FileData>.Instance.GetAll(), f => f.HandNo == "DA-3");
+            }
+        }
+
+        [Fact]
+        public void TheExportHoldsEveryMatchAndItsRowsImportBack()
+        {
+            CustomerInfo customer = NewDocuments();
+            using (FrmFileData form = new FrmFileData())
+            {
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pager");
+                Call(form, "Pager_OnStartExport", null, EventArgs.Empty);
+                DataTable export = pager.GetExportTable();
+                Assert.Equal(2, export.Rows.Count);
+                Assert.Contains("客户名称", export.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+
+                // a row under the export's captions goes back in as a new document of the named customer
+                DataRow row = export.Rows[0];
+                row["客户名称"] = customer.Name;
+                row["档案编号"] = "DA-9";
+                Assert.True((bool)Call(form, "ImportRow", row));
+                FileDataInfo imported = BLLFactory<FileData>.Instance.GetAll().Single(f => f.HandNo == "DA-9");
+                Assert.Equal(customer.ID, imported.Customer_ID);
+            }
+        }
+    }
+}
