@@ -93,5 +93,13 @@ namespace MELNEMEX.CRM.BLL
         {
             return Find(condition, trans);
         }
+
+        /// <summary>
+        /// 导出全部 (the pager's export): every order matching the condition, as a table.
+        /// </summary>
+        public DataTable GetExportAllDataTable(string condition, DbTransaction trans = null)
+        {
+            return FindToDataTable(condition, trans);
+        }
     }
 }

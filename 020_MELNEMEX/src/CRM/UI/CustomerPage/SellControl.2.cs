@@ -24,7 +24,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private void delButton_Click(object sender, EventArgs e)
         {
             // Anything but Yes leaves every record untouched.
-            if (MessageBox.Show(MELNEMEX.CRM.UI.Properties.Resources.SureToDelete, MELNEMEX.CRM.UI.Properties.Resources.Tip, MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (MessageDxUtil.ShowYesNoAndTips("您确定删除选定的记录么？") != DialogResult.Yes)
             {
                 return;
             }
@@ -36,7 +36,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             {
                 // The key column value is cast straight to string; each selected row is deleted by
                 // its own call.
-                string pkVal = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, CoreInConstant.ViewKeyName);
+                string pkVal = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, "ID");
                 BLLFactory<Sell>.Instance.Delete(pkVal);
             }
             #endregion
@@ -56,7 +56,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             FrmEditSell edit = new FrmEditSell();
             // The saved handler rebinds the grid on every save inside the dialog, so records saved
             // before a cancel still appear.
-            edit.BaseDataSaved += new EventHandler(edit_Saved);
+            edit.OnDataSaved += new EventHandler(edit_Saved);
             edit.CustomerID = this.CustomerID;
             edit.InitFunction(this.LoginUserInfo, this.FunctionDict);
             if (DialogResult.OK != edit.ShowDialog())
@@ -88,14 +88,14 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private void editButton_Click(object sender, EventArgs e)
         {
             // The focused row decides which record opens first.
-            string pkVal = (string)this.EOvUCqiiso.gridView1.GetFocusedRowCellValue(CoreInConstant.ViewKeyName);
+            string pkVal = (string)this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
 
             List<string> pkVals = new List<string>();
             // Keys of all listed rows, in grid order, let the edit form step through the current
             // page's records.
             for (int i = 0; i < EOvUCqiiso.gridView1.RowCount; i++)
             {
-                string pkVals1 = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, CoreInConstant.ViewKeyName);
+                string pkVals1 = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, "ID");
                 pkVals.Add(pkVals1);
             }
 
@@ -106,7 +106,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             }
 
             FrmEditSell edit = new FrmEditSell();
-            edit.BaseDataSaved += new EventHandler(edit_Saved);
+            edit.OnDataSaved += new EventHandler(edit_Saved);
             edit.ID = pkVal;
             edit.IDList = pkVals;
             edit.CustomerID = this.CustomerID;
@@ -148,9 +148,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
 
             FrmImportExcelData frm = new FrmImportExcelData();
             frm.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
-            frm.SaveData += new FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
+            frm.OnDataSave += new FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
             //保存完数据后
-            frm.SaveComplete += new EventHandler(frm_SaveComplete);
+            frm.OnRefreshData += new EventHandler(frm_SaveComplete);
             // The grid is rebound by frm_SaveComplete, not by the dialog result.
             frm.ShowDialog();
         }
@@ -200,7 +200,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             if (condition == null)
             {
                 condition = new SearchCondition();
-                condition.AddCondition("CustomerID", this.CustomerID, SqlOperator.Equal);
+                condition.AddCondition("Customer_ID", this.CustomerID, SqlOperator.Equal);
             }
             // The leading Where is stripped because the callers take a bare condition; this also
             // removes any other "Where" text in the condition.

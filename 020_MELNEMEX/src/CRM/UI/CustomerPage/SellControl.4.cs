@@ -4,11 +4,8 @@ using DevExpress.XtraBars;
 using MELNEMEX.Dictionary.BLL;
 using MELNEMEX.Dictionary.Entity;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Framework.ExceptionEx;
-using MELNEMEX.Framework.WindowUI;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.Security.Entity;
 using MELNEMEX.CRM.BLL;
@@ -30,7 +27,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 LQGUuPibSh = new FrmAdvanceSearch();
                 LQGUuPibSh.FieldTypeTable = BLLFactory<Sell>.Instance.GetFieldTypeList();
                 LQGUuPibSh.ColumnNameAlias = BLLFactory<Sell>.Instance.GetColumnNameAlias();
-                LQGUuPibSh.AddColumnListItem("Sell.CRP_State", new CListItem[] { new CListItem("准备好了", "1"), new CListItem("已经送出", "1025") });
+                LQGUuPibSh.AddColumnListItem("Sell.CRP_State", new System.Collections.Generic.List<CListItem> { new CListItem("准备好了", "1"), new CListItem("已经送出", "1025") });
                 // Subscribed only inside the null check, so the handler is attached once; moving
                 // it out would bind the list again for each subscription.
                 LQGUuPibSh.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(BaseControl_Search);
@@ -133,7 +130,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // The quote ID comes from the grid's focused row. If there is no row, or the ID is
             // empty, the method returns without asking anything.
-            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("CRP_ID");
+            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
             if (obj == null || StringUtil.IsEmptyOrNullOrNullStr(obj.ToString())) return;
             string sellID = obj.ToString();
 
@@ -169,7 +166,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // Same rule as shipping: without a focused quote ID the method returns at once, with
             // no prompt.
-            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("CRP_ID");
+            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
             if (obj == null || StringUtil.IsEmptyOrNullOrNullStr(obj.ToString())) return;
             string sellID = obj.ToString();
 
