@@ -1211,6 +1211,8 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- CRM quotations and sales orders (menu rows M0703.., functions F07B..)
 -- CRM service: after-sales, maintenance, complaints, visits, activities (menu rows M0704.., functions F07C..)
 -- CRM records: follow-ups, contracts, invoices, products, competitors (menu rows M0705.., functions F07D..)
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0705', 'M07', '竞争对手', '5', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070501', 'M0705', '竞争产品', '1', '', 1, 'MELNEMEX.CRM.UI.FrmCompetitiveProduct, MELNEMEX.CRM', 'Starter');
 -- CRM address books (menu rows M0706.., functions F07E..)
 -- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0707', 'M07', '档案字典', '7', '', 1, '', 'Starter');

@@ -17,6 +17,12 @@ namespace MELNEMEX.CRM.BLL
             this.baseDal.OnOperationLog += new OperationLogEventHandler(MELNEMEX.Security.BLL.OperationLog.OnOperationLog);
         }
 
+        /// <summary>导出: the products that meet the condition, all pages.</summary>
+        public System.Data.DataTable GetAllToExport(string condition, DbTransaction trans = null)
+        {
+            return base.FindToDataTable(condition, trans);
+        }
+
         /// <summary>
         /// 根据id，获取产品名字
         /// </summary>

@@ -27,10 +27,9 @@ namespace MELNEMEX.CRM.UI
 			{
 				TreeNode tnode = new TreeNode(com.Name, 1, 1);
 				tnode.Name = com.ID;
-				// The Tag holds "[Competitor]\n" plus the ID, and btnAdd_Click hands this whole
-				// string to the edit form as CompetitorID. The root node has no Tag, so selecting
-				// it gives a null CompetitorID.
-				tnode.Tag = ("[Competitor]\n" + com.ID);
+				// The Tag holds the competitor's ID, which btnAdd_Click hands to the edit form as
+				// CompetitorID. The root node has no Tag, so selecting it gives a null CompetitorID.
+				tnode.Tag = com.ID;
 				rootTreeNode.Nodes.Add(tnode);
 			}
 
@@ -64,7 +63,7 @@ namespace MELNEMEX.CRM.UI
 
 			FrmEditCompetitiveProduct edit = new FrmEditCompetitiveProduct();
 			edit.OnDataSaved += new EventHandler(dlg_OnDataSaved);
-			edit.InitFunction(this.ParentUser, this.FunctionDict);
+			edit.InitFunction(this.LoginUserInfo, this.FunctionDict);
 			edit.CompetitorID = competitorID;
 			if (DialogResult.OK == edit.ShowDialog())
 			{
@@ -111,15 +110,15 @@ namespace MELNEMEX.CRM.UI
 			if (sc == null)
 			{
 				sc = new SearchCondition();
-				sc.AddCondition("CompetitorID", K7xEHonk8e9.Text.Trim(), SqlOperator.Like);
-				sc.AddCondition("Name", Q91EHqms0dt.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition("Competitor_ID", K7xEHonk8e9.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition("ProductName", Q91EHqms0dt.Text.Trim(), SqlOperator.Like);
 				sc.AddCondition("Model", yJCEH47w8kJ.Text.Trim(), SqlOperator.Like);
 			}
 
-			// BuildConditionSqlString returns a clause that starts with "Where", and the pager and
+			// BuildConditionSql returns a clause that starts with "Where", and the pager and
 			// export calls take the bare condition. Replace also strips "Where" wherever it
 			// appears inside a typed search value.
-			str = sc.BuildConditionSqlString().Replace("Where", "");
+			str = sc.BuildConditionSql().Replace("Where", "");
 
 			// A non-empty PFPE5FDVSf1 overrides every condition built above, the typed fields
 			// included. btnSearch_Click clears it so that the search boxes apply again.
@@ -133,7 +132,7 @@ namespace MELNEMEX.CRM.UI
 
 		private void LoadData()
 		{
-			qmeEHaw53sL.DisplayColumns = "Name,Model,CompetitorID,LastModifyTime";
+			qmeEHaw53sL.DisplayColumns = "ProductName,Model,Competitor_ID,EditTime";
 			qmeEHaw53sL.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.CompetitiveProduct>.Instance.GetColumnNameAlias();
 
 			string where = GetWhere();
@@ -187,7 +186,7 @@ namespace MELNEMEX.CRM.UI
 			edit.ID = id;
 			edit.IDList = idList;
 			edit.OnDataSaved += new EventHandler(dlg_OnDataSaved);
-			edit.InitFunction(this.ParentUser, this.FunctionDict);
+			edit.InitFunction(this.LoginUserInfo, this.FunctionDict);
 			if (DialogResult.OK == edit.ShowDialog())
 			{
 				LoadData();
@@ -199,8 +198,8 @@ namespace MELNEMEX.CRM.UI
 			string templateFile = "ExcelTemplate\\" + je7E5c6rD5h;
 			FrmImportExcelData frmImportExcel = new FrmImportExcelData();
 			frmImportExcel.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
-			frmImportExcel.SaveData += new FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
-			frmImportExcel.RefreshData += new EventHandler(frmImportExcel_RefreshData);
+			frmImportExcel.OnDataSave += new FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
+			frmImportExcel.OnRefreshData += new EventHandler(frmImportExcel_RefreshData);
 			frmImportExcel.ShowDialog();
 		}
 
