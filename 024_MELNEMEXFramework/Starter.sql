@@ -187,7 +187,8 @@ CREATE TABLE TB_DictData (
   Remark TEXT,
   Seq TEXT,
   Editor TEXT,
-  LastUpdated DATETIME
+  LastUpdated DATETIME,
+  AssistID INTEGER DEFAULT 0
 );
 
 CREATE TABLE TB_Province (
@@ -1217,6 +1218,7 @@ INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, Winfo
 -- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0707', 'M07', '档案字典', '7', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070701', 'M0707', '客户档案', '1', '', 1, 'MELNEMEX.CRM.UI.FrmFileData, MELNEMEX.CRM', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070702', 'M0707', '数据字典', '2', '', 1, 'MELNEMEX.CRM.UI.FrmDictManager, MELNEMEX.CRM', 'Starter');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F1', 'F07', 'FileData/Add', 'FileData/Add', 'Starter', '07F1');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F1');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F2', 'F07', 'FileData/Edit', 'FileData/Edit', 'Starter', '07F2');

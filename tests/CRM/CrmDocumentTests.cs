@@ -153,5 +153,24 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(customer.ID, imported.Customer_ID);
             }
         }
+
+        [Fact]
+        public void TheDictionaryBrowserListsEachTypeWithItsItems()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            using (FrmDictManager form = new FrmDictManager())
+            {
+                form.FormOnLoad();
+                TreeView tree = Field<TreeView>(form, "tvwDataDict");
+                // the seeded type 政治面貌 with its five items, each shown as name/value
+                TreeNode type = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "政治面貌");
+                Assert.Equal(5, type.Nodes.Count);
+                TreeNode item = type.Nodes.Cast<TreeNode>().Single(n => n.Text == "群众/群众");
+
+                // choosing an item shows its name and value in the status line
+                Call(form, "tvwDataDict_AfterSelect", tree, new TreeViewEventArgs(item));
+                Assert.Equal("群众   Value:群众", Field<DevExpress.XtraBars.BarStaticItem>(form, "lblTips").Caption);
+            }
+        }
     }
 }

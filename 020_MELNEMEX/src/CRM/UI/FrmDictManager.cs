@@ -17,7 +17,7 @@ namespace MELNEMEX.CRM.UI
     /// 类名：FrmDictManager 的摘要说明。
     /// 功能说明：数据字典管理
     /// </summary>
-    public class FrmDictManager : BaseDock
+    public partial class FrmDictManager : BaseDock
     {
         /// <summary>
         /// 数据字典分支递归（公共方法）
@@ -29,8 +29,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The bar code is always empty, so GetSelAllByPatentID only uses the ID.
             string BarCode = "";
-            // With a null node or Tag nothing is reloaded; the refresh button passes null, so it
-            // never rebuilds the tree.
+            // With a null node or Tag nothing is reloaded.
             if (parentNode != null && parentNode.Tag != null)
             {
                 // int.Parse throws if the Tag is not an integer, for example a type ID string.
@@ -76,9 +75,9 @@ namespace MELNEMEX.CRM.UI
                         {
                             // Each child shows as "Name/Value", for example "Cash/1".
                             TreeNode subNode = node.Nodes.Add(string.Format("{0}/{1}", dRow[DictDataTable.Field_Name], dRow[DictDataTable.Field_Value]));
-                            // The Tag holds the raw ID object, while Name holds its string form,
-                            // used for key lookups.
-                            subNode.Tag = dRow[DictDataTable.Field_ID];
+                            // The Tag holds "typeID:itemID", which the selection reads; Name holds
+                            // the item's ID, used for key lookups.
+                            subNode.Tag = string.Format("{0}:{1}", typeInfo.ID, dRow[DictDataTable.Field_ID]);
                             subNode.Name = dRow[DictDataTable.Field_ID].ToString();
                         }
                     }
@@ -137,7 +136,7 @@ namespace MELNEMEX.CRM.UI
         void btnRefreshList_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowTipsMessage("正在刷新系统字典数据项...");
-            DictTree("ALL", null, null);
+            GetSelAllByPatentID("", 0);
         }
 
         /// <summary>
@@ -148,9 +147,8 @@ namespace MELNEMEX.CRM.UI
         private void tvwDataDict_AfterSelect(object sender, TreeViewEventArgs e)
         {
             object o = e.Node.Tag;
-            // Only acts on string Tags of the form "x:id" and looks up the part after the first
-            // colon. Tags set by GetSelAllByPatentID come from the type ID or the data row, and
-            // they only match if they hold such a string.
+            // Only acts on string Tags of the form "x:id" (the item nodes) and looks up the part
+            // after the first colon; a type node's Tag holds no colon.
             if (o != null && o is string)
             {
                 string[] strArray = (o as string).Split(new char[] { ':' });
