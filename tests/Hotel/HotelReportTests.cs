@@ -106,5 +106,50 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal("103", Rows(report, "gridViewBillInfo")[0]["RoomNo"]);
             }
         }
+
+        private static void SuiteBills()
+        {
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV001", RoomNo = "K01", Amount = 300, PayMoney = 300, CheckStatus = "Checked", PayType = "现金", Cashier = "系统管理员", CreateDate = TwoDaysAgo });
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV002", RoomNo = "K02", Amount = 150, CheckStatus = "OnCredit", PayType = "挂账", Cashier = "系统管理员", CreateDate = TwoDaysAgo });
+            BLLFactory<TeaSuiteBill>.Instance.Insert(new TeaSuiteBillInfo { BillNumber = "TEA001", RoomNo = "T01", Amount = 66, PayMoney = 66, CheckStatus = "Checked", PayType = "现金", Cashier = "系统管理员", CreateDate = TwoDaysAgo });
+        }
+
+        [Fact]
+        public void KTVAndTeaReportsListTheBillsOfTheirRangeByTheChosenPayType()
+        {
+            SuiteBills();
+            using (KTVBusinessReport report = new KTVBusinessReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtpCheckOutStart").Value = TwoDaysAgo.Date;
+                Call(report, "btnCheckOutSearch_Click", null, EventArgs.Empty);
+                Assert.Equal("KTV001", Rows(report, "winGridViewCheckOut")[0]["BillNumber"]);
+            }
+            using (KTVCheckOutStatusReport report = new KTVCheckOutStatusReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtpBeginSigninTime").Value = TwoDaysAgo.Date;
+                Call(report, "btnQuery_Click", null, EventArgs.Empty);
+                DataView bills = Rows(report, "winGridView2");
+                Assert.Equal("KTV001", bills[0]["BillNumber"]);
+                Assert.Equal(4, bills.Count);
+            }
+            using (KTVSigningReport report = new KTVSigningReport())
+            {
+                report.Show();
+                Field<ComboBox>(report, "cmbPayType").SelectedIndex = 2;
+                Field<DateTimePicker>(report, "fromDateTimePicker").Value = TwoDaysAgo.Date;
+                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                Assert.Equal("KTV002", Rows(report, "winGridViewResult")[0]["BillNumber"]);
+            }
+            using (TeaCheckOutStatusReport report = new TeaCheckOutStatusReport())
+            {
+                report.Show();
+                Field<ComboBox>(report, "cmbChargeRegister").Text = "系统管理员";
+                Field<DateTimePicker>(report, "dtpStartTime").Value = TwoDaysAgo.Date;
+                Call(report, "btnQuery_Click", null, EventArgs.Empty);
+                Assert.Equal("TEA001", Rows(report, "winGridViewBill")[0]["BillNumber"]);
+            }
+        }
     }
 }

@@ -123,6 +123,7 @@ namespace MELNEMEX.Hotel.UI.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void QueryForm_Load(object sender, EventArgs e)
         {
+            BindUser();
             winGridView2.ProgressBar = ProcessBar.ProgressBar;
             winGridView2.AppendedMenu = cmsMenu;
             // The binding-complete handler is hooked up but does nothing.

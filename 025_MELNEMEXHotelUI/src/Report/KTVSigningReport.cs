@@ -80,6 +80,7 @@ namespace MELNEMEX.Hotel.UI.Report
 
         private void KTVSigningReport_Load(object sender, EventArgs e)
         {
+            this.Bind();
             this.winGridViewResult.ProgressBar = this.toolStripProgressBar1.ProgressBar;
             this.winGridViewResult.AppendedMenu = this.contextMenuStrip1;
             this.winGridViewResult.dataGridView1.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dataGridView1_DataBindingComplete);

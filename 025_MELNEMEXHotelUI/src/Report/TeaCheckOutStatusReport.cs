@@ -102,6 +102,7 @@ namespace MELNEMEX.Hotel.UI.Report
         /// </summary>
         private void TeaCheckOutStatusReport_Load(object sender, EventArgs e)
         {
+            InitComboBox();
             // Both grids report progress on the same status-bar bar.
             winGridViewBill.ProgressBar = toolStripProgressBar1.ProgressBar;
             winGridViewBill.AppendedMenu = contextMenuStrip1;
@@ -217,11 +218,11 @@ namespace MELNEMEX.Hotel.UI.Report
             SearchCondition se = new SearchCondition()
                                     .AddCondition("CheckTime", this.dtpStartTime.Value.ToString(), SqlOperator.GreaterThanOrEqual)
                                     .AddCondition("CheckTime", this.dtpEndTime.Value.ToString(), SqlOperator.LessThanOrEqual)
-                                    .AddCondition("ChargeRegisterName", this.cmbPayType.Text, SqlOperator.Equal);
+                                    .AddCondition("PayType", this.cmbPayType.Text, SqlOperator.Equal);
             // Choosing "全部" or leaving the box empty adds no condition, so records from every
             // register are returned.
             if (!string.IsNullOrEmpty(this.cmbChargeRegister.Text) && !this.cmbChargeRegister.Text.Equals("全部"))
-                se.AddCondition("PayType", this.cmbChargeRegister.Text, SqlOperator.Equal);
+                se.AddCondition("ChargeRegisterName", this.cmbChargeRegister.Text, SqlOperator.Equal);
 
             // The conditions are rendered as SQL Server syntax, and the report query receives them
             // as a single condition string.
