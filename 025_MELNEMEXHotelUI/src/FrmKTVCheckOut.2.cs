@@ -18,7 +18,7 @@ namespace MELNEMEX.Hotel.UI
             MELNEMEX.Hotel.Entity.KTVSuiteInfo info = node.Tag as MELNEMEX.Hotel.Entity.KTVSuiteInfo;
             if (info == null) { return; }
             this.RoomInfo = info;
-            GRdY0WBWMP(info);
+            RefreshRoomInfo(info);
         }
 
         private void txtPay_TextChanged(object sender, EventArgs e)
@@ -36,7 +36,7 @@ namespace MELNEMEX.Hotel.UI
             coupon = this.GetCouponAmount();
             // Example: pay 250, coupon 50, room 280 shows 20.00. A negative result means the
             // payment is still short.
-            ub04c6JZoj.Text = (pay + coupon - room).ToString("#,##0.00");
+            label39.Text = (pay + coupon - room).ToString("#,##0.00");
         }
 
         private string GetCouponDesc()
@@ -51,9 +51,9 @@ namespace MELNEMEX.Hotel.UI
             {
                 strDesc = (string)YFO4SxIWWB.Text;
             }
-            else if (this.t6L4ugDowx.Checked)
+            else if (this.chkMSCard.Checked)
             {
-                strDesc = (string)t6L4ugDowx.Text;
+                strDesc = (string)chkMSCard.Text;
             }
             else if (this.VvN4GrRgrc.Checked)
             {
@@ -65,10 +65,10 @@ namespace MELNEMEX.Hotel.UI
 
         private decimal GetCouponAmount()
         {
-            decimal num2 = Convert.ToDecimal(this.Lec4OUTd0v.Tag);
-            // When rt547F8RDa is checked together with one of the first three options, the coupon
+            decimal num2 = Convert.ToDecimal(this.label29.Tag);
+            // When chkCash is checked together with one of the first three options, the coupon
             // is not counted. VvN4GrRgrc keeps its coupon in that case.
-            if ((this.JyJ4rvowN1.Checked || this.YFO4SxIWWB.Checked || this.t6L4ugDowx.Checked) && this.rt547F8RDa.Checked)
+            if ((this.JyJ4rvowN1.Checked || this.YFO4SxIWWB.Checked || this.chkMSCard.Checked) && this.chkCash.Checked)
             {
                 num2 = 0M;
             }
@@ -103,48 +103,47 @@ namespace MELNEMEX.Hotel.UI
                         return;
                     }
                     KTVSuiteBillInfo info = new KTVSuiteBillInfo();
-                    info.bill_code = NFB49YBqkv.Text;
-                    info.room_amount = room;
-                    info.coupon_desc = this.GetCouponDesc();
-                    info.pay_money = Convert.ToDecimal(nSfYILBIbn.Tag);
-                    info.create_time = DateTime.Now;
-                    info.create_user_id = Portal.gc.LoginInfo.UserInfo.EmployeeName;
-                    info.discount = this.GetCouponAmount();
-                    info.member_id = Ou2YZNROF9.member_info_id;
-                    info.is_discount = Xp346KxSoo.Checked;
+                    info.BillNumber = label22.Text;
+                    info.Amount = room;
+                    info.PayType = this.GetCouponDesc();
+                    info.PayMoney = Convert.ToDecimal(label31.Tag);
+                    info.CreateDate = DateTime.Now;
+                    info.Cashier = Portal.gc.LoginInfo.FullName;
+                    info.OfferMoney = this.GetCouponAmount();
+                    info.Deposit = Order.DepositMoney;
+                    info.Invoice = Xp346KxSoo.Checked;
                     // Change is read back from the label text that txtPay_TextChanged formatted
                     // with "#,##0.00". decimal.Parse accepts the thousands separator there under
                     // the current culture.
-                    info.change_amount = decimal.Parse(ub04c6JZoj.Text);
-                    info.op_desc = YIP4bkt9K1.Text;
-                    info.consume_amount = Convert.ToDecimal(dFP4TBvgh0.Tag);
-                    info.wipe_cater_amount = decimal.Parse(txtAmount.Text);
-                    info.print_memo = "";
-                    info.pay_type = FW8YzZlSCY.Text;
-                    info.client_id = txtName.Text;
-                    if (info.pay_type == CheckStatus.Credit.ToString())
+                    info.KeepChange = decimal.Parse(label39.Text);
+                    info.Note = label43.Text;
+                    info.Consumption = Convert.ToDecimal(label27.Tag);
+                    info.Cash = decimal.Parse(txtAmount.Text);
+                    info.CheckStatus = FW8YzZlSCY.Text;
+                    info.CustomerName = txtName.Text;
+                    if (info.CheckStatus == CheckStatus.Credit.ToString())
                     {
-                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetGoodsConsumption(RoomInfo.Id);
+                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
                         foreach (KTVConsumerListInfo cInfo in list)
                         {
-                            int goodscount = Convert.ToInt32(cInfo.GoodsCount);
-                            cInfo.TotalMoney = decimal.Negate(cInfo.TotalMoney);
+                            int goodscount = Convert.ToInt32(cInfo.Quantity);
+                            cInfo.Amount = decimal.Negate(cInfo.Amount);
                             // Quantity and money are negated before insert, so a credit writes
                             // reversing consumption rows. The original positive count is kept in
                             // goodscount for the stock update.
-                            cInfo.GoodsCount = -cInfo.GoodsCount;
+                            cInfo.Quantity = -cInfo.Quantity;
                             // If the reversing row fails to insert, stock for that item is left
                             // unchanged and the loop moves on to the next item.
                             if (!BLLFactory<KTVConsumerList>.Instance.Insert(cInfo))
                             {
                                 continue;
                             }
-                            BLLFactory<KTVGoods>.Instance.UpdateGoodsCount(cInfo.GoodsId, cInfo.GoodsRemainCount, goodscount);
+                            BLLFactory<KTVGoods>.Instance.UpdateStock(cInfo.ItemNo, cInfo.ItemName, goodscount);
                         }
                     }
                     else
                     {
-                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetConsumption(RoomInfo.Id);
+                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetConsumption(RoomInfo.RoomNo);
                         foreach (KTVConsumerListInfo cInfo in list)
                         {
                             BLLFactory<KTVConsumerList>.Instance.Insert(cInfo);
@@ -153,27 +152,27 @@ namespace MELNEMEX.Hotel.UI
 
                     // Consumption rows are written before the bill. If the bill insert fails here,
                     // those rows stay saved and no money movement is recorded.
-                    bool result = BLLFactory<KTVSuiteBill>.Instance.Insert(info, Ou2YZNROF9);
+                    bool result = BLLFactory<KTVSuiteBill>.Instance.CheckOutRoom(info, Order);
                     if (!result)
                     {
                         MessageBoxShow("????");
 
                         return;
                     }
-                    string op_log = "??????" + (rt547F8RDa.Checked ? "KTV" : "");
-                    decimal profit = this.EG9YX3gUtM + this.Ou2YZNROF9.consume_amount;
-                    // With rt547F8RDa checked, the recorded amount is the negated value in
-                    // Lec4OUTd0v.Tag, which replaces the profit computed on the line above.
-                    if (rt547F8RDa.Checked)
+                    string op_log = "??????" + (chkCash.Checked ? "KTV" : "");
+                    decimal profit = this.Amount - this.Order.DepositMoney;
+                    // With chkCash checked, the recorded amount is the negated value in
+                    // label29.Tag, which replaces the profit computed on the line above.
+                    if (chkCash.Checked)
                     {
-                        profit = -1 * Convert.ToDecimal(this.Lec4OUTd0v.Tag);
+                        profit = -1 * Convert.ToDecimal(this.label29.Tag);
                     }
                     // The log suffix is checked in a different order from GetCouponDesc, so the
                     // text logged can differ from the saved coupon_desc if several options are
                     // checked.
-                    if (t6L4ugDowx.Checked)
+                    if (chkMSCard.Checked)
                     {
-                        op_log = op_log + t6L4ugDowx.Text;
+                        op_log = op_log + chkMSCard.Text;
                     }
                     else
                         if (YFO4SxIWWB.Checked)
@@ -192,8 +191,8 @@ namespace MELNEMEX.Hotel.UI
                     {
                         op_log = op_log + " ???";
                     }
-                    op_log = op_log + " ?づ??:" + info.bill_code + YIP4bkt9K1.Text;
-                    InsertMoneyDetail(profit, info.pay_type, op_log);
+                    op_log = op_log + " ?づ??:" + info.BillNumber + label43.Text;
+                    InsertMoneyDetail(profit, info.PayType, op_log);
                     DialogResult = DialogResult.OK;
                 }
             }
@@ -212,15 +211,15 @@ namespace MELNEMEX.Hotel.UI
             if (profit != 0)
             {
                 info = new KTVMoneyDetailInfo();
-                info.money_type = "KTV";
-                info.op_desc = op_log;
-                info.bill_code = Ou2YZNROF9.order_code;
-                info.owner_id = Ou2YZNROF9.owner_id;
-                info.pay_type = paytype;
-                info.money_amount = profit;
-                info.money_process = 0;
-                info.create_user_id = Portal.gc.LoginInfo.UserInfo.EmployeeName;
-                info.create_time = DateTime.Now;
+                info.CashierType = "KTV";
+                info.Note = op_log;
+                info.RoomNo = Order.RoomNo;
+                info.CustomerName = Order.CustomerName;
+                info.PayType = paytype;
+                info.Cash = profit;
+                info.Customer_ID = 0;
+                info.Creator = Portal.gc.LoginInfo.FullName;
+                info.PayDate = DateTime.Now;
                 BLLFactory<KTVMoneyDetail>.Instance.Insert(info);
             }
         }

@@ -4,7 +4,6 @@ using MELNEMEX.Hotel.UI.Controls;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
-using Portal;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -18,11 +17,11 @@ namespace MELNEMEX.Hotel.UI
             detailForm = new FrmKTVUnitedCheckOut();
 
 
-            detailForm.orderInfo = Ou2YZNROF9;
+            detailForm.orderInfo = Order;
             // The payable amount shown in the dialog comes from the label's Tag, not its text, so
             // the Tag must hold a numeric value before this form opens.
-            detailForm.lblAmount.Text = Convert.ToDecimal(kja4incnRD.Tag).ToString(ComStr.FormatToPriceDecimal);
-            detailForm.lblDeposit.Text = Ou2YZNROF9.Deposit.ToString(ComStr.FormatToPriceDecimal);
+            detailForm.lblAmount.Text = Convert.ToDecimal(label16.Tag).ToString(ComStr.FormatToPriceDecimal);
+            detailForm.lblDeposit.Text = Order.DepositMoney.ToString(ComStr.FormatToPriceDecimal);
             #endregion
 
             // Nothing is recorded unless the payment dialog closes with OK; cancelling leaves the
@@ -41,9 +40,9 @@ namespace MELNEMEX.Hotel.UI
 
                     kTVBillInfo = new MELNEMEX.Hotel.Entity.KTVSuiteBillInfo();
                     //结账单号
-                    kTVBillInfo.ArticleNumber = NFB49YBqkv.Text;
+                    kTVBillInfo.BillNumber = label22.Text;
                     //现金付款
-                    kTVBillInfo.CashPay = Convert.ToDecimal(detailForm.txtCashPay.Text);
+                    kTVBillInfo.Cash = Convert.ToDecimal(detailForm.txtCashPay.Text);
                     //卡付款
                     kTVBillInfo.Card = Convert.ToDecimal(detailForm.txtCard.Text);
                     //卡号
@@ -51,38 +50,36 @@ namespace MELNEMEX.Hotel.UI
                     //国内签单
                     kTVBillInfo.NationalCredit =  Convert.ToDecimal(detailForm.txtNationalCredit.Text);
                     //国内卡
-                    kTVBillInfo.NationalCard =  detailForm.txtNationalCreditCard.Text;
+                    kTVBillInfo.CreditCardNumber =  detailForm.txtNationalCreditCard.Text;
                     //国外签单
                     kTVBillInfo.InterCredit =  Convert.ToDecimal(detailForm.txtInterCredit.Text);
                     //国外卡
                     kTVBillInfo.InterCard =  detailForm.txtInterCreditCard.Text;
                     //挂帐
-                    kTVBillInfo.DaijinTicket =  Convert.ToDecimal(detailForm.txtDaijinTicket.Text);
+                    kTVBillInfo.OfferMoney =  Convert.ToDecimal(detailForm.txtDaijinTicket.Text);
                     //找零
-                    kTVBillInfo.Change =  Convert.ToDecimal(detailForm.lblChange.Text);
+                    kTVBillInfo.KeepChange =  Convert.ToDecimal(detailForm.lblChange.Text);
                     //押金
                     kTVBillInfo.Deposit = Convert.ToDecimal(detailForm.lblDeposit.Text);
                     //操作备注
                     kTVBillInfo.Note =  detailForm.txtNote.Text;
                     //账单项目
-                    kTVBillInfo.BillItem = "包房结账";
+                    kTVBillInfo.PayType = "包房结账";
                     //实际付款                
-                    kTVBillInfo.Pay = Convert.ToDecimal(nSfYILBIbn.Tag);
-                    kTVBillInfo.BillDate = DateTime.Now;
+                    kTVBillInfo.PayMoney = Convert.ToDecimal(label31.Tag);
+                    kTVBillInfo.CreateDate = DateTime.Now;
                     //账户
-                    kTVBillInfo.Account = Portal.gc.LoginInfo.UserName;
-                    kTVBillInfo.MemberCardNumber = Ou2YZNROF9.MemberCardNumber;
-                    kTVBillInfo.IsPrint = Xp346KxSoo.Checked;
+                    kTVBillInfo.Cashier = Portal.gc.LoginInfo.FullName;
+                    kTVBillInfo.CustomerName = Order.CustomerName;
+                    kTVBillInfo.Invoice = Xp346KxSoo.Checked;
                     //不包括在总账的付款
-                    kTVBillInfo.SundryPay = Convert.ToDecimal(dFP4TBvgh0.Tag);
+                    kTVBillInfo.Consumption = Convert.ToDecimal(label27.Tag);
                     //每个付款方式的付款合计
                     kTVBillInfo.Amount = Convert.ToDecimal(txtAmount.Text);                    
-                    //账单类型
-                    kTVBillInfo.BillSetting = "结账";
-                    kTVBillInfo.FinanceNote = FW8YzZlSCY.Text;  //财务备注
+                    kTVBillInfo.CheckStatus = FW8YzZlSCY.Text;
                     // The bill is inserted together with the order object so the business layer
                     // can close the order in the same call.
-                    bool Sucess = BLLFactory<KTVSuiteBill>.Instance.Insert(kTVBillInfo, Ou2YZNROF9);
+                    bool Sucess = BLLFactory<KTVSuiteBill>.Instance.CheckOutRoom(kTVBillInfo, Order);
                     #endregion
 
                     // The money detail record and the dialog result are only written after the
@@ -95,36 +92,27 @@ namespace MELNEMEX.Hotel.UI
                     }
 
                     //结账
-                    string logText = "结算金额" + kTVBillInfo.Pay;
+                    string logText = "结算金额" + kTVBillInfo.PayMoney;
                     // The deposit is passed as the first log argument, converted to text.
-                    OperationLog(Convert.ToString(Ou2YZNROF9.Deposit), "结账结算", logText);
+                    OperationLog(Convert.ToString(Order.DepositMoney), "结账结算", logText);
 
                     #region 记录账单详细
                     KTVMoneyDetailInfo kTVMoneyInfo = new KTVMoneyDetailInfo();
 
                     //收现
-                    kTVMoneyInfo.CashPay = kTVBillInfo.CashPay;
-                    //刷卡
-                    kTVMoneyInfo.Card = kTVBillInfo.Card;
-                    //挂帐
-                    kTVMoneyInfo.DaijinTicket = kTVBillInfo.DaijinTicket;
-                    //国内信用卡
-                    kTVMoneyInfo.NationalCredit = kTVBillInfo.NationalCredit;
-                    //国外信用卡
-                    kTVMoneyInfo.InterCredit = kTVBillInfo.InterCredit;
+                    kTVMoneyInfo.Cash = kTVBillInfo.Amount;
                     //账单类型
-                    kTVMoneyInfo.BillSetting = "包房结账";
+                    kTVMoneyInfo.CashierType = "包房结账";
                     //账户
-                    kTVMoneyInfo.Account = Portal.gc.LoginInfo.UserName;
-                    kTVMoneyInfo.AccountDate = DateTime.Now;
+                    kTVMoneyInfo.Creator = Portal.gc.LoginInfo.FullName;
+                    kTVMoneyInfo.PayDate = DateTime.Now;
                     //数量
-                    kTVMoneyInfo.BillCount = 0;
+                    kTVMoneyInfo.Customer_ID = 0;
                     //结算单号
-                    kTVMoneyInfo.ArticleNumber = Ou2YZNROF9.ArticleNumber;
+                    kTVMoneyInfo.RoomNo = Order.RoomNo;
                     //员工号
-                    kTVMoneyInfo.EmployeeNumber = Ou2YZNROF9.EmployeeNumber;
-                    //每个付款方式的付款合计
-                    kTVMoneyInfo.Amount = kTVBillInfo.Amount;
+                    kTVMoneyInfo.CustomerName = Order.CustomerName;
+                    kTVMoneyInfo.PayType = kTVBillInfo.PayType;
                     //附注
                     kTVMoneyInfo.Note = detailForm.txtNote.Text;
 
@@ -149,15 +137,15 @@ namespace MELNEMEX.Hotel.UI
         private void btnPrintNotes_Click(object sender, EventArgs e)
         {
             FrmPrintOptions frmchkp = new FrmPrintOptions();
-            frmchkp.txtTitle.Text = string.Format("{0} {1} {2} 结算", Portal.gc.gAppUnit, RoomInfo.SuiteCode, NFB49YBqkv.Text);
+            frmchkp.txtTitle.Text = string.Format("{0} {1} {2} 结算", Portal.gc.gAppUnit, RoomInfo.RoomNo, label22.Text);
             decimal amount = Convert.ToDecimal(txtAmount.Text);
-            // The total appears twice in the receipt footer: once formatted as a price and once as
-            // the raw decimal.
-            frmchkp.txtBottom.Text = string.Format("{0}\r\n总计{1}\r\n{2}\r\n付款{3}\r\n找零{4}", new object[] { iaG4DNDgWA.Text, amount.ToString(ComStr.FormatToPriceDecimal), Convert.ToString(amount), Convert.ToDecimal(txtPay.Text).ToString(ComStr.FormatToPriceDecimal), Convert.ToDecimal(ub04c6JZoj.Text).ToString(ComStr.FormatToPriceDecimal) });
+            // The total appears twice in the receipt footer: once formatted as a price and once in
+            // words.
+            frmchkp.txtBottom.Text = string.Format("{0}\r\n总计{1}\r\n{2}\r\n付款{3}\r\n找零{4}", new object[] { label41.Text, amount.ToString(ComStr.FormatToPriceDecimal), RMBUtil.CmycurD(Convert.ToString(amount)), Convert.ToDecimal(txtPay.Text).ToString(ComStr.FormatToPriceDecimal), Convert.ToDecimal(label39.Text).ToString(ComStr.FormatToPriceDecimal) });
 
             // Adds a trailing line break so the footer ends on its own line when printed.
             frmchkp.txtBottom.Text = frmchkp.txtBottom.Text + string.Format("\r\n");
-            frmchkp.listView = lI841ye6Yg;
+            frmchkp.listView = listView1;
             frmchkp.ShowDialog();
         }
 
@@ -166,7 +154,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void ResetPayment()
         {
-            rt547F8RDa.Checked = false;
+            chkCash.Checked = false;
             // Pay is first set to zero and focused before being set back to the full amount, so
             // the text change is raised even when the old value already equalled the amount.
             decimal zero = 0.00m;
@@ -174,7 +162,7 @@ namespace MELNEMEX.Hotel.UI
             txtPay.Focus();
             decimal amount = Convert.ToDecimal(txtAmount.Text);
             txtPay.Text = amount.ToString(ComStr.FormatToPriceDecimal);
-            YIP4bkt9K1.Text = "";
+            label43.Text = "";
             // Called directly with null arguments to recompute the dependent fields; the handler
             // must not rely on sender or e.
             txtPay_TextChanged(null, null);
@@ -192,13 +180,13 @@ namespace MELNEMEX.Hotel.UI
             // Points, signed bill and member card exclude one another: checking one unchecks the
             // others, whose handlers then call ResetPayment.
             VvN4GrRgrc.Checked = false;
-            t6L4ugDowx.Checked = false;
+            chkMSCard.Checked = false;
             YFO4SxIWWB.Checked = false;
-            rt547F8RDa.Checked = false;
+            chkCash.Checked = false;
             decimal amount = Convert.ToDecimal(txtAmount.Text);
             txtPay.Text = amount.ToString(ComStr.FormatToPriceDecimal);
             txtPay_TextChanged(null, null);
-            YIP4bkt9K1.Text = string.Format("账户:{0} 结算金额{1}", Portal.gc.LoginInfo.UserName, txtPay.Text);
+            label43.Text = string.Format("账户:{0} 结算金额{1}", Portal.gc.LoginInfo.FullName, txtPay.Text);
         }
 
         //签单
@@ -211,21 +199,21 @@ namespace MELNEMEX.Hotel.UI
             }
 
             VvN4GrRgrc.Checked = false;
-            t6L4ugDowx.Checked = false;
+            chkMSCard.Checked = false;
             JyJ4rvowN1.Checked = false;
             // A signed bill sets both pay and total to zero; because unchecking runs ResetPayment,
             // which reads txtAmount, the total stays at zero until it is set again elsewhere.
-            rt547F8RDa.Checked = true;
+            chkCash.Checked = true;
             txtPay.Text = "0.00";
             txtAmount.Text = "0.00";
-            YIP4bkt9K1.Text = YFO4SxIWWB.Text;
+            label43.Text = YFO4SxIWWB.Text;
             txtPay_TextChanged(null, null);
         }
 
         //使用会员卡
         private void chkCard_CheckedChanged(object sender, EventArgs e)
         {
-            if (!t6L4ugDowx.Checked)
+            if (!chkMSCard.Checked)
             {
                 ResetPayment();
                 return;
@@ -236,12 +224,12 @@ namespace MELNEMEX.Hotel.UI
             YFO4SxIWWB.Checked = false;
             // Like the signed bill, a member card zeroes pay, total and change, and the note shows
             // the checkbox caption.
-            rt547F8RDa.Checked = true;
+            chkCash.Checked = true;
             txtPay.Text = "0.00";
             txtAmount.Text = "0.00";
-            ub04c6JZoj.Text = "0.00";
+            label39.Text = "0.00";
             txtPay_TextChanged(null, null);
-            YIP4bkt9K1.Text = t6L4ugDowx.Text;
+            label43.Text = chkMSCard.Text;
         }
     }
 }

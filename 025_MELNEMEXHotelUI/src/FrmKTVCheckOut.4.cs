@@ -10,28 +10,28 @@ namespace MELNEMEX.Hotel.UI
     {
         /// <summary>
         /// Handles the free-bill checkbox. Checking it forces one option on and three off and
-        /// clears both money boxes; unchecking hands the reset to kkkYq5Vs1f.
+        /// clears both money boxes; unchecking hands the reset to ResetPayment.
         /// </summary>
         private void cb_paid_CheckedChanged(object sender, EventArgs e)
         {
             if (!this.VvN4GrRgrc.Checked)
             {
-                this.kkkYq5Vs1f();
+                this.ResetPayment();
                 return;
             }
 
             this.JyJ4rvowN1.Checked = false;
-            this.t6L4ugDowx.Checked = false;
+            this.chkMSCard.Checked = false;
             this.YFO4SxIWWB.Checked = false;
-            this.rt547F8RDa.Checked = true;
+            this.chkCash.Checked = true;
             this.txtPay.Text = "";
             this.txtAmount.Text = "";
             // Runs the same routine as btnCalculate_Click after the boxes are cleared, so totals
             // are rebuilt from the new state rather than the old amounts.
-            this.NDjY5t6h1F(null, null);
+            this.txtPay_TextChanged(null, null);
             // The label shows the checkbox's own caption, so its text is what appears as the
             // chosen option.
-            this.YIP4bkt9K1.Text = this.VvN4GrRgrc.Text;
+            this.label43.Text = this.VvN4GrRgrc.Text;
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void PrintBill(object sender, EventArgs e)
         {
-            if (this.lI841ye6Yg.Items.Count == 0)
+            if (this.listView1.Items.Count == 0)
             {
                 MessageBox.Show("㶳氭馻扙昹氼ᥪ혫轕");
                 return;
@@ -49,15 +49,15 @@ namespace MELNEMEX.Hotel.UI
             StringBuilder sb = new StringBuilder();
             sb.AppendFormat("搩漿汏灨扆湋", Portal.gc.gAppUnit);
             sb.AppendFormat("噴渎㔷楻搹敁敒尫昹敢㙣搰漿㠷");
-            sb.AppendFormat("攟昨敚ㄱ楍似摣敍敟\x18㎡牶漸", this.NFB49YBqkv.Text);
+            sb.AppendFormat("攟昨敚ㄱ楍似摣敍敟\x18㎡牶漸", this.label22.Text);
             sb.AppendFormat("攟昨敚ㄱ楍似摣敍敟", this.txtName.Text);
-            sb.AppendFormat("攟昨敚ㄱ楍䘯輼\x06㸳敚尤㙣㰡歀漴汰漳㰡底", this.RoomInfo.Name);
+            sb.AppendFormat("攟昨敚ㄱ楍䘯輼\x06㸳敚尤㙣㰡歀漴汰漳㰡底", this.RoomInfo.RoomNo);
             sb.AppendFormat("\x18㔨", DateTime.Now);
             sb.AppendFormat("㔏畑浓㳜");
 
-            for (int i = 0; i < this.lI841ye6Yg.Items.Count; i++)
+            for (int i = 0; i < this.listView1.Items.Count; i++)
             {
-                ListViewItem item = (ListViewItem)this.lI841ye6Yg.Items[i];
+                ListViewItem item = (ListViewItem)this.listView1.Items[i];
                 // Item fields are read from each sub-item's Tag, not its Text, so columns 1, 2, 6
                 // and 7 must carry a Tag or the format gets null.
                 string itemName = (string)item.SubItems[1].Tag;
@@ -72,14 +72,14 @@ namespace MELNEMEX.Hotel.UI
             }
 
             sb.AppendFormat("\x1d㖭氱墳㔨㓪睡敵摬噷敚㶡歌獹打汦」");
-            sb.AppendFormat("攟捬義岫", Convert.ToDecimal(this.nSfYILBIbn.Tag).ToString(""));
+            sb.AppendFormat("攟捬義岫", Convert.ToDecimal(this.label31.Tag).ToString(""));
             // Convert.ToDecimal throws on an empty or non-numeric box, and the free-bill handler
             // empties txtAmount and txtPay, so printing right after it fails unless the totals
             // routine refills them.
             sb.AppendFormat("攟潜歷ㆱ널", Convert.ToDecimal(this.txtAmount.Text).ToString("嗬范捤\x16㐫椥"));
             sb.AppendFormat("㢭", Convert.ToDecimal(this.txtAmount.Text));
             sb.AppendFormat("⑱楨晝\x07㺯榠灳膴敓敒\x16尨飁\x06佱楻捩", Convert.ToDecimal(this.txtPay.Text).ToString("䝬寔楤\x12㑯"));
-            sb.AppendFormat("攟漫歷㐵㜍", Convert.ToDecimal(this.ub04c6JZoj.Text).ToString("㠬气\x165过㔥"));
+            sb.AppendFormat("攟漫歷㐵㜍", Convert.ToDecimal(this.label39.Text).ToString("㠬气\x165过㔥"));
             sb.AppendFormat("㣶畑\x0e浐は");
             Portal.gc.SetRecentInfo(sb.ToString());
         }
@@ -96,14 +96,14 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
 
-            foreach (ListViewItem item in this.lI841ye6Yg.Items)
+            foreach (ListViewItem item in this.listView1.Items)
             {
                 KTVConsumerListInfo info = item.Tag as KTVConsumerListInfo;
                 if (info == null)
                 {
                     continue;
                 }
-                if (info.ConsumerSourceType == "静捩潠〲せ")
+                if (info.ItemType == "静捩潠〲せ")
                 {
                     continue;
                 }
@@ -111,59 +111,59 @@ namespace MELNEMEX.Hotel.UI
                 // Parsed inside the loop, so a non-numeric rate throws on the first eligible item,
                 // after earlier items may already be skipped but before any is saved.
                 double discount = Convert.ToDouble(dlg.txtDiscountRate.Text);
-                info.Discount = discount;
+                info.Discount = (decimal)discount;
                 // The rate is a multiplier: a price of 100 at 0.8 gives 80, and a quantity of 3
                 // then gives 240.
                 info.DiscountPrice = info.Price * (decimal)discount;
-                info.ConsumerAmount = info.DiscountPrice * (decimal)info.Quantity;
+                info.Amount = info.DiscountPrice * (decimal)info.Quantity;
                 BLLFactory<KTVConsumerList>.Instance.Update(info, info.ID.ToString());
 
                 // A temporary discount is kept only for items whose ID is 0; an existing record
                 // for the room consumer and customer is updated, otherwise a new one is inserted.
-                if (string.Equals(info.ConsumerSourceType, "被昨愸ㅸ楬散") && info.ID == 0)
+                if (string.Equals(info.ItemType, "被昨愸ㅸ楬散") && info.ID == 0)
                 {
-                    RoomTempDiscountInfo discountInfo = (RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindByRoomConsumerID(
-                        "", info.RoomConsumerID, info.CustomerId);
+                    RoomTempDiscountInfo discountInfo = (RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindSingle(
+                        "PriceID=@0 and RoomNo=@1", info.ItemNo, info.RoomNo);
                     if (discountInfo == null)
                     {
                         discountInfo = new RoomTempDiscountInfo();
-                        discountInfo.Discount = discount;
-                        discountInfo.RoomConsumerID = info.RoomConsumerID;
+                        discountInfo.DiscountRate = discount;
+                        discountInfo.PriceID = info.ItemNo;
                         discountInfo.Remark = "甮浠敗愸ㅸ楬散";
-                        discountInfo.CustomerId = info.CustomerId;
-                        discountInfo.CreateTime = DateTime.Now;
+                        discountInfo.RoomNo = info.RoomNo;
+                        discountInfo.CreateDate = DateTime.Now;
                         BLLFactory<RoomTempDiscount>.Instance.Insert(discountInfo);
                     }
                     else
                     {
-                        discountInfo.Discount = discount;
+                        discountInfo.DiscountRate = discount;
                         BLLFactory<RoomTempDiscount>.Instance.Update(discountInfo, discountInfo.ID.ToString());
                     }
                 }
-                else if (string.Equals(info.ConsumerSourceType, "捡扬汭㈱楍ન닖") && info.ID == 0)
+                else if (string.Equals(info.ItemType, "捡扬汭㈱楍ન닖") && info.ID == 0)
                 {
-                    RoomTempDiscountInfo discountInfo = (RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindByRoomConsumerID(
-                        "", info.RoomConsumerID, info.CustomerId);
+                    RoomTempDiscountInfo discountInfo = (RoomTempDiscountInfo)BLLFactory<RoomTempDiscount>.Instance.FindSingle(
+                        "PriceID=@0 and RoomNo=@1", info.ItemNo, info.RoomNo);
                     if (discountInfo == null)
                     {
                         discountInfo = new RoomTempDiscountInfo();
-                        discountInfo.Discount = discount;
-                        discountInfo.RoomConsumerID = info.RoomConsumerID;
+                        discountInfo.DiscountRate = discount;
+                        discountInfo.PriceID = info.ItemNo;
                         discountInfo.Remark = " 搱昨愸㖭扨";
-                        discountInfo.CustomerId = info.CustomerId;
-                        discountInfo.CreateTime = DateTime.Now;
+                        discountInfo.RoomNo = info.RoomNo;
+                        discountInfo.CreateDate = DateTime.Now;
                         BLLFactory<RoomTempDiscount>.Instance.Insert(discountInfo);
                     }
                     else
                     {
-                        discountInfo.Discount = discount;
+                        discountInfo.DiscountRate = discount;
                         BLLFactory<RoomTempDiscount>.Instance.Update(discountInfo, discountInfo.ID.ToString());
                     }
                 }
             }
 
             // Reload after all updates so the list shows the saved amounts.
-            this.GRdY0WBWMP(RoomInfo);
+            this.RefreshRoomInfo(RoomInfo);
         }
 
         private void btnDiscount_Click(object sender, EventArgs e)
@@ -173,7 +173,7 @@ namespace MELNEMEX.Hotel.UI
 
         private void btnCalculate_Click(object sender, EventArgs e)
         {
-            NDjY5t6h1F(null, null);
+            txtPay_TextChanged(null, null);
         }
 
         /// <summary>
@@ -189,7 +189,7 @@ namespace MELNEMEX.Hotel.UI
             CustomerInfo customer = BLLFactory<Customer>.Instance.FindByID(customerId);
             if (customer != null)
             {
-                this.txtName.Text = customer.CustomerName;
+                this.txtName.Text = customer.Name;
             }
         }
 

@@ -20,8 +20,8 @@ namespace MELNEMEX.Hotel.UI
 			if( disposing )
 			{
 				// The null check covers the case where the field was never created.
-				if(sfgYUZHta5 != null)
-					sfgYUZHta5.Dispose();
+				if(components != null)
+					components.Dispose();
 			}
 			// The base call comes last so the form's own handle and controls are released after
 			// this class's members.

@@ -100,8 +100,8 @@ namespace MELNEMEX.Hotel.UI {
             this.Amount = QueryAmount(e);
             label41.Text = string.Format("", this.Amount);
             label18.Text = e.RoomNo;
-            label42.Text = e.Sale;
-            Order = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetDetailFromTable(e.RoomNo);
+            label42.Text = e.Waiter;
+            Order = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(e.RoomNo);
             // With no order for this room, the labels from the previous room's totals, deposit and
             // duration are left unchanged.
             if (Order == null) return;
@@ -112,8 +112,8 @@ namespace MELNEMEX.Hotel.UI {
             label16.Tag = this.Amount;
             label27.Text = this.CalFee.ToString("");
             label27.Tag = this.CalFee;
-            label29.Text = Order.Deposit.ToString("");
-            label29.Tag = Order.Deposit;
+            label29.Text = Order.DepositMoney.ToString("");
+            label29.Tag = Order.DepositMoney;
             //实收
             txtAmount.Text = this.Amount.ToString("");
             txtAmount.Tag = this.Amount;
@@ -128,11 +128,11 @@ namespace MELNEMEX.Hotel.UI {
             // after the payment box is reset to 0.
             txtPay_TextChanged(null, null);
             txtPay.Focus();
-            if (string.IsNullOrEmpty(Order.Remark))
+            if (string.IsNullOrEmpty(Order.Note))
                 label20.Text = "";
             else
-                label20.Text = Order.Remark;
-            label22.Text = BLLFactory<KTVSuiteBill>.Instance.GetLastBillNo().ToString();
+                label20.Text = Order.Note;
+            label22.Text = BLLFactory<KTVSuiteBill>.Instance.GetRoomBillNumber().ToString();
         }
         /// <summary>
         /// 初始化茶位房间树
@@ -144,12 +144,12 @@ namespace MELNEMEX.Hotel.UI {
             this.treeView1.BeginUpdate();
             List<KTVSuiteTypeInfo> lst = BLLFactory<KTVSuiteType>.Instance.GetAll();
             foreach (KTVSuiteTypeInfo info in lst) {
-                string roomTitle = string.Format("{0}({1})", info.TypeName, info.TypeNo);
+                string roomTitle = string.Format("{0}({1})", info.Name, info.Price);
                 TreeNode root = new TreeNode(roomTitle, 0, 0);
                 this.treeView1.Nodes.Add(root);
                 // Only rooms in business status are listed, so a room type with none still appears
                 // as an empty node.
-                List<KTVSuiteInfo> rooms = BLLFactory<KTVSuite>.Instance.FindRooms(info.TypeName, KTVSuiteStatus.SCOT_BUSINESS.ToString());
+                List<KTVSuiteInfo> rooms = BLLFactory<KTVSuite>.Instance.FindRooms(info.Name, KTVSuiteStatus.SCOT_BUSINESS.ToString());
                 // This loop variable shadows the RoomInfo field; the field itself is not changed
                 // here.
                 foreach (KTVSuiteInfo RoomInfo in rooms) {
@@ -178,35 +178,35 @@ namespace MELNEMEX.Hotel.UI {
             // gross fee.
             CalFee = 0.0m;
             foreach (KTVConsumerListInfo info in lst) {
-                ListViewItem item = new ListViewItem(info.Id.ToString());
-                string prodName = info.ProdName;
-                if (info.ProdName.Contains("客台费")) {
-                    if (info.ProdName.Contains(""))
-                        prodName = info.ProdName + "";
+                ListViewItem item = new ListViewItem(info.ID.ToString());
+                string prodName = info.ItemName;
+                if (info.ItemName.Contains("客台费")) {
+                    if (info.ItemName.Contains(""))
+                        prodName = info.ItemName + "";
                     else
-                        prodName = info.ProdName + "";
+                        prodName = info.ItemName + "";
                 }
                 item.SubItems.Add(prodName);
-                item.SubItems.Add(info.ProdPrice.ToString(""));
-                item.SubItems.Add(info.ProdDiscount.ToString());
+                item.SubItems.Add(info.Price.ToString(""));
+                item.SubItems.Add(info.Discount.ToString());
                 item.SubItems.Add(info.Quantity.ToString(""));
                 // CalFee is the gross sum of price times quantity, ignoring discount; e.g. price
                 // 20 and quantity 3 add 60 whatever the net amount is.
-                this.CalFee = this.CalFee + info.ProdPrice * info.Quantity;
-                item.SubItems.Add((info.ProdPrice * info.Quantity).ToString(""));
-                item.SubItems.Add(info.Amount.ToString());
-                item.SubItems.Add(info.AmtReality.ToString(""));
-                item.SubItems.Add(info.InputTime.ToString());
-                item.SubItems.Add(info.InputUser);
+                this.CalFee = this.CalFee + info.Price * (decimal)info.Quantity;
+                item.SubItems.Add((info.Price * (decimal)info.Quantity).ToString(""));
+                item.SubItems.Add(info.DiscountPrice.ToString());
+                item.SubItems.Add(info.Amount.ToString(""));
+                item.SubItems.Add(info.BeginTime.ToString());
+                item.SubItems.Add(info.Creator);
                 item.Tag = info;
                 // Negative amounts are shown in red so returns or reversals stand out from normal
                 // consumption.
                 if (info.Amount < 0)
                     item.ForeColor = Color.Red;
                 listView1.Items.Add(item);
-                // The returned total is the sum of AmtReality, the net figure, so it can differ
+                // The returned total is the sum of Amount, the net figure, so it can differ
                 // from CalFee when discounts or negative lines exist.
-                total = total + info.AmtReality;
+                total = total + info.Amount;
             }
             return total;
         }

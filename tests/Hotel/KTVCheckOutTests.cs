@@ -1,10 +1,13 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
+using MELNEMEX.Hotel.UI.Controls;
+using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Security.Entity;
 using Xunit;
 
@@ -53,12 +56,70 @@ namespace Enterprise.Tests.Hotel
                 Call(form, "ResetCart");
 
                 Assert.Equal(30m, Field<decimal>(form, "gYUidcL0bh"));
-                Assert.Equal(1, Field<System.Windows.Forms.ListView>(form, "nZxiV390VO").Items.Count);
+                Assert.Equal(1, Field<ListView>(form, "nZxiV390VO").Items.Count);
             }
             KTVConsumerListInfo line = BLLFactory<KTVSuite>.Instance.GetAllConsumption("K01")[0];
             Assert.Equal("啤酒", line.ItemName);
             Assert.Equal(30m, line.Amount);
             Assert.Equal(47, BLLFactory<KTVGoods>.Instance.FindByName("啤酒")[0].StockQuantity);
+        }
+
+        // Answers the dialogs a handler opens: the discount rate, the print options (whose footer it keeps) and the
+        // confirmation.
+        private static string AnswerDialogs(Action handler, string discountRate)
+        {
+            string footer = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal) continue;
+                    FrmDiscount discount = f as FrmDiscount;
+                    FrmPrintOptions print = f as FrmPrintOptions;
+                    if (discount != null) { discount.txtDiscountRate.Text = discountRate; f.DialogResult = DialogResult.OK; }
+                    else if (print != null) { footer = print.txtBottom.Text; f.DialogResult = DialogResult.Cancel; }
+                    else f.DialogResult = DialogResult.Yes;
+                    return;
+                }
+            };
+            timer.Start();
+            try { handler(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return footer;
+        }
+
+        [Fact]
+        public void KTVCheckOutDiscountsTheBillPrintsTheAmountInWordsAndClosesTheOrder()
+        {
+            int id = BLLFactory<KTVOrder>.Instance.Insert2(new KTVOrderInfo { RoomNo = "K01", RoomType = "小包", Price = 88, DepositMoney = 50, CustomerName = "张三", BeginDate = DateTime.Now });
+            BLLFactory<KTVConsumerList>.Instance.Insert(new KTVConsumerListInfo { Order_ID = id, RoomNo = "K01", ItemName = "包房费", Price = 88, Quantity = 1, Discount = 1 });
+            BLLFactory<KTVConsumerList>.Instance.Insert(new KTVConsumerListInfo { Order_ID = id, RoomNo = "K01", ItemNo = "KG01", ItemName = "啤酒", Price = 10, Quantity = 2, Discount = 1 });
+            using (FrmKTVCheckOut form = new FrmKTVCheckOut())
+            {
+                form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
+                Call(form, "FrmKTVCheckOut_Load", null, EventArgs.Empty);
+                Assert.Equal(108m, Convert.ToDecimal(Field<Label>(form, "label31").Tag));
+
+                AnswerDialogs(() => Call(form, "btnDiscount_Click", null, EventArgs.Empty), "0.5");
+                Assert.Equal(54m, Convert.ToDecimal(form.txtAmount.Text));
+
+                form.txtPay.Text = "10";
+                string footer = AnswerDialogs(() => Call(form, "btnPrintNotes_Click", null, EventArgs.Empty), null);
+                Assert.Contains("总计54.00", footer);
+                Assert.Contains(RMBUtil.CmycurD(Convert.ToString(54.0m)), footer);
+                Assert.Contains("找零6.00", footer);
+
+                AnswerDialogs(() => Call(form, "cmdCheckOut_Click", null, EventArgs.Empty), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            KTVSuiteBillInfo bill = BLLFactory<KTVSuiteBill>.Instance.FindSingle("Order_ID=@0", id);
+            Assert.Equal(54m, bill.Amount);
+            Assert.Equal(50m, bill.OfferMoney);
+            Assert.Equal(6m, bill.KeepChange);
+            Assert.Null(BLLFactory<KTVOrder>.Instance.GetCurrentOrder("K01"));
+            Assert.Equal(KTVSuiteStatus.Clean, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01").Status);
+            Assert.Equal(4m, BLLFactory<KTVMoneyDetail>.Instance.GetAll()[0].Cash);
         }
     }
 }

@@ -50,6 +50,22 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 包厢当前开房单中的商品消费（有商品编号的）
+        /// </summary>
+        public List<KTVConsumerListInfo> GetGoodsConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => !string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
+        /// 包厢当前开房单中的包房费等非商品消费
+        /// </summary>
+        public List<KTVConsumerListInfo> GetConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
         /// 退货：在开房单中记一条数量、金额为负的消费，备注退货原因
         /// </summary>
         public bool BackOrder(KTVConsumerListInfo info, int quantity, string reason)

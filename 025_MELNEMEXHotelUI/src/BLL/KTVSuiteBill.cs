@@ -38,6 +38,41 @@ namespace MELNEMEX.Hotel.BLL
     WHERE b.CheckStatus IN ('Credit', 'OnCredit')) o " + where + " ORDER BY ID");
         }
 
+        /// <summary>
+        /// 新的结账单号：KTV + 日期 + 当天的序号
+        /// </summary>
+        public string GetRoomBillNumber()
+        {
+            string prefix = "KTV" + DateTime.Now.ToString("yyyyMMdd");
+            object count = HotelDb.ExecuteScalar("SELECT COUNT(*) FROM KTVSuiteBill WHERE BillNumber LIKE @prefix",
+                new Dictionary<string, object> { { "@prefix", prefix + "%" } });
+            return prefix + (Convert.ToInt32(count) + 1).ToString("000");
+        }
+
+        /// <summary>
+        /// 包厢结账：保存结账单，结清开房单，包厢改为待清洁
+        /// </summary>
+        public bool CheckOutRoom(KTVSuiteBillInfo bill, KTVOrderInfo order)
+        {
+            if (order == null)
+            {
+                return false;
+            }
+            bill.Order_ID = order.ID;
+            bill.RoomNo = order.RoomNo;
+            if (string.IsNullOrEmpty(bill.BillNumber))
+            {
+                bill.BillNumber = GetRoomBillNumber();
+            }
+            if (!Insert(bill))
+            {
+                return false;
+            }
+            order.IsCheckOut = true;
+            BLLFactory<KTVOrder>.Instance.Update(order, order.ID);
+            return BLLFactory<KTVSuite>.Instance.SetRoomStatus(order.RoomNo, KTVSuiteStatus.Clean.ToString());
+        }
+
         public KTVSuiteBillInfo FindByBillNumber(string billNumber)
         {
             return FindSingle("BillNumber=@0", billNumber);

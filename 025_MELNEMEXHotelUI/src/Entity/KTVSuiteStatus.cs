@@ -10,6 +10,7 @@ namespace MELNEMEX.Hotel.Entity
         Idle = Free,
         FIRST = Free,
         Occupy = 1,
+        SCOT_BUSINESS = Occupy,
         Book = 2,
         已预约 = Book,
         Clean = 3,
