@@ -1211,6 +1211,9 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- CRM contacts and customers (menu rows M0702.., functions F07A..)
 -- CRM quotations and sales orders (menu rows M0703.., functions F07B..)
 -- CRM service: after-sales, maintenance, complaints, visits, activities (menu rows M0704.., functions F07C..)
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0704', 'M07', '客户服务', '4', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070401', 'M0704', '维护需求', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMaintenace, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070402', 'M0704', '客户往来', '2', '', 1, 'MELNEMEX.CRM.UI.FrmActivity, MELNEMEX.CRM', 'Starter');
 -- CRM records: follow-ups, contracts, invoices, products, competitors (menu rows M0705.., functions F07D..)
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0705', 'M07', '竞争对手', '5', '', 1, '', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070501', 'M0705', '竞争产品', '1', '', 1, 'MELNEMEX.CRM.UI.FrmCompetitiveProduct, MELNEMEX.CRM', 'Starter');

@@ -58,5 +58,13 @@ namespace MELNEMEX.CRM.BLL
             IMaintenace dal = this.baseDal as IMaintenace;
             return dal.GetYearList();
         }
+
+        /// <summary>
+        /// 按条件获取导出的全部数据 (all records of the condition, not one page)
+        /// </summary>
+        public System.Data.DataTable FindAllByExportDT(string condition)
+        {
+            return FindToDataTable(condition);
+        }
     }
 }

@@ -1,4 +1,3 @@
-using MELNEMEX.CRM.Factory;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
@@ -8,7 +7,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.CRM.Model;
 using MELNEMEX.CRM.IBLL;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
@@ -29,21 +27,21 @@ namespace MELNEMEX.CRM.UI
             Ti4oeP17PX = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230814);
             gw5oxHLncQ = "";
 
-            UcfVkZrL2n();
+            InitializeComponent();
             // The colour map has to be filled before any row is painted, or RowCellStyle finds no
             // colours.
             InitDictItem();
 
-            ohtoEumiia.OnPageChanged += new System.EventHandler(VQeV2jDhO5);
-            ohtoEumiia.OnStartExport += new System.EventHandler(cxqVb5sCO3);
+            ohtoEumiia.OnPageChanged += new System.EventHandler(winGridViewPager1_OnRefresh);
+            ohtoEumiia.OnStartExport += new System.EventHandler(exportButton_Click);
             // Each handler is attached only when the user holds the matching function, so without
             // it the pager action has no handler.
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230830)) || HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230860)))
-                ohtoEumiia.OnEditSelected += new System.EventHandler(M1JVne1MS7);
+                ohtoEumiia.OnEditSelected += new System.EventHandler(btnModify_Click);
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230890)))
-                ohtoEumiia.OnAddNew += new System.EventHandler(DNJVGS90mU);
+                ohtoEumiia.OnAddNew += new System.EventHandler(pager_OnAddNew);
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230918)))
-                ohtoEumiia.OnDeleteSelected += new System.EventHandler(ykFVJ4esE4);
+                ohtoEumiia.OnDeleteSelected += new System.EventHandler(btnBatchDelete_Click);
             ohtoEumiia.OnRefresh += new System.EventHandler(winGridViewPager1_OnRefresh);
             ohtoEumiia.AppendedMenu = l9soDqAVNX;
             ohtoEumiia.ShowLineNumber = true;
@@ -56,7 +54,7 @@ namespace MELNEMEX.CRM.UI
             // not hooked.
             foreach (System.Windows.Forms.Control control in ggxoXiaClf.Controls)
             {
-                control.KeyDown += new System.Windows.Forms.KeyEventHandler(zBSVtmkhKt);
+                control.KeyDown += new System.Windows.Forms.KeyEventHandler(text_KeyDown);
             }
 
             k4eV8C49gM.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230952));
@@ -86,8 +84,8 @@ namespace MELNEMEX.CRM.UI
         }
         public override void FormOnLoad()
         {
-            P2LV4yvDX1();
-            IZOVSHQ6sq();
+            InitTreeView();
+            LoadData();
         }
         private void gridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
         {
@@ -171,7 +169,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void winGridViewPager1_OnRefresh(object sender, System.EventArgs e)
         {
-            IZOVSHQ6sq();
+            LoadData();
         }
     }
 }

@@ -52,11 +52,11 @@ namespace MELNEMEX.CRM.UI
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.Add("OwnCustomerID", eu2oCPiXct.Text.Trim(), SqlOperator.Like);
-                sc.Add("ActTitle", zKVocl8SEV.Text.Trim(), SqlOperator.Like);
-                sc.AddDateCondition("PlanTime", qOaoicY9V2, vfkoFwlNd3);
-                sc.Add("CustomerName", ghboHGLuqp.Text.Trim(), SqlOperator.Like);
-                sc.Add("ActAddress", a9co5lIeAR.Text.Trim(), SqlOperator.Like);
+                sc.Add("Category", eu2oCPiXct.Text.Trim(), SqlOperator.Like);
+                sc.Add("Title", zKVocl8SEV.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("StartTime", qOaoicY9V2, vfkoFwlNd3);
+                sc.Add("Contact", ghboHGLuqp.Text.Trim(), SqlOperator.Like);
+                sc.Add("Note", a9co5lIeAR.Text.Trim(), SqlOperator.Like);
             }
 
             // The keyword is removed so the result can be passed on as a bare condition. Replace
@@ -102,12 +102,12 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void LoadData()
         {
-            ohtoEumiia.DisplayColumns = "ID,ActTitle,CustomerName,PlanTime";
+            ohtoEumiia.DisplayColumns = "ID,HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Place,Creator";
             ohtoEumiia.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
             string where = GetWhereCondition();
             // Paging uses the grid's own PagerInfo, so the current page and page size carry over
             // between reloads.
-            ohtoEumiia.LoadDataSource(new SortableBindingList<ActivityInfo>(BLLFactory<Activity>.Instance.FindWithPager(where, ohtoEumiia.PagerInfo)));
+            ohtoEumiia.DataSource = (new SortableBindingList<ActivityInfo>(BLLFactory<Activity>.Instance.FindWithPager(where, ohtoEumiia.PagerInfo)));
             ohtoEumiia.PrintTitle = "活动登记管理";
         }
 
@@ -118,7 +118,7 @@ namespace MELNEMEX.CRM.UI
             string Condition = GetWhereCondition();
             // Export uses the same condition as the list but FindAll ignores paging, so every
             // matching record is exported.
-            ohtoEumiia.AllToExport = BLLFactory<Activity>.Instance.FindAll(Condition);
+            ohtoEumiia.AllToExport = BLLFactory<Activity>.Instance.FindToDataTable(Condition);
         }
 
         private void FrmActivity_Enter(object sender, EventArgs e)
@@ -176,8 +176,8 @@ namespace MELNEMEX.CRM.UI
             // The template is expected as "<name>.xls" next to the executable.
             string templateFile = string.Format("{0}.xls", Ti4oeP17PX);
             FrmImportExcelData importData = new FrmImportExcelData();
-            importData.InitControlInfo(templateFile, Path.Combine(Application.StartupPath, templateFile));
-            importData.SaveDataToDB += new FrmImportExcelData.SaveDataHandler(importData_SaveDataToDB);
+            importData.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
+            importData.OnDataSave += new FrmImportExcelData.SaveDataHandler(importData_SaveDataToDB);
             importData.OnRefreshData += new EventHandler(importData_OnRefreshData);
             importData.ShowDialog();
         }
@@ -211,29 +211,24 @@ namespace MELNEMEX.CRM.UI
             DateTime dt;
 
             ActivityInfo info = new ActivityInfo();
-            info.CustomerID = cusinfo.ID;
-            info.ActTitle = sr["ActTitle"].ToString();
-            info.ActType = sr["ActType"].ToString();
-            info.ActAddress = sr["ActAddress"].ToString();
-            info.ActFactWho = sr["ActFactWho"].ToString();
+            info.Customer_ID = cusinfo.ID;
+            info.Title = sr["Title"].ToString();
+            info.Category = sr["Category"].ToString();
+            info.Place = sr["Place"].ToString();
+            info.Contact = sr["Contact"].ToString();
 
-            converted = DateTime.TryParse(sr["PlanTime"].ToString(), out dt);
+            converted = DateTime.TryParse(sr["StartTime"].ToString(), out dt);
             if (converted && dt > dtDefault)
             {
-                info.PlanTime = dt;
+                info.StartTime = dt;
             }
-            converted = DateTime.TryParse(sr["ActFactDate"].ToString(), out dt);
+            converted = DateTime.TryParse(sr["EndTime"].ToString(), out dt);
             if (converted && dt > dtDefault)
             {
-                info.ActFactDate = dt;
+                info.EndTime = dt;
             }
 
-            info.Achievement = sr["Achievement"].ToString();
-            info.Intention = sr["Intention"].ToString();
-            info.Visitor = sr["Visitor"].ToString();
-            info.Detail = sr["Detail"].ToString();
-            info.FollowUp = sr["FollowUp"].ToString();
-            info.FollowUpRemind = sr["FollowUpRemind"].ToString();
+            info.Content = sr["Content"].ToString();
             info.Note = sr["Note"].ToString();
 
             // Creator, department and company are taken from the logged-in user, not from the

@@ -18,14 +18,14 @@ namespace MELNEMEX.CRM.UI
 
         private void ToExcelItemClick(object sender, EventArgs e)
         {
-            string saveFilePath = DialogUtil.ShowSaveFileDialog(string.Format("请选择Excel文件{0}", Ti4oeP17PX));
+            string saveFilePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", Ti4oeP17PX));
             if (string.IsNullOrEmpty(saveFilePath))
             {
                 return;
             }
 
-            List<ActivityInfo> list = BLLFactory<Activity>.Instance.Find(GetExportCondition());
-            DataTable dt = DataTableHelper.CreateTable("序号|int,客户名称,点名编号,地点,对方联系人,抄单人,创建日期,点名结束时间,点名发生总费用,点名主题,关联项目,点名内容,点名结果,备注,所属部门");
+            List<ActivityInfo> list = BLLFactory<Activity>.Instance.Find(GetWhereCondition());
+            DataTable dt = DataTableHelper.CreateTable("序号|int,客户名称,点名编号,地点,对方联系人,抄单人,创建日期,点名结束时间,点名主题,点名内容,备注,所属部门");
             int i = 1;
             for (int index = 0; index < list.Count; index++)
             {
@@ -33,18 +33,15 @@ namespace MELNEMEX.CRM.UI
                 // The row number starts at 1 and follows the order of the query results.
                 row["序号"] = i++;
                 // This makes one customer-name lookup per exported activity.
-                row["客户名称"] = BLLFactory<Customer>.Instance.GetCustomerName(list[index].CustomerID);
-                row["点名编号"] = list[index].ActivityID;
-                row["地点"] = list[index].ActivityAddress;
-                row["对方联系人"] = list[index].ContactPerson;
+                row["客户名称"] = BLLFactory<Customer>.Instance.GetCustomerName(list[index].Customer_ID, null);
+                row["点名编号"] = list[index].HandNo;
+                row["地点"] = list[index].Place;
+                row["对方联系人"] = list[index].Contact;
                 row["抄单人"] = list[index].Creator;
                 row["创建日期"] = list[index].CreateTime;
-                row["点名结束时间"] = list[index].ActivityEndTime;
-                row["点名发生总费用"] = list[index].ActivityExpense;
-                row["点名主题"] = list[index].ActivityTheme;
-                row["关联项目"] = list[index].PeriodicField;
+                row["点名结束时间"] = list[index].EndTime;
+                row["点名主题"] = list[index].Title;
                 row["点名内容"] = list[index].Content;
-                row["点名结果"] = list[index].Result;
                 row["备注"] = list[index].Note;
                 row["所属部门"] = list[index].Dept_ID;
                 dt.Rows.Add(row);
@@ -59,17 +56,17 @@ namespace MELNEMEX.CRM.UI
 
                 if (!string.IsNullOrEmpty(error))
                 {
-                    DialogUtil.ShowWarningMessage(string.Format("导出Excel出现错误：{0}", error));
+                    MessageDxUtil.ShowWarning(string.Format("导出Excel出现错误：{0}", error));
                 }
-                else if (DialogUtil.ShowYesNoQuestionDialog("是否打开生成的Excel文件") == DialogResult.Yes)
+                else if (MessageDxUtil.ShowYesNoAndTips("是否打开生成的Excel文件") == DialogResult.Yes)
                 {
                     System.Diagnostics.Process.Start(saveFilePath);
                 }
             }
             catch (Exception ex)
             {
-                ExceptionHandler.HandleException(ex);
-                DialogUtil.ShowWarningMessage(ExceptionUtil.ExceptionMessage(ex));
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowWarning(ExceptionUtil.ExceptionMessage(ex));
             }
         }
 
@@ -82,8 +79,7 @@ namespace MELNEMEX.CRM.UI
                 hUCosoKUkZ = new FrmAdvanceSearch();
                 hUCosoKUkZ.FieldTypeTable = BLLFactory<Activity>.Instance.GetFieldTypeList();
                 hUCosoKUkZ.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
-                hUCosoKUkZ.SetDefaultColumnName("CreateTime");
-                hUCosoKUkZ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_frmAdvanceSearch_ConditionChanged);
+                                hUCosoKUkZ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_frmAdvanceSearch_ConditionChanged);
             }
             hUCosoKUkZ.Show();
         }
@@ -92,7 +88,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The new condition is stored before rebinding so BindData uses it.
             Mv4oOcQg8Z = e;
-            BindData();
+            LoadData();
         }
 
         private void m_Tv_AfterSelect(object sender, TreeViewEventArgs e)
@@ -102,12 +98,12 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 gw5oxHLncQ = "";
-                BindData();
+                LoadData();
             }
             else if (e.Node.Parent.Text != "历史调研记录")
             {
                 gw5oxHLncQ = e.Node.Tag.ToString();
-                BindData();
+                LoadData();
             }
             else
             {
@@ -115,16 +111,16 @@ namespace MELNEMEX.CRM.UI
                 // so int.Parse throws if that text is not a plain integer.
                 int year = int.Parse(e.Node.Tag.ToString());
                 SearchCondition condition = new SearchCondition();
-                // The range is half-open: for 2020 it is CreateTime >= 2020-01-01 and CreateTime <
+                // The range is half-open: for 2020 it is StartTime >= 2020-01-01 and StartTime <
                 // 2021-01-01, so every time on the last day of the year is included.
-                condition.Add("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                condition.Add("StartTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
 
-                condition.Add("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+                condition.Add("StartTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
 
                 // The "Where" keyword is stripped so this filter has the same bare-fragment shape
                 // as the theme node tags.
                 gw5oxHLncQ = condition.BuildConditionSql().Replace("Where", "");
-                BindData();
+                LoadData();
             }
         }
 
@@ -145,8 +141,8 @@ namespace MELNEMEX.CRM.UI
 
         private void menuSearch_Click(object sender, EventArgs e)
         {
-            // Null arguments are passed, so btnSearch_Click must not use sender or e.
-            btnSearch_Click(null, null);
+            // Null arguments are passed, so btnQuery_Click must not use sender or e.
+            btnQuery_Click(null, null);
         }
 
         #endregion
@@ -167,13 +163,13 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode tnWorkType = new TreeNode("调研主题", 2, 2);
             zKkoZJf1Lg.Nodes.Add(tnWorkType);
-            InitTreeNode(tnWorkType, 0, "ProjectSourceID");
+            InitTreeNode(tnWorkType, 0, "Category");
 
             TreeNode tnYear = new TreeNode("历史调研记录", 8, 8);
             zKkoZJf1Lg.Nodes.Add(tnYear);
 
             //年
-            List<string> YearDateNodeList = BLLFactory<Maintenace>.Instance.GetYearList();
+            List<string> YearDateNodeList = BLLFactory<Activity>.Instance.GetYearList();
             foreach (string str in YearDateNodeList)
             {
                 TreeNode yearChildNode = new TreeNode(str, 0, 0);
@@ -199,12 +195,12 @@ namespace MELNEMEX.CRM.UI
 
             foreach (DictDataInfo d in list)
             {
-                TreeNode tn = new TreeNode(d.DictDataText, imageIndex, imageIndex);
+                TreeNode tn = new TreeNode(d.Name, imageIndex, imageIndex);
 
                 parentNode.Nodes.Add(tn);
                 // The tag is a condition fragment such as " ProjectSourceID = 'X' " that
                 // m_Tv_AfterSelect uses as the filter.
-                tn.Tag = string.Format(" {0} = '{1}' ", actionColumn, d.DictDataID);
+                tn.Tag = string.Format(" {0} = '{1}' ", actionColumn, d.Value);
             }
         }
 

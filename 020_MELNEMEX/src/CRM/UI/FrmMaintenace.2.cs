@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using DevExpress.XtraEditors;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.DictionaryDx;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.UI.Controls;
@@ -120,13 +119,13 @@ namespace MELNEMEX.CRM.UI
             else
             {
                 sc = new SearchCondition();
-                sc.AddCondition("Maintenace.Code", this.OiHEi11NYw5.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Maintenace.Title", this.KaOEiM1XT2l.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Maintenace.Customer", this.DkEEinhJw7m.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Maintenace.Operator", this.XmWEiggloDC.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Maintenace.State", this.AmPEivdVjcG.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Maintenace.ChargeMan", this.fkREia7Vjut.Text.Trim(), SqlOperator.Like);
-                sc.AddDateCondition("Maintenace.MaintenaceTime", this.yKrEijb9CRb, this.xLdEikL9upU);
+                sc.AddCondition("HandNo", this.OiHEi11NYw5.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Title", this.KaOEiM1XT2l.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Category", this.DkEEinhJw7m.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Operator", this.XmWEiggloDC.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Status", this.AmPEivdVjcG.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Contact", this.fkREia7Vjut.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("OperateDate", this.yKrEijb9CRb, this.xLdEikL9upU);
             }
             // The builder's output is stripped of "Where" so the fragment can be passed to the BLL
             // finders; a non-empty rh7EiV9GVr4 then replaces the built condition entirely,
@@ -143,7 +142,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void SearchData()
         {
-            this.OQXEiUTdMFp.DisplayColumns = "Code,Title,Customer,MaintenaceTime,ChargeMan,State";
+            this.OQXEiUTdMFp.DisplayColumns = "HandNo,Title,Customer_ID,Category,Contact,ContactPhone,Status,Operator";
             this.OQXEiUTdMFp.ColumnNameAlias = BLLFactory<Maintenace>.Instance.GetColumnNameAlias();//定制特殊列的显示名称
             //检索数据列表！
             string strWhere = "";
@@ -153,7 +152,6 @@ namespace MELNEMEX.CRM.UI
             this.OQXEiUTdMFp.DataSource = new SortableBindingList<MaintenaceInfo>(listMaintenaceInfo);
             // The saved layout is applied after DataSource is set, so it is restored on every
             // search.
-            this.OQXEiUTdMFp.LoadLayout("FrmMaintenace");
 
         }
         private void btnFreeRefresh_Click(object sender, EventArgs e)
@@ -197,7 +195,7 @@ namespace MELNEMEX.CRM.UI
             string strPackagePath = string.Format("{0}-模板.xls", this.jdCEiyQYMJ6);
             FrmImportExcelData excelDataLoader = new FrmImportExcelData();
             excelDataLoader.SetTemplate(strPackagePath, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, strPackagePath));
-            excelDataLoader.SaveData += new FrmImportExcelData.SaveDataHandler(JyLEiXfl9Wi);
+            excelDataLoader.SaveData += new FrmImportExcelData.SaveDataHandler(SaveItem);
             // Rows are saved by JyLEiXfl9Wi; the grid is refreshed only when the import dialog
             // raises OnRefreshData.
             excelDataLoader.OnRefreshData += new EventHandler(ExcelDataLoader_SaveData);

@@ -32,7 +32,7 @@ namespace MELNEMEX.CRM.UI
                 m_FrmAdvanceSearch = new FrmAdvanceSearch();
                 m_FrmAdvanceSearch.FieldTypeTable = BLLFactory<MELNEMEX.CRM.BLL.Maintenace>.Instance.GetFieldTypeList();
                 m_FrmAdvanceSearch.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Maintenace>.Instance.GetColumnNameAlias();
-                m_FrmAdvanceSearch.DisplayColumns = "MaintenaceCode,CustomerCode,MaintenaceMan,MaintenaceDate,PromblemTypeCode,PromblemSource,Urgency,PromblemInfo,MaintenaceState,PromblemDisposal,MaintenaceStateInfo,Note";
+                m_FrmAdvanceSearch.DisplayColumns = "HandNo,Customer_ID,Title,Category,Contact,ContactPhone,Content,Status,Operator,OperateDate,Note";
                 m_FrmAdvanceSearch.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_FrmAdvanceSearch_ConditionChanged);
             }
             
@@ -47,7 +47,7 @@ namespace MELNEMEX.CRM.UI
             // The condition from the search form replaces the current one before rebinding, so the
             // grid and a later export both use it.
             m_SearchCondition = e;
-            BindData();
+            SearchData();
         }
         #endregion
 
@@ -70,30 +70,29 @@ namespace MELNEMEX.CRM.UI
             // A name with no matching customer aborts the save with an exception instead of
             // returning false, so callers importing many rows must catch it or the rest of the
             // batch is not saved.
-            CustomerInfo customerInfo = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.FindByName(customerName);
+            CustomerInfo customerInfo = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomeInfoByName(customerName);
             if (customerInfo == null)
                 throw new ArgumentException("客户名称不存在：" + customerName);
 
             DateTime defaultDate = Convert.ToDateTime("1900-01-01");
             MaintenaceInfo entityMaintenace = new MaintenaceInfo();
-            entityMaintenace.CustomerCode = customerInfo.ID;
-            entityMaintenace.MaintenaceCode = currItem["MaintenaceCode"].ToString();
-            entityMaintenace.MaintenaceMan = currItem["MaintenaceMan"].ToString();
-            entityMaintenace.PromblemTypeCode = currItem["PromblemTypeCode"].ToString();
-            entityMaintenace.PromblemSource = currItem["PromblemSource"].ToString();
-            entityMaintenace.Urgency = currItem["Urgency"].ToString();
-            entityMaintenace.PromblemInfo = currItem["PromblemInfo"].ToString();
-            entityMaintenace.MaintenaceState = currItem["MaintenaceState"].ToString();
-            entityMaintenace.PromblemDisposal = currItem["PromblemDisposal"].ToString();
-            entityMaintenace.MaintenaceStateInfo = currItem["MaintenaceStateInfo"].ToString();
+            entityMaintenace.Customer_ID = customerInfo.ID;
+            entityMaintenace.HandNo = currItem["HandNo"].ToString();
+            entityMaintenace.Title = currItem["Title"].ToString();
+            entityMaintenace.Category = currItem["Category"].ToString();
+            entityMaintenace.Contact = currItem["Contact"].ToString();
+            entityMaintenace.ContactPhone = currItem["ContactPhone"].ToString();
+            entityMaintenace.Content = currItem["Content"].ToString();
+            entityMaintenace.Status = currItem["Status"].ToString();
+            entityMaintenace.Operator = currItem["Operator"].ToString();
             entityMaintenace.Note = currItem["Note"].ToString();
 
             DateTime outDate;
             // A date that fails to parse, or equals 1900-01-01, leaves MaintenaceDate unset;
             // 1900-01-01 is treated as "no date" so placeholder values from the import do not get
             // stored.
-            if (DateTime.TryParse(currItem["MaintenaceDate"].ToString(), out outDate) && outDate != defaultDate)
-                entityMaintenace.MaintenaceDate = outDate;
+            if (DateTime.TryParse(currItem["OperateDate"].ToString(), out outDate) && outDate != defaultDate)
+                entityMaintenace.OperateDate = outDate;
 
             // Creator, department and company come from the signed-in user, not from the imported
             // row, so every saved request is owned by whoever runs the import.
@@ -113,15 +112,15 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string fullPath = FileDialogHelper.SaveExcel(string.Concat("客户维护需求", m_WhereSql));
+            string fullPath = FileDialogHelper.SaveExcel(string.Concat("客户维护需求", jdCEiyQYMJ6));
             if (string.IsNullOrEmpty(fullPath))
                 return;
 
             // The export queries again with the current condition instead of reading the grid, so
             // it includes every matching row, not just the visible page.
-            string where = GetConditionSql();
+            string where = GetStrWhere();
             List<MaintenaceInfo> list = BLLFactory<MELNEMEX.CRM.BLL.Maintenace>.Instance.Find(where);
-            DataTable dt = DataTableHelper.CreateTable("SequenceNo|int,CustomerName,MaintenaceCode,MaintenaceMan,PromblemTypeCode,PromblemSource,Urgency,PromblemInfo,MaintenaceState,PromblemDisposal,MaintenaceStateInfo,Note,MaintenaceDate");
+            DataTable dt = DataTableHelper.CreateTable("SequenceNo|int,CustomerName,HandNo,Title,Category,Contact,ContactPhone,Content,Status,Operator,Note,OperateDate");
 
             int number = 1;
             for (int j = 0; j < list.Count; j++)
@@ -132,18 +131,17 @@ namespace MELNEMEX.CRM.UI
                 d["SequenceNo"] = number++;
                 // This looks up the customer name once per row, so large exports make one lookup
                 // call for each exported request.
-                d["CustomerName"] = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(list[j].CustomerCode, null);
-                d["MaintenaceCode"] = list[j].MaintenaceCode;
-                d["MaintenaceMan"] = list[j].MaintenaceMan;
-                d["PromblemTypeCode"] = list[j].PromblemTypeCode;
-                d["PromblemSource"] = list[j].PromblemSource;
-                d["Urgency"] = list[j].Urgency;
-                d["PromblemInfo"] = list[j].PromblemInfo;
-                d["MaintenaceState"] = list[j].MaintenaceState;
-                d["PromblemDisposal"] = list[j].PromblemDisposal;
-                d["MaintenaceStateInfo"] = list[j].MaintenaceStateInfo;
+                d["CustomerName"] = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(list[j].Customer_ID, null);
+                d["HandNo"] = list[j].HandNo;
+                d["Title"] = list[j].Title;
+                d["Category"] = list[j].Category;
+                d["Contact"] = list[j].Contact;
+                d["ContactPhone"] = list[j].ContactPhone;
+                d["Content"] = list[j].Content;
+                d["Status"] = list[j].Status;
+                d["Operator"] = list[j].Operator;
                 d["Note"] = list[j].Note;
-                d["MaintenaceDate"] = list[j].MaintenaceDate;
+                d["OperateDate"] = list[j].OperateDate;
 
                 dt.Rows.Add(d);
             }

@@ -1,12 +1,8 @@
 using DevExpress.XtraEditors;
-using MELNEMEX.AttachmentDx;
 using MELNEMEX.CRM.Entity;
-using MELNEMEX.DictionaryDx;
 using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.Framework.BaseUIDx;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.SecurityDx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -41,7 +37,7 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode levelNode = new TreeNode("保养级别", 2, 2);
             this.hKJEi2tSV6H.Nodes.Add(levelNode);
-            AddSubDictType(levelNode, 0, "Level");
+            AddSubDictType(levelNode, 0, "Status");
 
             TreeNode bNode = new TreeNode("保养年列表", 8, 8);
             this.hKJEi2tSV6H.Nodes.Add(bNode);
@@ -57,7 +53,7 @@ namespace MELNEMEX.CRM.UI
             TreeNode aNode = new TreeNode("计划类型", 10, 10);
             this.hKJEi2tSV6H.Nodes.Add(aNode);
 
-            foreach (string id in BLLFactory<Maintenace>.Instance.GetFieldList("TypeName"))
+            foreach (string id in BLLFactory<Maintenace>.Instance.GetFieldList("Category"))
             {
                 string typeName = id.Trim();
                 // A name made only of whitespace would give a blank label, so the raw value is
@@ -70,7 +66,7 @@ namespace MELNEMEX.CRM.UI
                 TreeNode node = new TreeNode(typeName, 11, 11);
                 // Single quotes are doubled so a type name containing one still yields a valid SQL
                 // literal; the untrimmed value is matched.
-                node.Tag = string.Format("TypeName='{0}'", id.Replace("'", "''"));
+                node.Tag = string.Format("Category='{0}'", id.Replace("'", "''"));
                 aNode.Nodes.Add(node);
             }
 
@@ -100,7 +96,7 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 rh7EiV9GVr4 = "";
-                SklEc7aE1g0();
+                SearchData();
                 return;
             }
 
@@ -110,19 +106,19 @@ namespace MELNEMEX.CRM.UI
             {
                 code = Convert.ToInt32(e.Node.Tag.ToString());
                 condition = new SearchCondition();
-                // A plan counts for year N when it overlaps that year: it starts on or before 31
-                // Dec of N and ends on or after 1 Jan of N+1, as compared here.
-                condition.AddCondition("StartDate", Convert.ToDateTime(string.Format("{0}-12-31", code)), SqlOperator.LessThanOrEqual);
-                condition.AddCondition("EndDate", Convert.ToDateTime(string.Format("{0}-01-01", code + 1)), SqlOperator.MoreThanOrEqual);
+                // A request counts for year N when it was handled in that year: from 1 Jan of N up
+                // to, not including, 1 Jan of N+1.
+                condition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", code)), SqlOperator.MoreThanOrEqual);
+                condition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", code + 1)), SqlOperator.LessThan);
                 // Only the predicate is kept so it can be used as the grid filter; this removes
                 // every occurrence of "Where", not just the leading keyword.
                 rh7EiV9GVr4 = condition.BuildConditionSql().Replace("Where", "");
-                SklEc7aE1g0();
+                SearchData();
                 return;
             }
 
             rh7EiV9GVr4 = e.Node.Tag.ToString();
-            SklEc7aE1g0();
+            SearchData();
         }
 
         private void expandMenu_Click(object sender, EventArgs e)
@@ -142,7 +138,7 @@ namespace MELNEMEX.CRM.UI
 
         private void searchMenu_Click(object sender, EventArgs e)
         {
-            VuTEcrYUC6t(null, null);
+            btnFind_Click(null, null);
         }
     }
 }

@@ -24,21 +24,21 @@ namespace MELNEMEX.CRM.UI
             // gridView1_RowCellStyle already has it.
             StateList();
 
-            this.OQXEiUTdMFp.OnPageChanged += new EventHandler(iCqEcdpBXum);
-            this.OQXEiUTdMFp.OnStartExport += new EventHandler(CrKEcNtSps8);
+            this.OQXEiUTdMFp.OnPageChanged += new EventHandler(winGridViewPager1_OnRefresh);
+            this.OQXEiUTdMFp.OnStartExport += new EventHandler(winGridViewPager1_OnFindSQL);
             // Either of the two rights wires up editing. Without a right, the handler is never
             // attached, so that pager action does nothing.
             if (HasFunction("") || HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnEditSelected += new EventHandler(aSvEclMoJRs);
+                this.OQXEiUTdMFp.OnEditSelected += new EventHandler(tsmiEdit_Click);
             }
             if (HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnDeleteSelected += new EventHandler(J8hEcoivhg5);
+                this.OQXEiUTdMFp.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
             }
             if (HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnAddNew += new EventHandler(UUKEcynSqHM);
+                this.OQXEiUTdMFp.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
             }
             this.OQXEiUTdMFp.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
             this.OQXEiUTdMFp.AppendedMenu = this.u1AEiZDExCB;
@@ -53,7 +53,7 @@ namespace MELNEMEX.CRM.UI
             foreach (Control control in this.APDEifkTqP8.Controls)
             {
                 // Controls holds only direct children, so nested controls get no KeyUp handler.
-                control.KeyUp += new KeyEventHandler(j4PEczHT9lu);
+                control.KeyUp += new KeyEventHandler(editor_KeyDown);
             }
 
             this.jwpEiCkeeG8.Enabled = HasFunction("");
@@ -69,8 +69,8 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         public override void FormOnLoad()
         {
-            Bo8EiFcdIBL();
-            SklEc7aE1g0();
+            MakeTreevisibles();
+            SearchData();
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace MELNEMEX.CRM.UI
             if (e.Column.FieldName == "" || e.Column.FieldName == "" || e.Column.FieldName == "")
             {
                 if (e.Value == null) return;
-                e.DisplayText = CrmSwitchHelper.GetUserName(e.Value.ToString());
+                e.DisplayText = SecurityHelper.GetFullNameByID(e.Value.ToString());
             }
         }
 
@@ -180,7 +180,7 @@ namespace MELNEMEX.CRM.UI
 
         private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
         {
-            SklEc7aE1g0();
+            SearchData();
         }
         #endregion
     }

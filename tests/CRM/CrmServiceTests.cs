@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.UI;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+
+namespace Enterprise.Tests.CRM
+{
+    /// <summary>
+    /// The service screens (maintenance requests, activities, after-sales service, complaints, visits) opened as the
+    /// Starter opens them, on its database: list and page, search, add and edit through their dialogs, delete,
+    /// export.
+    /// </summary>
+    [Collection("Starter database")]
+    public class CrmServiceTests
+    {
+        private static CustomerInfo Login()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin" };
+            Cache.Instance["LoginUserInfo"] = user;
+            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
+            CustomerInfo customer = new CustomerInfo { Name = "service " + Guid.NewGuid().ToString("N"), HandNo = "S1" };
+            BLLFactory<Customer>.Instance.Insert(customer);
+            return customer;
+        }
+
+        /// <summary>While the screen runs a handler: the edit dialog gets <paramref name="fill"/> and then OK, a
+        /// question is answered Yes, any other message box is closed.</summary>
+        private static Timer AnswerDialogs(Form screen, Action<BaseEditForm> fill, List<string> messages)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open == screen || !open.Visible)
+                        continue;
+                    BaseEditForm dialog = open as BaseEditForm;
+                    if (dialog != null)
+                    {
+                        fill(dialog);
+                        Field<SimpleButton>(dialog, "btnOK").PerformClick();
+                        if (dialog.Visible)
+                            dialog.Close();
+                        continue;
+                    }
+                    messages.Add(open.Text + ":" + string.Join("|", open.Controls.Cast<Control>().Select(c => c.Text)));
+                    open.DialogResult = DialogResult.Yes;
+                    open.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+
+        private static void Focus(WinGridViewPager pager, string id)
+        {
+            for (int i = 0; i < pager.gridView1.RowCount; i++)
+            {
+                if (pager.gridView1.GetRowCellValue(i, "ID").ToString() == id)
+                    pager.gridView1.FocusedRowHandle = i;
+            }
+            Assert.Equal(id, pager.gridView1.GetFocusedRowCellValue("ID"));
+        }
+
+        [Fact]
+        public void MaintenanceRequestsAreListedPagedAndSearched()
+        {
+            CustomerInfo customer = Login();
+            string title = "repair " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX" + i, Title = title, CreateTime = DateTime.Now });
+            BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX9", Title = "other", CreateTime = DateTime.Now });
+
+            using (FrmMaintenace form = new FrmMaintenace())
+            {
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                pager.PagerInfo.PageSize = 2;
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnFind_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+            }
+        }
+
+        [Fact]
+        public void AMaintenanceRequestIsAddedEditedAndDeletedThroughTheList()
+        {
+            CustomerInfo customer = Login();
+            string title = "repair " + Guid.NewGuid().ToString("N");
+            List<string> messages = new List<string>();
+            using (FrmMaintenace form = new FrmMaintenace())
+            using (Timer timer = AnswerDialogs(form, dialog =>
+            {
+                if (string.IsNullOrEmpty(dialog.ID))
+                {
+                    ((FrmEditMaintenace)dialog).CustomerID = customer.ID;
+                    Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
+                    Field<TextEdit>(dialog, "txtHandNo").Text = "WX-new";
+                    Field<TextEdit>(dialog, "txtTitle").Text = title;
+                }
+                else
+                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
+            }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtTitle").Text = title;
+
+                Click(form, "btnNew_Click");
+                MaintenaceInfo added = BLLFactory<Maintenace>.Instance.Find("Title = '" + title + "'").Single();
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.Equal(1, pager.gridView1.RowCount);
+
+                Focus(pager, added.ID);
+                Click(form, "tsmiEdit_Click");
+                Assert.Equal(title + " edited", BLLFactory<Maintenace>.Instance.FindByID(added.ID).Title);
+
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnFind_Click");
+                Focus(pager, added.ID);
+                pager.gridView1.SelectRow(pager.gridView1.FocusedRowHandle);
+                Click(form, "winGridViewPager1_OnDeleteSelected");
+                Assert.Null(BLLFactory<Maintenace>.Instance.FindByID(added.ID));
+            }
+        }
+
+        [Fact]
+        public void MaintenanceRequestsAreExportedForTheSearch()
+        {
+            CustomerInfo customer = Login();
+            string title = "repair " + Guid.NewGuid().ToString("N");
+            BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX1", Title = title, CreateTime = DateTime.Now });
+            using (FrmMaintenace form = new FrmMaintenace())
+            {
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "winGridViewPager1_OnFindSQL");
+                DataTable all = Assert.IsType<DataTable>(Field<WinGridViewPager>(form, "winGridViewPager1").AllToExport);
+                Assert.Equal(title, Assert.Single(all.Rows.Cast<DataRow>())["Title"]);
+            }
+        }
+
+        [Fact]
+        public void ActivitiesAreListedPagedAndSearched()
+        {
+            CustomerInfo customer = Login();
+            string title = "visit " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<Activity>.Instance.Insert(new ActivityInfo { Customer_ID = customer.ID, HandNo = "HD" + i, Title = title, StartTime = DateTime.Now, CreateTime = DateTime.Now });
+            BLLFactory<Activity>.Instance.Insert(new ActivityInfo { Customer_ID = customer.ID, HandNo = "HD9", Title = "other", StartTime = DateTime.Now, CreateTime = DateTime.Now });
+
+            using (FrmActivity form = new FrmActivity())
+            {
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.True(pager.PagerInfo.RecordCount >= 4);
+                pager.PagerInfo.PageSize = 2;
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnQuery_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+            }
+        }
+
+        [Fact]
+        public void AnActivityIsAddedAndEditedThroughItsDialog()
+        {
+            CustomerInfo customer = Login();
+            string title = "visit " + Guid.NewGuid().ToString("N");
+            List<string> messages = new List<string>();
+            using (FrmActivity form = new FrmActivity())
+            using (Timer timer = AnswerDialogs(form, dialog =>
+            {
+                if (string.IsNullOrEmpty(dialog.ID))
+                {
+                    ((FrmEditActivity)dialog).CustomerID = customer.ID;
+                    Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
+                    Field<TextEdit>(dialog, "txtHelper").Text = "HD-new";
+                    Field<TextEdit>(dialog, "txtTitle").Text = title;
+                }
+                else
+                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
+            }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtTitle").Text = title;
+
+                Click(form, "btnAdd_Click");
+                ActivityInfo added = BLLFactory<Activity>.Instance.Find("Title = '" + title + "'").Single();
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.Equal(1, pager.gridView1.RowCount);
+
+                Focus(pager, added.ID);
+                Click(form, "btnModify_Click");
+                Assert.Equal(title + " edited", BLLFactory<Activity>.Instance.FindByID(added.ID).Title);
+            }
+        }
+    }
+}
