@@ -19,21 +19,21 @@ namespace MELNEMEX.Hotel.UI
             }
             // Only a room with an open order gets its lists filled; without one the form stays
             // empty.
-            this.PHaCxXhZTp = (TeaOrderInfo)Hotel.BLL.BLLFactory<Hotel.BLL.TeaOrder>.Instance.GetTeaOrderByTeaIdIng(this.RoomInfo.Tea_ID);
-            if (this.PHaCxXhZTp == null)
+            this.model = (TeaOrderInfo)Hotel.BLL.BLLFactory<Hotel.BLL.TeaOrder>.Instance.GetCurrentOrder(this.RoomInfo.RoomNo);
+            if (this.model == null)
             {
                 return;
             }
-            this.so2CwicuFt.Text = this.RoomInfo.Tea_ID;
-            this.eW1CFcyswo.Text = string.Format("{0} {1}", this.RoomInfo.Tea_ID, this.eW1CFcyswo.Text);
+            this.lblRoomNo.Text = this.RoomInfo.RoomNo;
+            this.groupBox3.Text = string.Format("{0} {1}", this.RoomInfo.RoomNo, this.groupBox3.Text);
             this.InitGoodsListViewHeader();
             this.InitGoodsTypeTreeHeader();
             this.InitConsumeListViewHeader();
         }
         private void InitConsumeListViewHeader()
         {
-            this.jDRCXCu9ms = this.LoadConsumption(this.RoomInfo);
-            this.q0SCJpAfnr.Text = string.Format("{0}", (object)this.jDRCXCu9ms);
+            this.sum = this.LoadConsumption(this.RoomInfo);
+            this.q0SCJpAfnr.Text = string.Format("{0}", (object)this.sum);
         }
         /// <summary>
         /// Rebuilds the bill grid for the room and returns its total; with no room the grid is left
@@ -44,22 +44,22 @@ namespace MELNEMEX.Hotel.UI
             decimal money = 0.0m;
             if (roomInfo == null)
             {
-                this.jDRCXCu9ms = money;
+                this.sum = money;
                 return money;
             }
-            List<TeaConsumerListInfo> list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaSuite>.Instance.GetAllConsumption(roomInfo.Tea_ID);
+            List<TeaConsumerListInfo> list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaSuite>.Instance.GetAllConsumption(roomInfo.RoomNo);
             this.Y0TCrwInPr.Items.Clear();
             foreach (TeaConsumerListInfo info in list)
             {
-                ListViewItem item = new ListViewItem(info.GoodsName);
-                item.SubItems.Add(info.GoodsSku);
+                ListViewItem item = new ListViewItem(info.ItemName);
+                item.SubItems.Add(info.ItemNo);
                 item.SubItems.Add(info.Price.ToString("0.00"));
-                item.SubItems.Add(info.Unit.ToString());
+                item.SubItems.Add(info.ItemType);
                 item.SubItems.Add(info.Quantity.ToString());
-                item.SubItems.Add(info.Totalcosts.ToString("0.00"));
-                item.SubItems.Add(info.CurDate.ToString());
-                item.SubItems.Add(info.SK_Name);
-                item.SubItems.Add(info.Remark);
+                item.SubItems.Add(info.Amount.ToString("0.00"));
+                item.SubItems.Add(info.BeginTime.ToString());
+                item.SubItems.Add(info.Creator);
+                item.SubItems.Add(info.Waiter);
                 item.Tag = info;
                 // A negative quantity marks a returned or cancelled line; it is shown in red and
                 // its negative total still lowers the sum below.
@@ -70,9 +70,9 @@ namespace MELNEMEX.Hotel.UI
                 this.Y0TCrwInPr.Items.Add(item);
                 // The total is the sum of each line's stored cost, not price times quantity, so it
                 // matches whatever the bill records.
-                money = money + info.Totalcosts;
+                money = money + info.Amount;
             }
-            this.jDRCXCu9ms = money;
+            this.sum = money;
             return money;
         }
         private void InitGoodsListViewHeader()
@@ -90,8 +90,8 @@ namespace MELNEMEX.Hotel.UI
             }
             foreach (TeaGoodsInfo info in list)
             {
-                ListViewItem item = new ListViewItem(info.SKUCode);
-                item.SubItems.Add(info.GoodsName);
+                ListViewItem item = new ListViewItem(info.ID.ToString());
+                item.SubItems.Add(info.Name);
                 item.SubItems.Add(info.Price.ToString("0.00"));
                 item.SubItems.Add(info.Stock.ToString());
                 item.Tag = info;
@@ -100,29 +100,29 @@ namespace MELNEMEX.Hotel.UI
         }
         private void InitGoodsTypeTreeHeader()
         {
-            this.kFQCNXxtVZ.Nodes.Clear();
+            this.tv_class.Nodes.Clear();
             // Updates are suspended while every type and its goods are added, then the tree is
             // expanded once at the end.
-            this.kFQCNXxtVZ.BeginUpdate();
+            this.tv_class.BeginUpdate();
             List<TeaGoodsTypeInfo> list = (List<TeaGoodsTypeInfo>)Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoodsType>.Instance.GetAll();
             foreach (TeaGoodsTypeInfo typeInfo in list)
             {
-                TreeNode node = new TreeNode(typeInfo.TypeName, 0, 0);
-                this.kFQCNXxtVZ.Nodes.Add(node);
+                TreeNode node = new TreeNode(typeInfo.GoodsType, 0, 0);
+                this.tv_class.Nodes.Add(node);
 
                 // Goods are looked up by type name, so a type only shows goods whose type text
                 // matches its name.
-                List<TeaGoodsInfo> goodsListInfo = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByGoodsType(typeInfo.TypeName);
+                List<TeaGoodsInfo> goodsListInfo = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByGoodsType(typeInfo.GoodsType);
                 foreach (TeaGoodsInfo goodsInfo in goodsListInfo)
                 {
-                    string title = string.Format("{0} ({1})", goodsInfo.GoodsName, (object)goodsInfo.Price);
+                    string title = string.Format("{0} ({1})", goodsInfo.Name, (object)goodsInfo.Price);
                     TreeNode goodsNode = new TreeNode(title, 1, 1);
                     goodsNode.Tag = goodsInfo;
                     node.Nodes.Add(goodsNode);
                 }
             }
-            this.kFQCNXxtVZ.EndUpdate();
-            this.kFQCNXxtVZ.ExpandAll();
+            this.tv_class.EndUpdate();
+            this.tv_class.ExpandAll();
         }
         private void SearchGoodsHandler(object sender, EventArgs e)
         {
@@ -141,14 +141,14 @@ namespace MELNEMEX.Hotel.UI
             // The first search hit is matched to its tree node by goods ID, so the tree jumps to
             // the same goods; when the goods are in no loaded type, the selection is cleared.
             TreeNode SelectNode = findNodeById(info.ID);
-            this.kFQCNXxtVZ.ExpandAll();
-            this.kFQCNXxtVZ.SelectedNode = SelectNode;
+            this.tv_class.ExpandAll();
+            this.tv_class.SelectedNode = SelectNode;
         }
         private TreeNode findNodeById(int goodsId)
         {
             // Only two levels are searched, matching the type-then-goods layout built in
             // InitGoodsTypeTreeHeader.
-            foreach (TreeNode parentNode in this.kFQCNXxtVZ.Nodes)
+            foreach (TreeNode parentNode in this.tv_class.Nodes)
             {
                 foreach (TreeNode currentNode in parentNode.Nodes)
                 {
@@ -185,7 +185,7 @@ namespace MELNEMEX.Hotel.UI
             int quantity = Convert.ToInt32(this.txtQuantity.Text);
             if (info != null)
             {
-                nOyefQVkIe(info);
+                AddGoods(info);
             }
             // Reloading the consumption list after the add is what brings the bill grid and the
             // running total up to date.

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
+using MELNEMEX.OrderWater.Commons;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -12,55 +13,38 @@ namespace MELNEMEX.Hotel.UI
     {
         #region Event
 
-        private void btnAdd_Click(object sender, EventArgs e)
-        {
-            foreach (ListViewItem item in j9WCss2Eb1.SelectedItems)
-            {
-                TeaGoodsInfo goodsInfo = item.Tag as TeaGoodsInfo;
-                if (goodsInfo == null) continue;
-                AddGoods(goodsInfo);
-            }
-            BindOrderList();
-        }
-
         private void AddGoods(MELNEMEX.Hotel.Entity.TeaGoodsInfo info)
         {
             // Throws FormatException on non-numeric text; nothing here checks for zero or negative
             // input, so whatever parses is recorded and taken off stock as is.
             int qty = Convert.ToInt32(txtQuantity.Text);
             MELNEMEX.Hotel.Entity.TeaConsumerListInfo list = new MELNEMEX.Hotel.Entity.TeaConsumerListInfo();
-            // The consumer id is the drink name followed by the quantity, so two additions of the
-            // same drink with the same quantity produce the same id.
-            list.ConsumerId = info.ItemName + qty.ToString();
-            list.GoodsId = info.ItemName;
-            list.ItemName = info.ItemName;
-            list.UnitPrice = info.SalePrice;
-            // Ties the new line to the table's current order; the selected room's item name is
-            // stored alongside it.
-            list.OrderId = PHaCxXhZTp.OrderId;
-            list.ConsumerDate = DateTime.Now;
-            list.EditTime = DateTime.Now;
-            list.Unit = info.Unit;
-            list.RoomNo = RoomInfo.ItemName;
+            list.ItemNo = info.ID.ToString();
+            list.ItemName = info.Name;
+            list.Price = info.Price;
+            // Ties the new line to the table's current order.
+            list.Order_ID = model.ID;
+            list.BeginTime = DateTime.Now;
+            list.RoomNo = RoomInfo.RoomNo;
             // A discount of 1 keeps the full unit price for drinks added here.
             list.Discount = 1;
-            list.Summary = "加订";
-            list.WorkOrder = Portal.gc.LoginInfo.AbbName;
+            list.Waiter = "加订";
+            list.Creator = Portal.gc.LoginInfo.FullName;
             list.Quantity = qty;
-            list.RemarkInfo = info.ItemCategory;
+            list.ItemType = info.TypeID;
             // The consumption record is inserted before stock is reduced; if the stock update
             // throws, the record stays and stock is not adjusted.
             MELNEMEX.Hotel.BLL.BLLFactory<MELNEMEX.Hotel.BLL.TeaConsumerList>.Instance.Insert(list);
             //减少库存，增加消费
-            BLLFactory<TeaGoods>.Instance.UpdateStock(list.GoodsId, list.ItemName, -qty);
+            BLLFactory<TeaGoods>.Instance.UpdateStock(list.ItemNo, list.ItemName, -qty);
             // Resets the quantity box after each drink, so in a multi-select add only the first
             // drink uses the quantity the user typed.
-            txtQuantity.Text = "<unreadable 5>";
+            txtQuantity.Text = "1";
         }
 
         private void tvGoods_DoubleClick(object sender, EventArgs e)
         {
-            TreeNode node = kFQCNXxtVZ.SelectedNode;
+            TreeNode node = tv_class.SelectedNode;
             // Category nodes carry no tag and are ignored; SelectedNode is assumed non-null on
             // double-click.
             if (node.Tag == null) return;
@@ -70,7 +54,7 @@ namespace MELNEMEX.Hotel.UI
                 AddGoods(goodInfo);
             }
             // The order list is rebound even when the tag was not a drink.
-            BindOrderList();
+            InitConsumeListViewHeader();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -127,29 +111,29 @@ namespace MELNEMEX.Hotel.UI
                     int quty = Convert.ToInt32(cfrm.txtBackCount.Text);
                     string reason = cfrm.txtReason.Text;
                     // The order id is set from the current order before the return is recorded.
-                    consumerInfo.OrderId = PHaCxXhZTp.OrderId;
+                    consumerInfo.Order_ID = model.ID;
                     bool returnitem = BLL.BLLFactory<TeaSuite>.Instance.BackTeaOrder(consumerInfo, quty, reason);
                     if (returnitem)
                     {
                         //增加库存，减少消费
-                        BLLFactory<TeaGoods>.Instance.UpdateStock(consumerInfo.GoodsId, consumerInfo.ItemName, quty);
-                        Msg.Show("酒水退订成功！");
+                        BLLFactory<TeaGoods>.Instance.UpdateStock(consumerInfo.ItemNo, consumerInfo.ItemName, quty);
+                        MessageUtil.ShowTips("酒水退订成功！");
                     }
                     else
                     {
-                        Msg.Warning("酒水退订不成功,请验证消费记录或单位余额,如还有问题请及时联系管理员。");
+                        MessageUtil.ShowWarning("酒水退订不成功,请验证消费记录或单位余额,如还有问题请及时联系管理员。");
                     }
                     //刷新
-                    RefreshRoomInfo(RoomInfo);
+                    LoadConsumption(RoomInfo);
                 }
                 catch (Exception ex)
                 {
-                    App.Logger.Error(ex);
-                    Msg.Error(ExceptionHelper.GetExceptionDetail(ex));
+                    LogTextHelper.Error(ex);
+                    MessageUtil.ShowError(ex.Message);
                 }
 
             }
-            BindOrderList();
+            InitConsumeListViewHeader();
         }
 
         /// <summary>
@@ -167,7 +151,7 @@ namespace MELNEMEX.Hotel.UI
             consumerInfo = item.Tag as TeaConsumerListInfo;
             if (consumerInfo == null) return;
             FrmTeaTransferOrder cfrm = new FrmTeaTransferOrder();
-            cfrm.lblRoomNo.Text = RoomInfo.ItemName;
+            cfrm.lblRoomNo.Text = RoomInfo.RoomNo;
             cfrm.lblAmount.Text = consumerInfo.Amount.ToString("C");
             cfrm.lblItemName.Text = consumerInfo.ItemName;
             if (cfrm.ShowDialog() == DialogResult.OK)
@@ -176,25 +160,25 @@ namespace MELNEMEX.Hotel.UI
                 {
                     // Moves the line from this room to the room typed in the dialog; a false
                     // result means the move was refused.
-                    bool eitem = BLLFactory<MELNEMEX.Hotel.BLL.TeaSuite>.Instance.ChageTeaTable(cfrm.txtTargetRoom.Text, RoomInfo.ItemName, consumerInfo);
+                    bool eitem = BLLFactory<MELNEMEX.Hotel.BLL.TeaSuite>.Instance.ChageTeaTable(cfrm.txtTargetRoom.Text, RoomInfo.RoomNo, consumerInfo);
                     if (eitem)
                     {
-                        Msg.Show("转台成功！");
+                        MessageUtil.ShowTips("转台成功！");
                     }
                     else
                     {
-                        Msg.Warning("转台不成功,请验证挂账房是否存在问题或单位余额,如还有问题请及时联系管理员。");
+                        MessageUtil.ShowWarning("转台不成功,请验证挂账房是否存在问题或单位余额,如还有问题请及时联系管理员。");
                     }
                     //刷新
-                    RefreshRoomInfo(RoomInfo);
+                    LoadConsumption(RoomInfo);
                 }
                 catch (Exception ex)
                 {
-                    App.Logger.Error(ex);
-                    Msg.Error(ExceptionHelper.GetExceptionDetail(ex));
+                    LogTextHelper.Error(ex);
+                    MessageUtil.ShowError(ex.Message);
                 }
             }
-            BindOrderList();
+            InitConsumeListViewHeader();
         }
 
         #endregion 

@@ -121,5 +121,29 @@ namespace Enterprise.Tests.Hotel
             Assert.Equal(KTVSuiteStatus.Clean, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01").Status);
             Assert.Equal(4m, BLLFactory<KTVMoneyDetail>.Instance.GetAll()[0].Cash);
         }
+
+        [Fact]
+        public void TeaConsumptionGoesOnTheTablesOpenOrderTakesStockAndTotalsTheList()
+        {
+            BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaGoodsType>.Instance.Insert(new TeaGoodsTypeInfo { GoodsType = "茶" });
+            BLLFactory<TeaGoods>.Instance.Insert(new TeaGoodsInfo { Name = "龙井", TypeID = "茶", Price = 20, Stock = 30 });
+            TeaGoodsInfo goods = BLLFactory<TeaGoods>.Instance.FindByGoodsType("茶")[0];
+            using (FrmAddTeaConsume form = new FrmAddTeaConsume())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Call(form, "FrmAddTeaConsume_Load", null, EventArgs.Empty);
+                form.txtQuantity.Text = "2";
+                Call(form, "AddGoods", goods);
+                Call(form, "InitConsumeListViewHeader");
+
+                Assert.Equal(40m, Field<decimal>(form, "sum"));
+                Assert.Equal(1, Field<ListView>(form, "Y0TCrwInPr").Items.Count);
+            }
+            TeaConsumerListInfo line = BLLFactory<TeaSuite>.Instance.GetAllConsumption("T01")[0];
+            Assert.Equal("龙井", line.ItemName);
+            Assert.Equal(40m, line.Amount);
+            Assert.Equal(28, BLLFactory<TeaGoods>.Instance.FindByID(goods.ID).Stock);
+        }
     }
 }

@@ -14,6 +14,15 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 某类别的商品
+        /// </summary>
+        public List<TeaGoodsInfo> FindByGoodsType(string goodsType)
+        {
+            return baseDal.ToList(MELNEMEX.Hotel.DALSQLite.HotelDb.GetDataTable("SELECT * FROM TeaGoods WHERE TypeID=@type ORDER BY ID",
+                new Dictionary<string, object> { { "@type", goodsType } }));
+        }
+
+        /// <summary>
         /// 改变商品库存（按商品编号；数量为负即减少）
         /// </summary>
         public bool UpdateStock(string itemNo, string itemName, int quantity)
