@@ -1215,8 +1215,9 @@ INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, Winfo
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070401', 'M0704', '维护需求', '1', '', 1, 'MELNEMEX.CRM.UI.FrmMaintenace, MELNEMEX.CRM', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070402', 'M0704', '客户往来', '2', '', 1, 'MELNEMEX.CRM.UI.FrmActivity, MELNEMEX.CRM', 'Starter');
 -- CRM records: follow-ups, contracts, invoices, products, competitors (menu rows M0705.., functions F07D..)
-INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0705', 'M07', '竞争对手', '5', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0705', 'M07', '客户记录', '5', '', 1, '', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070501', 'M0705', '竞争产品', '1', '', 1, 'MELNEMEX.CRM.UI.FrmCompetitiveProduct, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070502', 'M0705', '发票管理', '2', '', 1, 'MELNEMEX.CRM.UI.FrmInvoice, MELNEMEX.CRM', 'Starter');
 -- CRM address books (menu rows M0706.., functions F07E..)
 -- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0707', 'M07', '档案字典', '7', '', 1, '', 'Starter');

@@ -16,8 +16,9 @@ using Xunit;
 namespace Enterprise.Tests.CRM
 {
     /// <summary>
-    /// The competitive product list (竞争产品) opened as the Starter opens it: its competitor tree and search boxes
-    /// filter the paged list, its dialog adds and edits, and it deletes, exports and imports products.
+    /// The competitive product list (竞争产品) and the invoice list (发票管理) opened as the Starter opens them: the
+    /// product list's competitor tree and search boxes filter the paged list, its dialog adds and edits, and it
+    /// deletes, exports and imports products; the invoice list pages, its tree filters it, it exports and imports.
     /// </summary>
     [Collection("Starter database")]
     public class CrmRecordsTests
@@ -183,6 +184,98 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(first.ID, imported.Competitor_ID);
                 Assert.NotEqual((string)row["ID"], imported.ID);
                 Assert.Equal(4, BLLFactory<CompetitiveProduct>.Instance.GetRecordCount());
+            }
+        }
+
+        private static FrmInvoice OpenInvoices(out CustomerInfo customer)
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin", DeptId = "3", CompanyId = "2" };
+            AppSession.LoginSession = user;
+            Cache.Instance["LoginUserInfo"] = user;
+            BLLFactory<Invoice>.Instance.DeleteByCondition("1=1");
+            customer = new CustomerInfo { Name = "invoice customer", HandNo = "C1" };
+            BLLFactory<Customer>.Instance.Insert(customer);
+            foreach (string number in new[] { "F-1", "F-2", "F-3" })
+                BLLFactory<Invoice>.Instance.Insert(new InvoiceInfo { Customer_ID = customer.ID, InvoiceNo = number, InvoiceTitle = "title " + number, InvoiceDate = DateTime.Now });
+            FrmInvoice form = new FrmInvoice();
+            form.FormOnLoad();
+            return form;
+        }
+
+        [Fact]
+        public void TheInvoiceListPagesAndItsNumberNodesFilterIt()
+        {
+            CustomerInfo customer;
+            using (FrmInvoice form = OpenInvoices(out customer))
+            {
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.Equal(3, pager.gridView1.RowCount);
+
+                pager.PagerInfo.PageSize = 2;
+                Invoke(form, "btnSearch_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(2, pager.PagerInfo.PageCount);
+
+                TreeView tree = Field<TreeView>(form, "treeView1");
+                TreeNode numbers = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "按发票编号");
+                TreeNode second = numbers.Nodes.Cast<TreeNode>().Single(n => n.Text == "F-2");
+                typeof(FrmInvoice).GetMethod("tvCategoryInfo_AfterSelect", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { tree, new TreeViewEventArgs(second) });
+                Assert.Equal(1, pager.gridView1.RowCount);
+                Assert.Equal("F-2", pager.gridView1.GetRowCellValue(0, "InvoiceNo"));
+
+                Invoke(form, "winGridViewPager1_OnStartExport");
+                Assert.Equal("F-2", Assert.Single(Assert.IsAssignableFrom<System.Collections.Generic.List<InvoiceInfo>>(pager.AllToExport)).InvoiceNo);
+            }
+        }
+
+        [Fact]
+        public void AnInvoiceAddedFromTheListIsSavedForTheChosenCustomer()
+        {
+            CustomerInfo customer;
+            using (FrmInvoice form = OpenInvoices(out customer))
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (FrmEditInvoice dialog in Application.OpenForms.OfType<FrmEditInvoice>().Where(f => f.Visible).ToList())
+                    {
+                        // what the dialog's customer picker sets
+                        dialog.CustomerID = customer.ID;
+                        Field<TextEdit>(dialog, "txtInvoiceTitle").Text = "added title";
+                        Field<TextEdit>(dialog, "txtInvoiceNo").Text = "F-4";
+                        ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    }
+                };
+                timer.Start();
+                Invoke(form, "BtnAdd_ItemClick");
+                InvoiceInfo added = BLLFactory<Invoice>.Instance.Find("InvoiceNo='F-4'").Single();
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.Equal("added title", added.InvoiceTitle);
+                Assert.Equal(4, Field<WinGridViewPager>(form, "winGridViewPager1").gridView1.RowCount);
+            }
+        }
+
+        [Fact]
+        public void AnImportedInvoiceRowIsSavedForItsCustomer()
+        {
+            CustomerInfo customer;
+            using (FrmInvoice form = OpenInvoices(out customer))
+            {
+                DataTable sheet = new DataTable();
+                sheet.Columns.Add("Customer_ID");
+                sheet.Columns.Add("InvoiceNo");
+                sheet.Columns.Add("TotalMoney");
+                sheet.Rows.Add(customer.ID, "F-9", "12.5");
+                sheet.Rows.Add("", "F-10", "1");
+                MethodInfo save = typeof(FrmInvoice).GetMethod("frmInvImport_OnSaveData", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.True((bool)save.Invoke(form, new object[] { sheet.Rows[0] }));
+                Assert.False((bool)save.Invoke(form, new object[] { sheet.Rows[1] }));
+                InvoiceInfo imported = BLLFactory<Invoice>.Instance.Find("InvoiceNo='F-9'").Single();
+                Assert.Equal(customer.ID, imported.Customer_ID);
+                Assert.Equal(12.5m, imported.TotalMoney);
+                Assert.Equal("1", imported.Creator);
+                Assert.Empty(BLLFactory<Invoice>.Instance.Find("InvoiceNo='F-10'"));
             }
         }
     }

@@ -33,6 +33,8 @@ namespace MELNEMEX.CRM.UI
         private readonly TextEdit txtReceiveMobile = new TextEdit();
         private readonly TextEdit txtReceivePhone = new TextEdit();
         private readonly MemoEdit txtNote = new MemoEdit();
+        /// <summary>选择客户: an invoice added from the invoice list has no customer yet</summary>
+        private readonly SimpleButton btnSelectCustomer = new SimpleButton();
 
         public FrmEditInvoice()
         {
@@ -62,6 +64,12 @@ namespace MELNEMEX.CRM.UI
             panel.SetColumnSpan(txtNote, 3);
             panel.RowCount++;
             this.Controls.Add(panel);
+            btnSelectCustomer.Text = "选择客户";
+            btnSelectCustomer.Size = new Size(75, 23);
+            btnSelectCustomer.Location = new Point(12, this.ClientSize.Height - 33);
+            btnSelectCustomer.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            btnSelectCustomer.Click += new EventHandler(btnSelectCustomer_Click);
+            this.Controls.Add(btnSelectCustomer);
         }
 
         private void Add(string caption1, Control editor1, string caption2, Control editor2)
@@ -106,6 +114,16 @@ namespace MELNEMEX.CRM.UI
             {
                 txtInvoiceDate.DateTime = DateTime.Now;
             }
+            txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
+            btnSelectCustomer.Visible = info == null;
+        }
+
+        private void btnSelectCustomer_Click(object sender, EventArgs e)
+        {
+            SelectCustomer frm = new SelectCustomer();
+            if (frm.ShowDialog() != DialogResult.OK)
+                return;
+            CustomerID = frm.CustomerID;
             txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
         }
 

@@ -50,7 +50,7 @@ namespace MELNEMEX.CRM.UI
         void BtnDelete_ItemClick(object sender, EventArgs e)
         {
             //删除前的确认
-            if (DialogResult.No == MessageBoxExt.ShowConfirmMsgWithYesOrNo(Strings.xiqETysMAmA("CWVETW7ZqG2")))
+            if (DialogResult.No == MessageDxUtil.ShowYesNoAndTips(Strings.xiqETysMAmA("CWVETW7ZqG2")))
             {
                 return;
             }
@@ -67,7 +67,7 @@ namespace MELNEMEX.CRM.UI
         void BtnEdit_ItemClick(object sender, EventArgs e)
         {
             //按列的ID进行指定修改
-            string objID = (string)GridViewOperator.GetRowFirstCellValue(wnOETlHIuqq.gridView1, Strings.xiqETysMAmA("ChLETEXCY7H"));
+            string objID = (string)wnOETlHIuqq.gridView1.GetFocusedRowCellValue(Strings.xiqETysMAmA("ChLETEXCY7H"));
 
             List<string> objList = new List<string>();//在传id的list里加一个将id放到一个List中操作
             // Collects the IDs of every visible row, in grid order, so the edit form can step
@@ -85,9 +85,9 @@ namespace MELNEMEX.CRM.UI
             FrmEditInvoice frmEditInvoice = new FrmEditInvoice();
             frmEditInvoice.ID = objID;
             frmEditInvoice.IDList = objList;
-            frmEditInvoice.OnSaveSuccess += new EventHandler(frmAddInvoice_OnSaveSuccess);
+            frmEditInvoice.OnDataSaved += new EventHandler(frmAddInvoice_OnSaveSuccess);
             frmEditInvoice.InitFunction(LoginUserInfo, FunctionDict);
-            // The list is reloaded both from OnSaveSuccess and again on OK, so one save may
+            // The list is reloaded both from OnDataSaved and again on OK, so one save may
             // refresh twice.
             if (DialogResult.OK != frmEditInvoice.ShowDialog())
             {
@@ -141,14 +141,14 @@ namespace MELNEMEX.CRM.UI
         }
         void DisplayData()
         {
-            wnOETlHIuqq.TableName = Strings.xiqETysMAmA("Ci7ETEXCY7H");
+            wnOETlHIuqq.DisplayColumns = Strings.xiqETysMAmA("Ci7ETEXCY7H");
             wnOETlHIuqq.ColumnNameAlias = BLLFactory<Invoice>.Instance.GetColumnNameAlias();
             string objWhere = getSearchWhere();
             // Paging state comes from the pager control, so the current page and size carry over
             // between refreshes.
             List<InvoiceInfo> list = BLLFactory<Invoice>.Instance.FindWithPager(objWhere, wnOETlHIuqq.PagerInfo, null);
-            wnOETlHIuqq.ListToShow = new SortableBindingList<InvoiceInfo>(list);
-            wnOETlHIuqq.RefreshListInfo(Strings.sqETalmUhH("itZETz26Fqu"));
+            wnOETlHIuqq.DataSource = new SortableBindingList<InvoiceInfo>(list);
+            wnOETlHIuqq.PrintTitle = Strings.sqETalmUhH("itZETz26Fqu");
         }
         void btnSearch_Click(object sender, EventArgs e)
         {
@@ -161,7 +161,7 @@ namespace MELNEMEX.CRM.UI
         void BtnAdd_ItemClick(object sender, EventArgs e)
         {
             FrmEditInvoice frmAddInvoice = new FrmEditInvoice();
-            frmAddInvoice.OnSaveSuccess += new EventHandler(frmAddInvoice_OnSaveSuccess);//弹指定新增窗体的OnSaveSuccess时间
+            frmAddInvoice.OnDataSaved += new EventHandler(frmAddInvoice_OnSaveSuccess);//弹指定新增窗体的OnDataSaved时间
             frmAddInvoice.InitFunction(LoginUserInfo, FunctionDict);
             if (DialogResult.OK != frmAddInvoice.ShowDialog())
             {
@@ -183,8 +183,8 @@ namespace MELNEMEX.CRM.UI
             string url = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365940), wxkETteYsgw);
             FrmImportExcelData frm = new FrmImportExcelData();
             frm.SetTemplate(url, Path.Combine(Application.StartupPath, url));
-            frm.OnSaveData += new FrmImportExcelData.SaveDataHandler(frmInvImport_OnSaveData);
-            frm.OnSaveSuccess += new EventHandler(frm_OnSaveSuccess);
+            frm.OnDataSave += new FrmImportExcelData.SaveDataHandler(frmInvImport_OnSaveData);
+            frm.OnRefreshData += new EventHandler(frm_OnSaveSuccess);
             frm.ShowDialog();
         }
         void frm_OnSaveSuccess(object sender, EventArgs e)

@@ -75,11 +75,11 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode fieldNode = new TreeNode("按发票编号", 10, 10);
             this.FS8E1cau6tZ.Nodes.Add(fieldNode);
-            List<string> fieldList = BLLFactory<Invoice>.Instance.GetFieldList("InvoiceID");
+            List<string> fieldList = BLLFactory<Invoice>.Instance.GetFieldList("InvoiceNo");
             foreach (string field in fieldList)
             {
                 TreeNode fieldTreeNode = new TreeNode(field, 11, 11);
-                fieldTreeNode.Tag = string.Format("InvoiceID='{0}'", (field ?? "").Replace("'", "''"));
+                fieldTreeNode.Tag = string.Format("InvoiceNo='{0}'", (field ?? "").Replace("'", "''"));
                 fieldNode.Nodes.Add(fieldTreeNode);
             }
 
