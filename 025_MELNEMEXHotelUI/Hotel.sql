@@ -448,7 +448,34 @@ CREATE TABLE [TeaSuiteBill] (
     [PayType] TEXT,
     [Cashier] TEXT,
     [Invoice] INTEGER DEFAULT 0,
-    [CreateDate] TEXT
+    [CreateDate] TEXT,
+    [CustomerName] TEXT,
+    [Consumption] REAL DEFAULT 0,
+    [OfferMoney] REAL DEFAULT 0,
+    [Deposit] REAL DEFAULT 0,
+    [KeepChange] REAL DEFAULT 0,
+    [Cash] REAL DEFAULT 0,
+    [Card] REAL DEFAULT 0,
+    [CardNumber] TEXT,
+    [NationalCredit] REAL DEFAULT 0,
+    [CreditCardNumber] TEXT,
+    [InterCredit] REAL DEFAULT 0,
+    [InterCard] TEXT,
+    [Note] TEXT
+);
+
+CREATE TABLE [TeaMoneyDetail] (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    [BillNumber] TEXT,
+    [RoomNo] TEXT,
+    [Customer_ID] INTEGER DEFAULT 0,
+    [CustomerName] TEXT,
+    [PayType] TEXT,
+    [CashierType] TEXT,
+    [Cash] REAL DEFAULT 0,
+    [PayDate] TEXT,
+    [Creator] TEXT,
+    [Note] TEXT
 );
 
 CREATE TABLE [TeaSuiteType] (

@@ -86,47 +86,47 @@ namespace MELNEMEX.Hotel.UI
                     return;
                 }
                 var bill = new TeaSuiteBillInfo();
-                bill.ID = label1.Text;
-                bill.AllAmount = amount;//实付
-                bill.PayWay = GetPayWay();
-                bill.PayAmount = Convert.ToDecimal(lblPay.Tag);
-                bill.PayTime = System.DateTime.Now;
-                bill.Operator = Portal.gc.LoginInfo.OperatorName;//结账人
-                bill.Changes = GetAmount();
-                bill.OrderID = order.ID;//订单ID
-                bill.Discount = ckFree.Checked;
-                bill.ChangeAmount = lblChange.Text.St2Dec();
-                bill.TotalAmout = txtAmount.Text.St2Dec();
-                bill.Remark = txtRemark.Text;
-                bill.DiscountAmount = Convert.ToDecimal(label2.Tag);
-                bill.Status = "已结账";
-                bill.SuiteName = label3.Text;
-                bill.PayID = txtName.Text;
+                bill.BillNumber = label1.Text;
+                bill.Amount = amount;//实付
+                bill.PayType = GetPayWay();
+                bill.PayMoney = Convert.ToDecimal(lblAmount.Text);
+                bill.CreateDate = System.DateTime.Now;
+                bill.Cashier = Portal.gc.LoginInfo.FullName;//结账人
+                bill.OfferMoney = GetAmount();
+                bill.Order_ID = consumeInfo.ID;//订单ID
+                bill.Invoice = ckFree.Checked;
+                bill.KeepChange = lblChange.Text.St2Dec();
+                bill.Cash = txtAmount.Text.St2Dec();
+                bill.Note = txtRemark.Text;
+                bill.Consumption = Convert.ToDecimal(label2.Tag);
+                bill.CheckStatus = "已结账";
+                bill.RoomNo = lblRoomCode.Text;
+                bill.CustomerName = txtName.Text;
                 IList<TeaConsumerListInfo> list;
                 // The signed-for path writes negated copies of each goods line. Stock is reduced
                 // only for lines whose insert succeeded.
-                if (bill.PayWay == CheckStatus.签账.ToString())
+                if (bill.PayType == CheckStatus.签账.ToString())
                 {
                     //签账
-                    list = BLLFactory<TeaSuite>.Instance.GetGoodsConsumption(RoomInfo.ID);
+                    list = BLLFactory<TeaSuite>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
                     foreach (TeaConsumerListInfo item in list)
                     {
                         // The count is taken before negation, so ReduceStock receives the original
                         // positive quantity.
-                        int count = Convert.ToInt32(item.Count);
+                        int count = Convert.ToInt32(item.Quantity);
                         item.Amount = -item.Amount;
-                        item.Count = -item.Count;
+                        item.Quantity = -item.Quantity;
                         bool isSuccess = BLLFactory<TeaConsumerList>.Instance.Insert(item);
 
                         if (isSuccess)
                         {
-                            BLLFactory<TeaGoods>.Instance.ReduceStock(item.GoodsID, item.GoodsName, count);
+                            BLLFactory<TeaGoods>.Instance.ReduceStock(item.ItemNo, item.ItemName, count);
                         }
                     }
                 }
                 else
                 {
-                    list = BLLFactory<TeaSuite>.Instance.GetConsumption(RoomInfo.ID);
+                    list = BLLFactory<TeaSuite>.Instance.GetConsumption(RoomInfo.RoomNo);
                     foreach (TeaConsumerListInfo item in list)
                     {
                         BLLFactory<TeaConsumerList>.Instance.Insert(item);
@@ -136,7 +136,7 @@ namespace MELNEMEX.Hotel.UI
 
                 // Consumption rows are already inserted before Checkout runs. A failed checkout
                 // leaves them in place.
-                if (BLLFactory<TeaSuiteBill>.Instance.Checkout(bill, order) == false)
+                if (BLLFactory<TeaSuiteBill>.Instance.Checkout(bill, consumeInfo) == false)
                 {
                     MessageBoxEx.Show("结账失败");
                     return;
@@ -146,7 +146,7 @@ namespace MELNEMEX.Hotel.UI
                     // The remark prefix is "挂账结算" when cash is ticked and "结算" otherwise. The
                     // pay-way text and then "-PayID[remark]" are appended after it.
                     var remark = new StringBuilder(string.Format("{0}-", ckCash.Checked ? "挂账结算" : "结算"));
-                    decimal income = this.discount - order.Discount;
+                    decimal income = this.totalSale - consumeInfo.DepositMoney;
                     // When cash is ticked, the revenue is the negative of the label4.Tag credit,
                     // and it replaces the discount difference.
                     if (ckCash.Checked)
@@ -178,8 +178,8 @@ namespace MELNEMEX.Hotel.UI
                         remark.Append("挂账");
                     }
 
-                    remark.Append(string.Format("-{0}[{1}]", bill.PayID, txtRemark.Text));
-                    InsertMoneyDetail(income, bill.ID, remark.ToString());
+                    remark.Append(string.Format("-{0}[{1}]", bill.CustomerName, txtRemark.Text));
+                    InsertMoneyDetail(income, bill.BillNumber, remark.ToString());
                     this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 }
             }
@@ -201,16 +201,13 @@ namespace MELNEMEX.Hotel.UI
             if (income == 0)    //金额为0不再生成营收记录
                 return;
             TeaMoneyDetailInfo md = new TeaMoneyDetailInfo();
-            md.Amount = income;
-            md.Type = "茶位";
-            md.Sign = Portal.gc.LoginInfo.OperatorName;
-            md.CreateTime = System.DateTime.Now;
-            md.IsUpdate = false;
-            md.TeaSuiteID = order.TeaSuiteID;
-            // AddDate comes from the order's CloseTime, while CreateTime is the current clock.
-            md.AddDate = order.CloseTime;
-            md.BillID = billId;
-            md.Remark = remark;
+            md.Cash = income;
+            md.CashierType = "茶位";
+            md.Creator = Portal.gc.LoginInfo.FullName;
+            md.PayDate = System.DateTime.Now;
+            md.RoomNo = consumeInfo.RoomNo;
+            md.BillNumber = billId;
+            md.Note = remark;
             BLLFactory<TeaMoneyDetail>.Instance.Insert(md);
         }
     }

@@ -22,73 +22,70 @@ namespace MELNEMEX.Hotel.UI
             try
             {
                 FrmTeaUnitedCheckOut frm = new FrmTeaUnitedCheckOut();
-                frm.orderInfo = this.uL0VRXLN9Gm;
+                frm.orderInfo = this.consumeInfo;
                 // Convert.ToDecimal throws on empty or non-numeric text; the catch below turns
                 // that into an error message instead of a crash.
-                frm.lblAmount.Text = Convert.ToDecimal(this.pVQVVODuTbX.Text).ToString("f2");
-                frm.lblDeposit.Text = this.uL0VRXLN9Gm.Deposit.ToString("f2");
+                frm.lblAmount.Text = Convert.ToDecimal(this.lblAmount.Text).ToString("f2");
+                frm.lblDeposit.Text = this.consumeInfo.DepositMoney.ToString("f2");
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     decimal amount = Convert.ToDecimal(this.txtAmount.Text);
                     decimal pay = Convert.ToDecimal(this.txtPay.Text);
 
                     TeaSuiteBillInfo bill = new TeaSuiteBillInfo();
-                    bill.BillCode = this.zUSVVVRjbfE.Text;
+                    bill.BillNumber = this.label1.Text;
 
-                    bill.AgentCashPay = Convert.ToDecimal(frm.txtCashPay.Text);
-                    bill.AgentCard = Convert.ToDecimal(frm.txtCard.Text);
-                    bill.AgentCardNumber = frm.txtCardNumber.Text;
-                    bill.AgentNationalCredit = Convert.ToDecimal(frm.txtNationalCredit.Text);
-                    bill.AgentNationalCreditCard = frm.txtNationalCreditCard.Text;
-                    bill.AgentInterCredit = Convert.ToDecimal(frm.txtInterCredit.Text);
-                    bill.AgentInterCreditCard = frm.txtInterCreditCard.Text;
+                    bill.Cash = Convert.ToDecimal(frm.txtCashPay.Text);
+                    bill.Card = Convert.ToDecimal(frm.txtCard.Text);
+                    bill.CardNumber = frm.txtCardNumber.Text;
+                    bill.NationalCredit = Convert.ToDecimal(frm.txtNationalCredit.Text);
+                    bill.CreditCardNumber = frm.txtNationalCreditCard.Text;
+                    bill.InterCredit = Convert.ToDecimal(frm.txtInterCredit.Text);
+                    bill.InterCard = frm.txtInterCreditCard.Text;
 
-                    bill.DiscountParking = Convert.ToDecimal(frm.txtDaijinTicket.Text);
+                    bill.OfferMoney = Convert.ToDecimal(frm.txtDaijinTicket.Text);
 
                     // Change and deposit are taken from the dialog's labels, which were seeded
                     // from this form, so they must hold text that Convert.ToDecimal accepts.
-                    bill.Change = Convert.ToDecimal(frm.lblChange.Text);
+                    bill.KeepChange = Convert.ToDecimal(frm.lblChange.Text);
 
                     bill.Deposit = Convert.ToDecimal(frm.lblDeposit.Text);
                     bill.Note = frm.txtNote.Text;
-                    bill.PayMode = Properties.Resources.String_UnitedPayMode;
-                    bill.Discount = Convert.ToDecimal(this.s2mVRUG72ml.Text);
-                    bill.GatherDate = DateTime.Now;
-                    bill.GatherClerk = Portal.gc.LoginInfo.EmployeeName;
-                    bill.OrderCode = this.uL0VRXLN9Gm.OrderCode;
-                    bill.TenPercent = this.CejVVqX7nGW.Checked;
-                    bill.ConsumeAmount = Convert.ToDecimal(this.BuPVVv5YiNd.Text);
-                    bill.AgentAmount = Convert.ToDecimal(this.txtAmount.Text);
-                    bill.Status = Properties.Resources.String_BillStatus;
-                    bill.RoomCode = this.rKOVRI4VKHs.Text;
+                    bill.PayType = Properties.Resources.String_UnitedPayMode;
+                    bill.PayMoney = Convert.ToDecimal(this.txtDiscounts.Text);
+                    bill.CreateDate = DateTime.Now;
+                    bill.Cashier = Portal.gc.LoginInfo.FullName;
+                    bill.Order_ID = this.consumeInfo.ID;
+                    bill.Invoice = this.chkMemberPrice.Checked;
+                    bill.Consumption = Convert.ToDecimal(this.lblConsume.Text);
+                    bill.Amount = Convert.ToDecimal(this.txtAmount.Text);
+                    bill.CheckStatus = Properties.Resources.String_BillStatus;
+                    bill.RoomNo = this.lblRoomCode.Text;
 
                     // The bill is generated first and its result gates everything after it, so a
                     // failed generation leaves no settlement log and no money record.
-                    bool lockSuccess = BLLFactory<TeaSuiteBill>.Instance.GenerateSuiteBill(bill, this.uL0VRXLN9Gm);
+                    bool lockSuccess = BLLFactory<TeaSuiteBill>.Instance.Checkout(bill, this.consumeInfo);
                     if (!lockSuccess)
                     {
                         MessageUtil.ShowWarning(Properties.Resources.String_CheckOutFailed);
                         return;
                     }
 
-                    // bill.ID is read after GenerateSuiteBill, so the log note carries whatever ID
-                    // that call leaves on the bill.
-                    string note = Properties.Resources.String_BillIdPrefix + bill.ID;
-                    NP8VRWt4bis(Convert.ToDouble(this.uL0VRXLN9Gm.Deposit), Properties.Resources.String_CheckOutLog, note);
+                    // bill.BillNumber is read after Checkout, so the log note carries the number
+                    // that call gives the bill.
+                    string note = Properties.Resources.String_BillIdPrefix + bill.BillNumber;
+                    OperationLog(Convert.ToDouble(this.consumeInfo.DepositMoney), Properties.Resources.String_CheckOutLog, note);
 
                     TeaMoneyDetailInfo detail = new TeaMoneyDetailInfo();
-                    detail.BillCode = bill.BillCode;
-                    detail.CashPay = bill.AgentCashPay;
-                    detail.CardPay = bill.AgentCard;
-                    detail.NationalCredit = bill.AgentNationalCredit;
-                    detail.InterCredit = bill.AgentInterCredit;
-                    detail.MoneyType = Properties.Resources.String_MoneyType;
-                    detail.Operator = Portal.gc.LoginInfo.EmployeeName;
-                    detail.OperateTime = DateTime.Now;
-                    detail.Deleted = 0;
-                    detail.RoomCode = this.uL0VRXLN9Gm.RoomCode;
-                    detail.Customer = this.uL0VRXLN9Gm.CustomerName;
-                    detail.Ticket = bill.DiscountParking;
+                    detail.BillNumber = bill.BillNumber;
+                    detail.Cash = bill.Amount;
+                    detail.PayType = bill.PayType;
+                    detail.CashierType = Properties.Resources.String_MoneyType;
+                    detail.Creator = Portal.gc.LoginInfo.FullName;
+                    detail.PayDate = DateTime.Now;
+                    detail.Customer_ID = 0;
+                    detail.RoomNo = this.consumeInfo.RoomNo;
+                    detail.CustomerName = bill.CustomerName;
                     detail.Note = frm.txtNote.Text;
                     BLLFactory<TeaMoneyDetail>.Instance.Insert(detail);
 
@@ -107,14 +104,14 @@ namespace MELNEMEX.Hotel.UI
         private void Print_Click(object sender, System.EventArgs e)
         {
             FrmPrintOptions frm = new FrmPrintOptions();
-            frm.listView = this.jwkVVmBUe1F;
+            frm.listView = this.lvAddShopping;
 
-            frm.txtTitle.Text = string.Format(Properties.Resources.String_StayConsumeListPrint, Portal.gc.gAppUnit, this.RoomInfo.SuiteName, this.zUSVVVRjbfE.Text);
+            frm.txtTitle.Text = string.Format(Properties.Resources.String_StayConsumeListPrint, Portal.gc.gAppUnit, this.RoomInfo.RoomNo, this.label1.Text);
 
 
             decimal amount = Convert.ToDecimal(this.txtAmount.Text);
 
-            frm.txtBottom.Text = string.Format(Properties.Resources.String_TotalAmount, this.LAOVV3FLrU4.Text, amount.ToString("f2"), Literacy(amount), Convert.ToDecimal(this.txtPay.Text).ToString("f2"), Convert.ToDecimal(this.wyjVVbOK3Yu.Text).ToString("f2"));
+            frm.txtBottom.Text = string.Format(Properties.Resources.String_TotalAmount, this.lblTotal.Text, amount.ToString("f2"), Literacy(amount), Convert.ToDecimal(this.txtPay.Text).ToString("f2"), Convert.ToDecimal(this.lblChange.Text).ToString("f2"));
             frm.txtBottom.Text = frm.txtBottom.Text + string.Format(Properties.Resources.String_PrintFooter);
             frm.ShowDialog();
             return;
@@ -126,7 +123,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void ResetPayment()
         {
-            this.ok8VVsvurjf.Checked = false;
+            this.ckCash.Checked = false;
 
             // Builds 0 with scale 2, so ToString("f2") gives "0.00".
             decimal zero = new Decimal(0, 0, 0, false, 2);
@@ -138,7 +135,7 @@ namespace MELNEMEX.Hotel.UI
 
             this.uhGVVhvgpCh.Text = "";
             // Called with null sender and args, so that handler must not depend on either.
-            P6LVRMorR4E(null, null);
+            txtPay_TextChanged(null, null);
         }
 
         /// <summary>
@@ -147,25 +144,25 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void ConsumeCheck_CheckedChanged(object sender, EventArgs e)
         {
-            if (!this.qJZVVubms3f.Checked)
+            if (!this.ck6.Checked)
             {
                 ResetPayment();
                 return;
             }
 
-            this.SoHVVN9sKwZ.Checked = false;
-            this.z2HVV7fSMow.Checked = false;
-            this.aoAVVGv3cx3.Checked = false;
-            this.ok8VVsvurjf.Checked = false;
+            this.ckFree.Checked = false;
+            this.ckCard.Checked = false;
+            this.ckSigned.Checked = false;
+            this.ckCash.Checked = false;
 
             decimal amount = Convert.ToDecimal(this.txtAmount.Text);
             this.txtPay.Text = amount.ToString("f2");
-            P6LVRMorR4E(null, null);
+            txtPay_TextChanged(null, null);
 
             // Records who settled and what was paid, e.g. "<employee>_128.50", using txtPay after
             // it was set from the amount.
             this.uhGVVhvgpCh.Text = string.Format("{0}_{1}",
-                Portal.gc.LoginInfo.EmployeeName, this.txtPay.Text);
+                Portal.gc.LoginInfo.FullName, this.txtPay.Text);
         }
 
         /// <summary>
@@ -174,45 +171,45 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void VoucherCheck_CheckedChanged(object sender, EventArgs e)
         {
-            if (!this.aoAVVGv3cx3.Checked)
+            if (!this.ckSigned.Checked)
             {
                 ResetPayment();
                 return;
             }
 
-            this.SoHVVN9sKwZ.Checked = false;
-            this.z2HVV7fSMow.Checked = false;
-            this.qJZVVubms3f.Checked = false;
-            this.ok8VVsvurjf.Checked = true;
+            this.ckFree.Checked = false;
+            this.ckCard.Checked = false;
+            this.ck6.Checked = false;
+            this.ckCash.Checked = true;
 
             this.txtPay.Text = "0.00";
             // After this, ResetPayment cannot restore the original amount, because it rereads
             // txtAmount, which now holds "0.00".
             this.txtAmount.Text = "0.00";
-            this.uhGVVhvgpCh.Text = this.aoAVVGv3cx3.Text;
-            P6LVRMorR4E(null, null);
+            this.uhGVVhvgpCh.Text = this.ckSigned.Text;
+            txtPay_TextChanged(null, null);
         }
 
         private void BreakfastCheck_CheckedChanged(object sender, EventArgs e)
         {
-            if (!this.z2HVV7fSMow.Checked)
+            if (!this.ckCard.Checked)
             {
                 ResetPayment();
                 return;
             }
 
-            this.SoHVVN9sKwZ.Checked = false;
-            this.qJZVVubms3f.Checked = false;
-            this.aoAVVGv3cx3.Checked = false;
-            this.ok8VVsvurjf.Checked = true;
+            this.ckFree.Checked = false;
+            this.ck6.Checked = false;
+            this.ckSigned.Checked = false;
+            this.ckCash.Checked = true;
 
             this.txtPay.Text = "0.00";
             this.txtAmount.Text = "0.00";
-            // Unlike the voucher option, this also zeroes wyjVVbOK3Yu, and the note is set after
+            // Unlike the voucher option, this also zeroes lblChange, and the note is set after
             // the handler runs rather than before.
-            this.wyjVVbOK3Yu.Text = "0.00";
-            P6LVRMorR4E(null, null);
-            this.uhGVVhvgpCh.Text = this.z2HVV7fSMow.Text;
+            this.lblChange.Text = "0.00";
+            txtPay_TextChanged(null, null);
+            this.uhGVVhvgpCh.Text = this.ckCard.Text;
         }
     }
 }

@@ -16,24 +16,24 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         void ckFree_CheckedChanged(object sender, EventArgs e)
         {
-            if (!SoHVVN9sKwZ.Checked)
+            if (!ckFree.Checked)
             {
-                RestoreAmount();
+                ResetPayment();
                 return;
             }
 
-            qJZVVubms3f.Checked = false;
-            z2HVV7fSMow.Checked = false;
-            aoAVVGv3cx3.Checked = false;
-            ok8VVsvurjf.Checked = true;
+            ck6.Checked = false;
+            ckCard.Checked = false;
+            ckSigned.Checked = false;
+            ckCash.Checked = true;
 
             // Pay and amount are cleared before the refresh, so the totals are recomputed from
             // empty fields rather than from earlier figures.
             txtPay.Text = "";
             txtAmount.Text = "";
-            RefreshAmount(null, null);
+            txtPay_TextChanged(null, null);
 
-            uhGVVhvgpCh.Text = SoHVVN9sKwZ.Text;
+            uhGVVhvgpCh.Text = ckFree.Text;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         void BtnOK_Click(object sender, EventArgs e)
         {
-            if (jwkVVmBUe1F.Items.Count == 0)
+            if (lvAddShopping.Items.Count == 0)
             {
                 MessageBox.Show("");
                 return;
@@ -52,19 +52,19 @@ namespace MELNEMEX.Hotel.UI
 
             builder.AppendFormat("<UNIT>{0}</UNIT>", Portal.gc.gAppUnit);
             builder.AppendFormat("");
-            builder.AppendFormat("", zUSVVVRjbfE.Text);
+            builder.AppendFormat("", label1.Text);
 
             builder.AppendFormat("<NAME>{0}</NAME>", txtName.Text);
             builder.AppendFormat("<ROOM>{0}</ROOM>", RoomInfo.RoomNo);
 
-            builder.AppendFormat("<DrUserId>{0}</DrUserId>", Portal.gc.User.Id);
+            builder.AppendFormat("<DrUserId>{0}</DrUserId>", Portal.gc.LoginInfo.ID);
             builder.AppendFormat("");
 
             // Subitems 1, 2, 6 and 7 are read by position, so the column order of the list view
             // must stay the same.
-            for (int count = 0; count < jwkVVmBUe1F.Items.Count; count++)
+            for (int count = 0; count < lvAddShopping.Items.Count; count++)
             {
-                ListViewItem item = jwkVVmBUe1F.Items[count];
+                ListViewItem item = lvAddShopping.Items[count];
 
                 string itemName = item.SubItems[1].Text;
                 if (itemName == "")
@@ -80,13 +80,13 @@ namespace MELNEMEX.Hotel.UI
 
             builder.AppendFormat("");
 
-            builder.AppendFormat("", StringHelper.ObjectToDouble(s2mVRUG72ml.Text).ToString(""));
+            builder.AppendFormat("", NumConvert.ToDouble(txtDiscounts.Text).ToString(""));
             // Empty or non-numeric text is passed through StringHelper.ObjectToDouble and sent
             // with two decimals, for example "12.5" gives "12.50".
-            builder.AppendFormat("<AMOUNT>{0}</AMOUNT>", StringHelper.ObjectToDouble(txtAmount.Text).ToString("0.00"));
+            builder.AppendFormat("<AMOUNT>{0}</AMOUNT>", NumConvert.ToDouble(txtAmount.Text).ToString("0.00"));
             builder.AppendFormat("", txtAmount.Text);
-            builder.AppendFormat("<PAY>{0}</PAY>", StringHelper.ObjectToDouble(txtPay.Text).ToString("0.00"));
-            builder.AppendFormat("", StringHelper.ObjectToDouble(wyjVVbOK3Yu.Text).ToString(""));
+            builder.AppendFormat("<PAY>{0}</PAY>", NumConvert.ToDouble(txtPay.Text).ToString("0.00"));
+            builder.AppendFormat("", NumConvert.ToDouble(lblChange.Text).ToString(""));
 
             builder.AppendFormat("");
 
@@ -110,9 +110,9 @@ namespace MELNEMEX.Hotel.UI
             }
 
             //遍历点餐单，记录打折信息
-            double rate = StringHelper.ToDouble(frm.txtDiscountRate.Text);
+            double rate = NumConvert.ToDouble(frm.txtDiscountRate.Text);
 
-            foreach (ListViewItem item in this.jwkVVmBUe1F.Items)
+            foreach (ListViewItem item in this.lvAddShopping.Items)
             {
                 TeaConsumerListInfo aaa = item.Tag as TeaConsumerListInfo;
                 if (aaa == null)
@@ -126,27 +126,27 @@ namespace MELNEMEX.Hotel.UI
                 }
 
                 #region 修改消费记录
-                aaa.DiscountRate = rate;
+                aaa.Discount = Convert.ToDecimal(rate);
                 // Price 50 at rate 0.8 gives a discounted price of 40; with quantity 3 the amount
                 // is 120.
                 aaa.DiscountPrice = aaa.Price * Convert.ToDecimal(rate);
                 aaa.Amount = aaa.DiscountPrice * Convert.ToDecimal(aaa.Quantity);
-                BLLFactory<MELNEMEX.Hotel.BLL.TeaConsumerList>.Instance.Update(aaa, aaa.SN.ToString());
+                BLLFactory<MELNEMEX.Hotel.BLL.TeaConsumerList>.Instance.Update(aaa, aaa.ID.ToString());
                 #endregion
 
-                // The discount history is written only for items whose SN is 0.
-                if (aaa.ItemName != "" && aaa.SN == 0)
+                // The discount history is written only for items whose ID is 0.
+                if (aaa.ItemName != "" && aaa.ID == 0)
                 {
                     SaveTempDiscount(aaa, rate);
                 }
-                else if (aaa.ItemName != "" && aaa.SN == 0)
+                else if (aaa.ItemName != "" && aaa.ID == 0)
                 {
                     SaveTempDiscount(aaa, rate);
                 }
             }
 
             // Rebinding shows the amounts as stored rather than the edited tag objects.
-            BindConsumerList(RoomInfo);
+            ShowRoomInfo(RoomInfo);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace MELNEMEX.Hotel.UI
         {
             #region 查找现有记录
 
-            MELNEMEX.Hotel.Entity.RoomTempDiscountInfo current = BLLFactory<MELNEMEX.Hotel.BLL.RoomTempDiscount>.Instance.FindByRecNo(aaa.Room, aaa.Consumedate);
+            MELNEMEX.Hotel.Entity.RoomTempDiscountInfo current = BLLFactory<MELNEMEX.Hotel.BLL.RoomTempDiscount>.Instance.FindSingle("PriceID=@0 and RoomNo=@1", aaa.ItemNo, aaa.RoomNo);
             if (current != null)
             {
                 current.DiscountRate = rate;
@@ -169,10 +169,10 @@ namespace MELNEMEX.Hotel.UI
 
                 MELNEMEX.Hotel.Entity.RoomTempDiscountInfo tdInfo = new RoomTempDiscountInfo();
                 tdInfo.DiscountRate = rate;
-                tdInfo.RoomNo = aaa.Room;
-                tdInfo.Depid = Portal.gc.gAppUnit;
-                tdInfo.RecDate = aaa.Consumedate;
-                tdInfo.UserId = Portal.gc.User.Id;
+                tdInfo.RoomNo = aaa.RoomNo;
+                tdInfo.Remark = Portal.gc.gAppUnit;
+                tdInfo.CreateDate = aaa.BeginTime;
+                tdInfo.PriceID = aaa.ItemNo;
                 BLLFactory<MELNEMEX.Hotel.BLL.RoomTempDiscount>.Instance.Insert(tdInfo);
 
                 #endregion
@@ -190,7 +190,7 @@ namespace MELNEMEX.Hotel.UI
 
         void Amount_Changed(object sender, EventArgs e)
         {
-            RefreshAmount(null, null);
+            txtPay_TextChanged(null, null);
         }
 
         /// <summary>
@@ -226,9 +226,9 @@ namespace MELNEMEX.Hotel.UI
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (L0NVRfTeklR != null))
+            if (disposing && (components != null))
             {
-                L0NVRfTeklR.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

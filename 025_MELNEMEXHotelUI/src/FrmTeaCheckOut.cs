@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using System.Collections;
+using MELNEMEX.OrderWater.Commons;
 
 namespace MELNEMEX.Hotel.UI
 {
@@ -101,23 +102,23 @@ namespace MELNEMEX.Hotel.UI
             {
                 // Types without a DestKey cannot be used to look up suites, so they get no node at
                 // all.
-                if (string.IsNullOrEmpty(dishType.DestKey))
+                if (string.IsNullOrEmpty(dishType.Name))
                 {
                     continue;
                 }
 
                 // Image index 0 marks type nodes and 1 marks suite nodes; only suite nodes carry a
                 // Tag, which tvOrderDish_AfterSelect relies on to ignore clicks on type nodes.
-                TreeNode node = new TreeNode(String.Format("{0}({1})", dishType.TypeName, dishType.Price), 0, 0);
+                TreeNode node = new TreeNode(String.Format("{0}({1})", dishType.Name, dishType.Price), 0, 0);
 
                 tvOrderDish.Nodes.Add(node);
 
                 // Only suites in TeaPaid status are listed, the same status btnPay_Click requires
                 // before settling.
-                IList<TeaSuiteInfo> dishs = BLLFactory<TeaSuite>.Instance.FindRooms(dishType.DestKey, TeaSuiteStatus.TeaPaid.ToString());
+                IList<TeaSuiteInfo> dishs = BLLFactory<TeaSuite>.Instance.FindRooms(dishType.Name, TeaSuiteStatus.TeaPaid.ToString());
                 foreach (TeaSuiteInfo dish in dishs)
                 {
-                    TreeNode tmpTreeNode = new TreeNode(dish.Name, 1, 1) { Tag = dish };
+                    TreeNode tmpTreeNode = new TreeNode(dish.RoomNo, 1, 1) { Tag = dish };
 
                     node.Nodes.Add(tmpTreeNode);
                 }
@@ -166,18 +167,18 @@ namespace MELNEMEX.Hotel.UI
             if (room == null)
                 return totalMoney;
 
-            IList<TeaConsumerListInfo> lstConsume = BLLFactory<TeaSuite>.Instance.GetAllConsumption(room.Code);
+            IList<TeaConsumerListInfo> lstConsume = BLLFactory<TeaSuite>.Instance.GetAllConsumption(room.RoomNo);
 
             foreach (TeaConsumerListInfo conInfo in lstConsume)
             {
-                ListViewItem li = new ListViewItem(conInfo.ConsumerList);
+                ListViewItem li = new ListViewItem(conInfo.ItemName);
                 li.Tag = conInfo;
                 //½ð¶î
-                totalMoney += conInfo.Total;
+                totalMoney += conInfo.Amount;
                 // A negative Total gets two "-" cells in place of one price cell, so positive rows
                 // have one fewer subitem than negative rows and the Total lands in a different
                 // column.
-                if (conInfo.Total < 0)
+                if (conInfo.Amount < 0)
                 {
                     li.SubItems.Add("-");
                     li.SubItems.Add("-");
@@ -187,7 +188,7 @@ namespace MELNEMEX.Hotel.UI
                     li.SubItems.Add(string.Format("{0}", conInfo.Price));
                 }
 
-                li.SubItems.Add(string.Format("{0}", conInfo.Total));
+                li.SubItems.Add(string.Format("{0}", conInfo.Amount));
 
                 lvAddShopping.Items.Add(li);
                 i++;
@@ -209,37 +210,37 @@ namespace MELNEMEX.Hotel.UI
 
             // TotalFood tolerates a null room but this line does not, so callers must pass a
             // non-null suite.
-            lblRoomCode.Text = String.Format("{0}", room.Code);
+            lblRoomCode.Text = String.Format("{0}", room.RoomNo);
 
             lblAmount.Text = String.Format("{0}", money);
             decimal paiedMoney = this.CountPaiedMoney(room);
             lblPayed.Text = String.Format("{0}", paiedMoney);
             this.RoomInfo = room;
-            consumeInfo = BLLFactory<TeaOrder>.Instance.FindBy(RoomInfo.Code);
+            consumeInfo = BLLFactory<TeaOrder>.Instance.GetCurrentOrder(RoomInfo.RoomNo);
             // Without an order record the guest, amount box, duration and receivable labels keep
             // whatever the previously selected suite left in them.
             if (consumeInfo == null)
                 return;
-            lblCustomerName.Text = String.Format("{0}({1})", consumeInfo.GuestName, consumeInfo.ConsumeTypeCode);
+            lblCustomerName.Text = String.Format("{0}({1})", consumeInfo.RoomType, consumeInfo.CaculateType);
             this.txtAmount.Text = money.ToString("f2");
             // Local machine time is used as the end of the stay, so the shown duration depends on
             // this PC's clock.
             DateTime ServerTime = DateTime.Now;
-            TimeSpan ts = ServerTime.Subtract(consumeInfo.BeginDate);
+            TimeSpan ts = ServerTime.Subtract(consumeInfo.CreateDate);
             // Whole hours including days, with minutes shown apart; 1 day 2 h 5 min gives 26 h 5
             // min. A stay under one minute shows as 1 h 0 min so the stay never reads as zero.
             int hours = ts.Hours + ts.Days * 24;
             if (hours == 0 && ts.Minutes == 0)
                 hours = 1;
 
-            lblInDays.Text = String.Format("{0}Ê±{1}·Ö", hours, ts.Minutes);
+            lblInDays.Text = String.Format("{0}时{1}分", hours, ts.Minutes);
 
 
             // GetTotalMoney is queried here and again on the next line for the same order code.
-            lbCheckInUser.Text = String.Format("ÊÕÓ¦£º{0}", BLLFactory<TeaSuiteBill>.Instance.GetTotalMoney(consumeInfo.OrderCode));
+            lbCheckInUser.Text = String.Format("收应：{0}", BLLFactory<TeaSuiteBill>.Instance.GetTotalMoney(consumeInfo.ID));
             // The discount box holds the consumption total minus the bill total for the order,
             // each formatted to two decimals; its TextChanged event recalculates the pay box.
-            this.txtDiscounts.Text = ((money - BLLFactory<TeaSuiteBill>.Instance.GetTotalMoney(consumeInfo.OrderCode))).ToString("f2");
+            this.txtDiscounts.Text = ((money - BLLFactory<TeaSuiteBill>.Instance.GetTotalMoney(consumeInfo.ID))).ToString("f2");
         }
 
         /// <summary>
@@ -250,7 +251,7 @@ namespace MELNEMEX.Hotel.UI
         {
             if (room == null)
                 return 0.00m;
-            return BLLFactory<TeaSuiteBill>.Instance.GetRoomPaiedMoney(room.Code);
+            return BLLFactory<TeaSuiteBill>.Instance.GetRoomPaiedMoney(room.RoomNo);
         }
 
         private void chkMemberPrice_CheckedChanged(object sender, EventArgs e)
@@ -267,7 +268,7 @@ namespace MELNEMEX.Hotel.UI
 
             // Only a suite still in TeaPaid status may be settled; the tree may be stale if
             // another station changed it.
-            if (RoomInfo.StatusCode != TeaSuiteStatus.TeaPaid)
+            if (RoomInfo.Status != TeaSuiteStatus.TeaPaid)
             {
                 MessageBoxEx.Show("æ¤¤åœ­ç²¯éˆæ¶™æ¨Šå®¸å‘¬î‡ç»‚îˆžæ…¨æ¿‚æ¬“è¦†æ¿¡ä¾?", Global.CAPTION, icon: MessageBoxExIcon.Info);
                 return;
@@ -286,12 +287,10 @@ namespace MELNEMEX.Hotel.UI
 
             PaymentType payment = PaymentType.Money;
             TeaSuiteBillInfo bill = this.BindBill();
-            bill.PaymentCode = payment.ToString();
-            bill.PaymentName = PaymentType.Money.ToString();
-            bill.EmployeeCode = Portal.gc.User.Code;
-            bill.EmployeeName = Portal.gc.User.Name;
+            bill.PayType = payment.ToString();
+            bill.Cashier = Portal.gc.LoginInfo.FullName;
             bill.CustomerName = txtName.Text;
-            bill.SumTotal = totalSale;
+            bill.Amount = totalSale;
 
 
             // The consumption line is written only after PaiedOutBill succeeds; if the insert then
@@ -299,17 +298,16 @@ namespace MELNEMEX.Hotel.UI
             if (BLLFactory<TeaSuite>.Instance.PaiedOutBill(this.RoomInfo, bill, out msg))
             {
                 TeaConsumerListInfo foodListInfo = new TeaConsumerListInfo();
-                foodListInfo.RoomCode = bill.RoomCode;
-                foodListInfo.ConsumerList = string.Format("èŒ¶å±‹ç»“å¸?");
-                foodListInfo.EmployeeCode = Portal.gc.User.Code;
-                foodListInfo.EmployeeName = Portal.gc.User.Name;
-                foodListInfo.ConsumerType = TeaOrderConsumerType.Other.ToString();
+                foodListInfo.RoomNo = bill.RoomNo;
+                foodListInfo.ItemName = string.Format("èŒ¶å±‹ç»“å¸?");
+                foodListInfo.Creator = Portal.gc.LoginInfo.FullName;
+                foodListInfo.ItemType = TeaOrderConsumerType.Other.ToString();
                 foodListInfo.Price = totalSale;
-                foodListInfo.Qty = 1;
+                foodListInfo.Quantity = 1;
                 // Price and Total equal the settled amount with quantity 1, so the settlement line
                 // adds that amount again to the suite's consumption sum if the list is reloaded.
-                foodListInfo.Total = totalSale;
-                foodListInfo.BillCode = bill.Code;
+                foodListInfo.Amount = totalSale;
+                foodListInfo.ItemNo = bill.BillNumber;
                 BLLFactory<TeaSuite>.Instance.InsertFoodList(foodListInfo);
                 MessageBoxEx.Show("áŠ†ã„¤ã€ƒçº­î†»ç¹‘é”›å¤Šç…¡æ¥‚ï¸½ç˜é–¿ï¿?!", Global.CAPTION, icon: MessageBoxExIcon.Info);
                 this.Close();
@@ -327,29 +325,22 @@ namespace MELNEMEX.Hotel.UI
             // twice before paying; totalSale always reflects the latest query.
             if (TotalFood(this.RoomInfo) == 0.00m)
             {
-                // With a zero total the returned bill has no RoomCode and no SumTotal, yet it is
+                // With a zero total the returned bill has no RoomNo and no Amount, yet it is
                 // non-null, so btnPay_Click still goes on to settle it.
                 TeaSuiteBillInfo emptyBill = new TeaSuiteBillInfo();
-                emptyBill.PaymentCode = PaymentType.Money.ToString();
-                emptyBill.PaymentName = PaymentType.Money.ToString();
-                emptyBill.EmployeeCode = Portal.gc.User.Code;
-                emptyBill.EmployeeName = Portal.gc.User.Name;
+                emptyBill.PayType = PaymentType.Money.ToString();
+                emptyBill.Cashier = Portal.gc.LoginInfo.FullName;
                 emptyBill.CustomerName = txtName.Text;
 
                 return emptyBill;
             }
 
             TeaSuiteBillInfo bill = new TeaSuiteBillInfo();
-            // RoomCode is filled from the suite's Name here, while the settlement line later
-            // copies bill.RoomCode, so that line carries the same Name value rather than
-            // room.Code.
-            bill.RoomCode = RoomInfo.Name;
-            bill.PaymentCode = PaymentType.Money.ToString();
-            bill.PaymentName = PaymentType.Money.ToString();
-            bill.EmployeeCode = Portal.gc.User.Code;
-            bill.EmployeeName = Portal.gc.User.Name;
+                        bill.RoomNo = RoomInfo.RoomNo;
+            bill.PayType = PaymentType.Money.ToString();
+            bill.Cashier = Portal.gc.LoginInfo.FullName;
             bill.CustomerName = txtName.Text;
-            bill.SumTotal = totalSale;
+            bill.Amount = totalSale;
 
             return bill;
         }

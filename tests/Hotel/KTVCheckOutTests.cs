@@ -145,5 +145,33 @@ namespace Enterprise.Tests.Hotel
             Assert.Equal(40m, line.Amount);
             Assert.Equal(28, BLLFactory<TeaGoods>.Instance.FindByID(goods.ID).Stock);
         }
+
+        [Fact]
+        public void TeaCheckOutDiscountsTheBillPrintsTheAmountInWordsAndFreesTheTable()
+        {
+            int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaConsumerList>.Instance.Insert(new TeaConsumerListInfo { Order_ID = id, RoomNo = "T01", ItemName = "茶位费", Price = 30, Quantity = 1, Discount = 1 });
+            using (FrmTeaCheckOut form = new FrmTeaCheckOut())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Call(form, "FrmTeaCheckOut_Load", null, EventArgs.Empty);
+                Assert.Equal(30m, Convert.ToDecimal(form.txtAmount.Text));
+
+                AnswerDialogs(() => Call(form, "btnDiscount_Click", null, EventArgs.Empty), "0.5");
+                Assert.Equal(15m, Convert.ToDecimal(form.txtAmount.Text));
+
+                string footer = AnswerDialogs(() => Call(form, "Print_Click", null, EventArgs.Empty), null);
+                Assert.Contains("总计15.00", footer);
+                Assert.Contains(RMBUtil.CmycurD(Convert.ToString(15.00m)), footer);
+
+                AnswerDialogs(() => Call(form, "btnOk_Click", null, EventArgs.Empty), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            TeaSuiteBillInfo bill = BLLFactory<TeaSuiteBill>.Instance.FindSingle("Order_ID=@0", id);
+            Assert.Equal(15m, bill.Amount);
+            Assert.Null(BLLFactory<TeaOrder>.Instance.GetCurrentOrder("T01"));
+            Assert.Equal(TeaSuiteStatus.Empty, BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01").Status);
+            Assert.Equal(15m, BLLFactory<TeaMoneyDetail>.Instance.GetAll()[0].Cash);
+        }
     }
 }

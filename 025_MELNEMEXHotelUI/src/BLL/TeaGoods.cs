@@ -41,6 +41,14 @@ namespace MELNEMEX.Hotel.BLL
     
 
         /// <summary>
+        /// 减少库存
+        /// </summary>
+        public bool ReduceStock(string itemNo, string itemName, int quantity)
+        {
+            return UpdateStock(itemNo, itemName, -quantity);
+        }
+
+        /// <summary>
         /// 退货：库存按数量改变（数量为负即减少）
         /// </summary>
         public bool RsyncStockNumber(string itemNo, string itemName, int quantity)

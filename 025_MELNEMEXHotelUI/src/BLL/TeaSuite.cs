@@ -13,6 +13,65 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
+        /// 某类型（为空时全部）、某状态（为空时全部，否则为 TeaSuiteStatus 的成员名）的茶台
+        /// </summary>
+        public List<TeaSuiteInfo> FindRooms(string roomType, string status)
+        {
+            string sql = "SELECT * FROM TeaSuite WHERE 1=1";
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            if (!string.IsNullOrEmpty(roomType))
+            {
+                sql += " AND RoomType=@type";
+                values["@type"] = roomType;
+            }
+            if (!string.IsNullOrEmpty(status))
+            {
+                sql += " AND Status=@status";
+                values["@status"] = (int)(TeaSuiteStatus)Enum.Parse(typeof(TeaSuiteStatus), status);
+            }
+            return baseDal.ToList(HotelDb.GetDataTable(sql + " ORDER BY RoomNo", values));
+        }
+
+        /// <summary>
+        /// 茶台当前开台单中的商品消费（有商品编号的）
+        /// </summary>
+        public List<TeaConsumerListInfo> GetGoodsConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => !string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
+        /// 茶台当前开台单中的茶位费等非商品消费
+        /// </summary>
+        public List<TeaConsumerListInfo> GetConsumption(string roomNo)
+        {
+            return GetAllConsumption(roomNo).FindAll(c => string.IsNullOrEmpty(c.ItemNo));
+        }
+
+        /// <summary>
+        /// 按现金结清茶台当前的开台单；失败时 msg 说明原因
+        /// </summary>
+        public bool PaiedOutBill(TeaSuiteInfo suite, TeaSuiteBillInfo bill, out string msg)
+        {
+            msg = "";
+            TeaOrderInfo order = BLLFactory<TeaOrder>.Instance.GetCurrentOrder(suite.RoomNo);
+            if (order == null)
+            {
+                msg = "茶台没有未结账的开台单";
+                return false;
+            }
+            return BLLFactory<TeaSuiteBill>.Instance.Checkout(bill, order);
+        }
+
+        /// <summary>
+        /// 记一条茶楼消费
+        /// </summary>
+        public bool InsertFoodList(TeaConsumerListInfo info)
+        {
+            return BLLFactory<TeaConsumerList>.Instance.Insert(info);
+        }
+
+        /// <summary>
         /// 茶台当前开台单的全部消费
         /// </summary>
         public List<TeaConsumerListInfo> GetAllConsumption(string roomNo)

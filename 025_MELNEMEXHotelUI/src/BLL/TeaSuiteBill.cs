@@ -18,6 +18,60 @@ namespace MELNEMEX.Hotel.BLL
             return TradeReport.Detail("TeaSuiteBill", "CreateDate", start, end);
         }
 
+        /// <summary>
+        /// 新的结账单号：CL + 日期 + 当天的序号
+        /// </summary>
+        public string GetNewBillNumber()
+        {
+            string prefix = "CL" + DateTime.Now.ToString("yyyyMMdd");
+            object count = HotelDb.ExecuteScalar("SELECT COUNT(*) FROM TeaSuiteBill WHERE BillNumber LIKE @prefix",
+                new Dictionary<string, object> { { "@prefix", prefix + "%" } });
+            return prefix + (Convert.ToInt32(count) + 1).ToString("000");
+        }
+
+        /// <summary>
+        /// 茶台结账：保存结账单，结清开台单，茶台改为空闲
+        /// </summary>
+        public bool Checkout(TeaSuiteBillInfo bill, TeaOrderInfo order)
+        {
+            if (order == null)
+            {
+                return false;
+            }
+            bill.Order_ID = order.ID;
+            bill.RoomNo = order.RoomNo;
+            if (string.IsNullOrEmpty(bill.BillNumber))
+            {
+                bill.BillNumber = GetNewBillNumber();
+            }
+            if (!Insert(bill))
+            {
+                return false;
+            }
+            order.IsCheckOut = true;
+            BLLFactory<TeaOrder>.Instance.Update(order, order.ID);
+            return HotelDb.ExecuteNonQuery("UPDATE TeaSuite SET Status=@status WHERE RoomNo=@room",
+                new Dictionary<string, object> { { "@status", (int)TeaSuiteStatus.Empty }, { "@room", order.RoomNo } }) > 0;
+        }
+
+        /// <summary>
+        /// 开台单已结的金额（它的结账单的实收合计）
+        /// </summary>
+        public decimal GetTotalMoney(int orderId)
+        {
+            return Convert.ToDecimal(HotelDb.ExecuteScalar("SELECT IFNULL(SUM(PayMoney), 0) FROM TeaSuiteBill WHERE Order_ID=@id",
+                new Dictionary<string, object> { { "@id", orderId } }));
+        }
+
+        /// <summary>
+        /// 茶台当前开台单已付的金额（押金）
+        /// </summary>
+        public decimal GetRoomPaiedMoney(string roomNo)
+        {
+            TeaOrderInfo order = BLLFactory<TeaOrder>.Instance.GetCurrentOrder(roomNo);
+            return order == null ? 0 : order.DepositMoney;
+        }
+
         public TeaSuiteBillInfo FindByBillNumber(string billNumber)
         {
             return FindSingle("BillNumber=@0", billNumber);

@@ -15,6 +15,7 @@ namespace MELNEMEX.Hotel.Entity
         Checked,
         OnCredit,
         Refunded,
-        Cancelled
+        Cancelled,
+        签账
     }
 }

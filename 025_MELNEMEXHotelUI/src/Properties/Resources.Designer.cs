@@ -304,5 +304,58 @@ namespace MELNEMEX.Hotel.UI.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        public static string String_UnitedPayMode {
+            get {
+                return ResourceManager.GetString("String_UnitedPayMode", resourceCulture);
+            }
+        }
+
+        public static string String_BillStatus {
+            get {
+                return ResourceManager.GetString("String_BillStatus", resourceCulture);
+            }
+        }
+
+        public static string String_CheckOutFailed {
+            get {
+                return ResourceManager.GetString("String_CheckOutFailed", resourceCulture);
+            }
+        }
+
+        public static string String_BillIdPrefix {
+            get {
+                return ResourceManager.GetString("String_BillIdPrefix", resourceCulture);
+            }
+        }
+
+        public static string String_CheckOutLog {
+            get {
+                return ResourceManager.GetString("String_CheckOutLog", resourceCulture);
+            }
+        }
+
+        public static string String_MoneyType {
+            get {
+                return ResourceManager.GetString("String_MoneyType", resourceCulture);
+            }
+        }
+
+        public static string String_StayConsumeListPrint {
+            get {
+                return ResourceManager.GetString("String_StayConsumeListPrint", resourceCulture);
+            }
+        }
+
+        public static string String_TotalAmount {
+            get {
+                return ResourceManager.GetString("String_TotalAmount", resourceCulture);
+            }
+        }
+
+        public static string String_PrintFooter {
+            get {
+                return ResourceManager.GetString("String_PrintFooter", resourceCulture);
+            }
+        }
     }
 }
