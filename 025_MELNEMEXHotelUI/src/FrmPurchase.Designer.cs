@@ -70,6 +70,7 @@ namespace MELNEMEX.Hotel.UI
             // tabEntry
             // 
             this.tabEntry.Text = "商品进货";
+            this.tabEntry.Size = new System.Drawing.Size(712, 394);
             this.tabEntry.Controls.Add(this.lblPatchNo);
             this.tabEntry.Controls.Add(this.txtPatchNo);
             this.tabEntry.Controls.Add(this.lblPurchaseDate);
@@ -192,6 +193,7 @@ namespace MELNEMEX.Hotel.UI
             // tabQuery
             // 
             this.tabQuery.Text = "进货查询";
+            this.tabQuery.Size = new System.Drawing.Size(712, 394);
             this.tabQuery.Controls.Add(this.winGridViewPager1);
             this.tabQuery.Controls.Add(this.lblStart);
             this.tabQuery.Controls.Add(this.dtStart);

@@ -151,5 +151,18 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal("TEA001", Rows(report, "winGridViewBill")[0]["BillNumber"]);
             }
         }
+
+        [Fact]
+        public void PurchaseEntryShowsItsSaveButtonAndNumbersTheBill()
+        {
+            using (MELNEMEX.Hotel.UI.FrmPurchase purchase = new MELNEMEX.Hotel.UI.FrmPurchase())
+            {
+                MELNEMEX.Hotel.UI.Portal.gc.LoginInfo = BLLFactory<Operator>.Instance.Login("admin", "admin");
+                purchase.Show();
+                Button save = Field<Button>(purchase, "btnSave");
+                Assert.True(save.Bottom <= save.Parent.ClientSize.Height, "the save button lies below the purchase page");
+                Assert.Equal(BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true), Field<TextBox>(purchase, "txtPatchNo").Text);
+            }
+        }
     }
 }
