@@ -394,6 +394,7 @@ CREATE TABLE IF NOT EXISTS T_CRM_Address (
     Fax TEXT,
     Company TEXT,
     Dept TEXT,
+    Position TEXT,
     Other TEXT,
     Note TEXT,
     Creator TEXT,
@@ -1219,6 +1220,33 @@ INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, Winfo
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070501', 'M0705', '竞争产品', '1', '', 1, 'MELNEMEX.CRM.UI.FrmCompetitiveProduct, MELNEMEX.CRM', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070502', 'M0705', '发票管理', '2', '', 1, 'MELNEMEX.CRM.UI.FrmInvoice, MELNEMEX.CRM', 'Starter');
 -- CRM address books (menu rows M0706.., functions F07E..)
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0706', 'M07', '通讯录', '6', '', 1, '', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070601', 'M0706', '个人通讯录', '1', '', 1, 'MELNEMEX.CRM.UI.FrmAddress, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070602', 'M0706', '公司通讯录', '2', '', 1, 'MELNEMEX.CRM.UI.FrmAddressCompany, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E01', 'F07', 'ADDRESS_ADD', 'ADDRESS_ADD', 'Starter', '07E01');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E01');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E02', 'F07', 'ADDRESS_EDIT', 'ADDRESS_EDIT', 'Starter', '07E02');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E02');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E03', 'F07', 'ADDRESS_VIEW', 'ADDRESS_VIEW', 'Starter', '07E03');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E03');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E04', 'F07', 'ADDRESS_DELETE', 'ADDRESS_DELETE', 'Starter', '07E04');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E04');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E05', 'F07', 'ADDRESS_IMPORT', 'ADDRESS_IMPORT', 'Starter', '07E05');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E05');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E06', 'F07', 'ADDRESS_EXPORT', 'ADDRESS_EXPORT', 'Starter', '07E06');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E06');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E07', 'F07', 'Button_Add', 'Button_Add', 'Starter', '07E07');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E07');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E08', 'F07', 'Button_Edit', 'Button_Edit', 'Starter', '07E08');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E08');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E09', 'F07', 'Button_Delete', 'Button_Delete', 'Starter', '07E09');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E09');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E10', 'F07', 'Button_Query', 'Button_Query', 'Starter', '07E10');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E10');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E11', 'F07', 'btnOK', 'btnOK', 'Starter', '07E11');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E11');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07E12', 'F07', 'btnAdd', 'btnAdd', 'Starter', '07E12');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07E12');
 -- CRM customer documents and dictionary browser (menu rows M0707.., functions F07F..)
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0707', 'M07', '档案字典', '7', '', 1, '', 'Starter');
 INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070701', 'M0707', '客户档案', '1', '', 1, 'MELNEMEX.CRM.UI.FrmFileData, MELNEMEX.CRM', 'Starter');

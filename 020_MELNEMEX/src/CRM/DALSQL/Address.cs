@@ -70,6 +70,7 @@ namespace MELNEMEX.CRM.DALSQL
 				entity.Fax= smt.GetString(AddressInfo.FieldFax);
 				entity.Company= smt.GetString(AddressInfo.FieldCompany);
 				entity.Dept= smt.GetString(AddressInfo.FieldDept);
+				entity.Position= smt.GetString(AddressInfo.FieldPosition);
 				entity.Other= smt.GetString(AddressInfo.FieldOther);
 				entity.Note= smt.GetString(AddressInfo.FieldNote);
 				entity.Creator= smt.GetString(AddressInfo.FieldCreator);
@@ -109,6 +110,7 @@ namespace MELNEMEX.CRM.DALSQL
             hashtable.Add(AddressInfo.FieldFax, obj.Fax);
             hashtable.Add(AddressInfo.FieldCompany, obj.Company);
             hashtable.Add(AddressInfo.FieldDept, obj.Dept);
+            hashtable.Add(AddressInfo.FieldPosition, obj.Position);
             hashtable.Add(AddressInfo.FieldOther, obj.Other);
             hashtable.Add(AddressInfo.FieldNote, obj.Note);
             hashtable.Add(AddressInfo.FieldCreator, obj.Creator);
@@ -166,6 +168,7 @@ namespace MELNEMEX.CRM.DALSQL
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldFax, "传真");
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldCompany, "公司");
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldDept, "部门");
+            dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldPosition, "职位");
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldOther, "其它");
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldNote, "备注");
             dict.Add(AddressInfo.TableName + "#" + AddressInfo.FieldCreator, "创建人");

@@ -81,6 +81,7 @@ namespace MELNEMEX.CRM.DALSQLite
             }
             {
                 entity.Dept = sdr.GetString("Dept");
+                entity.Position = sdr.GetString("Position");
             }
             {
                 entity.Other = sdr.GetString("Other");
@@ -130,6 +131,7 @@ namespace MELNEMEX.CRM.DALSQLite
             ht.Add("Fax", entity.Fax);
             ht.Add("Company", entity.Company);
             ht.Add("Dept", entity.Dept);
+            ht.Add("Position", entity.Position);
             ht.Add("Other", entity.Other);
             ht.Add("Note", entity.Note);
             ht.Add("Creator", entity.Creator);
@@ -215,6 +217,7 @@ namespace MELNEMEX.CRM.DALSQLite
             dic.Add("Fax", "传真");
             dic.Add("Company", "公司");
             dic.Add("Dept", "部门");
+            dic.Add("Position", "职位");
             dic.Add("Other", "扩展信息");
             dic.Add("Note", "备注");
             dic.Add("Creator", "创建人");

@@ -16,6 +16,7 @@ namespace MELNEMEX.CRM.Entity
         public const string FieldCreator = "Creator";
         public const string FieldDept = "Dept";
         public const string FieldDept_ID = "Dept_ID";
+        public const string FieldPosition = "Position";
         public const string FieldEditTime = "EditTime";
         public const string FieldEditor = "Editor";
         public const string FieldEmail = "Email";

@@ -63,6 +63,10 @@ namespace MELNEMEX.CRM.Entity
         [DataMember]
         public virtual string Dept { get; set; }
 
+        /// <summary>职位 (the address book's export and edit dialog read it)</summary>
+        [DataMember]
+        public virtual string Position { get; set; }
+
         [DataMember]
         public virtual string Other { get; set; }
 

@@ -26,21 +26,21 @@ namespace MELNEMEX.CRM.UI
             else
             {
                 sc = new SearchCondition();
-                sc.AddCondition("Address", QKVE543My4C.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("ContactName", tXNE5y6uwZp.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("CustomerID", vaSE5ldrrFM.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Telephone", kW5E5VQSpPT.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Regent", GZrE5oZY6MW.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Officename", EcHE5NZp1Xk.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficeAddress", QKVE543My4C.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", tXNE5y6uwZp.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Mobile", vaSE5ldrrFM.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficeTelephone", kW5E5VQSpPT.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Dept", GZrE5oZY6MW.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Company", EcHE5NZp1Xk.Text.Trim(), SqlOperator.Like);
                 sc.AddCondition("Email", NZjE5d7539b.Text.Trim(), SqlOperator.Like);
             }
             // Both filters are added whether or not a stored condition was used, so every query
             // stays limited to personal entries created by the logged-in user.
             sc.AddCondition("AddressType", AddressType.个人.ToString(), SqlOperator.Equal);
-            sc.AddCondition("CreateUser", this.LoginUserInfo.UserName.ToString(), SqlOperator.Equal);
+            sc.AddCondition("Creator", this.LoginUserInfo.ID.ToString(), SqlOperator.Equal);
             // The keyword is stripped so the result can be passed as a bare condition to the pager
             // query.
-            string result = sc.GetConditionsStatement().Replace("WHERE ", "");
+            string result = sc.BuildConditionSql().Replace(" Where ", "");
             // A stored raw condition string wins over everything built above, including the user
             // and type filters, so whoever sets it must include those limits itself.
             if (!string.IsNullOrEmpty(FlJEPZBcS05))
@@ -50,7 +50,7 @@ namespace MELNEMEX.CRM.UI
 
         void InitData()
         {
-            this.NoNE53ej4vg.DisplayColumns = "ContactName,Officename,Address,Telephone,Email,CustomerID,Regent,Weibo,WeChat,Cycle,CreateTime";
+            this.NoNE53ej4vg.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
             this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
             string strCondition = GetConstraint();
             List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindWithPager(strCondition, NoNE53ej4vg.PagerInfo, null);
@@ -60,12 +60,12 @@ namespace MELNEMEX.CRM.UI
 
         private void InitFrmAdressData(string strGroupName)
         {
-            this.NoNE53ej4vg.DisplayColumns = "ContactName,Officename,Address,Telephone,Email,CustomerID,Regent,Weibo,WeChat,Cycle,CreateTime";
+            this.NoNE53ej4vg.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
             this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
             string strCondition = GetConstraint();
             // The condition computed above is not used here; this list is filtered only by the
             // user name and the group name.
-            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.UserName.ToString(), strGroupName, NoNE53ej4vg.PagerInfo);
+            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID.ToString(), strGroupName, NoNE53ej4vg.PagerInfo);
             this.NoNE53ej4vg.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
             this.NoNE53ej4vg.PrintTitle = "Address List";
         }
@@ -80,7 +80,7 @@ namespace MELNEMEX.CRM.UI
         void m_btnAdd_Click(object sender, EventArgs e)
         {
             FrmEditAddress frm = new FrmEditAddress();
-            frm.OnSaveDataBase += new EventHandler(frm_OnSaveDataBase);
+            frm.OnDataSaved += new EventHandler(frm_OnSavedData);
             frm.InitFunction((LoginUserInfo)this.LoginUserInfo, FunctionDict);
             // The grid reloads only when the dialog closes with OK.
             if (DialogResult.OK != frm.ShowDialog())
@@ -108,12 +108,13 @@ namespace MELNEMEX.CRM.UI
             frmImportExcelData.SetTemplate(templateFile, System.IO.Path.Combine(Application.StartupPath, templateFile));
             // Runs once for each template row; the returned flag reports whether that row was
             // inserted. Every row is stored as a personal entry.
-            frmImportExcelData.OnSaveData += delegate(DataRow row)
+            frmImportExcelData.OnDataSave += delegate(DataRow row)
             {
                 DateTime dtDefault = Convert.ToDateTime("1900-01-01");
                 AddressInfo entity = new AddressInfo();
                 entity.AddressType = AddressType.个人;
-                entity.Telephone = row["TELEPHONE"].ToString();
+                entity.Creator = entity.Editor = this.LoginUserInfo.ID;
+                entity.OfficeTelephone = row["TELEPHONE"].ToString();
                 entity.Email = row["EMAIL"].ToString();
                DateTime dtTmp;
                 // Only dates that parse and fall after 1900-01-01 are kept; an empty cell,
@@ -122,23 +123,23 @@ namespace MELNEMEX.CRM.UI
                 {
                     entity.CreateTime = dtTmp;
                 }
-                entity.Address = row["ADDRESS"].ToString();
-                entity.Officename = row["OFFICENAME"].ToString();
-                entity.ContactName = row["CONTACTNAME"].ToString();
-                entity.Weibo = row["Weibo"].ToString();
-                entity.WeChat = row["WeChat"].ToString();
-                entity.Cycle = row["CYCLE"].ToString();
-                entity.Speciality = row["Speciality"].ToString();
-                entity.CustomerID = row["CUSTOMERID"].ToString();
-                entity.Regent = row["REGENT"].ToString();
+                entity.OfficeAddress = row["ADDRESS"].ToString();
+                entity.Company = row["OFFICENAME"].ToString();
+                entity.Name = row["CONTACTNAME"].ToString();
+                entity.HomeTelephone = row["HOMETELEPHONE"].ToString();
+                entity.HomeAddress = row["HOMEADDRESS"].ToString();
+                entity.Sex = row["SEX"].ToString();
+                entity.Position = row["POSITION"].ToString();
+                entity.Dept = row["DEPT"].ToString();
+                entity.Fax = row["FAX"].ToString();
                 entity.Mobile = row["MOBILE"].ToString();
                 entity.QQ = row["QQ"].ToString();
                 entity.Note = row["NOTE"].ToString();
                 // The same date rule as for the creation time, so a placeholder such as 1900-01-01
-                // is not imported as a real cycle start.
-                if (DateTime.TryParse(row["CYCLEBEGINTIME"].ToString(), out dtTmp) && dtTmp > dtDefault)
+                // is not imported as a real birth date.
+                if (DateTime.TryParse(row["BIRTHDATE"].ToString(), out dtTmp) && dtTmp > dtDefault)
                 {
-                    entity.CycleBeginTime = dtTmp;
+                    entity.Birthdate = dtTmp;
                 }
                 object result = BLLFactory<Address>.Instance.Insert(entity);
                 // The insert result is cast straight to bool, so it must actually be a bool or
@@ -148,7 +149,7 @@ namespace MELNEMEX.CRM.UI
 
             // Reloads the grid after the import has saved, so imported rows show up under the
             // current filters.
-            frmImportExcelData.OnSavedData += new EventHandler(frm_OnSavedData);
+            frmImportExcelData.OnRefreshData += new EventHandler(frm_OnSavedData);
             frmImportExcelData.ShowDialog();
         }
 

@@ -38,7 +38,7 @@ namespace MELNEMEX.CRM.UI
                 // it matches the current search.
                 list = BLLFactory<Address>.Instance.Find(where, (DbTransaction)null);
             }
-            else if (selectedNode.Text != "org" && selectedNode.Text != "con")
+            else if (selectedNode.Name != "org" && selectedNode.Name != "con")
             {
                 string groupName = this.HrBEPcPOhLl.SelectedNode.Text;
                 // Groups are looked up by name for the current user, so two groups with the same
@@ -107,10 +107,10 @@ namespace MELNEMEX.CRM.UI
             if (this.Mw2EPWamDuS == null)
             {
                 this.Mw2EPWamDuS = new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch();
-                this.Mw2EPWamDuS.AddCustomerFileds(BLLFactory<Address>.Instance.GetCustomFieldList());
+                this.Mw2EPWamDuS.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
                 this.Mw2EPWamDuS.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
-                this.Mw2EPWamDuS.TabName = "golg";
-                this.Mw2EPWamDuS.ConditionChangedEvent += new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch.ConditionChangedEventHandler(this.frmAdvanceSearch_ConditionChanged);
+                this.Mw2EPWamDuS.Text = "高级查询";
+                this.Mw2EPWamDuS.ConditionChanged += new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch.ConditionChangedEventHandler(this.frmAdvanceSearch_ConditionChanged);
             }
 
             this.Mw2EPWamDuS.Show();
@@ -127,14 +127,14 @@ namespace MELNEMEX.CRM.UI
         {
             // Login info is reloaded first because its ID picks which user's groups are loaded
             // below.
-            this.LoginUserInfo = PublicFactory<Login>.Instance.StartType("CurrentLoginInfo") as LoginUserInfo;
+            this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
             // Repainting is suspended until EndUpdate so the rebuild doesn't flicker node by node.
             this.HrBEPcPOhLl.BeginUpdate();
             // Clearing first keeps a refresh from adding the roots a second time.
             this.HrBEPcPOhLl.Nodes.Clear();
-            TreeNode rootNode = new TreeNode("¸öÈËÁªÏµÈËÊý¾Ý", 0, 0);
+            TreeNode rootNode = new TreeNode("个人联系人数据", 0, 0) { Name = "org" };
             this.HrBEPcPOhLl.Nodes.Add(rootNode);
-            this.HrBEPcPOhLl.Nodes.Add(new TreeNode("ÆóÒµ»ù´¡Êý¾Ý", 2, 2));
+            this.HrBEPcPOhLl.Nodes.Add(new TreeNode("企业基础数据", 2, 2) { Name = "con" });
             List<AddressGroupNodeInfo> list = BLLFactory<AddressGroup>.Instance.GetTree(AddressType.个人.ToString(), LoginUserInfo.ID.ToString());
             // Every group node at any depth gets image index 1.
             AddTree(list, rootNode, 1);
@@ -162,14 +162,13 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            // Nodes are told apart by display text, so a personal group named "org" or "con" would
-            // take these special branches instead of filtering by group.
-            if (e.Node.Text == "org")
+            // The two root nodes are told apart by their names ("org", "con"); group nodes have none.
+            if (e.Node.Name == "org")
             {
                 FlJEPZBcS05 = "";
                 ROXE5Te52p5();
             }
-            else if (e.Node.Text == "con")
+            else if (e.Node.Name == "con")
             {
                 WiiEPRHUw5r = true;
                 evvE51fkACU(null);

@@ -134,7 +134,7 @@ namespace MELNEMEX.CRM.UI
             {
                 // Errors from writing or from opening the file are logged and shown rather than
                 // rethrown from the click handler.
-                LogHelper.WriteLog(ex);
+                LogTextHelper.Error(ex);
                 xtraMessageBox(ex.Message);
             }
         }
@@ -151,7 +151,7 @@ namespace MELNEMEX.CRM.UI
             if (this.c1tnSI2Y8H == null)
             {
                 this.c1tnSI2Y8H = new FrmAdvanceSearch();
-                this.c1tnSI2Y8H.ExistentColumnValuesContainsNull = BLLFactory<Address>.Instance.ExistentColumnValuesContainsNull();
+                this.c1tnSI2Y8H.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
                 this.c1tnSI2Y8H.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.GetColumnNameAlias();
                 this.c1tnSI2Y8H.Text = "高级查询";
                 this.c1tnSI2Y8H.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearchControl_ConditionChanged);

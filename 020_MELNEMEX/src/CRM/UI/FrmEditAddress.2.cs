@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.Commons;
+using MELNEMEX.Notify.UI;
 
 namespace MELNEMEX.CRM.UI
 {
@@ -18,11 +19,11 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void InitTree()
         {
-            List<AddressGroupInfo> addressGroupInfos = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetByContact(qCVz9lVgJl.AddressCode);
+            List<AddressGroupInfo> addressGroupInfos = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetByContact(qCVz9lVgJl.ID);
             List<string> addressGroupCodes = new List<string>();
             foreach (AddressGroupInfo addressGroupInfo in addressGroupInfos)
             {
-                addressGroupCodes.Add(addressGroupInfo.AddressGroupCode);
+                addressGroupCodes.Add(addressGroupInfo.ID);
             }
 
             List<AddressGroupNodeInfo> addressGroups;
@@ -30,7 +31,7 @@ namespace MELNEMEX.CRM.UI
             // ID; other types pass null and load groups without that filter.
             if (this.AddressType == AddressType.个人)
             {
-                addressGroups = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetTree(this.AddressType.ToString(), this.CurrentUserInfo.ID.ToString());
+                addressGroups = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetTree(this.AddressType.ToString(), this.LoginUserInfo.ID.ToString());
             }
             else
             {
@@ -46,8 +47,8 @@ namespace MELNEMEX.CRM.UI
             {
                 // A group is ticked only when its code is among the contact's current memberships,
                 // so reopening the form shows what was saved.
-                bool flag = addressGroupCodes.Contains(addressGroupInfo.AddressGroupCode);
-                MELNEMEX.Framework.Commons.CListItem node = new CListItem(addressGroupInfo.AddressGroupName, addressGroupInfo.AddressGroupCode);
+                bool flag = addressGroupCodes.Contains(addressGroupInfo.ID);
+                MELNEMEX.Framework.Commons.CListItem node = new CListItem(addressGroupInfo.Name, addressGroupInfo.ID);
                 this.yKGznLKglh.Items.Add(node, flag);
             }
             this.yKGznLKglh.EndUpdate();
@@ -80,13 +81,13 @@ namespace MELNEMEX.CRM.UI
             }
             // The full list of ticked codes is passed, so an empty list is still sent when nothing
             // is ticked.
-            bool flag = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.ModifyAddressGroup(qCVz9lVgJl.AddressCode, addressGroupCodes);
+            bool flag = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.ModifyAddressGroup(qCVz9lVgJl.ID, addressGroupCodes);
             return flag;
         }
 
         private void CbMail_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string mail = this.gjOr7BGRQX.Text.Trim();
+            string mail = this.YyHrdyILku.Text.Trim();
             // Empty or malformed addresses return silently, so no mail window opens for them.
             if (string.IsNullOrEmpty(mail))
             {
@@ -101,7 +102,7 @@ namespace MELNEMEX.CRM.UI
 
         private void CbMsn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string mail = this.gUKr0jtvrC.Text.Trim();
+            string mail = this.YyHrdyILku.Text.Trim();
             if (string.IsNullOrEmpty(mail))
             {
                 return;
@@ -111,9 +112,9 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
             FrmSendMail f = new FrmSendMail();
-            f.InitFunction(this.CurrentUserInfo, this.FunctionDict);
+            f.InitFunction(this.LoginUserInfo, this.FunctionDict);
 
-            f.AddSendUser("", "", "", mail);
+            f.SetContact("", "", "", mail);
             f.ShowDialog();
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
@@ -66,26 +67,26 @@ namespace MELNEMEX.CRM.UI
                     // Keeping the loaded entity means a later SaveAddNew would reuse this instance
                     // rather than a fresh one.
                     this.qCVz9lVgJl = entity;
-                    Abfro5cZ4T.Text = entity.UserName;
-                    EQDzm198ZE.Text = entity.Gender;
-                    HqBrNPUwee.EditValue = entity.Birthday;
+                    Abfro5cZ4T.Text = entity.Name;
+                    EQDzm198ZE.Text = entity.Sex;
+                    HqBrNPUwee.EditValue = entity.Birthdate;
                     YyHrdyILku.Text = entity.Email;
-                    gUKr0jtvrC.Text = entity.Postalcode;
-                    gjOr7BGRQX.Text = entity.Telephone;
+                    gUKr0jtvrC.Text = entity.QQ;
+                    gjOr7BGRQX.Text = entity.OfficeTelephone;
                     DHRr8BdJus.Text = entity.Mobile;
                     M8Orr8bGvM.Text = entity.Fax;
-                    SY7rzR4k0M.Text = entity.Organization;
+                    SY7rzR4k0M.Text = entity.HomeAddress;
                     jQ9zDi0KcA.Text = entity.Company;
-                    r48zET9ve5.Text = entity.Department;
-                    JUMzXC7c3f.Text = entity.Occupation;
-                    QZ7zpINQJG.Text = entity.Title;
+                    r48zET9ve5.Text = entity.Dept;
+                    JUMzXC7c3f.Text = entity.Position;
+                    QZ7zpINQJG.Text = entity.Other;
                     uDizOeXcI0.Text = entity.Note;
-                    MewzeYC5UB.Text = entity.Address;
+                    MewzeYC5UB.Text = entity.OfficeAddress;
                     // Creator and editor are stored as user IDs and shown as full names here.
-                    ktZzcYiovt.Text = SecurityHelper.GetFullNameByID(entity.AddUser);
-                    XKNziQkUVZ.EditValue = entity.RegTime;
+                    ktZzcYiovt.Text = SecurityHelper.GetFullNameByID(entity.Creator);
+                    XKNziQkUVZ.EditValue = entity.CreateTime;
                     VPXzFY9rKw.Text = SecurityHelper.GetFullNameByID(entity.Editor);
-                    wXbzHaFoLP.EditValue = entity.ModifyTime;
+                    wXbzHaFoLP.EditValue = entity.EditTime;
                 }
                 // Either the OK or the Add permission enables saving an existing entry.
                 btnOK.Enabled = (this.IsPermitOperation("btnOK") || this.IsPermitOperation("btnAdd"));
@@ -121,26 +122,26 @@ namespace MELNEMEX.CRM.UI
         /// <param name="entity"></param>
         private void GetData(MELNEMEX.CRM.Entity.AddressInfo entity)
         {
-            entity.UserName = Abfro5cZ4T.Text;
-            entity.Gender = EQDzm198ZE.Text;
+            entity.Name = Abfro5cZ4T.Text;
+            entity.Sex = EQDzm198ZE.Text;
             // Reading DateTime rather than EditValue means an empty birthday editor still yields a
             // date value.
-            entity.Birthday = HqBrNPUwee.DateTime;
+            entity.Birthdate = HqBrNPUwee.DateTime;
             entity.Email = YyHrdyILku.Text;
-            entity.Postalcode = gUKr0jtvrC.Text;
-            entity.Telephone = gjOr7BGRQX.Text;
+            entity.QQ = gUKr0jtvrC.Text;
+            entity.OfficeTelephone = gjOr7BGRQX.Text;
             entity.Mobile = DHRr8BdJus.Text;
             entity.Fax = M8Orr8bGvM.Text;
-            entity.Organization = SY7rzR4k0M.Text;
+            entity.HomeAddress = SY7rzR4k0M.Text;
             entity.Company = jQ9zDi0KcA.Text;
-            entity.Department = r48zET9ve5.Text;
-            entity.Occupation = JUMzXC7c3f.Text;
-            entity.Title = QZ7zpINQJG.Text;
+            entity.Dept = r48zET9ve5.Text;
+            entity.Position = JUMzXC7c3f.Text;
+            entity.Other = QZ7zpINQJG.Text;
             entity.Note = uDizOeXcI0.Text;
-            entity.Address = MewzeYC5UB.Text;
+            entity.OfficeAddress = MewzeYC5UB.Text;
             // Every save stamps the editor and modify time, so both change even when no field was
             // edited.
-            entity.ModifyTime = DateTime.Now;
+            entity.EditTime = DateTime.Now;
             entity.Editor = this.LoginUserInfo.ID.ToString();
             entity.CurrentLoginUserId = this.LoginUserInfo.ID.ToString();
         }
@@ -154,8 +155,8 @@ namespace MELNEMEX.CRM.UI
             GetData(entity);
             // Creator, registration time, department, company and type are set only on insert, so
             // updates never overwrite them.
-            entity.AddUser = this.LoginUserInfo.ID.ToString();
-            entity.RegTime = DateTime.Now;
+            entity.Creator = this.LoginUserInfo.ID.ToString();
+            entity.CreateTime = DateTime.Now;
             entity.Dept_ID = this.LoginUserInfo.DeptId;
             entity.Company_ID = this.LoginUserInfo.CompanyId;
             // The form's AddressType, personal by default, decides which kind of entry is created.
@@ -169,7 +170,8 @@ namespace MELNEMEX.CRM.UI
                 bool result = BLLFactory<Address>.Instance.Insert(entity);
                 if (result)
                 {
-                    ProcessDataSaved();
+                    Save();
+                    ProcessDataSaved(this, EventArgs.Empty);
                     IsOk = true;
                 }
             }
@@ -199,7 +201,8 @@ namespace MELNEMEX.CRM.UI
                     bool result = BLLFactory<Address>.Instance.Update(entity, entity.ID);
                     if (result)
                     {
-                        ProcessDataSaved();
+                        Save();
+                        ProcessDataSaved(this, EventArgs.Empty);
                         IsOk = true;
                     }
                 }

@@ -1,0 +1,368 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.UI;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Security.BLL;
+using Xunit;
+
+namespace Enterprise.Tests.CRM
+{
+    /// <summary>
+    /// The two address books (个人通讯录 FrmAddress, 公司通讯录 FrmAddressCompany) opened as the Starter opens them,
+    /// with their edit dialog and their group dialog. Each test logs in as a new user, so the entries it keeps are its own.
+    /// </summary>
+    [Collection("Starter database")]
+    public class CrmAddressTests
+    {
+        [Fact]
+        public void ThePersonalBookListsTheUsersOwnEntriesPagedAndSearchesThem()
+        {
+            LoginUserInfo user = LogIn();
+            Entry(user, AddressType.个人, "amy");
+            Entry(user, AddressType.个人, "bob");
+            Entry(user, AddressType.个人, "bonnie");
+            Entry(user, AddressType.公共, "public bob");
+            Entry(new LoginUserInfo { ID = "someone else" }, AddressType.个人, "other bob");
+
+            using (FrmAddress form = new FrmAddress())
+            {
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+
+                pager.PagerInfo.PageSize = 2;
+                Invoke(form, "gridViewPager1_OnPageChanged", null, EventArgs.Empty);
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                pager.PagerInfo.PageSize = 10;
+                Field<TextEdit>(form, "txtCompanyFName").Text = "bo";
+                Invoke(form, "m_btnSerach_Click", null, EventArgs.Empty);
+                Assert.Equal(2, pager.PagerInfo.RecordCount);
+                Assert.Equal(new[] { "bob", "bonnie" }, Names(pager));
+            }
+        }
+
+        [Fact]
+        public void ThePersonalGroupTreeShowsTheUsersGroupsAndAGroupListsItsMembers()
+        {
+            LoginUserInfo user = LogIn();
+            AddressGroupInfo friends = Group(user, AddressType.个人, "friends", "-1");
+            Group(user, AddressType.个人, "old friends", friends.ID);
+            Group(new LoginUserInfo { ID = "someone else" }, AddressType.个人, "not mine", "-1");
+            AddressInfo amy = Entry(user, AddressType.个人, "amy");
+            Entry(user, AddressType.个人, "bob");
+            BLLFactory<Address>.Instance.ModifyAddressGroup(amy.ID, new List<string> { friends.ID });
+
+            using (FrmAddress form = new FrmAddress())
+            {
+                form.FormOnLoad();
+                TreeView tree = Field<TreeView>(form, "treeViewLX");
+                Assert.Equal(new[] { "个人联系人数据", "企业基础数据" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                TreeNode group = tree.Nodes[0].Nodes.Cast<TreeNode>().Single();
+                Assert.Equal("friends", group.Text);
+                Assert.Equal("old friends", group.Nodes[0].Text);
+
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
+                Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(group));
+                Assert.Equal(new[] { "amy" }, Names(pager));
+                // the root node of the personal entries lists them all again
+                Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes[0]));
+                Assert.Equal(2, pager.PagerInfo.RecordCount);
+            }
+        }
+
+        [Fact]
+        public void TheNewButtonAddsAPersonalEntryWithItsGroupsThroughTheEditDialog()
+        {
+            LoginUserInfo user = LogIn();
+            AddressGroupInfo friends = Group(user, AddressType.个人, "friends", "-1");
+            using (FrmAddress form = new FrmAddress())
+            using (Timer timer = Answer(form, delegate(Form dialog)
+            {
+                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "carol";
+                Field<TextEdit>(dialog, "DHRr8BdJus").Text = "13900000000";
+                CheckedListBox groups = Field<CheckedListBox>(dialog, "yKGznLKglh");
+                groups.SetItemChecked(0, true);
+                Button(dialog, "btnOK").PerformClick();
+            }))
+            {
+                form.Show();
+                Invoke(form, "m_btnAdd_Click", null, EventArgs.Empty);
+
+                AddressInfo carol = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "carol");
+                Assert.Equal(AddressType.个人, carol.AddressType);
+                Assert.Equal(user.ID, carol.Creator);
+                Assert.Equal("13900000000", carol.Mobile);
+                Assert.Equal(new[] { friends.ID }, BLLFactory<AddressGroup>.Instance.GetByContact(carol.ID).Select(g => g.ID).ToArray());
+                Assert.Equal(new[] { "carol" }, Names(Field<WinGridViewPager>(form, "pagerControl")));
+            }
+        }
+
+        [Fact]
+        public void TheEditDialogShowsAnEntryAndSavesItsChanges()
+        {
+            LoginUserInfo user = LogIn();
+            AddressInfo amy = Entry(user, AddressType.个人, "amy");
+            using (FrmEditAddress dialog = new FrmEditAddress())
+            {
+                dialog.ID = amy.ID;
+                dialog.InitFunction(user, null);
+                dialog.FormOnLoad();
+                Assert.Equal("amy", Field<TextEdit>(dialog, "Abfro5cZ4T").Text);
+                Field<TextEdit>(dialog, "JUMzXC7c3f").Text = "manager";
+                Field<TextEdit>(dialog, "MewzeYC5UB").Text = "1 Main Street";
+                Assert.True(dialog.SaveUpdated());
+            }
+            AddressInfo saved = BLLFactory<Address>.Instance.FindByID(amy.ID);
+            Assert.Equal("manager", saved.Position);
+            Assert.Equal("1 Main Street", saved.OfficeAddress);
+            Assert.Equal(user.ID, saved.Editor);
+        }
+
+        [Fact]
+        public void TheDeleteActionRemovesTheSelectedEntryAfterAsking()
+        {
+            LoginUserInfo user = LogIn();
+            Entry(user, AddressType.个人, "amy");
+            Entry(user, AddressType.个人, "bob");
+            using (FrmAddress form = new FrmAddress())
+            using (Timer timer = Answer(form, PressYes))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
+                int bob = Enumerable.Range(0, pager.gridView1.RowCount).Single(i => (string)pager.gridView1.GetRowCellValue(i, "Name") == "bob");
+                pager.gridView1.ClearSelection();
+                pager.gridView1.SelectRow(bob);
+                Invoke(form, "gridViewPager1_OnDeleteSelected", null, EventArgs.Empty);
+                Assert.Equal(new[] { "amy" }, Names(pager));
+            }
+        }
+
+        [Fact]
+        public void TheImportSavesEachSheetRowAsAPersonalEntryOfTheUser()
+        {
+            LoginUserInfo user = LogIn();
+            DataTable sheet = new DataTable();
+            foreach (string column in "CONTACTNAME,OFFICENAME,ADDRESS,TELEPHONE,MOBILE,EMAIL,QQ,SEX,BIRTHDATE,HOMETELEPHONE,HOMEADDRESS,FAX,DEPT,POSITION,NOTE,CREATETIME".Split(','))
+                sheet.Columns.Add(column);
+            sheet.Rows.Add("dan", "ACME", "2 High Street", "010-1", "139", "dan@example.com", "123", "男", "1980-05-01", "010-2", "home", "010-3", "sales", "clerk", "note", "");
+            using (FrmAddress form = new FrmAddress())
+            using (Timer timer = Answer(form, delegate(Form dialog)
+            {
+                int failed;
+                ((FrmImportExcelData)dialog).ImportRows(sheet, out failed);
+                dialog.Close();
+            }))
+            {
+                form.Show();
+                Invoke(form, "m_btnImport_Click", null, EventArgs.Empty);
+            }
+            AddressInfo dan = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "dan");
+            Assert.Equal(AddressType.个人, dan.AddressType);
+            Assert.Equal(user.ID, dan.Creator);
+            Assert.Equal("ACME", dan.Company);
+            Assert.Equal("2 High Street", dan.OfficeAddress);
+            Assert.Equal(new DateTime(1980, 5, 1), dan.Birthdate);
+            Assert.Equal("clerk", dan.Position);
+        }
+
+        [Fact]
+        public void TheExportOfAllTakesEveryEntryTheSearchFinds()
+        {
+            LoginUserInfo user = LogIn();
+            Entry(user, AddressType.个人, "amy");
+            Entry(user, AddressType.个人, "bob");
+            Entry(user, AddressType.个人, "bonnie");
+            using (FrmAddress form = new FrmAddress())
+            {
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
+                pager.PagerInfo.PageSize = 1;
+                Field<TextEdit>(form, "txtCompanyFName").Text = "bo";
+                Invoke(form, "m_btnSerach_Click", null, EventArgs.Empty);
+                Invoke(form, "gridViewPager1_OnExprotAllClick", null, EventArgs.Empty);
+                Assert.Equal(new[] { "bob", "bonnie" }, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name).OrderBy(n => n).ToArray());
+            }
+        }
+
+        [Fact]
+        public void TheCompanyBookListsThePublicEntriesAndItsGroupsAndAddsPublicOnes()
+        {
+            LoginUserInfo user = LogIn();
+            Entry(user, AddressType.公共, "acme sales");
+            AddressInfo support = Entry(user, AddressType.公共, "acme support");
+            Entry(user, AddressType.个人, "my own");
+            AddressGroupInfo suppliers = Group(user, AddressType.公共, "suppliers", "-1");
+            BLLFactory<Address>.Instance.ModifyAddressGroup(support.ID, new List<string> { suppliers.ID });
+
+            using (FrmAddressCompany form = new FrmAddressCompany())
+            using (Timer timer = Answer(form, delegate(Form dialog)
+            {
+                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing";
+                Button(dialog, "btnOK").PerformClick();
+            }))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.Contains("acme sales", Names(pager));
+                Assert.DoesNotContain("my own", Names(pager));
+
+                Field<TextEdit>(form, "txtName").Text = "support";
+                Invoke(form, "SearchToolButton_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "acme support" }, Names(pager));
+
+                TreeView tree = Field<TreeView>(form, "treeView1");
+                TreeNode group = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "suppliers");
+                Field<TextEdit>(form, "txtName").Text = "";
+                Invoke(form, "NodeTree_AfterSelect", tree, new TreeViewEventArgs(group));
+                Assert.Equal(new[] { "acme support" }, Names(pager));
+
+                Invoke(form, "btnAddNew_Click", null, EventArgs.Empty);
+                Assert.Equal(AddressType.公共, BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "acme billing").AddressType);
+                Invoke(form, "PagerPager_ExportClick", null, EventArgs.Empty);
+                Assert.Contains("acme billing", ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name));
+            }
+        }
+
+        [Fact]
+        public void TheGroupDialogAddsRenamesAndDeletesTheGroupsOfItsKind()
+        {
+            LoginUserInfo user = LogIn();
+            int completed = 0;
+            using (FrmAddressGroup dialog = new FrmAddressGroup())
+            using (Timer timer = Answer(dialog, PressYes))
+            {
+                dialog.AddressType = AddressType.公共;
+                dialog.InitFunction(user, null);
+                dialog.Completed += delegate { completed++; };
+                dialog.Show();
+                TreeView tree = Field<TreeView>(dialog, "treeGroup");
+                TextEdit name = Field<TextEdit>(dialog, "txtName");
+
+                name.Text = "partners";
+                dialog.btnAdd_Click(null, EventArgs.Empty);
+                AddressGroupInfo partners = BLLFactory<AddressGroup>.Instance.GetAllWithAddressType(AddressType.公共).Single(g => g.Name == "partners");
+                Assert.Equal("-1", partners.PID);
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "partners");
+                name.Text = "key partners";
+                dialog.btnRename_Click(null, EventArgs.Empty);
+                Assert.Equal("key partners", BLLFactory<AddressGroup>.Instance.FindByID(partners.ID).Name);
+
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "key partners");
+                dialog.btnDelete_Click(null, EventArgs.Empty);
+                Assert.Null(BLLFactory<AddressGroup>.Instance.FindByID(partners.ID));
+                Assert.Equal(3, completed);
+            }
+        }
+
+        private static LoginUserInfo LogIn()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            int adminId = BLLFactory<User>.Instance.VerifyUser("admin", "admin").ID;
+            LoginUserInfo user = new LoginUserInfo { ID = Guid.NewGuid().ToString("N"), Name = "admin", FullName = "admin" };
+            Cache.Instance["LoginUserInfo"] = user;
+            AppSession.LoginSession = user;
+            Cache.Instance["FunctionDict"] = BLLFactory<Function>.Instance.GetFunctionDictByUser(adminId, "Starter");
+            return user;
+        }
+
+        private static AddressInfo Entry(LoginUserInfo owner, AddressType type, string name)
+        {
+            AddressInfo info = new AddressInfo { AddressType = type, Name = name, Creator = owner.ID, Editor = owner.ID };
+            BLLFactory<Address>.Instance.Insert(info);
+            return info;
+        }
+
+        private static AddressGroupInfo Group(LoginUserInfo owner, AddressType type, string name, string pid)
+        {
+            AddressGroupInfo info = new AddressGroupInfo { AddressType = type, Name = name, PID = pid, Creator = owner.ID };
+            BLLFactory<AddressGroup>.Instance.Insert(info);
+            return info;
+        }
+
+        private static string[] Names(WinGridViewPager pager)
+        {
+            return Enumerable.Range(0, pager.gridView1.RowCount).Select(i => Convert.ToString(pager.gridView1.GetRowCellValue(i, "Name"))).OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>Answers the first dialog the screen opens (then closes any other that opens).</summary>
+        private static Timer Answer(Form screen, Action<Form> answer)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            bool answered = false;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open == screen || !open.Visible)
+                        continue;
+                    if (!answered)
+                    {
+                        answered = true;
+                        answer(open);
+                    }
+                    else
+                        open.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Presses the Yes button of a question.</summary>
+        private static void PressYes(Form box)
+        {
+            foreach (Button button in Controls(box).OfType<Button>())
+            {
+                if (button.DialogResult == DialogResult.Yes)
+                {
+                    button.PerformClick();
+                    return;
+                }
+            }
+            box.DialogResult = DialogResult.Yes;
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in Controls(c))
+                    yield return child;
+            }
+        }
+
+        private static SimpleButton Button(Form dialog, string name)
+        {
+            return (SimpleButton)typeof(BaseEditForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+        }
+
+        private static void Invoke(object form, string method, object sender, EventArgs e)
+        {
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { sender, e });
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(form);
+            }
+            throw new MissingFieldException(form.GetType().Name, name);
+        }
+    }
+}
