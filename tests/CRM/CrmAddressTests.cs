@@ -99,7 +99,7 @@ namespace Enterprise.Tests.CRM
                 form.Show();
                 Invoke(form, "m_btnAdd_Click", null, EventArgs.Empty);
 
-                AddressInfo carol = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "carol");
+                AddressInfo carol = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "carol" && a.Creator == user.ID);
                 Assert.Equal(AddressType.个人, carol.AddressType);
                 Assert.Equal(user.ID, carol.Creator);
                 Assert.Equal("13900000000", carol.Mobile);
@@ -167,7 +167,7 @@ namespace Enterprise.Tests.CRM
                 form.Show();
                 Invoke(form, "m_btnImport_Click", null, EventArgs.Empty);
             }
-            AddressInfo dan = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "dan");
+            AddressInfo dan = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "dan" && a.Creator == user.ID);
             Assert.Equal(AddressType.个人, dan.AddressType);
             Assert.Equal(user.ID, dan.Creator);
             Assert.Equal("ACME", dan.Company);
@@ -199,38 +199,38 @@ namespace Enterprise.Tests.CRM
         public void TheCompanyBookListsThePublicEntriesAndItsGroupsAndAddsPublicOnes()
         {
             LoginUserInfo user = LogIn();
-            Entry(user, AddressType.公共, "acme sales");
-            AddressInfo support = Entry(user, AddressType.公共, "acme support");
+            Entry(user, AddressType.公共, "acme sales " + user.ID);
+            AddressInfo support = Entry(user, AddressType.公共, "acme support " + user.ID);
             Entry(user, AddressType.个人, "my own");
-            AddressGroupInfo suppliers = Group(user, AddressType.公共, "suppliers", "-1");
+            AddressGroupInfo suppliers = Group(user, AddressType.公共, "suppliers " + user.ID, "-1");
             BLLFactory<Address>.Instance.ModifyAddressGroup(support.ID, new List<string> { suppliers.ID });
 
             using (FrmAddressCompany form = new FrmAddressCompany())
             using (Timer timer = Answer(form, delegate(Form dialog)
             {
-                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing";
+                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing " + user.ID;
                 Button(dialog, "btnOK").PerformClick();
             }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.Contains("acme sales", Names(pager));
+                Assert.Contains("acme sales " + user.ID, Names(pager));
                 Assert.DoesNotContain("my own", Names(pager));
 
-                Field<TextEdit>(form, "txtName").Text = "support";
+                Field<TextEdit>(form, "txtName").Text = "support " + user.ID;
                 Invoke(form, "SearchToolButton_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "acme support" }, Names(pager));
+                Assert.Equal(new[] { "acme support " + user.ID }, Names(pager));
 
                 TreeView tree = Field<TreeView>(form, "treeView1");
-                TreeNode group = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "suppliers");
+                TreeNode group = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "suppliers " + user.ID);
                 Field<TextEdit>(form, "txtName").Text = "";
                 Invoke(form, "NodeTree_AfterSelect", tree, new TreeViewEventArgs(group));
-                Assert.Equal(new[] { "acme support" }, Names(pager));
+                Assert.Equal(new[] { "acme support " + user.ID }, Names(pager));
 
                 Invoke(form, "btnAddNew_Click", null, EventArgs.Empty);
-                Assert.Equal(AddressType.公共, BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "acme billing").AddressType);
+                Assert.Equal(AddressType.公共, BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "acme billing " + user.ID).AddressType);
                 Invoke(form, "PagerPager_ExportClick", null, EventArgs.Empty);
-                Assert.Contains("acme billing", ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name));
+                Assert.Contains("acme billing " + user.ID, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name));
             }
         }
 
@@ -249,17 +249,19 @@ namespace Enterprise.Tests.CRM
                 TreeView tree = Field<TreeView>(dialog, "treeGroup");
                 TextEdit name = Field<TextEdit>(dialog, "txtName");
 
-                name.Text = "partners";
+                string partnersName = "partners " + user.ID;
+                tree.SelectedNode = null;
+                name.Text = partnersName;
                 dialog.btnAdd_Click(null, EventArgs.Empty);
-                AddressGroupInfo partners = BLLFactory<AddressGroup>.Instance.GetAllWithAddressType(AddressType.公共).Single(g => g.Name == "partners");
+                AddressGroupInfo partners = BLLFactory<AddressGroup>.Instance.GetAllWithAddressType(AddressType.公共).Single(g => g.Name == partnersName);
                 Assert.Equal("-1", partners.PID);
 
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "partners");
-                name.Text = "key partners";
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == partnersName);
+                name.Text = "key " + partnersName;
                 dialog.btnRename_Click(null, EventArgs.Empty);
-                Assert.Equal("key partners", BLLFactory<AddressGroup>.Instance.FindByID(partners.ID).Name);
+                Assert.Equal("key " + partnersName, BLLFactory<AddressGroup>.Instance.FindByID(partners.ID).Name);
 
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "key partners");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "key " + partnersName);
                 dialog.btnDelete_Click(null, EventArgs.Empty);
                 Assert.Null(BLLFactory<AddressGroup>.Instance.FindByID(partners.ID));
                 Assert.Equal(3, completed);
