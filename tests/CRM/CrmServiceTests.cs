@@ -70,6 +70,11 @@ namespace Enterprise.Tests.CRM
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        private static object Invoke(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+        }
+
         private static T Field<T>(object form, string name)
         {
             for (Type type = form.GetType(); type != null; type = type.BaseType)
@@ -169,6 +174,25 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
+        public void AnImportedMaintenanceRowIsSavedForTheNamedCustomer()
+        {
+            CustomerInfo customer = Login();
+            string title = "repair " + Guid.NewGuid().ToString("N");
+            DataTable sheet = new DataTable();
+            foreach (string column in "CustomerName,HandNo,Title,Category,Contact,ContactPhone,Content,Status,Operator,Note,OperateDate".Split(','))
+                sheet.Columns.Add(column);
+            sheet.Rows.Add(customer.Name, "WX-imp", title, "", "Li", "123", "", "", "", "", "2024-05-06");
+            using (FrmMaintenace form = new FrmMaintenace())
+            {
+                form.LoginUserInfo = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
+                Assert.True((bool)Invoke(form, "SaveItem", sheet.Rows[0]));
+            }
+            MaintenaceInfo saved = BLLFactory<Maintenace>.Instance.Find("Title = '" + title + "'").Single();
+            Assert.Equal(customer.ID, saved.Customer_ID);
+            Assert.Equal(new DateTime(2024, 5, 6), saved.OperateDate);
+        }
+
+        [Fact]
         public void ActivitiesAreListedPagedAndSearched()
         {
             CustomerInfo customer = Login();
@@ -223,6 +247,57 @@ namespace Enterprise.Tests.CRM
                 Click(form, "btnModify_Click");
                 Assert.Equal(title + " edited", BLLFactory<Activity>.Instance.FindByID(added.ID).Title);
             }
+        }
+    
+        [Fact]
+        public void AfterSalesServiceIsListedPagedSearchedAndDeleted()
+        {
+            CustomerInfo customer = Login();
+            string title = "service " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<AfterSell>.Instance.Insert(new AfterSellInfo { Customer_ID = customer.ID, HandNo = "FW" + i, Title = title, OperateDate = DateTime.Now, CreateTime = DateTime.Now });
+            List<string> messages = new List<string>();
+            using (FrmAfterSell form = new FrmAfterSell())
+            using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                pager.PagerInfo.PageSize = 2;
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnSearch_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+
+                Click(form, "btnQuery_Click");
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+
+                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
+                pager.gridView1.SelectRow(0);
+                Click(form, "btnDel_Click");
+                Assert.Null(BLLFactory<AfterSell>.Instance.FindByID(id));
+                Assert.Equal(2, pager.PagerInfo.RecordCount);
+            }
+        }
+
+        [Fact]
+        public void AnImportedAfterSalesRowIsSavedForTheNamedCustomer()
+        {
+            CustomerInfo customer = Login();
+            string title = "contract " + Guid.NewGuid().ToString("N");
+            DataTable sheet = new DataTable();
+            foreach (string column in "客户单位,客户联系人,客户联系电话,频率,发货点,执行人,日期,备注,使用状态,合同编号".Split(','))
+                sheet.Columns.Add(column);
+            sheet.Rows.Add(customer.Name, "Wang", "555", "monthly", "FW-imp", "1", "2024-03-04", "note", "open", title);
+            using (FrmAfterSell form = new FrmAfterSell())
+            {
+                form.LoginUserInfo = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
+                Assert.True((bool)Invoke(form, "BindAfterSell", sheet.Rows[0]));
+            }
+            AfterSellInfo saved = BLLFactory<AfterSell>.Instance.Find("Title = '" + title + "'").Single();
+            Assert.Equal(customer.ID, saved.Customer_ID);
+            Assert.Equal("Wang", saved.Contact);
+            Assert.Equal(new DateTime(2024, 3, 4), saved.OperateDate);
         }
     }
 }

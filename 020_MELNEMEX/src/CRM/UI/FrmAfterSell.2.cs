@@ -7,7 +7,6 @@ namespace MELNEMEX.CRM.UI
     using DevExpress.XtraLayout;
     using MELNEMEX.CRM.BLL;
     using MELNEMEX.CRM.IBLL;
-    using MELNEMEX.CRM.Model;
     using MELNEMEX.Dictionary;
     using MELNEMEX.Dictionary.BLL;
     using MELNEMEX.Framework.BaseUI;
@@ -33,21 +32,21 @@ namespace MELNEMEX.CRM.UI
             // Must follow InitializeComponent, because it binds dictionary items to controls that
             // the designer code creates.
             this.InitializeForm();
-            this.q5JQoq34qD.OnPageChanged += new EventHandler(this.gridViewPager_OnPageChanged);
-            this.q5JQoq34qD.OnStartExport += new EventHandler(this.gridViewPager_OnStartExport);
+            this.q5JQoq34qD.OnPageChanged += new EventHandler(this.winGridViewPager1_OnPageChanged);
+            this.q5JQoq34qD.OnStartExport += new EventHandler(this.btnQuery_Click);
             // Edit, add and delete handlers are attached only with the matching permission, so
             // without it the pager action does nothing.
             if (base.HasFunction("EDIT_FUNCTION_ID_1") || base.HasFunction("EDIT_FUNCTION_ID_2"))
             {
-                this.q5JQoq34qD.OnEditSelected += new EventHandler(this.gridViewPager_OnEditSelected);
+                this.q5JQoq34qD.OnEditSelected += new EventHandler(this.btnEdit_Click);
             }
             if (base.HasFunction("ADD_FUNCTION_ID"))
             {
-                this.q5JQoq34qD.OnAddNew += new EventHandler(this.gridViewPager_OnAddNew);
+                this.q5JQoq34qD.OnAddNew += new EventHandler(this.winGridViewPager1_OnAddNew);
             }
             if (base.HasFunction("DELETE_FUNCTION_ID"))
             {
-                this.q5JQoq34qD.OnDeleteSelected += new EventHandler(this.gridViewPager_OnDeleteSelected);
+                this.q5JQoq34qD.OnDeleteSelected += new EventHandler(this.btnDel_Click);
             }
             this.q5JQoq34qD.OnRefresh += new EventHandler(this.gridViewPager_OnRefresh);
             this.q5JQoq34qD.ContextMenuStrip = this.L0mQVw4nHG;
@@ -60,7 +59,7 @@ namespace MELNEMEX.CRM.UI
             // that panel later are covered too.
             foreach (Control control in this.N25QN8Yy6A.Controls)
             {
-                control.KeyUp += new KeyEventHandler(this.SearchControl_KeyUp);
+                control.KeyUp += new KeyEventHandler(this.txt_KeyUp);
             }
             this.f6AQ4gL4yI.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_1");
             this.AvnQyEpqeF.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_2");
@@ -91,7 +90,7 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
             // The cell holds a customer key, and the grid shows the name looked up for it.
-            if (e.Column.FieldName.Equals("FcustomerName"))
+            if (e.Column.FieldName.Equals("Customer_ID"))
             {
                 if (e.Value != null)
                 {
@@ -99,11 +98,11 @@ namespace MELNEMEX.CRM.UI
                 }
                 return;
             }
-            if (e.Column.FieldName.Equals("Fskills") || e.Column.FieldName.Equals("FOutTradeTime") || e.Column.FieldName.Equals("FLimitSpanTypeKey"))
+            if (e.Column.FieldName.Equals("Operator") || e.Column.FieldName.Equals("Creator") || e.Column.FieldName.Equals("Editor"))
             {
                 if (e.Value != null)
                 {
-                    e.DisplayText = DALManager.GetDictText(e.Value.ToString());
+                    e.DisplayText = SecurityHelper.GetFullNameByID(e.Value.ToString());
                 }
             }
         }
@@ -111,13 +110,12 @@ namespace MELNEMEX.CRM.UI
         private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
             string str;
-            // Only the ResponsiblePerson and Fstatus cells are coloured. Both take their colour
-            // from the row's ResponsiblePerson value.
-            if (!e.Column.FieldName.Equals("ResponsiblePerson") && !e.Column.FieldName.Equals("Fstatus"))
+            // Only the Status cells are coloured, from the row's Status value.
+            if (!e.Column.FieldName.Equals("Status"))
             {
                 return;
             }
-            str = this.q5JQoq34qD.gridView1.GetRowCellValue(e.RowHandle, "ResponsiblePerson").ToString();
+            str = this.q5JQoq34qD.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
             Color color = Color.White;
             if (this.cvkaTOgD5i.ContainsKey(str))
             {
@@ -176,7 +174,7 @@ namespace MELNEMEX.CRM.UI
 
         private void gridViewPager_OnRefresh(object sender, EventArgs e)
         {
-            this.reBindList();
+            this.LoadData();
         }
 
         private void showColumnByText(string columnCaption, int colWidth)
@@ -193,8 +191,8 @@ namespace MELNEMEX.CRM.UI
         {
             // The combo boxes are filled before the first list bind, so the search conditions are
             // ready when the query runs.
-            this.comboBoxItem();
-            this.reBindList();
+            this.InitTree();
+            this.LoadData();
         }
     }
 }

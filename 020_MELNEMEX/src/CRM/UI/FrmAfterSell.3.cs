@@ -26,7 +26,7 @@ namespace MELNEMEX.CRM.UI
             // matching row, not just the current page.
             string whereSql = CreateCommonSql();
             //获取符合条件的数据集合
-            this.q5JQoq34qD.AllToExport = BLLFactory<AfterSell>.Instance.FindByTable(whereSql, null);
+            this.q5JQoq34qD.AllToExport = BLLFactory<AfterSell>.Instance.FindToDataTable(whereSql, null);
         }
 
         void btnSearch_Click(object sender, EventArgs e)
@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI
         {
             FrmEditAfterSell dlg = new FrmEditAfterSell();
             dlg.OnDataSaved += new EventHandler(dlg_OnDataSaved);
-            dlg.InitFunction(LoginUserDAO.GetUserInfo(this), base.FunctionDict);
+            dlg.InitFunction(LoginUserInfo, base.FunctionDict);
 
             // LoadData also runs from dlg_OnDataSaved, so one save that ends with OK reloads the
             // grid twice.
@@ -72,7 +72,7 @@ namespace MELNEMEX.CRM.UI
                                         };
                 frmEditAfterSell.IDList = listIDs;
                 frmEditAfterSell.OnDataSaved += new EventHandler(dlg_OnDataSaved);
-                frmEditAfterSell.InitFunction(LoginUserDAO.GetUserInfo(this), base.FunctionDict);
+                frmEditAfterSell.InitFunction(LoginUserInfo, base.FunctionDict);
 
                 if (DialogResult.OK == frmEditAfterSell.ShowDialog())
                     LoadData();
@@ -134,7 +134,7 @@ namespace MELNEMEX.CRM.UI
             string templateFile = string.Format("{0}-模板.xls", Gicag5lIjj);
             FrmImportExcelData dlg = new FrmImportExcelData();
             dlg.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
-            dlg.OnDataSave += new FrmImportExcelData.SaveDataHandler(cDOQbVgtXx);
+            dlg.OnDataSave += new FrmImportExcelData.SaveDataHandler(BindAfterSell);
             dlg.OnRefreshData += new EventHandler(import_OnRefreshData);
             dlg.ShowDialog();
         }
@@ -153,7 +153,7 @@ namespace MELNEMEX.CRM.UI
         private void LoadData()
         {
             //显示特定列
-            q5JQoq34qD.ColumnDisplay = "ID,BaoXiaoBaoZhu,BaoXiaoShijian,BaoxiaoDengji,BaoxiaoShouxinerId,BaoxiaoShouxinershIp,BaoxiaoXingqu,BaoXiaoXiangmuID,ChuanzhenHao,ChuShouDiZhi,ChushouWuliuID,ContactID,ContactPhone,ContactTel,DaiKuanLeiXing,DanhaoDengJiRenId,DanhaoDengJiRenshIp,DanhaoDengJiXinXi,Distance,EmailAddress,EmailPassword,FanHuanBiWu,FanHuanBiWuTeiJu,FanHuanGuCha,FanHuanGuChaBianhao,FanHuanQiTa,FanHuanShiYongShuoMing,FanHuanShoufeibaozhaodebiwu,FanHuanXiaofeizhe,FanHuanXiaofeizheshouji,FanHuanXinghao,FanHuanXuliehaoID,FanHuanYunshu,FanHuanZiLiao,FaPiaoHao,FapiaoZhuangTai,FeiYong,FeiYongLeiXing,GongDanFuJian,GongDanMiaoShu,GuanliID,GuChaFuJian,GuChaMiaoShu,GuidiID,JingbanrenId,JingbanrenIP,JingbanRiQi,JingbanrenXingming,JingbanrenZhiwuID,JingbanShouJiId,JixiaoshouJiId,JixiaoShouJiLeibie,JIxiaoSHoujiYuanma,JixiaoshoujiZhiwu,KehuShiHeMingCheng,KeHuTouSuID,KeHuTousuShijian,KeHuTousushouLiRenID,KeHuTousushouLiRenshIP,KeHuTousushouLiRenshouji,KeHuTousushouLiRenXingming,KeHuTousushouLiRenzhiwuID,KeHuTousuZhouqiID,KuanXing,LaiFangID,LianxirenId,LianxirenIP,LianxiShouJi,LiuChengstatus,LiuChengxinxi,LiuChengYuanma,LiuYan,LouCengOuHaoFangJian,ManyiDu,NiankuanID,OlCompanyNameText,PhoneNumber,PingguJieguoamount,PingguJieguoContactID,PingguJieguoinformation,PingguJieguostatus,PingguJieguoyear,PingguPingFenYuanMaID,PingJiaLeiBieID,ProductCategoryID,ProductTypeID,QiankuanID,Qiankuanjinquanshi,QiankuanXingming,QiankuanZhiwuID,QudaoLeixingID,QuyuID,ReMark,Remote,ReplyContent,ReportID,Response,SendAddress,ShangmenRiQi,ShangmenShijian,ShichangRiqi,ShichangShijian,ShohuoDiZhi,ShouJiId,ShoujiIp,ShouJiShijian,ShouJiXiTongId,ShoujiXiTongXingming,ShoujiXiTongZhiwuID,ShouquanshuhaoID,ShouXinDanhao,ShouXinJiaoHuoShenQingDan,ShouXinJineID,SongFaShiJian,SongHuoDanhao,SongHuoZiLiao,Stats,SysChuanvenjinban,TaiZhangID,TouSulaiyuanID,TuiHuanTouSuDingDan,WangQianRiQi,WangWangID,WuTaiLaiyuan,XianshangChuanzhenID,XiaoshouID,XiaoshoujinquanshijianID,XuliehaoID,YuFuqi,Yunshuren";
+            q5JQoq34qD.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Status,Operator,OperateDate,Satisfaction";
 
             //为列表添加别名
             q5JQoq34qD.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
@@ -183,21 +183,16 @@ namespace MELNEMEX.CRM.UI
 
                 // Each box is trimmed before it is added, so a box holding only spaces gives the
                 // same empty text as a blank one.
-                sc.AddCondition("客户姓名", QgGQ0iwvhD.Text.Trim(), SqlOperator.Like);//客户姓名
-                sc.AddCondition("收件人联系电话", Tx3Q7NsU6b.Text.Trim(), SqlOperator.Like);//手机号码
-                sc.AddCondition("产品类型ID", oAxaH0FB1v.Text.Trim(), SqlOperator.Like);//商品类型
-                sc.AddCondition("邮箱地址", C6HQ8jx5Ld.Text.Trim(), SqlOperator.Like);//邮箱地址
-                sc.AddCondition("经办人", vGNaUsx1MT.Text.Trim(), SqlOperator.Like);//经办人
-                sc.AddConditionDate("拜访时间", jkqQrnlTCT, YyIQz2Qo4a);//拜访时间
-                sc.AddCondition("拜访机构", aVja5avqU1.Text.Trim(), SqlOperator.Like);//拜访机构
+                sc.AddCondition("Contact", QgGQ0iwvhD.Text.Trim(), SqlOperator.Like);//联系人
+                sc.AddCondition("Title", Tx3Q7NsU6b.Text.Trim(), SqlOperator.Like);//标题
+                sc.AddCondition("Category", oAxaH0FB1v.Text.Trim(), SqlOperator.Like);//服务类别
+                sc.AddCondition("Note", C6HQ8jx5Ld.Text.Trim(), SqlOperator.Like);//备注
+                sc.AddCondition("Operator", vGNaUsx1MT.Text.Trim(), SqlOperator.Like);//处理人
+                sc.AddDateCondition("OperateDate", jkqQrnlTCT, YyIQz2Qo4a);//处理日期
+                sc.AddCondition("Status", aVja5avqU1.Text.Trim(), SqlOperator.Like);//状态
             }
             //获取查询语句
-            var sql = sc.BuildQuerySql();
-            // Only the literal "1=1" placeholder is stripped from the built clause; any other text
-            // BuildQuerySql emits is passed through unchanged.
-            const string temp = "1=1";
-
-            sql = sql.Replace(temp, "");
+            var sql = sc.BuildConditionSql().Replace("Where", "");
             // A non-empty stored clause in foTakmwLy3 replaces the whole built clause, so the
             // search boxes and any condition in DCeaMXjwTC are ignored while it is set.
             if (!string.IsNullOrEmpty(foTakmwLy3))

@@ -41,7 +41,7 @@ namespace MELNEMEX.CRM.UI
             // Stores the chosen condition for later queries and refreshes the hint; exports read
             // it through GetConditionSql.
             DCeaMXjwTC = condition;
-            SetWhereConditionHint();
+            LoadData();
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace MELNEMEX.CRM.UI
 
             // The cell must hold a customer ID, not a display name, because the lookup is
             // FindByID.
-            var assKHDW = (CustomerInfo) BLLFactory<Customer>.Instance.FindByID(strKHDW);
+            var assKHDW = BLLFactory<Customer>.Instance.GetCustomeInfoByName(strKHDW);
             if (assKHDW == null)
             {
                 throw new ArgumentException(strKHDW);
@@ -65,16 +65,12 @@ namespace MELNEMEX.CRM.UI
 
             var minDate = DateTime.MinValue;
             var _AfterSell = new AfterSellInfo();
-            _AfterSell.CUSTOMER = assKHDW.ID;
-            _AfterSell.CUSTOMERMAN = dataRow["客户联系人"].ToString();
-            _AfterSell.CUSTOMERTEL = dataRow["客户联系电话"].ToString();
-            _AfterSell.FREQUENCY = dataRow["频率"].ToString();
-            _AfterSell.IDENTIFIER = dataRow["发货点"].ToString();
-            _AfterSell.DEPT_COMBO = dataRow["市场部人员"].ToString();
-            _AfterSell.JBR = dataRow["执行人"].ToString();
-            _AfterSell.FMANAGER = dataRow["回访人"].ToString();
-            _AfterSell.DEPT_NAME = dataRow["回访人部门"].ToString();
-            _AfterSell.COLLECTER = dataRow["人员"].ToString();
+            _AfterSell.Customer_ID = assKHDW.ID;
+            _AfterSell.Contact = dataRow["客户联系人"].ToString();
+            _AfterSell.ContactPhone = dataRow["客户联系电话"].ToString();
+            _AfterSell.Category = dataRow["频率"].ToString();
+            _AfterSell.HandNo = dataRow["发货点"].ToString();
+            _AfterSell.Operator = dataRow["执行人"].ToString();
             DateTime dtDate;
             var sucess = DateTime.TryParse(
                 dataRow["日期"].ToString(),
@@ -84,18 +80,18 @@ namespace MELNEMEX.CRM.UI
             // yields DateTime.MinValue is also skipped.
             if (sucess && dtDate > minDate)
             {
-                _AfterSell.DATETIME1 = dtDate;
+                _AfterSell.OperateDate = dtDate;
             }
-            _AfterSell.PRESIDENT = dataRow["备注"].ToString();
+            _AfterSell.Note = dataRow["备注"].ToString();
             // A blank or non-numeric status becomes 0.
-            _AfterSell.USE_STATUS = ConvertHelper.ToDecimal(dataRow["使用状态"].ToString(), 0);
-            _AfterSell.CONTRACT_NO = dataRow["合同编号"].ToString();
+            _AfterSell.Status = dataRow["使用状态"].ToString();
+            _AfterSell.Title = dataRow["合同编号"].ToString();
             // Creator, creation time, department and company come from the logged-in user, never
             // from the imported row.
-            _AfterSell.GENERATOR = LoginUserInfo.ID.ToString();
+            _AfterSell.Creator = LoginUserInfo.ID.ToString();
             _AfterSell.CreateTime = DateTime.Now;
-            _AfterSell.DEPT_ID = LoginUserInfo.DeptId;
-            _AfterSell.COMPANY_ID = LoginUserInfo.CompanyId;
+            _AfterSell.Dept_ID = LoginUserInfo.DeptId;
+            _AfterSell.Company_ID = LoginUserInfo.CompanyId;
 
             return BLLFactory<AfterSell>.Instance.Insert(_AfterSell, null);
         }
@@ -108,11 +104,11 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            var strWhere = GetConditionSql();
+            var strWhere = CreateCommonSql();
             // Uses the same condition as the on-screen query, so the export holds the records
             // currently matched.
             var _dataTable = BLLFactory<AfterSell>.Instance.Find(strWhere, null);
-            var dtcomples = DataTableHelper.CreateTable("序号,客户单位,客户联系人,客户联系电话,频率,发货点,市场部人员,执行人,回访人,回访人部门,人员,日期,备注,使用状态,合同编号");
+            var dtcomples = DataTableHelper.CreateTable("序号,客户单位,客户联系人,客户联系电话,频率,发货点,执行人,日期,备注,使用状态,合同编号");
             // The sequence number starts at 1 and counts exported rows, for example 1, 2, 3 for
             // three records, independent of record IDs.
             int j = 1;
@@ -122,20 +118,16 @@ namespace MELNEMEX.CRM.UI
                 _newRow = dtcomples.NewRow();
                 _newRow["序号"] = j++;
                 // Exports the customer name instead of the stored ID, one lookup per row.
-                _newRow["客户单位"] = BLLFactory<Customer>.Instance.GetCustomerName(_dataTable[i].CUSTOMER, null);
-                _newRow["客户联系人"] = _dataTable[i].CUSTOMERMAN;
-                _newRow["客户联系电话"] = _dataTable[i].CUSTOMERTEL;
-                _newRow["频率"] = _dataTable[i].FREQUENCY;
-                _newRow["发货点"] = _dataTable[i].IDENTIFIER;
-                _newRow["市场部人员"] = _dataTable[i].DEPT_COMBO;
-                _newRow["执行人"] = _dataTable[i].JBR;
-                _newRow["回访人"] = _dataTable[i].FMANAGER;
-                _newRow["回访人部门"] = _dataTable[i].DEPT_NAME;
-                _newRow["人员"] = _dataTable[i].COLLECTER;
-                _newRow["日期"] = _dataTable[i].DATETIME1;
-                _newRow["备注"] = _dataTable[i].PRESIDENT;
-                _newRow["使用状态"] = _dataTable[i].USE_STATUS;
-                _newRow["合同编号"] = _dataTable[i].CONTRACT_NO;
+                _newRow["客户单位"] = BLLFactory<Customer>.Instance.GetCustomerName(_dataTable[i].Customer_ID, null);
+                _newRow["客户联系人"] = _dataTable[i].Contact;
+                _newRow["客户联系电话"] = _dataTable[i].ContactPhone;
+                _newRow["频率"] = _dataTable[i].Category;
+                _newRow["发货点"] = _dataTable[i].HandNo;
+                _newRow["执行人"] = _dataTable[i].Operator;
+                _newRow["日期"] = _dataTable[i].OperateDate;
+                _newRow["备注"] = _dataTable[i].Note;
+                _newRow["使用状态"] = _dataTable[i].Status;
+                _newRow["合同编号"] = _dataTable[i].Title;
                 dtcomples.Rows.Add(_newRow);
             }
 

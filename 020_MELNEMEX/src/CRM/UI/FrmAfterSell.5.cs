@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using MELNEMEX.CRM.Model;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.Commons;
@@ -44,16 +43,16 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode fieldNode = new TreeNode("字段统计", 10, 10);
             LL4auc3qTC.Nodes.Add(fieldNode);
-            List<string> list2 = BLLFactory<AfterSell>.Instance.GetFieldList("ucYear", null);
+            List<string> list2 = BLLFactory<AfterSell>.Instance.GetFieldList("Operator", null);
             foreach (string field in list2)
             {
-                string text = GetFieldText(field);
+                string text = SecurityHelper.GetFullNameByID(field);
                 if (string.IsNullOrEmpty(text))
                 {
                     text = field;
                 }
                 TreeNode item = new TreeNode(text, 11, 11);
-                item.Tag = string.Format("ucYear='{0}'", (field ?? "").Replace("'", "''"));
+                item.Tag = string.Format("Operator='{0}'", (field ?? "").Replace("'", "''"));
                 fieldNode.Nodes.Add(item);
             }
 
@@ -83,14 +82,14 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 foTakmwLy3 = "";
-                BindData();
+                LoadData();
                 return;
             }
 
             if (!e.Node.FullPath.Contains("按年份统计"))
             {
                 foTakmwLy3 = e.Node.Tag.ToString();
-                BindData();
+                LoadData();
                 return;
             }
 
@@ -99,14 +98,14 @@ namespace MELNEMEX.CRM.UI
             // that group whose Tag is not numeric would throw here.
             int year = Convert.ToInt32(e.Node.Tag.ToString());
             SearchCondition searchCondition = new SearchCondition();
-            searchCondition.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
-            // Half-open range: year 2023 gives CreateTime >= 2023-01-01 and < 2024-01-01, so the
+            searchCondition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+            // Half-open range: year 2023 gives OperateDate >= 2023-01-01 and < 2024-01-01, so the
             // whole last day is included without a time-of-day bound.
-            searchCondition.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+            searchCondition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
             // The stored filter is kept without the leading "Where" keyword, matching the bare
             // condition fragments stored by the other nodes.
             foTakmwLy3 = searchCondition.BuildConditionSql().Replace("Where", "");
-            BindData();
+            LoadData();
         }
 
         private void menu_ExpandAll_Click(object sender, EventArgs e)

@@ -96,7 +96,7 @@ namespace MELNEMEX.CRM.UI
                     this.txtStatus.Text = info.Status;
                     this.txtSatisfaction.Value = info.Satisfaction;
                     this.txtSuggestion.Text = info.Suggestion;
-                    this.txtEditor.Text = (string)g4FqvLUvSgxLNCt1vE.EemrNPRTxRUYXCCxZp.B8PEPbKyRxX(info.Editor);
+                    this.txtEditor.Text = SecurityHelper.GetFullNameByID(info.Editor);
                     this.txtEditTime.SetDateTime(info.EditTime);
                 }
                 this.btnOK.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(250984));
