@@ -90,7 +90,7 @@ namespace DevExpress.XtraGrid.Columns
             c.HeaderText = Caption;
             c.Visible = visible;
             c.Name = string.IsNullOrEmpty(name) ? fieldName : name;
-            if (c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) c.FillWeight = Math.Max(1, width); else if (width > 0) c.Width = width;
+            if (c.InheritedAutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) { c.FillWeight = Math.Max(1, width); c.DataGridView?.PerformLayout(); } else if (width > 0) c.Width = width;
             c.MinimumWidth = Math.Max(2, Math.Min(MinWidth, Math.Max(2, width)));
             bool editable = View == null || View.OptionsBehavior.Editable && !View.OptionsBehavior.ReadOnly;
             bool ro = !editable || !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;

@@ -434,6 +434,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 col.FieldType = p?.PropertyType != null ? (Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType) : null;
                 if (known) col.Push(); else col.TakeFrom(dc);
             }
+            g.PerformLayout(); // Mono shares a Fill width out among the columns only on layout, hidden ones included before
             lastFocused = GridControl.InvalidRowHandle;
             CheckFocusedRow();
             RaiseDataSourceChanged();
