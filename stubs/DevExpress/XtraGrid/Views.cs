@@ -466,8 +466,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void ApplyOrder()
         {
             if (Grid == null) return;
-            int i = 0;
-            foreach (var c in Columns.Where(c => c.DgvColumn != null && c.Visible).OrderBy(c => c.VisibleIndex)) { try { c.DgvColumn.DisplayIndex = i++; } catch (InvalidOperationException) { } }
+            // each column moved to the end in turn: Mono re-sorts all display indexes on every set, breaking ties by chance
+            foreach (var c in Columns.Where(c => c.DgvColumn != null && c.Visible).OrderBy(c => c.VisibleIndex)) { try { c.DgvColumn.DisplayIndex = Grid.Columns.Count; } catch (ArgumentOutOfRangeException) { c.DgvColumn.DisplayIndex = Grid.Columns.Count - 1; } catch (InvalidOperationException) { } }
         }
 
         public override void BeginUpdate() { updateLevel++; }

@@ -231,13 +231,14 @@ namespace MELNEMEX.Pager.WinControl
                 if (columnNameAlias.TryGetValue(name, out alias) && !string.IsNullOrEmpty(alias))
                     column.HeaderText = alias;
                 if (display.Count > 0)
-                {
-                    int index = display.FindIndex(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase));
-                    column.Visible = index >= 0;
-                    if (index >= 0)
-                        column.DisplayIndex = Math.Min(index, dataGridView1.Columns.Count - 1);
-                }
+                    column.Visible = display.Exists(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase));
             }
+            // the shown columns moved to the end one by one in the list's order: Mono re-sorts all display indexes
+            // on every set, breaking ties by chance, so setting each column's place in turn loses the order
+            foreach (string field in display)
+                foreach (DataGridViewColumn column in dataGridView1.Columns)
+                    if (string.Equals(field, string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, StringComparison.OrdinalIgnoreCase))
+                        try { column.DisplayIndex = dataGridView1.Columns.Count; } catch (ArgumentOutOfRangeException) { column.DisplayIndex = dataGridView1.Columns.Count - 1; }
         }
 
         /// <summary>The table that an export writes: AllToExport when the screen set it, else the rows on screen.</summary>
