@@ -140,6 +140,17 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
     }
 
+    /// <summary>Items of a checked list: each value held as a CheckedListBoxItem whose CheckState is its tick.</summary>
+    public class CheckedListBoxControlItemCollection : ListBoxItemCollection
+    {
+        CheckedListBox Box => (CheckedListBox)Owner;
+        public new CheckedListBoxItem this[int index] { get { var item = (CheckedListBoxItem)Box.Items[index]; item.CheckState = Box.GetItemCheckState(index); return item; } }
+        public new int Add(object value) { var item = value as CheckedListBoxItem ?? new CheckedListBoxItem(value); int i = base.Add(item); Box.SetItemCheckState(i, item.CheckState); return i; }
+        public int Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
+        public new void AddRange(object[] items) { foreach (var o in items) Add(o); }
+        public new IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
+    }
+
     public class RadioGroupItem
     {
         public RadioGroupItem() { }

@@ -87,7 +87,8 @@ namespace DevExpress.XtraEditors
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public BaseCheckedListBoxControl() { CheckOnClick = true; }
+        public BaseCheckedListBoxControl() { CheckOnClick = true; Items = new CheckedListBoxControlItemCollection { Owner = this }; }
+        public new CheckedListBoxControlItemCollection Items { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public IStyleController StyleController { get; set; }
         public void CheckAll() { for (int i = 0; i < Items.Count; i++) SetItemChecked(i, true); }

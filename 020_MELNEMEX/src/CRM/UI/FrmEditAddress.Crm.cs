@@ -34,7 +34,7 @@ namespace MELNEMEX.CRM.UI
         private readonly DateEdit XKNziQkUVZ = new DateEdit();
         private readonly TextEdit VPXzFY9rKw = new TextEdit();
         private readonly DateEdit wXbzHaFoLP = new DateEdit();
-        private readonly GroupCheckedList yKGznLKglh = new GroupCheckedList();
+        private readonly CheckedListBoxControl yKGznLKglh = new CheckedListBoxControl();
         private readonly SimpleButton simpleButton7 = new SimpleButton();
         private readonly SimpleButton btnMailTo = new SimpleButton();
         private readonly SimpleButton btnSendMail = new SimpleButton();
@@ -120,43 +120,6 @@ namespace MELNEMEX.CRM.UI
         private void ClearControl(Control form)
         {
             base.ClearScreen();
-        }
-
-        /// <summary>
-        /// The group list: a checked list whose items are CheckedListBoxItem (value and tick), as the split
-        /// file adds and reads them.
-        /// </summary>
-        private class GroupCheckedList : CheckedListBoxControl
-        {
-            public new GroupItems Items { get { return new GroupItems(this); } }
-
-            public class GroupItems : IEnumerable
-            {
-                private readonly GroupCheckedList list;
-
-                public GroupItems(GroupCheckedList list) { this.list = list; }
-
-                public int Count { get { return list.BaseItems.Count; } }
-
-                public void Clear() { list.BaseItems.Clear(); }
-
-                public void Add(object value, bool isChecked)
-                {
-                    list.BaseItems.Add(new CheckedListBoxItem(value, value.ToString(), isChecked ? CheckState.Checked : CheckState.Unchecked), isChecked);
-                }
-
-                public IEnumerator GetEnumerator()
-                {
-                    for (int i = 0; i < list.BaseItems.Count; i++)
-                    {
-                        CheckedListBoxItem item = (CheckedListBoxItem)list.BaseItems[i];
-                        item.CheckState = list.GetItemCheckState(i);
-                        yield return item;
-                    }
-                }
-            }
-
-            private ObjectCollection BaseItems { get { return base.Items; } }
         }
     }
 }
