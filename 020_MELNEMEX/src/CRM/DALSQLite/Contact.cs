@@ -271,9 +271,9 @@ namespace MELNEMEX.CRM.DALSQLite
         public List<ContactInfo> FindByGroupName(string ownerUser, string groupName,
              PagerInfo pagerInfo = null)
         {
-            // ownerUser is compared with the customer_id column. A null owner becomes customer_id
-            // = '' through EscapeSql and string.Format.
-            string dispatchWhere = string.Format(" AND customer_id = '{0}' ", EscapeSql(ownerUser));
+            // ownerUser is compared with the Creator column (the user who keeps the contact), as in
+            // the SQL Server data layer. A null owner becomes Creator = ''.
+            string dispatchWhere = string.Format(" AND {0}.Creator = '{1}' ", tableName, EscapeSql(ownerUser));
 
             string strSql = "";
             if (string.IsNullOrEmpty(groupName))//所有用户
@@ -288,9 +288,9 @@ ORDER BY {0}.SEQ ", tableName, dispatchWhere);
             }
             else
             {
-                // In this branch the value compared with contact_group_id is the groupName
-                // argument. A contact belongs to a group only through a row in Contact_Group_Item.
-                var searchWhere = string.Format("WHERE Contact_Group_Item.contact_group_id = '{0}'", EscapeSql(groupName));
+                // In this branch the groupName argument is a group's name; contact_group_id holds the
+                // group's ID. A contact belongs to a group only through a row in Contact_Group_Item.
+                var searchWhere = string.Format("WHERE Contact_Group_Item.contact_group_id IN (SELECT ID FROM T_CRM_ContactGroup WHERE Name = '{0}')", EscapeSql(groupName));
                 // The inner join returns a contact once for each matching Contact_Group_Item row,
                 // and this query has no DISTINCT. There is also no ORDER BY, so unless a pager
                 // adds one, the row order is whatever the database gives.

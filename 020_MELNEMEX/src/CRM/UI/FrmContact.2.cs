@@ -29,10 +29,10 @@ namespace MELNEMEX.CRM.UI
                 sc.AddCondition("Name", NSKu5hWMV2.Text.Trim(), SqlOperator.Like);
                 // Both the name and pinyin conditions take the same text box and the "NameGroup"
                 // group, so one entry is tested against both columns.
-                sc.AddCondition("LinkmanName", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
-                sc.AddCondition("LinkmanPinyin", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
-                sc.AddCondition("Telephone2", n0TuATnvom.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Telephone1", mbvuuvn0ao.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
+                sc.AddCondition("HandNo", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
+                sc.AddCondition("Mobile", n0TuATnvom.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficePhone", mbvuuvn0ao.Text.Trim(), SqlOperator.Like);
                 sc.AddCondition("Email", S0muLwU94B.Text.Trim(), SqlOperator.Like);
                 sc.AddCondition("ID", 0, SqlOperator.MoreThan);
             }
@@ -52,7 +52,7 @@ namespace MELNEMEX.CRM.UI
 
         private void RefreshGridData()
         {
-            G8Cui3MVcI.DisplayColumns = "LinkmanName,Telephone1,Telephone2,Email,GroupName";
+            G8Cui3MVcI.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
             G8Cui3MVcI.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
             string strSearch = GenSearchCondition();
             List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindWithPager(strSearch, G8Cui3MVcI.PagerInfo);
@@ -65,7 +65,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void RefreshSelectNodeData(string groupName)
         {
-            G8Cui3MVcI.DisplayColumns = "LinkmanName,Telephone1,Telephone2,Email,GroupName";
+            G8Cui3MVcI.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
             G8Cui3MVcI.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
             // Filters by group and the login user's ID only; the search fields play no part here.
             List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, G8Cui3MVcI.PagerInfo);
@@ -104,7 +104,7 @@ namespace MELNEMEX.CRM.UI
             string path = string.Format("Key4BaseUI", MmuusWXqMI);
             FrmImportExcelData frmExcel = new FrmImportExcelData();
             frmExcel.SetTemplate(path, Path.Combine(Application.StartupPath, path));
-            frmExcel.SaveClickEvent += new FrmImportExcelData.SaveDataHandler(this.SaveDataToDb);
+            frmExcel.OnDataSave += new FrmImportExcelData.SaveDataHandler(this.SaveDataToDb);
             frmExcel.OnRefreshData += new EventHandler(ExcelData_OnRefreshData);
             frmExcel.ShowDialog();
         }

@@ -57,22 +57,22 @@ namespace MELNEMEX.CRM.UI
 	            {
 	                DataRow row = dt.NewRow();
 
-	                row["t_FullName"] = infoList[i].FullName;
-	                row["t_CName"] = infoList[i].CName;
+	                row["t_FullName"] = infoList[i].Name;
+	                row["t_CName"] = infoList[i].HandNo;
 	                row["t_Sex"] = infoList[i].Sex;
                     row["t_Birthday"] = infoList[i].Birthday.ToString();
-	                row["t_Duties"] = infoList[i].Duties;
-	                row["t_Phone"] = infoList[i].Phore;
+	                row["t_Duties"] = infoList[i].Titles;
+	                row["t_Phone"] = infoList[i].OfficePhone;
 	                row["t_Mobile"] = infoList[i].Mobile;
 	                row["t_Fax"] = infoList[i].Fax;
 	                row["t_Email"] = infoList[i].Email;
-	                    row["t_OtherEmail"] = infoList[i].OtherEmail;
-	                row["c_Remarks"] = infoList[i].Remarks;
+	                    row["t_OtherEmail"] = infoList[i].Qq;
+	                row["c_Remarks"] = infoList[i].Note;
 	                // The customer name is fetched once per contact, so a large export makes one
 	                // lookup call per row.
-	                row["t_Cutomer"] = BLLFactory<Customer>.Instance.GetCustomerName(infoList[i].CustomerId);
+	                row["t_Cutomer"] = BLLFactory<Customer>.Instance.GetCustomerName(infoList[i].Customer_ID);
                             row["t_Address"] = infoList[i].Address;
-                            row["t_PoCode"] = infoList[i].PoCode;
+                            row["t_PoCode"] = infoList[i].ZipCode;
                     // c_SortNum is a 1-based running number in list order, e.g. the third contact
                     // gets 3, not a stored field.
                     row["c_SortNum"]=i+1;

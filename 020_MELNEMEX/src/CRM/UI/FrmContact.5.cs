@@ -41,7 +41,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             //全部联系人组根结点
-            if (e.Node.Text == "全部联系人组")
+            if (e.Node.Text == "所有联系人")
             {
                 // An empty filter shows every contact; return so the personal-group path below is
                 // not also run.
@@ -51,7 +51,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             //个人联系人组根结点
-            if (e.Node.Text == "个人联系人组")
+            if (e.Node.Text == "我的联系人")
             {
                 oFGuK2u5EZ = true;
                 // The personal root passes null rather than its own label, while a subgroup passes

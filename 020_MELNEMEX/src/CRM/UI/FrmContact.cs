@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Security.UI;
@@ -161,7 +162,7 @@ namespace MELNEMEX.CRM.UI
             {
                 // The key is read as the cell's display text, so the Id column must show the raw
                 // key with no formatting or the delete gets a different string.
-                string id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(index, "Id");
+                string id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(index, "ID");
                 BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.Delete(id, null);
             }
             // Reload once after every selected row has been deleted, not per row.
@@ -170,13 +171,13 @@ namespace MELNEMEX.CRM.UI
 
         private void mnuEdit_Click(object sender, EventArgs e)
         {
-            string ID = G8Cui3MVcI.gridView1.GetFocusedRowCellDisplayText("Id");
+            string ID = G8Cui3MVcI.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> IDList = new List<string>();
             // Every row currently in the view, in view order, is passed to the edit form along
             // with the focused one. This list is built even when no row is focused.
             for (int i = 0; i < G8Cui3MVcI.gridView1.RowCount; i++)
             {
-                string Id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(i, "Id");
+                string Id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(i, "ID");
                 IDList.Add(Id);
             }
 

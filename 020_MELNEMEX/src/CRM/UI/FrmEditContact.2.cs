@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MELNEMEX.CRM.Comm;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Framework.Var;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
@@ -28,7 +26,7 @@ namespace MELNEMEX.CRM.UI
         /// must be non-null before DisplayData reaches them; ClearScreen supplies a fresh instance
         /// for a new contact.
         /// </summary>
-        private ContactInfo _Info;
+        private ContactInfo _Info = new ContactInfo();
 
         public override void DisplayData()
         {
@@ -45,56 +43,52 @@ namespace MELNEMEX.CRM.UI
                     // CustomerID is taken from the stored record, so an existing contact always
                     // shows its own customer even if the form was opened with another one.
                     CustomerID = _Info.Customer_ID;
-                    rKty60hmyu.Text = _Info.Email;
-                    z0AywCX7ow.Text = _Info.Fax;
-                    R1SyCwP64f.Text = _Info.Telephone;
-                    mBxyWceBP8.DateTime = _Info.BirthDate;
-                    pJLVDSG0y8.Text = _Info.IfunDelegates;
-                    PKsyRQjInp.Text = _Info.WorkPhone;
-                    Ya2yZT4wQK.Text = _Info.ContactPosition;
-                    DhAyUbl1Vv.Text = _Info.CellPhone;
-                    ovYyf65Jnl.Text = _Info.HomePhone;
-                    Ya3yTwNl5B.Text = _Info.TelephoneOne;
-                    HualHQuAuk.Text = _Info.QQ;
-                    jZQy1e5JUB.Text = _Info.TelephoneOtherOne;
-                    g76yMoblmQ.Text = _Info.ContactName;
-                    FLCylSQWda.Text = _Info.Address;
-                    LCeygnH0yx.Text = _Info.Position;
-                    v4wlMw7RDd.EditValue = _Info.ConPosition;
-                    lRwlgkoKXG.EditValue = _Info.Department;
-                    KyAl1BkpI7.EditValue = _Info.BirthPlace;
-                    RXtljDVntg.Text = _Info.Nationality;
-                    McPl5ehIb9.Text = _Info.Family;
-                    Cl0lTerfp5.Text = _Info.Hobby;
-                    lIRlfT7h5r.Text = _Info.PoliticalLandscape;
-                    SJVlP7Mt8c.Text = _Info.ContactSex;
-                    MRAlZiv1a6.Text = _Info.BirthDay;
-                    VsrlU8Fdda.Text = _Info.EducationLevel;
-                    FnQyVjsYbV.Text = _Info.Sex;
-                    Nv3yowBInh.Text = _Info.CertificateType;
-                    YBGyjy514f.Text = _Info.MSN;
-                    OsPlAJ01he.Text = _Info.Company;
-                    DTHlkFUNx9.Text = _Info.MaritalState;
-                    g1QlOkA1o3.Text = _Info.Religion;
-                    ne1lmGwjk8.Text = _Info.Income;
-                    nIdlxMA0MQ.Text = _Info.Exper_sick;
-                    rfQlEKfuUl.Text = _Info.Duty;
-                    zfTlXvGGxX.Text = _Info.JobTitle;
-                    Keqy8kVnuc.Text = _Info.IfKeyContact;
-                    L3jyrTDmKt.Text = _Info.DataTag;
-                    hd9yzBHKOO.Text = _Info.ContactPhone;
-                    KUulDGYdJG.Text = _Info.ContactPhoneOther;
-                    wbMleLHBkG.Text = _Info.MaintainMan;
-                    BYXVE4haOI.Text = _Info.Exper_Sex;
-                    jIBVXauHIO.Text = _Info.Exper_Agei;
-                    FCblu6ls8a.Text = _Info.Weibo;
-                    U0slLFq6px.Text = _Info.Remark;
-                    j0ul6NODwJ.Text = _Info.AttachmentId;
-                    WjXlsshpvo.Text = _Info.OtherContactType;
+                    rKty60hmyu.Text = _Info.Name;
+                    z0AywCX7ow.Text = _Info.HandNo;
+                    R1SyCwP64f.Text = _Info.IDCarNo;
+                    mBxyWceBP8.DateTime = _Info.Birthday;
+                    pJLVDSG0y8.Text = _Info.Sex;
+                    PKsyRQjInp.Text = _Info.OfficePhone;
+                    Ya2yZT4wQK.Text = _Info.HomePhone;
+                    DhAyUbl1Vv.Text = _Info.Mobile;
+                    ovYyf65Jnl.Text = _Info.Fax;
+                    Ya3yTwNl5B.Text = _Info.Address;
+                    HualHQuAuk.Text = _Info.ZipCode;
+                    jZQy1e5JUB.Text = _Info.Email;
+                    g76yMoblmQ.Text = _Info.Qq;
+                    FLCylSQWda.Text = _Info.Note;
+                    v4wlMw7RDd.EditValue = _Info.Importance;
+                    lRwlgkoKXG.EditValue = _Info.Recognition;
+                    KyAl1BkpI7.EditValue = _Info.RelationShip;
+                    RXtljDVntg.Text = _Info.ResponseDemand;
+                    McPl5ehIb9.Text = _Info.GraduateSchool;
+                    Cl0lTerfp5.Text = _Info.Eduction;
+                    lIRlfT7h5r.Text = _Info.HealthCondition;
+                    MRAlZiv1a6.Text = _Info.Smoking;
+                    VsrlU8Fdda.Text = _Info.Drink;
+                    FnQyVjsYbV.Text = _Info.Nationality;
+                    Nv3yowBInh.Text = _Info.Hometown;
+                    YBGyjy514f.Text = _Info.Titles;
+                    OsPlAJ01he.Text = _Info.Department;
+                    DTHlkFUNx9.Text = _Info.BodyType;
+                    g1QlOkA1o3.Text = _Info.Animal;
+                    ne1lmGwjk8.Text = _Info.Constellation;
+                    rfQlEKfuUl.Text = _Info.Province;
+                    zfTlXvGGxX.Text = _Info.City;
+                    Keqy8kVnuc.Text = _Info.MarriageStatus;
+                    L3jyrTDmKt.Text = _Info.Hobby;
+                    hd9yzBHKOO.Text = _Info.CareFocus;
+                    KUulDGYdJG.Text = _Info.InterestDemand;
+                    BYXVE4haOI.Text = _Info.JobType;
+                    jIBVXauHIO.Text = _Info.Rank;
+                    FCblu6ls8a.Text = _Info.Height;
+                    U0slLFq6px.Text = _Info.Weight;
+                    j0ul6NODwJ.Text = _Info.Vision;
+                    WjXlsshpvo.Text = _Info.Introduce;
                     jZqlwaD1QW.Text = SecurityHelper.GetFullNameByID(_Info.Creator);
-                    A2IlCHctp1.DateTime = _Info.MakeDate;
+                    A2IlCHctp1.DateTime = _Info.CreateTime;
                     I6llWnqpTN.Text = SecurityHelper.GetFullNameByID(_Info.Editor);
-                    mhxlRMXFBn.DateTime = _Info.UpdateDate;
+                    mhxlRMXFBn.DateTime = _Info.EditTime;
 
                     // A deleted record still loads and shows, but its caption is marked in red so
                     // it is not taken for an active contact.
@@ -145,7 +139,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         void DisplayGroup()
         {
-            List<ContactGroupInfo> listgroup = MELNEMEX.Framework.ControlUtil.BLLFactory<ContactGroup>.Instance.GetByContact(_Info.ContactID);
+            List<ContactGroupInfo> listgroup = MELNEMEX.Framework.ControlUtil.BLLFactory<ContactGroup>.Instance.GetByContact(_Info.ID);
             List<string> lstname = new List<string>();
             foreach (ContactGroupInfo temp in listgroup)
             {
@@ -194,7 +188,7 @@ namespace MELNEMEX.CRM.UI
             // A blank record keeps _Info non-null for the display methods that read it.
             _Info = new ContactInfo();
 
-            ClearEditControl(this);
+            base.ClearScreen();
         }
     }
 }

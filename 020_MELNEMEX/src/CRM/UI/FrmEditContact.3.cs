@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using MELNEMEX.Framework.Commons;
+using ExceptionHandler = MELNEMEX.OrderWater.Commons.ExceptionHandler;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.BLL;
@@ -29,43 +30,38 @@ namespace MELNEMEX.CRM.UI
             entity.Address = Ya3yTwNl5B.Text;
             entity.ZipCode = HualHQuAuk.Text;
             entity.Email = jZQy1e5JUB.Text;
-            entity.QQ = g76yMoblmQ.Text;
+            entity.Qq = g76yMoblmQ.Text;
             entity.Note = FLCylSQWda.Text;
-            entity.WeChat = LCeygnH0yx.Text;
             entity.Importance = v4wlMw7RDd.Text;
             entity.Recognition = lRwlgkoKXG.Text;
-            entity.Relationship = KyAl1BkpI7.Text;
+            entity.RelationShip = KyAl1BkpI7.Text;
             entity.ResponseDemand = RXtljDVntg.Text;
-            entity.School = McPl5ehIb9.Text;
-            entity.Degree = Cl0lTerfp5.Text;
-            entity.Health = lIRlfT7h5r.Text;
-            entity.Major = SJVlP7Mt8c.Text;
+            entity.GraduateSchool = McPl5ehIb9.Text;
+            entity.Eduction = Cl0lTerfp5.Text;
+            entity.HealthCondition = lIRlfT7h5r.Text;
             entity.Smoking = MRAlZiv1a6.Text;
             entity.Drink = VsrlU8Fdda.Text;
-            entity.Nation = FnQyVjsYbV.Text;
-            entity.NativePlace = Nv3yowBInh.Text;
-            entity.Position = YBGyjy514f.Text;
-            entity.Company = OsPlAJ01he.Text;
+            entity.Nationality = FnQyVjsYbV.Text;
+            entity.Hometown = Nv3yowBInh.Text;
+            entity.Titles = YBGyjy514f.Text;
+            entity.Department = OsPlAJ01he.Text;
             entity.BodyType = DTHlkFUNx9.Text;
             entity.Animal = g1QlOkA1o3.Text;
             entity.Constellation = ne1lmGwjk8.Text;
-            entity.BloodType = nIdlxMA0MQ.Text;
             entity.Province = rfQlEKfuUl.Text;
             entity.City = zfTlXvGGxX.Text;
             entity.MarriageStatus = Keqy8kVnuc.Text;
             entity.Hobby = L3jyrTDmKt.Text;
             entity.CareFocus = hd9yzBHKOO.Text;
             entity.InterestDemand = KUulDGYdJG.Text;
-            entity.Source = wbMleLHBkG.Text;
-            entity.ContactType = BYXVE4haOI.Text;
-            entity.Level = jIBVXauHIO.Text;
+            entity.JobType = BYXVE4haOI.Text;
+            entity.Rank = jIBVXauHIO.Text;
             entity.Height = FCblu6ls8a.Text;
             entity.Weight = U0slLFq6px.Text;
             entity.Vision = j0ul6NODwJ.Text;
             entity.Introduce = WjXlsshpvo.Text;
             entity.EditTime = DateTime.Now;
             entity.Editor = LoginUserInfo.ID.ToString();
-            entity.Operator = LoginUserInfo.ID.ToString();
         }
 
         public override bool SaveAddNew()
@@ -150,7 +146,7 @@ namespace MELNEMEX.CRM.UI
                 CListItem listItem = item.Value as CListItem;
                 if (listItem != null)
                 {
-                    groupNames.Add(listItem.Text);
+                    groupNames.Add(listItem.Value);
                 }
             }
 
@@ -216,7 +212,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             DateTime birthday = IDCardHelper.GetBirthday(idCard);
-            string sex = IDCardHelper.GetSex(idCard);
+            string sex = IDCardHelper.GetSexName(idCard);
             this.mBxyWceBP8.DateTime = birthday;
             this.pJLVDSG0y8.Text = sex;
             // Moves focus on to the next field once birth date and sex have been filled in.

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.CRM.IBLL;
-using MELNEMEX.CRM.BLLFactory;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.CRM.Entity;
-using MELNEMEX.User.Entity;
-using MELNEMEX.MessageUI;
-using MELNEMEX.User.BLL;
-using MELNEMEX.User.Entity;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Dictionary.Entity;
 using MELNEMEX.Dictionary.BLL;
-using MELNEMEX.User.Entity;
 
 
 namespace MELNEMEX.CRM.UI
@@ -37,7 +31,7 @@ namespace MELNEMEX.CRM.UI
                 // Clearing first drops cities of the previous province; the district list is not
                 // cleared here and keeps its old items until a city is chosen.
                 this.lRwlgkoKXG.Properties.Items.Clear();
-                List<CityInfo> cityList = MELNEMEX.Framework.ControlUtil.BLLFactory<City>.Instance.GetCitysByProvinceID(provinceId);
+                List<CityInfo> cityList = MELNEMEX.Framework.ControlUtil.BLLFactory<City>.Instance.GetCitysByProvinceID(Convert.ToInt32(provinceId));
                 foreach (CityInfo info in cityList)
                 {
                     // The city ID is stored as a string because CListItem values are strings; the
@@ -56,7 +50,7 @@ namespace MELNEMEX.CRM.UI
                 string cityId = item.Value;
                 this.KyAl1BkpI7.Properties.BeginUpdate();
                 this.KyAl1BkpI7.Properties.Items.Clear();
-                List<DistrictInfo> districtList = MELNEMEX.Framework.ControlUtil.BLLFactory<District>.Instance.GetDistrictByCity(cityId);
+                List<DistrictInfo> districtList = MELNEMEX.Framework.ControlUtil.BLLFactory<District>.Instance.GetDistrictByCity(Convert.ToInt32(cityId));
                 foreach (DistrictInfo info in districtList)
                 {
                     this.KyAl1BkpI7.Properties.Items.Add(new CListItem(info.DistrictName, info.ID.ToString()));
