@@ -1210,6 +1210,22 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0739');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F0740', 'F07', 'Chance/Export', 'Chance/Export', 'Starter', '0740');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F0740');
 -- CRM contacts and customers (menu rows M0702.., functions F07A..)
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0702', 'M07', '联系人管理', '2', '', 1, '', 'Starter');
+INSERT INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070201', 'M0702', '联系人', '1', '', 1, 'MELNEMEX.CRM.UI.FrmContact, MELNEMEX.CRM', 'Starter');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A01', 'F07', 'Contact/Add', 'Contact/Add', 'Starter', '07A01');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A01');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A02', 'F07', 'Contact/Edit', 'Contact/Edit', 'Starter', '07A02');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A02');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A03', 'F07', 'Contact/View', 'Contact/View', 'Starter', '07A03');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A03');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A04', 'F07', 'Contact/Delete', 'Contact/Delete', 'Starter', '07A04');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A04');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A05', 'F07', 'grid', 'grid', 'Starter', '07A05');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A05');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A06', 'F07', 'ButtonCreate', 'ButtonCreate', 'Starter', '07A06');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A06');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07A07', 'F07', 'btnImportConcat', 'btnImportConcat', 'Starter', '07A07');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07A07');
 -- CRM quotations and sales orders (menu rows M0703.., functions F07B..)
 -- CRM service: after-sales, maintenance, complaints, visits, activities (menu rows M0704.., functions F07C..)
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M0704', 'M07', '客户服务', '4', '', 1, '', 'Starter');

@@ -142,7 +142,7 @@ namespace MELNEMEX.CRM.UI
             this.splitContainerControl1.Panel1.Controls.Add(this.groupControl1);
             this.splitContainerControl1.Panel2.Controls.Add(this.G8Cui3MVcI);
             this.splitContainerControl1.Panel2.Controls.Add(this.hRruFvy5h4);
-            this.splitContainerControl1.SplitterPosition = 180;
+            this.splitContainerControl1.SplitterPosition = 230;
 
             this.ClientSize = new Size(1000, 600);
             this.Controls.Add(this.splitContainerControl1);

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using MELNEMEX.Attachment.UI;
 using MELNEMEX.CRM.Entity;
@@ -24,7 +26,7 @@ namespace MELNEMEX.CRM.UI
         private CheckedComboBoxEdit L3jyrTDmKt, hd9yzBHKOO, KUulDGYdJG;
         private DateEdit mBxyWceBP8, A2IlCHctp1, mhxlRMXFBn;
         private MemoEdit FLCylSQWda, WjXlsshpvo;
-        private CheckedListBoxControl DveVHoNAN8 { get { return checkedListBoxControl1; } }
+        private GroupList DveVHoNAN8 { get { return (GroupList)checkedListBoxControl1; } }
         private AttachmentControl id9y4GJhst { get { return attachmentControl1; } }
         private System.ComponentModel.IContainer pbkyPSsdiT { get { return components; } }
         /// <summary>选择客户 (shown when the contact has no customer yet)</summary>
@@ -47,15 +49,16 @@ namespace MELNEMEX.CRM.UI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.ClientSize = new Size(780, 640);
             this.layoutControl1 = new LayoutControl();
             this.layoutControlGroup1 = new LayoutControlGroup();
-            this.checkedListBoxControl1 = new CheckedListBoxControl();
+            this.checkedListBoxControl1 = new GroupList();
             this.attachmentControl1 = new AttachmentControl();
             this.SuspendLayout();
             this.layoutControl1.Root = this.layoutControlGroup1;
             this.layoutControlGroup1.GroupBordersVisible = false;
             this.layoutControl1.Location = new Point(0, 0);
-            this.layoutControl1.Size = new Size(760, 560);
+            this.layoutControl1.Size = new Size(780, 595);
             this.layoutControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
             textEdit1 = kQqyLxHqUW = new TextEdit();
@@ -171,11 +174,26 @@ namespace MELNEMEX.CRM.UI
             Add("编辑时间", mhxlRMXFBn = new DateEdit(), 1);
             mhxlRMXFBn.Properties.ReadOnly = true;
 
-            this.ClientSize = new Size(760, 600);
             this.Controls.Add(this.layoutControl1);
             this.Name = "FrmEditContact";
             this.Text = "联系人信息";
-            this.ResumeLayout(false);
+            this.ResumeLayout(true);
+        }
+
+        /// <summary>
+        /// 所属分组: the checked items as the dialog's code reads them, each a CheckedListBoxItem whose Value is the
+        /// group's list item (the DevExpress stand-in hands out the list items themselves).
+        /// </summary>
+        private class GroupList : CheckedListBoxControl
+        {
+            public new IEnumerable<CheckedListBoxItem> CheckedItems
+            {
+                get
+                {
+                    foreach (object item in base.CheckedItems)
+                        yield return item as CheckedListBoxItem ?? new CheckedListBoxItem(item, true);
+                }
+            }
         }
 
         private static TextEdit ReadOnly(TextEdit edit)

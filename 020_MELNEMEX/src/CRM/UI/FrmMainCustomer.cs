@@ -33,6 +33,7 @@ namespace MELNEMEX.CRM.UI
         private TextEdit txtSearch;
         private SimpleButton btnSearch;
         private SimpleButton btnImport;
+        private SimpleButton btnAddNew;
         private SimpleButton btnPageSetting;
         private WinGridViewPager winGridViewPager1;
         private XtraTabControl xtraTabControl1;
@@ -46,6 +47,8 @@ namespace MELNEMEX.CRM.UI
             winGridViewPager1.OnRefresh += new EventHandler(winGridViewPager1_OnPageChanged);
             winGridViewPager1.OnStartExport += new EventHandler(winGridViewPager1_OnStartExport);
             winGridViewPager1.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
+            winGridViewPager1.OnAddNew += new EventHandler(btnAddNew_Click);
+            winGridViewPager1.OnEditSelected += new EventHandler(winGridViewPager1_OnEditSelected);
             winGridViewPager1.gridView1.FocusedRowChanged += delegate { ShowFocusedCustomer(); };
             winGridViewPager1.ShowLineNumber = true;
             winGridViewPager1.BestFitColumnWith = false;
@@ -59,6 +62,7 @@ namespace MELNEMEX.CRM.UI
             this.txtSearch = new TextEdit();
             this.btnSearch = new SimpleButton();
             this.btnImport = new SimpleButton();
+            this.btnAddNew = new SimpleButton();
             this.btnPageSetting = new SimpleButton();
             this.winGridViewPager1 = new WinGridViewPager();
             this.xtraTabControl1 = new XtraTabControl();
@@ -80,9 +84,14 @@ namespace MELNEMEX.CRM.UI
             this.btnImport.Location = new Point(441, 6);
             this.btnImport.Size = new Size(75, 23);
             this.btnImport.Click += new EventHandler(btnImport_Click);
+            this.btnAddNew.Name = "btnAddNew";
+            this.btnAddNew.Text = "新建(&N)";
+            this.btnAddNew.Location = new Point(522, 6);
+            this.btnAddNew.Size = new Size(75, 23);
+            this.btnAddNew.Click += new EventHandler(btnAddNew_Click);
             this.btnPageSetting.Name = "btnPageSetting";
             this.btnPageSetting.Text = "选项卡设置";
-            this.btnPageSetting.Location = new Point(522, 6);
+            this.btnPageSetting.Location = new Point(603, 6);
             this.btnPageSetting.Size = new Size(90, 23);
             this.btnPageSetting.Click += new EventHandler(btnPageSetting_Click);
             this.panelSearch.Dock = DockStyle.Top;
@@ -91,6 +100,7 @@ namespace MELNEMEX.CRM.UI
             this.panelSearch.Controls.Add(this.txtSearch);
             this.panelSearch.Controls.Add(this.btnSearch);
             this.panelSearch.Controls.Add(this.btnImport);
+            this.panelSearch.Controls.Add(this.btnAddNew);
             this.panelSearch.Controls.Add(this.btnPageSetting);
 
             this.winGridViewPager1.Name = "winGridViewPager1";
@@ -243,6 +253,32 @@ namespace MELNEMEX.CRM.UI
                     BLLFactory<Customer>.Instance.SetDeletedFlag(id);
             }
             BindData();
+        }
+
+        /// <summary>新建客户 (客户资料)</summary>
+        private void btnAddNew_Click(object sender, EventArgs e)
+        {
+            FrmEditCustomer dlg = new FrmEditCustomer();
+            dlg.InitFunction(LoginUserInfo, FunctionDict);
+            dlg.OnDataSaved += delegate { BindData(); };
+            dlg.ShowDialog();
+        }
+
+        /// <summary>编辑客户: the focused customer, with the page's customers for the dialog's navigator.</summary>
+        private void winGridViewPager1_OnEditSelected(object sender, EventArgs e)
+        {
+            string id = winGridViewPager1.gridView1.GetFocusedRowCellValue("ID") as string;
+            if (string.IsNullOrEmpty(id))
+                return;
+            List<string> idList = new List<string>();
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
+                idList.Add(winGridViewPager1.gridView1.GetRowCellValue(i, "ID") as string);
+            FrmEditCustomer dlg = new FrmEditCustomer();
+            dlg.ID = id;
+            dlg.IDList = idList;
+            dlg.InitFunction(LoginUserInfo, FunctionDict);
+            dlg.OnDataSaved += delegate { BindData(); };
+            dlg.ShowDialog();
         }
 
         private void winGridViewPager1_OnStartExport(object sender, EventArgs e)

@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.CRM.UI;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+
+namespace Enterprise.Tests.CRM
+{
+    /// <summary>
+    /// Contacts and customers on the Starter's database: the contact list with its groups (联系人), the contact
+    /// dialog, and the customer dialog as the customer screen opens it. Each test keeps its rows apart with a user
+    /// of its own (the CRM tables are not emptied between tests).
+    /// </summary>
+    [Collection("Starter database")]
+    public class CrmContactTests
+    {
+        private static LoginUserInfo NewUser()
+        {
+            LoginUserInfo user = new LoginUserInfo { ID = Guid.NewGuid().ToString("N"), Name = "admin", FullName = "admin" };
+            Cache.Instance["LoginUserInfo"] = user;
+            return user;
+        }
+
+        private static ContactInfo AddContact(LoginUserInfo user, string name, string customerId = null)
+        {
+            ContactInfo info = new ContactInfo { Name = name, HandNo = name, Customer_ID = customerId, Creator = user.ID, CreateTime = DateTime.Now };
+            BLLFactory<Contact>.Instance.Insert(info);
+            return info;
+        }
+
+        private static ContactGroupInfo AddGroup(LoginUserInfo user, string name)
+        {
+            ContactGroupInfo group = new ContactGroupInfo { Name = name, PID = "-1", Creator = user.ID, CreateTime = DateTime.Now };
+            BLLFactory<ContactGroup>.Instance.Insert(group);
+            return group;
+        }
+
+        [Fact]
+        public void TheContactListShowsTheUsersGroupsAndTheContactsOfAChosenGroup()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = NewUser();
+            ContactGroupInfo friends = AddGroup(user, "friends");
+            AddGroup(user, "suppliers");
+            ContactInfo a = AddContact(user, "contact a");
+            AddContact(user, "contact b");
+            BLLFactory<Contact>.Instance.ModifyContactGroup(a.ID, new List<string> { friends.ID });
+
+            using (FrmContact form = new FrmContact())
+            {
+                form.InitFunction(user, null);
+                form.FormOnLoad();
+                TreeView tree = Field<TreeView>(form, "qLxuffR1it");
+                TreeNode mine = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "我的联系人");
+                Assert.Equal(new[] { "friends", "suppliers" }, mine.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
+                tree.SelectedNode = mine.Nodes[0];
+                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine.Nodes[0]));
+                Assert.Equal(1, pager.gridView1.RowCount);
+                Assert.Equal("contact a", pager.gridView1.GetRowCellValue(0, "Name"));
+
+                // the personal root lists all of the user's contacts
+                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine));
+                Assert.Equal(2, pager.gridView1.RowCount);
+            }
+        }
+
+        [Fact]
+        public void TheContactListSearchesByNameAndDeletesTheChosenContact()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = NewUser();
+            string tag = Guid.NewGuid().ToString("N");
+            AddContact(user, "search " + tag + " 1");
+            AddContact(user, "search " + tag + " 2");
+
+            using (FrmContact form = new FrmContact())
+            using (Timer yes = Answer(DialogResult.Yes))
+            {
+                form.InitFunction(user, null);
+                form.FormOnLoad();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
+                Field<TextEdit>(form, "NSKu5hWMV2").Text = tag;
+                Invoke(form, "BtnQuery_Click", null, EventArgs.Empty);
+                Assert.Equal(2, pager.gridView1.RowCount);
+
+                pager.gridView1.FocusedRowHandle = 0;
+                string id = (string)pager.gridView1.GetRowCellValue(0, "ID");
+                yes.Start();
+                Invoke(form, "winGridViewPager1_OnDeleteSelected", null, EventArgs.Empty);
+                Assert.Null(BLLFactory<Contact>.Instance.FindByID(id));
+                Assert.Equal(1, pager.gridView1.RowCount);
+            }
+        }
+
+        [Fact]
+        public void TheContactDialogSavesANewContactWithItsGroupsAndShowsThemAgain()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = NewUser();
+            ContactGroupInfo group = AddGroup(user, "vip");
+            CustomerInfo customer = new CustomerInfo { Name = "contact customer", HandNo = "CC" + Guid.NewGuid().ToString("N") };
+            BLLFactory<Customer>.Instance.Insert(customer);
+            string name = "new contact " + Guid.NewGuid().ToString("N");
+
+            using (FrmEditContact dlg = new FrmEditContact())
+            {
+                dlg.CustomerID = customer.ID;
+                dlg.InitFunction(user, null);
+                dlg.DisplayData();
+                Assert.Equal("contact customer", Field<TextEdit>(dlg, "kQqyLxHqUW").Text);
+                Field<TextEdit>(dlg, "rKty60hmyu").Text = name;
+                Field<TextEdit>(dlg, "z0AywCX7ow").Text = "N1";
+                Field<TextEdit>(dlg, "DhAyUbl1Vv").Text = "13800000000";
+                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.Equal(1, groups.Items.Count);
+                groups.SetItemChecked(0, true);
+                Assert.True(dlg.CheckInput());
+                Assert.True(dlg.SaveAddNew());
+            }
+
+            ContactInfo saved = BLLFactory<Contact>.Instance.FindByName(customer.ID, name);
+            Assert.NotNull(saved);
+            Assert.Equal("13800000000", saved.Mobile);
+            Assert.Equal(user.ID, saved.Creator);
+            Assert.Equal(group.ID, Assert.Single(BLLFactory<ContactGroup>.Instance.GetByContact(saved.ID)).ID);
+
+            using (FrmEditContact dlg = new FrmEditContact())
+            {
+                dlg.ID = saved.ID;
+                dlg.InitFunction(user, null);
+                dlg.DisplayData();
+                Assert.Equal(name, Field<TextEdit>(dlg, "rKty60hmyu").Text);
+                Assert.Equal("13800000000", Field<TextEdit>(dlg, "DhAyUbl1Vv").Text);
+                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.True(groups.GetItemChecked(0));
+            }
+        }
+
+        [Fact]
+        public void TheContactImportTakesTheColumnsTheExportWritesAndFindsTheCustomerByName()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = NewUser();
+            string customerName = "import customer " + Guid.NewGuid().ToString("N");
+            CustomerInfo customer = new CustomerInfo { Name = customerName, HandNo = "IC" };
+            BLLFactory<Customer>.Instance.Insert(customer);
+
+            DataTable table = new DataTable();
+            foreach (string column in new[] { "t_FullName", "t_Mobile", "t_Email", "t_Cutomer" })
+                table.Columns.Add(column);
+            DataRow named = table.Rows.Add("imported contact", "139", "a@b.cn", customerName);
+            DataRow unnamed = table.Rows.Add("", "139", "", customerName);
+
+            using (FrmContact form = new FrmContact())
+            {
+                form.InitFunction(user, null);
+                Assert.False((bool)Invoke(form, "SaveDataToDb", unnamed));
+                Assert.True((bool)Invoke(form, "SaveDataToDb", named));
+            }
+            ContactInfo saved = BLLFactory<Contact>.Instance.FindByName(customer.ID, "imported contact");
+            Assert.NotNull(saved);
+            Assert.Equal("a@b.cn", saved.Email);
+        }
+
+        [Fact]
+        public void TheCustomerScreenAddsACustomerThroughItsDialogAndRefusesATakenCode()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = NewUser();
+            string code = "K" + Guid.NewGuid().ToString("N");
+
+            using (FrmMainCustomer form = new FrmMainCustomer())
+            using (Timer fill = new Timer { Interval = 200 })
+            {
+                form.InitFunction(user, null);
+                form.FormOnLoad();
+                fill.Tick += (s, e) =>
+                {
+                    foreach (FrmEditCustomer dlg in Application.OpenForms.OfType<FrmEditCustomer>().Where(f => f.Visible).ToList())
+                    {
+                        fill.Stop();
+                        Field<TextEdit>(dlg, "txtHandNo").Text = code;
+                        Field<TextEdit>(dlg, "txtName").Text = "added customer";
+                        Field<TextEdit>(dlg, "txtTelephone").Text = "010-1";
+                        Field<SimpleButton>(dlg, "btnOK").PerformClick();
+                    }
+                };
+                fill.Start();
+                Invoke(form, "btnAddNew_Click", null, EventArgs.Empty);
+            }
+            CustomerInfo added = BLLFactory<Customer>.Instance.FindByCode(code);
+            Assert.NotNull(added);
+            Assert.Equal("added customer", added.Name);
+            Assert.Equal(user.ID, added.Creator);
+
+            // editing keeps what the dialog does not show, and another customer may not take the code
+            added.BusinessScope = "scope";
+            BLLFactory<Customer>.Instance.Update(added, added.ID);
+            using (FrmEditCustomer dlg = new FrmEditCustomer())
+            {
+                dlg.ID = added.ID;
+                dlg.InitFunction(user, null);
+                dlg.DisplayData();
+                Field<TextEdit>(dlg, "txtName").Text = "renamed customer";
+                Assert.True(dlg.CheckInput());
+                Assert.True(dlg.SaveUpdated());
+            }
+            CustomerInfo edited = BLLFactory<Customer>.Instance.FindByID(added.ID);
+            Assert.Equal("renamed customer", edited.Name);
+            Assert.Equal("scope", edited.BusinessScope);
+
+            using (FrmEditCustomer dlg = new FrmEditCustomer())
+            using (Timer ok = Answer(DialogResult.OK))
+            {
+                dlg.InitFunction(user, null);
+                dlg.DisplayData();
+                Field<TextEdit>(dlg, "txtHandNo").Text = code;
+                Field<TextEdit>(dlg, "txtName").Text = "second customer";
+                ok.Start();
+                Assert.False(dlg.CheckInput());
+            }
+        }
+
+        /// <summary>Answers the message box the screen shows.</summary>
+        private static Timer Answer(DialogResult result)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.Visible && open.Modal && open.Text == "提示信息")
+                        open.DialogResult = result;
+                }
+            };
+            return timer;
+        }
+
+        private static object Invoke(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            Type type = target.GetType();
+            while (type != null)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field != null)
+                    return (T)field.GetValue(target);
+                type = type.BaseType;
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+    }
+}
