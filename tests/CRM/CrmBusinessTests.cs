@@ -78,13 +78,13 @@ namespace Enterprise.Tests.CRM
         public void ContactAndAddressGroupsAreReadFromTheTablesTheyAreWrittenTo()
         {
             string owner = Guid.NewGuid().ToString();
-            ContactInfo contact = new ContactInfo { Name = "Li", Customer_ID = owner };
+            ContactInfo contact = new ContactInfo { Name = "Li", Creator = owner };
             BLLFactory<Contact>.Instance.Insert(contact);
             ContactGroupInfo contactGroup = new ContactGroupInfo { Name = "friends", PID = "-1" };
             BLLFactory<ContactGroup>.Instance.Insert(contactGroup);
             Assert.True(BLLFactory<Contact>.Instance.ModifyContactGroup(contact.ID, new List<string> { contactGroup.ID }));
             Assert.Equal(contactGroup.ID, Assert.Single(BLLFactory<ContactGroup>.Instance.GetByContact(contact.ID)).ID);
-            Assert.Equal(contact.ID, Assert.Single(BLLFactory<Contact>.Instance.FindByGroupName(owner, contactGroup.ID)).ID);
+            Assert.Equal(contact.ID, Assert.Single(BLLFactory<Contact>.Instance.FindByGroupName(owner, contactGroup.Name)).ID);
 
             AddressInfo address = new AddressInfo { Name = "Wang", Editor = owner, AddressType = AddressType.个人 };
             BLLFactory<Address>.Instance.Insert(address);
