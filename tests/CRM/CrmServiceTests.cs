@@ -299,5 +299,72 @@ namespace Enterprise.Tests.CRM
             Assert.Equal("Wang", saved.Contact);
             Assert.Equal(new DateTime(2024, 3, 4), saved.OperateDate);
         }
+    
+        [Fact]
+        public void VisitsAreListedPagedSearchedExportedAndDeleted()
+        {
+            CustomerInfo customer = Login();
+            string contact = "visitor " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<Visit>.Instance.Insert(new VisitInfo { Customer_ID = customer.ID, HandNo = "BF" + i, Title = "visit", Contact = contact, StartTime = new DateTime(2023, 6, 1), CreateTime = DateTime.Now });
+            List<string> messages = new List<string>();
+            using (FrmVisit form = new FrmVisit())
+            using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                pager.PagerInfo.PageSize = 2;
+                Field<TextEdit>(form, "txtContact").Text = contact;
+                Click(form, "btnSearch_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+
+                Click(form, "pager_OnStartExport");
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+
+                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
+                pager.gridView1.SelectRow(0);
+                Click(form, "pager_OnDeleteSelected");
+                Assert.Null(BLLFactory<Visit>.Instance.FindByID(id));
+                Assert.Equal(2, pager.PagerInfo.RecordCount);
+            }
+        }
+
+        [Fact]
+        public void AVisitIsAddedAndEditedThroughItsDialog()
+        {
+            CustomerInfo customer = Login();
+            string title = "visit " + Guid.NewGuid().ToString("N");
+            List<string> messages = new List<string>();
+            using (FrmVisit form = new FrmVisit())
+            using (Timer timer = AnswerDialogs(form, dialog =>
+            {
+                if (string.IsNullOrEmpty(dialog.ID))
+                {
+                    ((FrmEditVisit)dialog).CustomerID = customer.ID;
+                    Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
+                    Field<TextEdit>(dialog, "txtHandNo").Text = "BF-new";
+                    Field<TextEdit>(dialog, "txtTitle").Text = title;
+                    Field<TextEdit>(dialog, "txtContact").Text = title;
+                }
+                else
+                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
+            }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtContact").Text = title;
+
+                Click(form, "btnAddNew_Click");
+                VisitInfo added = BLLFactory<Visit>.Instance.Find("Title = '" + title + "'").Single();
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.Equal(1, pager.gridView1.RowCount);
+
+                Focus(pager, added.ID);
+                Click(form, "pager_OnEditSelected");
+                Assert.Equal(title + " edited", BLLFactory<Visit>.Instance.FindByID(added.ID).Title);
+            }
+        }
     }
 }

@@ -8,15 +8,11 @@ using DevExpress.XtraEditors;
 using MELNEMEX.Pager.WinControl;
 using MELNEMEX.Dictionary;
 using MELNEMEX.Dictionary.BLL;
-using MELNEMEX.Dictionary.Model;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.ControlUtil;
 using DevExpress.XtraLayout;
 using MELNEMEX.Pager.Entity;
-using MELNEMEX.Security.Model;
-using MELNEMEX.Security.UI;
 using MELNEMEX.CRM.BLL;
-using MELNEMEX.CRM.Model;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -41,7 +37,7 @@ namespace MELNEMEX.CRM.UI
             OqbEcIX8D5o = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282756);
             St6EctbkbRP = "";
 
-            ANgEpSiDe7o();
+            InitializeComponent();
 
             // Runs in the constructor after the colour palette and dictionary exist, because it
             // fills the category colour map.
@@ -49,22 +45,22 @@ namespace MELNEMEX.CRM.UI
 
             #region 
 
-            MvFEcC9f7te.OnPageChanged += new EventHandler(EyDEpl1NE4b);
-            MvFEcC9f7te.OnStartExport += new EventHandler(qIXEpyxifto);
+            MvFEcC9f7te.OnPageChanged += new EventHandler(pager_OnPageChanged);
+            MvFEcC9f7te.OnStartExport += new EventHandler(pager_OnStartExport);
             // Edit is wired if either of two rights is held; handlers are attached only for rights
             // the user has, so the pager offers no action the user lacks.
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282772))
                 || HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282796)))
             {
-                MvFEcC9f7te.OnEditSelected += new EventHandler(iM6EpB9QqDX);
+                MvFEcC9f7te.OnEditSelected += new EventHandler(pager_OnEditSelected);
             }
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282820)))
             {
-                MvFEcC9f7te.OnAddNew += new EventHandler(pwvEp4VxEDk);
+                MvFEcC9f7te.OnAddNew += new EventHandler(pager_OnAddNew);
             }
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282842)))
             {
-                MvFEcC9f7te.OnDeleteSelected += new EventHandler(MXKEp3kXIiw);
+                MvFEcC9f7te.OnDeleteSelected += new EventHandler(pager_OnDeleteSelected);
             }
             MvFEcC9f7te.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
             MvFEcC9f7te.AppendedMenu = qe1EcwmO7Bd;
@@ -80,7 +76,7 @@ namespace MELNEMEX.CRM.UI
             // covered.
             foreach (Control control in UdZEcW68fqQ.Controls)
             {
-                control.KeyUp += new KeyEventHandler(YSSEp0cJQO8);
+                control.KeyUp += new KeyEventHandler(txtSearch_KeyUp);
             }
 
             U4JEcus4vTy.Visible = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282870));
@@ -205,8 +201,8 @@ namespace MELNEMEX.CRM.UI
         public override void FormOnLoad()
         {
             // This runs before the grid is loaded so the list uses the state it sets up.
-            FDVEcXsSrsD();
-            NUiEpo79Do9();
+            JuheLevelQuery();
+            BindData();
         }
         private void InitDictItem()
         {
@@ -229,7 +225,7 @@ namespace MELNEMEX.CRM.UI
 
         private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
         {
-            NUiEpo79Do9();
+            BindData();
         }
         #endregion
     }

@@ -57,7 +57,7 @@ namespace MELNEMEX.CRM.UI
             // Export uses the same condition as the grid but fetches every matching row, not just
             // the current page.
             string searchCondition = GetConditionSql();
-            MvFEcC9f7te.AllToExport = BLLFactory<Visit>.Instance.FindShowColumnsDT(searchCondition);
+            MvFEcC9f7te.AllToExport = BLLFactory<Visit>.Instance.FindToDataTable(searchCondition);
         }
 
         #endregion
@@ -79,15 +79,15 @@ namespace MELNEMEX.CRM.UI
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.AppendCustomCondition(Visit.__Status, CYFEcj468vC.Text.Trim(), SqlOperator.Like);
-                sc.AppendCustomCondition(Visit.__Customer, gGgEcZ5tmuI.Text.Trim(), SqlOperator.Like);
-                sc.AppendDateFromOperator(Visit.__VisitTime, zSkEcUmxvPF, jT4EcfBQJJm);
-                sc.AppendCustomCondition(Visit.__Operator, uiIEcGkfuR6.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Category", CYFEcj468vC.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Contact", gGgEcZ5tmuI.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("StartTime", zSkEcUmxvPF, jT4EcfBQJJm);
+                sc.AddCondition("Operator", uiIEcGkfuR6.Text.Trim(), SqlOperator.Like);
             }
             // CreateSearchCondition output carries a leading "Where" keyword; it is stripped
             // because the pager and export calls take a bare condition. Only the first "Where"
             // spelled with this casing is matched, and every occurrence of it is removed.
-            strWhere = sc.CreateSearchCondition().Replace("Where", "");
+            strWhere = sc.BuildConditionSql().Replace("Where", "");
 
             // A non-empty St6EctbkbRP replaces the condition built from the filter boxes or from
             // DjXEcS6ASL1 outright, so it takes priority over both.
@@ -113,13 +113,13 @@ namespace MELNEMEX.CRM.UI
         {
             // DisplayColumns is cleared before each bind so the control shows all columns,
             // relabelled by the alias map.
-            MvFEcC9f7te.DisplayColumns = "";
+            MvFEcC9f7te.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Address,Operator";
             //为分页控件的列动态匹配中文列名
             MvFEcC9f7te.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
 
             //构造搜索条件
             string searchCondition = GetConditionSql();
-            List<VisitInfo> list = BLLFactory<Visit>.Instance.FindWithPager(searchCondition, MvFEcC9f7te.PagerInf);
+            List<VisitInfo> list = BLLFactory<Visit>.Instance.FindWithPager(searchCondition, MvFEcC9f7te.PagerInfo);
             //将数据集合传入分页控件数据源
             MvFEcC9f7te.DataSource = new SortableBindingList<VisitInfo>(list);
             MvFEcC9f7te.PrintTitle = "拜访记录";
@@ -133,8 +133,8 @@ namespace MELNEMEX.CRM.UI
         private void btnAddNew_Click(object sender, EventArgs e)
         {
             FrmEditVisit frmEdit = new FrmEditVisit();
-            frmEdit.OnSaveSuccess += OnDataSaved;
-            frmEdit.InitFunction(UserInfo, FunctionDict);
+            frmEdit.OnDataSaved += OnDataSaved;
+            frmEdit.InitFunction(LoginUserInfo, FunctionDict);
             // OnDataSaved also rebinds on each save, so an OK result can refresh the grid a second
             // time.
             if (DialogResult.OK == frmEdit.ShowDialog())
@@ -154,11 +154,11 @@ namespace MELNEMEX.CRM.UI
             // The focused row's ID is read before the list is built, but the list holds every row
             // currently in the grid, in grid order, so the edit form can step through the whole
             // page.
-            string id = (string)MvFEcC9f7te.gridView1.GetFocusedRowCellValue(Visit.__ID);
+            string id = (string)MvFEcC9f7te.gridView1.GetFocusedRowCellValue("ID");
             List<string> idList = new List<string>();
             for (int i = 0; i < MvFEcC9f7te.gridView1.RowCount; i++)
             {
-                string rowId = (string)MvFEcC9f7te.gridView1.GetRowCellValue(i, Visit.__ID);
+                string rowId = (string)MvFEcC9f7te.gridView1.GetRowCellValue(i, "ID");
                 idList.Add(rowId);
             }
 
@@ -169,8 +169,8 @@ namespace MELNEMEX.CRM.UI
             FrmEditVisit frmEdit = new FrmEditVisit();
             frmEdit.ID = id;
             frmEdit.IDList = idList;
-            frmEdit.OnSaveSuccess += OnDataSaved;
-            frmEdit.InitFunction(UserInfo, FunctionDict);
+            frmEdit.OnDataSaved += OnDataSaved;
+            frmEdit.InitFunction(LoginUserInfo, FunctionDict);
             if (DialogResult.OK == frmEdit.ShowDialog())
             {
                 BindData();
@@ -199,7 +199,7 @@ namespace MELNEMEX.CRM.UI
             foreach (int rowIndex in selectedRowHandle)
             {
 
-                string id = (string)MvFEcC9f7te.gridView1.GetRowCellValue(rowIndex, Visit.__ID);
+                string id = (string)MvFEcC9f7te.gridView1.GetRowCellValue(rowIndex, "ID");
 
                 BLLFactory<Visit>.Instance.Delete(id);
             }
@@ -216,7 +216,7 @@ namespace MELNEMEX.CRM.UI
             string templateFile = "导入模板-" + OqbEcIX8D5o;
             FrmImportExcelData frmIEDFromFile = new FrmImportExcelData();
             frmIEDFromFile.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
-            frmIEDFromFile.OnSaveData += new FrmImportExcelData.SaveDataHandler(GetVisitInfo);
+            frmIEDFromFile.OnDataSave += new FrmImportExcelData.SaveDataHandler(GetVisitInfo);
             frmIEDFromFile.OnRefreshData += new EventHandler(ImportData_OnRefreshData);
             frmIEDFromFile.ShowDialog();
 
@@ -235,12 +235,12 @@ namespace MELNEMEX.CRM.UI
         {
             // A row with an empty customer ID is skipped by returning false, while an ID with no
             // matching customer throws, which stops the row with an error message.
-            string customerId = row[VisitInfo.__CustomerId].ToString();
+            string customerId = row["Customer_ID"].ToString();
             if (string.IsNullOrEmpty(customerId))
                 return false;
 
             CustomerInfo customer;
-            customer = (CustomerInfo)BLLFactory<Customer>.Instance.FindByKey(customerId);
+            customer = BLLFactory<Customer>.Instance.FindByID(customerId);
             if (customer == null)
             {
                 throw new System.ArgumentException("客户ID无效，" + customerId);
@@ -255,37 +255,37 @@ namespace MELNEMEX.CRM.UI
             VisitInfo info = new VisitInfo();
             // The customer ID comes from the looked-up record, not from the sheet text, so the
             // stored key always refers to an existing customer.
-            info.CustomerId = customer.ID;
-            info.Customer = row[VisitInfo.__Customer].ToString();
-            info.ProjectCode = row[VisitInfo.__ProjectCode].ToString();
-            info.Contacter = row[VisitInfo.__Contacter].ToString();
-            info.Email = row[VisitInfo.__Email].ToString();
-            info.Mobile = row[VisitInfo.__Mobile].ToString();
+            info.Customer_ID = customer.ID;
+            info.Title = row["Title"].ToString();
+            info.HandNo = row["HandNo"].ToString();
+            info.Contact = row["Contact"].ToString();
+            info.ContactPhone = row["ContactPhone"].ToString();
+            info.ContactMobile = row["ContactMobile"].ToString();
 
             // Unparseable or empty date cells leave the field at its default; DateTime.MinValue is
             // also treated as empty so a blank parsed value is never stored.
-            converted = DateTime.TryParse(row[VisitInfo.__VisitTime].ToString(), out dateValue);
+            converted = DateTime.TryParse(row["StartTime"].ToString(), out dateValue);
             if (converted && dateValue != minDate)
             {
-                info.VisitTime = dateValue;
+                info.StartTime = dateValue;
             }
-            converted = DateTime.TryParse(row[VisitInfo.__NextTracingTime].ToString(), out dateValue);
+            converted = DateTime.TryParse(row["EndTime"].ToString(), out dateValue);
             if (converted && dateValue != minDate)
             {
-                info.NextTracingTime = dateValue;
+                info.EndTime = dateValue;
             }
 
-            info.NextMatter = row[VisitInfo.__NextMatter].ToString();
-            info.Summer = row[VisitInfo.__Summer].ToString();
-            info.Status = row[VisitInfo.__Status].ToString();
-            info.Kind = row[VisitInfo.__Kind].ToString();
+            info.Content = row["Content"].ToString();
+            info.Note = row["Note"].ToString();
+            info.Address = row["Address"].ToString();
+            info.Category = row["Category"].ToString();
 
             // Audit fields always come from the logged-in user and the current time, never from
             // the sheet.
-            info.Creator = UserInfo.UserID.ToString();
+            info.Creator = LoginUserInfo.ID.ToString();
             info.CreateTime = DateTime.Now;
-            info.Operator = UserInfo.UserName;
-            info.Company_ID = UserInfo.CompanyId;
+            info.Operator = LoginUserInfo.Name;
+            info.Company_ID = LoginUserInfo.CompanyId;
 
             flag = BLLFactory<Visit>.Instance.Insert(info);
             return flag;

@@ -43,14 +43,14 @@ namespace MELNEMEX.CRM.UI
                 DataRow objDR = dt.NewRow();
                 // Row numbers start at 1 and follow the order Find returns.
                 objDR["序号"] = index++;
-                objDR["编号"] = item.VisitNo;
+                objDR["编号"] = item.HandNo;
                 // Customer names are looked up once per record, so large exports make one extra
                 // call per row.
-                objDR["客户名"] = BLLFactory<Customer>.Instance.GetCustomerName(item.CustomerCode);
-                objDR["任务标题"] = item.VisitTitle;
-                objDR["时间"] = item.VisitDate;
-                objDR["联系人"] = item.VisitPerson;
-                objDR["跟进情况"] = item.VisitContext;
+                objDR["客户名"] = BLLFactory<Customer>.Instance.GetCustomerName(item.Customer_ID, null);
+                objDR["任务标题"] = item.Title;
+                objDR["时间"] = item.StartTime;
+                objDR["联系人"] = item.Contact;
+                objDR["跟进情况"] = item.Content;
                 dt.Rows.Add(objDR);
             }
             try
@@ -73,7 +73,7 @@ namespace MELNEMEX.CRM.UI
             }
             catch (Exception exp)
             {
-                OperationLog.WriteErrorLog(exp);
+                LogTextHelper.Error(exp);
                 MessageBox.Show(exp.Message);
             }
         }
@@ -87,7 +87,7 @@ namespace MELNEMEX.CRM.UI
                 JsOEc9ujL1b = new FrmAdvanceSearch();
                 JsOEc9ujL1b.FieldTypeTable = BLLFactory<Visit>.Instance.GetFieldTypeList();
                 JsOEc9ujL1b.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
-                JsOEc9ujL1b.DisplayColumns = "VisitNo,CustomerCode,VisitTitle,VisitDate,VisitPerson,VisitContext";
+                JsOEc9ujL1b.DisplayColumns = "HandNo,Customer_ID,Title,StartTime,Contact,Content";
                 JsOEc9ujL1b.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(FrmSearch_ConditionChanged);
             }
             JsOEc9ujL1b.Show();
@@ -96,7 +96,7 @@ namespace MELNEMEX.CRM.UI
         void FrmSearch_ConditionChanged(SearchCondition condition)
         {
             this.DjXEcS6ASL1 = condition;
-            RefreshList();
+            BindData();
         }
 
         void JuheLevelQuery()
@@ -112,11 +112,11 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode dictNode = new TreeNode("客户类型", 2, 2);
             SIiEcOCUhEJ.Nodes.Add(dictNode);
-            AddDictItems(dictNode, 0, "CustomerType");
+            AddDictItems(dictNode, 0, "Category");
 
             TreeNode otherNode = new TreeNode("按年份查询", 8, 8);
             SIiEcOCUhEJ.Nodes.Add(otherNode);
-            List<string> years = BLLFactory<Maintenace>.Instance.GetYearList();
+            List<string> years = BLLFactory<Visit>.Instance.GetYearList();
             foreach (var year in years)
             {
                 TreeNode yearNode = new TreeNode(year, 0, 0);
@@ -126,7 +126,7 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode fieldNode = new TreeNode("按客户查询", 10, 10);
             SIiEcOCUhEJ.Nodes.Add(fieldNode);
-            List<string> fieldValues = BLLFactory<Maintenace>.Instance.GetFieldList("CustomerCode");
+            List<string> fieldValues = BLLFactory<Visit>.Instance.GetFieldList("Customer_ID");
             foreach (string value in fieldValues)
             {
                 // A value that trims to empty falls back to the raw value, so the node is never
@@ -139,7 +139,7 @@ namespace MELNEMEX.CRM.UI
                 TreeNode listBoxItem = new TreeNode(display, 11, 11);
                 // Single quotes are doubled so the value stays inside the SQL literal; the Tag is
                 // used as the condition text as is.
-                listBoxItem.Tag = string.Format("CustomerCode='{0}'", value == null ? null : value.Replace("'", "''"));
+                listBoxItem.Tag = string.Format("Customer_ID='{0}'", value == null ? null : value.Replace("'", "''"));
                 fieldNode.Nodes.Add(listBoxItem);
             }
 
@@ -154,9 +154,9 @@ namespace MELNEMEX.CRM.UI
             List<DictDataInfo> datas = BLLFactory<DictData>.Instance.FindByDictType(parentNode.Text);
             foreach (DictDataInfo data in datas)
             {
-                TreeNode dictItem = new TreeNode(data.DictLabel, imageIndex, imageIndex);
+                TreeNode dictItem = new TreeNode(data.Name, imageIndex, imageIndex);
                 // Quotes are doubled here for the same reason as the customer nodes.
-                dictItem.Tag = string.Format("{0}='{1}' ", fieldName, data.DictValue == null ? null : data.DictValue.Replace("'", "''"));
+                dictItem.Tag = string.Format("{0}='{1}' ", fieldName, data.Value == null ? null : data.Value.Replace("'", "''"));
                 parentNode.Nodes.Add(dictItem);
             }
         }
@@ -168,7 +168,7 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 St6EctbkbRP = "";
-                RefreshList();
+                BindData();
                 return;
             }
 
@@ -179,17 +179,17 @@ namespace MELNEMEX.CRM.UI
                 SearchCondition condition = new SearchCondition();
                 // The range is half-open: for 2015 it is >= 2015-01-01 and < 2016-01-01, which
                 // includes times late on the last day.
-                condition.Add("VisitDate", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
-                condition.Add("VisitDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+                condition.Add("StartTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                condition.Add("StartTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The leading "Where" is stripped so this fragment has the same form as the other
                 // node Tags.
                 St6EctbkbRP = condition.BuildConditionSql().Replace("Where", "");
-                RefreshList();
+                BindData();
             }
             else
             {
                 St6EctbkbRP = e.Node.Tag.ToString();
-                RefreshList();
+                BindData();
             }
         }
 
