@@ -164,5 +164,21 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal(BLLFactory<PurchaseHeader>.Instance.GetNewPatchBill(true), Field<TextBox>(purchase, "txtPatchNo").Text);
             }
         }
+
+        [Fact]
+        public void GoodsScreenListsTheGoodsAndFiltersThemByType()
+        {
+            using (MELNEMEX.Hotel.UI.FrmGoods goods = new MELNEMEX.Hotel.UI.FrmGoods())
+            {
+                goods.Show();
+                DataGridView grid = Field<DataGridView>(goods, "dgvGoods");
+                Assert.Equal(4, ((DataTable)grid.DataSource).Rows.Count);
+                ComboBox types = Field<ComboBox>(goods, "cbGoodType");
+                types.SelectedIndex = types.FindStringExact("饮料");
+                DataTable drinks = (DataTable)grid.DataSource;
+                Assert.Equal(2, drinks.Rows.Count);
+                Assert.Equal("矿泉水", drinks.Rows[0]["Name"]);
+            }
+        }
     }
 }

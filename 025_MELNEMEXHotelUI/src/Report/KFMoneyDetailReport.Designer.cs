@@ -145,7 +145,7 @@ namespace MELNEMEX.Hotel.UI.Report
             // lblRoomState
             // 
             this.lblRoomState.AutoSize = true;
-            this.lblRoomState.Location = new System.Drawing.Point(257, 22);
+            this.lblRoomState.Location = new System.Drawing.Point(257, 48);
             this.lblRoomState.Name = "lblRoomState";
             this.lblRoomState.Size = new System.Drawing.Size(53, 12);
             this.lblRoomState.TabIndex = 1;
@@ -199,7 +199,7 @@ namespace MELNEMEX.Hotel.UI.Report
             // lblOpTime
             // 
             this.lblOpTime.AutoSize = true;
-            this.lblOpTime.Location = new System.Drawing.Point(257, 48);
+            this.lblOpTime.Location = new System.Drawing.Point(257, 22);
             this.lblOpTime.Name = "lblOpTime";
             this.lblOpTime.Size = new System.Drawing.Size(53, 12);
             this.lblOpTime.TabIndex = 1;
