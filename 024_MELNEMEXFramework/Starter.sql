@@ -1233,6 +1233,11 @@ INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, Winfo
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070402', 'M0704', '客户往来', '2', '', 1, 'MELNEMEX.CRM.UI.FrmActivity, MELNEMEX.CRM', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070403', 'M0704', '售后服务', '3', '', 1, 'MELNEMEX.CRM.UI.FrmAfterSell, MELNEMEX.CRM', 'Starter');
 INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070404', 'M0704', '拜访记录', '4', '', 1, 'MELNEMEX.CRM.UI.FrmVisit, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070405', 'M0704', '客户投诉', '5', '', 1, 'MELNEMEX.CRM.UI.FrmComplaint, MELNEMEX.CRM', 'Starter');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07C08', 'F07', 'txtCustomer', 'txtCustomer', 'Starter', '07C08');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07C08');
+INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07C09', 'F07', 'CustomerID', 'CustomerID', 'Starter', '07C09');
+INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07C09');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07C01', 'F07', 'EDIT_FUNCTION_ID_1', 'EDIT_FUNCTION_ID_1', 'Starter', '07C01');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07C01');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07C02', 'F07', 'EDIT_FUNCTION_ID_2', 'EDIT_FUNCTION_ID_2', 'Starter', '07C02');

@@ -366,5 +366,72 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(title + " edited", BLLFactory<Visit>.Instance.FindByID(added.ID).Title);
             }
         }
+    
+        [Fact]
+        public void ComplaintsAreListedPagedSearchedAndExported()
+        {
+            CustomerInfo customer = Login();
+            string title = "complaint " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<Complaint>.Instance.Insert(new ComplaintInfo { Customer_ID = customer.ID, HandNo = "TS" + i, Title = title, ComplaintDate = DateTime.Now, CreateTime = DateTime.Now });
+            List<string> messages = new List<string>();
+            using (FrmComplaint form = new FrmComplaint())
+            using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                pager.PagerInfo.PageSize = 2;
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnInti_Click");
+                Assert.Equal(2, pager.gridView1.RowCount);
+                Assert.Equal(3, pager.PagerInfo.RecordCount);
+
+                Click(form, "btnExcel_Click");
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void AComplaintIsAddedWithItsNumberEditedAndDeletedThroughTheList()
+        {
+            CustomerInfo customer = Login();
+            string title = "complaint " + Guid.NewGuid().ToString("N");
+            List<string> messages = new List<string>();
+            using (FrmComplaint form = new FrmComplaint())
+            using (Timer timer = AnswerDialogs(form, dialog =>
+            {
+                if (string.IsNullOrEmpty(dialog.ID))
+                {
+                    ((FrmEditComplaint)dialog).CustomerID = customer.ID;
+                    Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
+                    Field<TextEdit>(dialog, "txtTitle").Text = title;
+                }
+                else
+                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
+            }, messages))
+            {
+                form.Show();
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtTitle").Text = title;
+
+                Click(form, "btnAdd_Click");
+                ComplaintInfo added = BLLFactory<Complaint>.Instance.Find("Title = '" + title + "'").Single();
+                Assert.Equal(customer.ID, added.Customer_ID);
+                Assert.StartsWith("ZB0001" + DateTime.Now.ToString("yyyyMMdd"), added.HandNo);
+                Assert.Equal(1, pager.gridView1.RowCount);
+
+                Focus(pager, added.ID);
+                Click(form, "btnEdit_Click");
+                Assert.Equal(title + " edited", BLLFactory<Complaint>.Instance.FindByID(added.ID).Title);
+
+                Field<TextEdit>(form, "txtTitle").Text = title;
+                Click(form, "btnInti_Click");
+                Focus(pager, added.ID);
+                pager.gridView1.SelectRow(pager.gridView1.FocusedRowHandle);
+                Click(form, "btnDelete_Click");
+                Assert.Null(BLLFactory<Complaint>.Instance.FindByID(added.ID));
+            }
+        }
     }
 }

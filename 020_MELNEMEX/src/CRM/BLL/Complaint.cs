@@ -25,8 +25,8 @@ namespace MELNEMEX.CRM.BLL
             // gives midnight, the start of the half-open day window below.
             DateTime today = timeNow.ToString("yyyy-MM-dd").ToDateTime();
             SearchCondition search = new SearchCondition();
-            search.AddCondition("PatrolDate", today, MELNEMEX.Framework.Commons.SqlOperator.MoreThanOrEqual)
-                .AddCondition("PatrolDate", today.AddDays(1), MELNEMEX.Framework.Commons.SqlOperator.LessThan);
+            search.AddCondition("CreateTime", today, MELNEMEX.Framework.Commons.SqlOperator.MoreThanOrEqual)
+                .AddCondition("CreateTime", today.AddDays(1), MELNEMEX.Framework.Commons.SqlOperator.LessThan);
 
             // Removes every "_ID" occurrence from the generated SQL text before it is used as the
             // count filter.
@@ -39,7 +39,7 @@ namespace MELNEMEX.CRM.BLL
             // Counts above 999 simply grow longer.
             string handNo = string.Format("{0}{1:D3}", prefix, handNoIndex);
             bool isagin = true;
-            // Looping while the code exists in ReportingNo keeps the returned number unique, even
+            // Looping while the code exists in HandNo keeps the returned number unique, even
             // if the daily count has drifted.
             while (isagin)
             {
@@ -60,7 +60,7 @@ namespace MELNEMEX.CRM.BLL
         /// </summary>
         private bool ExistHandNo(string str)
         {
-            return IsExistKey("ReportingNo", str, null);
+            return IsExistKey("HandNo", str, null);
         }
 
 

@@ -48,24 +48,24 @@ namespace MELNEMEX.CRM.UI
 
 			InitSearchControls();
 
-			fjecIPSsIr753V8nZBmI(O5lEFejtOal, new EventHandler(RyBEFcEcx1G));
-			nMvI55SskbaMmLflvIWN(O5lEFejtOal, new EventHandler(rF1EFpFyA4q));
+			fjecIPSsIr753V8nZBmI(O5lEFejtOal, new EventHandler(winGridViewPager1_OnPageChanged));
+			nMvI55SskbaMmLflvIWN(O5lEFejtOal, new EventHandler(btnExcel_Click));
 
 			// The edit handler is attached only if the user has one of the two permissions.
 			// Without them, activating a row does nothing.
 			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292616)) || LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292648)))
 			{
-				L4VbBjSstGWMGH3Wndoq(O5lEFejtOal, new EventHandler(mksEFDPD0kv));
+				L4VbBjSstGWMGH3Wndoq(O5lEFejtOal, new EventHandler(btnEdit_Click));
 			}
 
 			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292680)))
 			{
-				d6lFKcSsZoAxLoICwDi3(O5lEFejtOal, new EventHandler(Ci4EFXTo9df));
+				d6lFKcSsZoAxLoICwDi3(O5lEFejtOal, new EventHandler(pager_OnAddNew));
 			}
 
 			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292710)))
 			{
-				o6d9eVSspQWYTbjyZELm(O5lEFejtOal, new EventHandler(tdgEizpEepw));
+				o6d9eVSspQWYTbjyZELm(O5lEFejtOal, new EventHandler(btnDelete_Click));
 			}
 
 			nvAX6gSs0HeslVv8QvSU(O5lEFejtOal, new EventHandler(winGridViewPager1_OnPageChanged));
@@ -79,7 +79,7 @@ namespace MELNEMEX.CRM.UI
 
 			foreach (Control control in qIorQySaxWf1tm9JgSHb(aEuEFsJdsJy))
 			{
-				C6VPwkSsvLoyJtxJBrUP(control, new KeyEventHandler(J3hEFPPAGQa));
+				C6VPwkSsvLoyJtxJBrUP(control, new KeyEventHandler(NtxtKeyword_KeyUp));
 			}
 
 			EWhPD5SwCBMrccpQFDmc(Dj4EFjNLOPg, LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292746)));
@@ -214,7 +214,7 @@ namespace MELNEMEX.CRM.UI
 		{
 			// The search panel is set up before the first GetData, so that query sees the initial
 			// search state.
-			InitSearchPanel();
+			InitTree();
 			GetData();
 		}
 

@@ -32,7 +32,7 @@ namespace MELNEMEX.CRM.UI
 
             // ExecuteBatchSave writes the imported rows, and OnRefreshData reloads the grid
             // afterwards.
-            ui.SaveData += new FrmImportExcelData.SaveDataHandler(ExecuteBatchSave);
+            ui.SaveData += new FrmImportExcelData.SaveDataHandler(BindDataRow);
             ui.OnRefreshData += new EventHandler(ui_OnRefreshData);
             ui.ShowDialog();
         }
@@ -59,7 +59,7 @@ namespace MELNEMEX.CRM.UI
 
             // DisplayColumns limits which properties become visible columns. The names must match
             // ComplaintInfo property names.
-            this.O5lEFejtOal.DisplayColumns = "Type,Content,CustomerCode,HandleStatus,SolveStatus,ResponsiblePerson,CreateDate";
+            this.O5lEFejtOal.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,Status,Urgency,Importance,Operator";
             this.O5lEFejtOal.ColumnNameAlias = BLLFactory<Complaint>.Instance.GetColumnNameAlias();
 
             keyValue = GetKeyValue();//获取搜索关键字
@@ -90,16 +90,16 @@ namespace MELNEMEX.CRM.UI
             {
                 search = new SearchCondition();
                 search.AddCondition("Content", this.taYEFKtgdkk.Text.Trim(), SqlOperator.Like);
-                search.AddDateCondition("CreateDate", this.WrIEFJBmZdR, this.Fj3EFnT0k1r);
-                search.AddCondition("HandleStatus", this.OscEFBNjtUi.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("SolveStatus", this.n8iEFqHYUf7.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("ProjectNo", this.zx1EFv42m9i.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("CustomerCode", this.dhCEHXofK5A.Text.Trim(), SqlOperator.Like);
+                search.AddDateCondition("ComplaintDate", this.WrIEFJBmZdR, this.Fj3EFnT0k1r);
+                search.AddCondition("Status", this.OscEFBNjtUi.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Urgency", this.n8iEFqHYUf7.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("HandNo", this.zx1EFv42m9i.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Contact", this.dhCEHXofK5A.Text.Trim(), SqlOperator.Like);
                 search.AddCondition("Title", this.FPSEFGLn4Uq.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Type", this.TUXEFlPjmnP.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("ResponsiblePerson", this.nx8EFy7D0bO.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Grade", this.cPuEF4JXRYu.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Source", this.h3VEFVWbTYT.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Category", this.TUXEFlPjmnP.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Operator", this.nx8EFy7D0bO.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Importance", this.cPuEF4JXRYu.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Channel", this.h3VEFVWbTYT.Text.Trim(), SqlOperator.Like);
             }
 
             // BuildConditionSql returns a full clause that starts with "Where"; the keyword is
@@ -183,7 +183,7 @@ namespace MELNEMEX.CRM.UI
         {
             FrmEditComplaint ui = new FrmEditComplaint();
 
-            ui.InitFunction(this.UserAccount, this.FunctionDict);
+            ui.InitFunction(this.LoginUserInfo, this.FunctionDict);
             ui.OnDataSaved += new EventHandler(childUI_OnDataSaved);
 
             // The grid is reloaded only when the dialog closes with OK. Saves made inside the
@@ -205,7 +205,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The focused ID is checked only after the list is built, so the row loop still runs
             // when no row is focused.
-            string id = (string)this.O5lEFejtOal.gridView1.GetFocusedRowCellValue(KeyID);
+            string id = (string)this.O5lEFejtOal.gridView1.GetFocusedRowCellValue("ID");
 
             List<string> idList = new List<string>();
             // Every visible row ID is passed to the editor in the current grid order, so it can
@@ -226,7 +226,7 @@ namespace MELNEMEX.CRM.UI
             ui.ID = id;
             ui.IDList = idList;
             ui.OnDataSaved += new EventHandler(childUI_OnDataSaved);
-            ui.InitFunction(this.UserAccount, this.FunctionDict);
+            ui.InitFunction(this.LoginUserInfo, this.FunctionDict);
 
             if (!System.Windows.Forms.DialogResult.OK.Equals(ui.ShowDialog()))
             {
@@ -248,7 +248,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!DialogResult.Yes.Equals(MessageBoxEx.Show(MELNEMEX.OrderWinForm.Message.ConstMessage.MSGC0003, MessageBoxButtons.YesNo)))
+            if (!DialogResult.Yes.Equals(MessageBoxEx.Show("您确定删除选定的记录么？", MessageBoxButtons.YesNo)))
             {
                 return;
             }

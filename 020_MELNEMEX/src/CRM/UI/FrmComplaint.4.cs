@@ -20,10 +20,10 @@ namespace MELNEMEX.CRM.UI
         {
             // Returns false without inserting when CustomerID is empty; a row is imported only
             // when it names a customer.
-            string customerID = newsParameterTable["CustomerID"].ToString();
+            string customerID = newsParameterTable["Customer_ID"].ToString();
             if (!string.IsNullOrEmpty(customerID))
             {
-                var customer = BLLFactory<Customer>.Instance.FindByPrimaryKey(customerID);
+                var customer = BLLFactory<Customer>.Instance.FindByID(customerID);
                 // A missing customer aborts the import with an exception, so this row is never
                 // inserted under an unknown customer ID.
                 if (customer==null)
@@ -32,27 +32,25 @@ namespace MELNEMEX.CRM.UI
                 }
 
                 ComplaintInfo newsParameterInfo = new ComplaintInfo();
-                newsParameterInfo.CustomerID = newsParameterTable["CustomerID"].ToString();
-                newsParameterInfo.Identifier = newsParameterTable["Identifier"].ToString();
+                newsParameterInfo.Customer_ID = newsParameterTable["Customer_ID"].ToString();
+                newsParameterInfo.HandNo = newsParameterTable["HandNo"].ToString();
                 newsParameterInfo.Title = newsParameterTable["Title"].ToString();
                 DateTime time1;
-                bool time1Flag = DateTime.TryParse(newsParameterTable["ComTime"].ToString(), out time1);
+                bool time1Flag = DateTime.TryParse(newsParameterTable["ComplaintDate"].ToString(), out time1);
                 // ComTime is set only when the text parses to a date after 1900-01-01; blank,
                 // unparsable or earlier values leave the entity's default in place.
                 if (time1Flag && time1 > Convert.ToDateTime("1900-01-01"))
                 {
-                    newsParameterInfo.ComTime = time1;
+                    newsParameterInfo.ComplaintDate = time1;
                 }
-                newsParameterInfo.EffectiveDate = newsParameterTable["EffectiveDate"].ToString();
-                newsParameterInfo.ComplaintGrade = newsParameterTable["ComplaintGrade"].ToString();
-                newsParameterInfo.ComplaintType = newsParameterTable["ComplaintType"].ToString();
-                newsParameterInfo.ComplaintSource = newsParameterTable["ComplaintSource"].ToString();
-                newsParameterInfo.SolveProgram = newsParameterTable["SolveProgram"].ToString();
-                newsParameterInfo.SolveMode = newsParameterTable["SolveMode"].ToString();
-                newsParameterInfo.StateType = newsParameterTable["StateType"].ToString();
+                newsParameterInfo.Importance = newsParameterTable["Importance"].ToString();
+                newsParameterInfo.Category = newsParameterTable["Category"].ToString();
+                newsParameterInfo.Channel = newsParameterTable["Channel"].ToString();
+                newsParameterInfo.DealOpinion = newsParameterTable["DealOpinion"].ToString();
+                newsParameterInfo.Status = newsParameterTable["Status"].ToString();
                 newsParameterInfo.Content = newsParameterTable["Content"].ToString();
-                newsParameterInfo.ResultContent = newsParameterTable["ResultContent"].ToString();
-                newsParameterInfo.ProductId = newsParameterTable["ProductId"].ToString();
+                newsParameterInfo.Note = newsParameterTable["Note"].ToString();
+                newsParameterInfo.Contact = newsParameterTable["Contact"].ToString();
 
                 // Creator, creation time, department and company are stamped from the logged-in
                 // user, not from the imported row.
@@ -76,11 +74,11 @@ namespace MELNEMEX.CRM.UI
 
             // The export uses the same condition as the list, so only the filtered complaints are
             // written.
-            string where = GetConditionSql();
+            string where = GetKeyValue();
             List<ComplaintInfo> list = BLLFactory<Complaint>.Instance.Find(where);
             // In this column spec, Index and ComTime are typed int and DateTime; every other
             // column is created without a type.
-            DataTable dt = DataTableHelper.CreateTable("Index|int,CustomerName,Identifier,Title,ComTime|DateTime,EffectiveDate,ComplaintGrade,ComplaintType,ComplaintSource,SolveProgram,SolveMode,StateType,Content,ResultContent,ProductId");
+            DataTable dt = DataTableHelper.CreateTable("Index|int,CustomerName,HandNo,Title,ComplaintDate|DateTime,Importance,Category,Channel,DealOpinion,Status,Content,Note,Contact");
             DataRow dr;
             int index = 1;
             for (int i = 0; i < list.Count; i++)
@@ -89,20 +87,18 @@ namespace MELNEMEX.CRM.UI
                 dr["Index"] = index++;
                 // Each row looks up the customer's display name separately, so a list of n
                 // complaints makes n extra lookups.
-                dr["CustomerName"] = BLLFactory<Customer>.Instance.GetCustomerName((string)list[i].CustomerID);
-                dr["Identifier"] = list[i].Identifier;
+                dr["CustomerName"] = BLLFactory<Customer>.Instance.GetCustomerName(list[i].Customer_ID, null);
+                dr["HandNo"] = list[i].HandNo;
                 dr["Title"] = list[i].Title;
-                dr["ComTime"] = list[i].ComTime;
-                dr["EffectiveDate"] = list[i].EffectiveDate;
-                dr["ComplaintGrade"] = list[i].ComplaintGrade;
-                dr["ComplaintType"] = list[i].ComplaintType;
-                dr["ComplaintSource"] = list[i].ComplaintSource;
-                dr["SolveProgram"] = list[i].SolveProgram;
-                dr["SolveMode"] = list[i].SolveMode;
-                dr["StateType"] = list[i].StateType;
+                dr["ComplaintDate"] = list[i].ComplaintDate;
+                dr["Importance"] = list[i].Importance;
+                dr["Category"] = list[i].Category;
+                dr["Channel"] = list[i].Channel;
+                dr["DealOpinion"] = list[i].DealOpinion;
+                dr["Status"] = list[i].Status;
                 dr["Content"] = list[i].Content;
-                dr["ResultContent"] = list[i].ResultContent;
-                dr["ProductId"] = list[i].ProductId;
+                dr["Note"] = list[i].Note;
+                dr["Contact"] = list[i].Contact;
                 dt.Rows.Add(dr);
             }
 
@@ -121,14 +117,14 @@ namespace MELNEMEX.CRM.UI
                     // The file is opened only when the user answers Yes.
                     if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
                     {
-                        ShellHelper.OpenUrl(newsPath);
+                        System.Diagnostics.Process.Start(newsPath);
                     }
                 }
             }
             catch (Exception ex)
             {
-                ExceptionHandler.HandleException(ex);
-                MessageDxUtil.ShowError(ExceptionHandler.GetExceptionMessage(ex));
+                LogTextHelper.Error(ex);
+                MessageDxUtil.ShowError(ExceptionUtil.ExceptionMessage(ex));
             }
         }
 
@@ -152,7 +148,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The condition is stored before RefreshData runs so the refreshed list uses it.
             grEEHFD1pG5 = e;
-            RefreshData();
+            GetData();
         }
     }
 }

@@ -126,7 +126,7 @@ namespace MELNEMEX.CRM.UI
             if (e.Node == null || e.Node.Tag == null)
             {
                 ViQEHPlAo6l = "";
-                RYWEFFbuIPd();
+                GetData();
                 return;
             }
 
@@ -135,7 +135,7 @@ namespace MELNEMEX.CRM.UI
             if (!jiGrA6SAOvGMFbV0LmYv(snuXYcSAD8Z83vI4jhC3(e.Node), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295312)))
             {
                 ViQEHPlAo6l = e.Node.Tag.ToString();
-                RYWEFFbuIPd();
+                GetData();
                 return;
             }
 
@@ -149,7 +149,7 @@ namespace MELNEMEX.CRM.UI
             Aouhj1Sw5XPDYMOO44cF(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295324), JvN6uNSwHi5D712ZanUZ(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295354), year)), SqlOperator.MoreThanOrEqual);
             Aouhj1Sw5XPDYMOO44cF(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295376), JvN6uNSwHi5D712ZanUZ(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295406), year + 1)), SqlOperator.LessThan);
             ViQEHPlAo6l = (string)HIyq5rSwXoSTZsdseXZW(pkEafGSwTCBP5VQMBV7p(condition), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295428), "");
-            RYWEFFbuIPd();
+            GetData();
         }
 
         private void menuExpandAll_Click(object sender, EventArgs e)
@@ -169,7 +169,7 @@ namespace MELNEMEX.CRM.UI
 
         private void menuSearch_Click(object sender, EventArgs e)
         {
-            pIGEF5uEom4(null, null);
+            btnInti_Click(null, null);
         }
     }
 }

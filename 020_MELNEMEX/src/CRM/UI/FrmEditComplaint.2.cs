@@ -21,13 +21,12 @@ namespace MELNEMEX.CRM.UI
             // The model comes from a form field; only values set below are stamped here,
             // everything else is filled from the controls by InitEntityValue.
             ComplaintInfo model = XcGIfQcjuB;
-            InitEntityValue(model);
+            SetInfo(model);
             // Creator fields are set only on insert, so an update never changes who created the
             // record.
-            model.CreateUserID = LoginUserInfo.ID.ToString();
+            model.Creator = LoginUserInfo.ID.ToString();
             model.CreateTime = DateTime.Now;
-            model.CreateUserName = LoginUserInfo.FullName;
-            model.DeptID = LoginUserInfo.DeptId;
+            model.Dept_ID = LoginUserInfo.DeptId;
 
             try
             {
@@ -55,7 +54,7 @@ namespace MELNEMEX.CRM.UI
             ComplaintInfo model = BLLFactory<Complaint>.Instance.FindByID(this.ID);
             if (model == null)
                 return false;
-            InitEntityValue(model);
+            SetInfo(model);
 
             try
             {
@@ -82,7 +81,7 @@ namespace MELNEMEX.CRM.UI
             // typed or existing number is kept.
             if (string.IsNullOrEmpty(ID) && string.IsNullOrEmpty(JMQIjFDlW0.Text))
             {
-                JMQIjFDlW0.Text = BLLFactory<Complaint>.Instance.GetComplaintNo(LoginUserInfo.ID);
+                JMQIjFDlW0.Text = BLLFactory<Complaint>.Instance.GetHandNo(Convert.ToInt32(LoginUserInfo.ID));
             }
         }
 
@@ -97,7 +96,7 @@ namespace MELNEMEX.CRM.UI
                 return;
             // The dialog result is cast straight to string; DisplayData then refreshes the form
             // for that customer.
-            CustomerID = (string)from.Value;//界面上的客户ID
+            CustomerID = from.CustomerID;//界面上的客户ID
             DisplayData();
         }
 

@@ -75,7 +75,7 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             // Picking a contact copies that contact's cellphone and e-mail into the phone and
             // e-mail boxes, which keeps them in step with the chosen contact.
-            txtContact.SelectedValueChanged += new ContactUserControl.SelectedChanged(txtContact_SelectedChanged); //绑定联系人
+            txtContact.OnSelectedChanged += new ContactUserControl.SelectedChanged(txtContact_SelectedChanged); //绑定联系人
         }
         /// <summary>
         /// 检查输入
@@ -89,14 +89,14 @@ namespace MELNEMEX.CRM.UI
             //检查必填项
             if (txtComplaintNo.Text.Trim().Length == 0)
             {
-                MsgBox.ShowWarning("请填写投诉内容!");
+                MessageDxUtil.ShowWarning("请填写投诉内容!");
                 txtComplaintNo.Focus();
                 result = false;
             }
             //检查客户
             else if (txtCustomer.Text.Trim().Length == 0)
             {
-                MsgBox.ShowWarning("内部错误请检查客户，尚未选择客户!");
+                MessageDxUtil.ShowWarning("内部错误请检查客户，尚未选择客户!");
                 txtCustomer.Focus();
                 result = false;
             }
@@ -120,7 +120,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The handler reads the contact's fields directly, so the contact passed in must not
             // be null.
-            txtTel.Text = e.Cellphone; //手机
+            txtTel.Text = e.Mobile; //手机
             txtEmail.Text = e.Email;  //Email
         }
 
@@ -138,26 +138,25 @@ namespace MELNEMEX.CRM.UI
                     // The loaded entity is kept so that saving updates the same object and keeps
                     // fields this form does not edit, such as the attachment GUID.
                     _currentModel = info;
-                    CustomerID = info.CustomerID;
+                    CustomerID = info.Customer_ID;
                     // The contact selector lists contacts by customer, so it needs the customer ID
                     // before the contact name is shown.
                     txtContact.CustomerID = CustomerID;
 
-                    txtComplaintNo.Text = info.ComplaintNo;
+                    txtComplaintNo.Text = info.HandNo;
                     txtComplaintDate.DateTime = info.ComplaintDate;
-                    txtReason.Text = info.ComplaintReason;
-                    txtContact.Text = info.Contacter;
-                    txtEmail.Text = info.Email;
-                    txtTel.Text = info.Tel;
-                    txtSource.Text = info.ComplaintSource;
+                    txtReason.Text = info.CustomerAttitude;
+                    txtContact.Text = info.Contact;
+                    txtTel.Text = info.ContactMobile;
+                    txtSource.Text = info.Channel;
                     txtTitle.Text = info.Title;
                     txtContent.Text = info.Content;
-                    txtFinalOpinion.Text = info.FinalOpinion;
-                    txtOperator.Text = info.OperatorID;
-                    txtRemark.Text = info.Remark;
-                    txtLevelType.Text = info.LevelType;
-                    txtCategory.Text = info.ComplaintCategory;
-                    txtWeight.Text = info.Weight;
+                    txtFinalOpinion.Text = info.DealOpinion;
+                    txtOperator.Text = info.Operator;
+                    txtRemark.Text = info.Note;
+                    txtLevelType.Text = info.Importance;
+                    txtCategory.Text = info.Category;
+                    txtWeight.Text = info.Urgency;
                     txtStatus.Text = info.Status;
                     txtCreator.Text = SecurityHelper.GetFullNameByID(info.Creator);
                     txtCreateTime.DateTime = info.CreateTime;
@@ -176,7 +175,7 @@ namespace MELNEMEX.CRM.UI
                 btnAdd.Enabled = btnOK.Enabled;
 
                 //显示编号
-                txtComplaintNo.Text = BLLFactory<Complaint>.Instance.GenerateComplaintNo(LoginUserInfo.ID);
+                txtComplaintNo.Text = BLLFactory<Complaint>.Instance.GetHandNo(Convert.ToInt32(LoginUserInfo.ID));
                 txtCreator.Text = LoginUserInfo.FullName;
                 txtCreateTime.DateTime = DateTime.Now;
                 txtOperator.Text = LoginUserInfo.ID.ToString();
@@ -227,7 +226,7 @@ namespace MELNEMEX.CRM.UI
             base.ClearScreen();
 
             //清空编号
-            txtComplaintNo.Text = BLLFactory<Complaint>.Instance.GenerateComplaintNo(LoginUserInfo.ID);
+            txtComplaintNo.Text = BLLFactory<Complaint>.Instance.GetHandNo(Convert.ToInt32(LoginUserInfo.ID));
         }
 
         /// <summary>
@@ -237,22 +236,21 @@ namespace MELNEMEX.CRM.UI
         private void SetInfo(ComplaintInfo e)
         {
             // The customer comes from the form's property rather than from a text box.
-            e.CustomerID = CustomerID;
-            e.ComplaintNo = txtComplaintNo.Text;
+            e.Customer_ID = CustomerID;
+            e.HandNo = txtComplaintNo.Text;
             e.ComplaintDate = txtComplaintDate.DateTime;
-            e.ComplaintReason = txtReason.Text;
-            e.Contacter = txtContact.Text;
-            e.Email = txtEmail.Text;
-            e.Tel = txtTel.Text;
-            e.ComplaintSource = txtSource.Text;
+            e.CustomerAttitude = txtReason.Text;
+            e.Contact = txtContact.Text;
+            e.ContactMobile = txtTel.Text;
+            e.Channel = txtSource.Text;
             e.Title = txtTitle.Text;
             e.Content = txtContent.Text;
-            e.FinalOpinion = txtFinalOpinion.Text;
-            e.OperatorID = txtOperator.Text;
-            e.Remark = txtRemark.Text;
-            e.LevelType = txtLevelType.Text;
-            e.ComplaintCategory = txtCategory.Text;
-            e.Weight = txtWeight.Text;
+            e.DealOpinion = txtFinalOpinion.Text;
+            e.Operator = txtOperator.Text;
+            e.Note = txtRemark.Text;
+            e.Importance = txtLevelType.Text;
+            e.Category = txtCategory.Text;
+            e.Urgency = txtWeight.Text;
             e.Status = txtStatus.Text;
             // The edit time is stamped each time the entity is filled for saving, not when the
             // form opens.
