@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using MELNEMEX.Attachment.UI;
 using MELNEMEX.CRM.Entity;
@@ -26,7 +24,7 @@ namespace MELNEMEX.CRM.UI
         private CheckedComboBoxEdit L3jyrTDmKt, hd9yzBHKOO, KUulDGYdJG;
         private DateEdit mBxyWceBP8, A2IlCHctp1, mhxlRMXFBn;
         private MemoEdit FLCylSQWda, WjXlsshpvo;
-        private GroupList DveVHoNAN8 { get { return (GroupList)checkedListBoxControl1; } }
+        private CheckedListBoxControl DveVHoNAN8 { get { return checkedListBoxControl1; } }
         private AttachmentControl id9y4GJhst { get { return attachmentControl1; } }
         private System.ComponentModel.IContainer pbkyPSsdiT { get { return components; } }
         /// <summary>选择客户 (shown when the contact has no customer yet)</summary>
@@ -52,7 +50,7 @@ namespace MELNEMEX.CRM.UI
             this.ClientSize = new Size(780, 640);
             this.layoutControl1 = new LayoutControl();
             this.layoutControlGroup1 = new LayoutControlGroup();
-            this.checkedListBoxControl1 = new GroupList();
+            this.checkedListBoxControl1 = new CheckedListBoxControl();
             this.attachmentControl1 = new AttachmentControl();
             this.SuspendLayout();
             this.layoutControl1.Root = this.layoutControlGroup1;
@@ -180,22 +178,6 @@ namespace MELNEMEX.CRM.UI
             this.ResumeLayout(true);
         }
 
-        /// <summary>
-        /// 所属分组: the checked items as the dialog's code reads them, each a CheckedListBoxItem whose Value is the
-        /// group's list item (the DevExpress stand-in hands out the list items themselves).
-        /// </summary>
-        private class GroupList : CheckedListBoxControl
-        {
-            public new IEnumerable<CheckedListBoxItem> CheckedItems
-            {
-                get
-                {
-                    foreach (object item in base.CheckedItems)
-                        yield return item as CheckedListBoxItem ?? new CheckedListBoxItem(item, true);
-                }
-            }
-        }
-
         private static TextEdit ReadOnly(TextEdit edit)
         {
             edit.Properties.ReadOnly = true;
@@ -217,8 +199,8 @@ namespace MELNEMEX.CRM.UI
             LayoutControlItem item = new LayoutControlItem();
             item.Control = control;
             item.Text = caption;
-            item.Location = new Point(column * 250, row);
-            item.Size = new Size(250 * span, height);
+            item.Location = new Point(column * 245, row);
+            item.Size = new Size(245 * span, height);
             this.layoutControl1.Controls.Add(control);
             this.layoutControlGroup1.Items.Add(item);
             return item;
