@@ -211,6 +211,9 @@ namespace Enterprise.Tests.CRM
                 Click(form, "btnQuery_Click");
                 Assert.Equal(2, pager.gridView1.RowCount);
                 Assert.Equal(3, pager.PagerInfo.RecordCount);
+
+                Click(form, "exportButton_Click");
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
             }
         }
 
@@ -432,6 +435,45 @@ namespace Enterprise.Tests.CRM
                 Click(form, "btnDelete_Click");
                 Assert.Null(BLLFactory<Complaint>.Instance.FindByID(added.ID));
             }
+        }
+    
+        private static DataRow Row(string columns, params object[] values)
+        {
+            DataTable sheet = new DataTable();
+            foreach (string column in columns.Split(','))
+                sheet.Columns.Add(column);
+            return sheet.Rows.Add(values);
+        }
+
+        [Fact]
+        public void ImportedActivityVisitAndComplaintRowsAreSavedForTheirCustomer()
+        {
+            CustomerInfo customer = Login();
+            LoginUserInfo user = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
+            string title = "import " + Guid.NewGuid().ToString("N");
+            using (FrmActivity form = new FrmActivity())
+            {
+                form.LoginUserInfo = user;
+                Assert.True((bool)Invoke(form, "importData_SaveDataToDB", Row("CustomerName,Title,Category,Place,Contact,StartTime,EndTime,Content,Note",
+                    customer.Name, title, "", "Beijing", "Zhao", "2024-01-02", "", "", "")));
+            }
+            using (FrmVisit form = new FrmVisit())
+            {
+                form.LoginUserInfo = user;
+                Assert.True((bool)Invoke(form, "GetVisitInfo", Row("Customer_ID,Title,HandNo,Contact,ContactPhone,ContactMobile,StartTime,EndTime,Content,Note,Address,Category",
+                    customer.ID, title, "BF-imp", "Qian", "", "", "2024-02-03", "", "", "", "", "")));
+            }
+            using (FrmComplaint form = new FrmComplaint())
+            {
+                form.LoginUserInfo = user;
+                Assert.True((bool)Invoke(form, "BindDataRow", Row("Customer_ID,HandNo,Title,ComplaintDate,Importance,Category,Channel,DealOpinion,Status,Content,Note,Contact",
+                    customer.ID, "TS-imp", title, "2024-03-04", "", "", "", "", "", "", "", "Sun")));
+            }
+            Assert.Equal("Beijing", BLLFactory<Activity>.Instance.Find("Title = '" + title + "'").Single().Place);
+            Assert.Equal(new DateTime(2024, 2, 3), BLLFactory<Visit>.Instance.Find("Title = '" + title + "'").Single().StartTime);
+            ComplaintInfo complaint = BLLFactory<Complaint>.Instance.Find("Title = '" + title + "'").Single();
+            Assert.Equal(customer.ID, complaint.Customer_ID);
+            Assert.Equal(new DateTime(2024, 3, 4), complaint.ComplaintDate);
         }
     }
 }
