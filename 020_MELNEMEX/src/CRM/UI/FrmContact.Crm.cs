@@ -44,7 +44,7 @@ namespace MELNEMEX.CRM.UI
         private string currentGroup;
         private FrmAdvanceSearch xYpuxjhimu;
         /// <summary>模块名称 (export file and import template)</summary>
-        private string MmuusWXqMI = "联系人";
+        private string MmuusWXqMI = "资料";
 
         protected override void Dispose(bool disposing)
         {
