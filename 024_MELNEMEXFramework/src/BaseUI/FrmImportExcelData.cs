@@ -49,7 +49,7 @@ namespace MELNEMEX.Framework.BaseUI
 
             Panel top = new Panel();
             top.Dock = DockStyle.Top;
-            top.Height = 64;
+            top.Size = new Size(this.ClientSize.Width, 64);
             Label lblFile = new Label();
             lblFile.Text = "Excel文件:";
             lblFile.AutoSize = true;
@@ -76,7 +76,7 @@ namespace MELNEMEX.Framework.BaseUI
 
             Panel bottom = new Panel();
             bottom.Dock = DockStyle.Bottom;
-            bottom.Height = 40;
+            bottom.Size = new Size(this.ClientSize.Width, 40);
             lblResult.AutoSize = true;
             lblResult.Location = new Point(8, 12);
             btnImport.Text = "导入(&I)";
