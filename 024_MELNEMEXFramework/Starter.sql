@@ -1302,6 +1302,8 @@ INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) V
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F6');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F7', 'F07', 'Update', 'Update', 'Starter', '07F7');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F7');
+-- CRM follow-up and contract lists (menu rows in the records group M0705: M070503.., functions F07G..)
+-- CRM products and manufacturers (menu rows in the records group M0705: M070510.., functions F07H..)
 -- end of CRM module
 
 -- EmailPorter and Notify modules (the EmailPorter tables as in 020_MELNEMEX/src/EmailPorter/emailporter.sql, which the timing service runs on its own database)
