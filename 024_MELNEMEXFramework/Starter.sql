@@ -1303,6 +1303,15 @@ INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F6');
 INSERT INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07F7', 'F07', 'Update', 'Update', 'Starter', '07F7');
 INSERT INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07F7');
 -- CRM follow-up and contract lists (menu rows in the records group M0705: M070503.., functions F07G..)
+INSERT OR IGNORE INTO T_ACL_Menu (ID, PID, Name, Seq, FunctionId, Visible, WinformType, SystemType_ID) VALUES ('M070503', 'M0705', '客户跟进', '3', '', 1, 'MELNEMEX.CRM.UI.FrmFollow, MELNEMEX.CRM', 'Starter');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07G01', 'F07', 'AllowAdd', 'AllowAdd', 'Starter', '07G01');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07G01');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07G02', 'F07', 'AllowEdit', 'AllowEdit', 'Starter', '07G02');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07G02');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07G03', 'F07', 'AllowView', 'AllowView', 'Starter', '07G03');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07G03');
+INSERT OR IGNORE INTO T_ACL_Function (ID, PID, Name, ControlID, SystemType_ID, SortCode) VALUES ('F07G04', 'F07', 'AllowDelete', 'AllowDelete', 'Starter', '07G04');
+INSERT OR IGNORE INTO T_ACL_Role_Function (Role_ID, Function_ID) VALUES (1, 'F07G04');
 -- CRM products and manufacturers (menu rows in the records group M0705: M070510.., functions F07H..)
 -- end of CRM module
 

@@ -130,7 +130,7 @@ namespace MELNEMEX.CRM.DALSQLite
             List<string> list = new List<string>();
             // DISTINCT gives each year once, however many records were created in it. No ORDER BY
             // is applied, so the list keeps whatever order the database returns.
-            string sql = string.Format(@"SELECT DISTINCT YEAR(CreateTime) FROM {0}", tableName);
+            string sql = string.Format(@"SELECT DISTINCT strftime('%Y', CreateTime) FROM {0}", tableName);
             Database db = this.CreateDatabase();
             DbCommand dbCommand = db.GetSqlStringCommand(sql);
             // The using block closes the reader, and with it the connection it holds, even when

@@ -45,15 +45,15 @@ namespace MELNEMEX.CRM.UI
             // Handlers are attached only for the actions the settings allow. With AllowEdit and
             // AllowView both off, selecting a row to edit does nothing. Read-only viewing shares
             // this same handler.
-            if (this.GetBoolConfigValue("AllowEdit") || this.GetBoolConfigValue("AllowView"))
+            if (this.HasFunction("AllowEdit") || this.HasFunction("AllowView"))
             {
                 this.Qq2EErFjGL1.OnEditSelected += new EventHandler(WQfEExDbUnw);
             }
-            if (this.GetBoolConfigValue("AllowAdd"))
+            if (this.HasFunction("AllowAdd"))
             {
                 this.Qq2EErFjGL1.OnAddNew += new EventHandler(BbREEJNXkOI);
             }
-            if (this.GetBoolConfigValue("AllowDelete"))
+            if (this.HasFunction("AllowDelete"))
             {
                 this.Qq2EErFjGL1.OnDeleteSelected += new EventHandler(v52EEsFm0Zo);
             }
@@ -71,11 +71,11 @@ namespace MELNEMEX.CRM.UI
                 control.KeyUp += new KeyEventHandler(hvNEESCsJbb);
             }
 
-            PWmEEduAFFf.Visible = this.GetBoolConfigValue("LinkRec");
-            PIrEE0gZqpd.Visible = this.GetBoolConfigValue("UpdateDescript");
+            PWmEEduAFFf.Visible = this.HasFunction("LinkRec");
+            PIrEE0gZqpd.Visible = this.HasFunction("UpdateDescript");
             // The row checkboxes and the batch-delete control appear together, since batch delete
             // works on the checked rows.
-            bool allowBatchDelete = this.GetBoolConfigValue("AllowBatchDelete");
+            bool allowBatchDelete = this.HasFunction("AllowBatchDelete");
             lCnEE7neWbj.Visible = allowBatchDelete;
             Qq2EErFjGL1.ShowCheckBox = allowBatchDelete;
         }
@@ -84,7 +84,7 @@ namespace MELNEMEX.CRM.UI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            if (e.Column.FieldName != "FollowType" && e.Column.FieldName != "FollowStatus")
+            if (e.Column.FieldName != "Category" && e.Column.FieldName != "Status")
             {
                 return;
             }
@@ -92,7 +92,7 @@ namespace MELNEMEX.CRM.UI
             // Colours are chosen by the row's FollowStatus value and applied only to the
             // FollowType and FollowStatus cells, so the status shows on two columns while the rest
             // of the row stays plain. A null FollowStatus cell would throw here.
-            string status = Qq2EErFjGL1.gridView1.GetRowCellValue(e.RowHandle, "FollowStatus").ToString();
+            string status = Qq2EErFjGL1.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
             Color color = Color.Empty;
             if (kelEXUggfNw.ContainsKey(status))
             {
@@ -137,7 +137,7 @@ namespace MELNEMEX.CRM.UI
                     e.DisplayText = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(e.Value.ToString(), null);
                 }
             }
-            else if (e.Column.FieldName == "Creator" || e.Column.FieldName == "Editor" || e.Column.FieldName == "FollowPerson")
+            else if (e.Column.FieldName == "Creator" || e.Column.FieldName == "Editor" || e.Column.FieldName == "Operator")
             {
                 if (e.Value != null)
                 {
@@ -166,7 +166,7 @@ namespace MELNEMEX.CRM.UI
 
             SetGridColumWidth("Title", 200);
             SetGridColumWidth("Content", 200);
-            SetGridColumWidth("Remark", 200);
+            SetGridColumWidth("Note", 200);
             SetGridColumWidth("Address", 200);
         }
 

@@ -38,7 +38,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void FindWithPager()
         {
-            Qq2EErFjGL1.DisplayColumns = "FollowName,Type,Status,OperatorID,BelongBillID,Description,FollowTime";
+            Qq2EErFjGL1.DisplayColumns = "Title,Category,Status,Operator,Customer_ID,Content,EditTime";
             Qq2EErFjGL1.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
             String search = GetSearchSQL();
             List<FollowInfo> list = BLLFactory<Follow>.Instance.FindWithPager(search, Qq2EErFjGL1.PagerInfo, null);
@@ -123,7 +123,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void miDelete_Click(object sender, EventArgs e)
         {
-            if (DialogResult.No == MsgBox.ShowQuestion("您确定删除选定的记录么？"))
+            if (DialogResult.No == MessageDxUtil.ShowYesNoAndTips("您确定删除选定的记录么？"))
             {
                 return;
             }
@@ -161,10 +161,10 @@ namespace MELNEMEX.CRM.UI
             if (search == null)
             {
                 search = new SearchCondition();
-                search.Add("Type", lqnEXik7agY.Text.Trim(), SqlOperator.Like);
-                search.Add("FollowName", qsgEXEy06Tm.Text.Trim(), SqlOperator.Like);
-                search.Add("Status", uV3EXFdlpVo.Text.Trim(), SqlOperator.Like);
-                search.Add("OperatorID", QMgEXRbNg3c.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Category", lqnEXik7agY.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Title", qsgEXEy06Tm.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Status", uV3EXFdlpVo.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Operator", QMgEXRbNg3c.Text.Trim(), SqlOperator.Like);
             }
             // The BLL paging and export calls take a bare condition, so the leading "Where"
             // keyword is stripped; any other "Where" text inside the built condition is removed
@@ -190,7 +190,7 @@ namespace MELNEMEX.CRM.UI
             String SQL = GetSearchSQL();
             // Export uses the same condition as the grid, so it matches the current filter but is
             // not limited to the current page.
-            Qq2EErFjGL1.AllToExport = BLLFactory<Follow>.Instance.Export(SQL, null);
+            Qq2EErFjGL1.AllToExport = BLLFactory<Follow>.Instance.FindToDataTable(SQL, null);
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace MELNEMEX.CRM.UI
         {
             // A row with an empty BelongBillID is skipped by returning false, while a non-empty ID
             // with no matching customer throws, so the import form sees the two cases differently.
-            string customerId = row["BelongBillID"].ToString();
+            string customerId = row["Customer_ID"].ToString();
             if (String.IsNullOrEmpty(customerId))
                 return false;
 
@@ -222,17 +222,17 @@ namespace MELNEMEX.CRM.UI
 
             FollowInfo model = new FollowInfo();
             // The stored ID comes from the loaded customer, not the raw cell text.
-            model.BelongBillID = customerInfo.ID;
-            model.FollowName = row["FollowName"].ToString();
-            model.Type = row["Type"].ToString();
+            model.Customer_ID = customerInfo.ID;
+            model.Title = row["Title"].ToString();
+            model.Category = row["Category"].ToString();
             model.Status = row["Status"].ToString();
-            model.BelongDept = row["BelongDept"].ToString();
-            model.Description = row["Description"].ToString();
-            model.OperatorID = row["OperatorID"].ToString();
-            model.FollowContentsFile = row["FollowContentsFile"].ToString();
+            model.Dept_ID = row["Dept_ID"].ToString();
+            model.Content = row["Content"].ToString();
+            model.Operator = row["Operator"].ToString();
+            model.Note = row["Note"].ToString();
             // Creator, department and company are always taken from the logged-in user, so any
             // such columns in the sheet have no effect.
-            model.CreateUserID = LoginUserInfo.ID.ToString();
+            model.Creator = LoginUserInfo.ID.ToString();
             model.CreateTime = DateTime.Now;
             model.Dept_ID = LoginUserInfo.DeptId;
             model.Company_ID = LoginUserInfo.CompanyId;

@@ -32,8 +32,8 @@ namespace MELNEMEX.CRM.UI
 
             // Uses the same condition as the grid, so the file holds the records currently
             // filtered.
-            List<FollowInfo> list = BLLFactory<Follow>.Instance.Find(GetQueryCondition(), null);
-            DataTable dt = DataTableHelper.CreateTable("Id|int,溿晫扴彅,FollowType,Content,IsPrivateName,IsClinchDealName,FollowTime,Creator,CreateTime");
+            List<FollowInfo> list = BLLFactory<Follow>.Instance.Find(GetSearchSQL(), null);
+            DataTable dt = DataTableHelper.CreateTable("Id|int,溿晫扴彅,Category,Content,Title,Status,EditTime,Creator,CreateTime");
             // Id holds a 1-based row sequence in export order, not the record's key.
             int index = 1;
             foreach (FollowInfo  model in list)
@@ -43,11 +43,11 @@ namespace MELNEMEX.CRM.UI
                 // One customer-name lookup runs per record, so export time grows with the list
                 // size.
                 row["溿晫扴彅"] = BLLFactory<Customer>.Instance.GetCustomerName(model.Customer_ID, null);
-                row["FollowType"] = model.FollowType;
+                row["Category"] = model.Category;
                 row["Content"] = model.Content;
-                row["IsPrivateName"] = model.IsPrivateName;
-                row["IsClinchDealName"] = model.IsClinchDealName;
-                row["FollowTime"] = model.FollowTime;
+                row["Title"] = model.Title;
+                row["Status"] = model.Status;
+                row["EditTime"] = model.EditTime;
                 row["Creator"] = model.Creator;
                 row["CreateTime"] = model.CreateTime;
                 dt.Rows.Add(row);
@@ -91,8 +91,8 @@ namespace MELNEMEX.CRM.UI
                 h4REXMXDwAO = new FrmAdvanceSearch();
                 h4REXMXDwAO.FieldTypeTable = BLLFactory<Follow>.Instance.GetFieldTypeList();
                 h4REXMXDwAO.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
-                h4REXMXDwAO.DisplayColumns = "Customer_ID,FollowType,Content,FollowTime,Creator,CreateTime";
-                h4REXMXDwAO.OnSearch += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchCore);
+                h4REXMXDwAO.DisplayColumns = "Customer_ID,Category,Content,EditTime,Creator,CreateTime";
+                h4REXMXDwAO.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchCore);
             }
             h4REXMXDwAO.ShowDialog();
         }
@@ -105,7 +105,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Stores the advanced condition for the grid query before refreshing.
             hROEXTtM7Pi = condition;
-            FreshGridData();
+            FindWithPager();
         }
 
         #region 趼躪賏咜頌炵廸褆
@@ -126,7 +126,7 @@ namespace MELNEMEX.CRM.UI
 
         private void RefreshMenuItem_Click(object e, EventArgs o)
         {
-            QueryButton_Click(null, null);
+            btnSearch_Click(null, null);
         }
 
         private void RefreshMenu()
@@ -134,7 +134,7 @@ namespace MELNEMEX.CRM.UI
             TreeNode footNode;
 
             // Reloads the login user from the cache on each rebuild.
-            LoginUserInfo = Cache.Instance["userInfo"] as LoginUserInfo;
+            LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
 
             // The tree is cleared so repeated refreshes don't duplicate nodes.
             // BeginUpdate/EndUpdate avoids a redraw per added node.
@@ -148,11 +148,11 @@ namespace MELNEMEX.CRM.UI
             MdnEXPTnuom.Nodes.Add(typeNode);
             // The parent node's text is the dictionary type to load, and dictKey is the column
             // name written into each child's filter.
-            BuildMenu(typeNode, 0, "FollowType");
+            BuildMenu(typeNode, 0, "Category");
 
             TreeNode stageNode = new TreeNode("FollowStage", 2, 2);
             MdnEXPTnuom.Nodes.Add(stageNode);
-            BuildMenu(stageNode, 0, "FollowStage");
+            BuildMenu(stageNode, 0, "Status");
 
             TreeNode yearNode = new TreeNode("祥", 8, 8);
             MdnEXPTnuom.Nodes.Add(yearNode);
@@ -168,7 +168,7 @@ namespace MELNEMEX.CRM.UI
 
             TreeNode fieldNode = new TreeNode("祥", 10, 10);
             MdnEXPTnuom.Nodes.Add(fieldNode);
-            List<string> lsMM = BLLFactory<Follow>.Instance.GetFieldList("FollowTime", null);
+            List<string> lsMM = BLLFactory<Follow>.Instance.GetFieldList("EditTime", null);
             TreeNode menu2;
             foreach (string val in lsMM)
             {
@@ -182,7 +182,7 @@ namespace MELNEMEX.CRM.UI
                 menu2 = new TreeNode(r, 11, 11);
                 // The filter uses the untrimmed value, with single quotes doubled to stay inside
                 // the SQL literal, e.g. O'Neil -> 'O''Neil'.
-                menu2.Tag = string.Format("FollowTime='{0}'", val.Replace("'", "''"));
+                menu2.Tag = string.Format("EditTime='{0}'", val.Replace("'", "''"));
                 fieldNode.Nodes.Add(menu2);
             }
 
@@ -199,7 +199,7 @@ namespace MELNEMEX.CRM.UI
             List<DictDataInfo> list = BLLFactory<DictData>.Instance.FindByDictType(pNode.Text);
             foreach (DictDataInfo model in list)
             {
-                menu = new TreeNode(model.DictDataName, imgIndex, imgIndex);
+                menu = new TreeNode(model.DictDataText, imgIndex, imgIndex);
                 // A null dictionary value becomes an empty-string match rather than failing on
                 // Replace.
                 menu.Tag = string.Format("{0}='{1}'", dictKey, (model.DictDataValue ?? "").Replace("'", "''"));
@@ -220,18 +220,18 @@ namespace MELNEMEX.CRM.UI
             if (o.Node == null || o.Node.Tag == null)
             {
                 fOJEXgGIlfN = "";
-                FreshGridData();
+                FindWithPager();
                 return;
             }
 
-            if (o.Node.Parent != null && o.Node.Parent.Text == "祥")
+            if (o.Node.Parent != null && o.Node.Parent.Text == "祥" && !o.Node.Tag.ToString().Contains("="))
             {
                 int year = Convert.ToInt32(o.Node.Tag.ToString());
                 SearchCondition condition = new SearchCondition();
                 // Half-open year range: 2023 gives >= 2023-01-01 and < 2024-01-01, so times late
                 // on 31 December are included.
-                condition.AddCondition("FollowTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
-                condition.AddCondition("FollowTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
+                condition.AddCondition("EditTime", Convert.ToDateTime(string.Format("{0}-01-01", year)), SqlOperator.MoreThanOrEqual);
+                condition.AddCondition("EditTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The leading " Where" is stripped so the fragment can be combined with other
                 // conditions.
                 fOJEXgGIlfN = condition.BuildConditionSql().Replace(" Where", "");
@@ -242,7 +242,7 @@ namespace MELNEMEX.CRM.UI
                 // BuildMenu.
                 fOJEXgGIlfN = o.Node.Tag.ToString();
             }
-            FreshGridData();
+            FindWithPager();
         }
     }
 }
