@@ -283,6 +283,8 @@ namespace DevExpress.XtraTabbedMdi
                 // a tab shows the child without a frame of its own, filling the MDI area
                 child.FormBorderStyle = FormBorderStyle.None;
                 if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized;
+                // and keeps filling it while it is the shown tab: the restore and minimize buttons that Mono shows for the maximized child would set it back to its own bounds
+                child.Resize += (s, a) => { if (child == parent.ActiveMdiChild && child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized; };
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
             Sync();
