@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
@@ -12,8 +11,8 @@ using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
-using MELNEMEX.Security.BLL;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -41,12 +40,12 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(3, pager.PagerInfo.RecordCount);
 
                 pager.PagerInfo.PageSize = 2;
-                Invoke(form, "gridViewPager1_OnPageChanged", null, EventArgs.Empty);
+                Click(form, "gridViewPager1_OnPageChanged");
                 Assert.Equal(2, pager.gridView1.RowCount);
 
                 pager.PagerInfo.PageSize = 10;
                 Field<TextEdit>(form, "txtCompanyFName").Text = "bo";
-                Invoke(form, "m_btnSerach_Click", null, EventArgs.Empty);
+                Click(form, "m_btnSerach_Click");
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
                 Assert.Equal(new[] { "bob", "bonnie" }, Names(pager));
             }
@@ -87,17 +86,15 @@ namespace Enterprise.Tests.CRM
             LoginUserInfo user = LogIn();
             AddressGroupInfo friends = Group(user, AddressType.个人, "friends", "-1");
             using (FrmAddress form = new FrmAddress())
-            using (Timer timer = Answer(form, delegate(Form dialog)
+            using (CrmScreen.AnswerDialogs(form, dialog =>
             {
                 Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "carol";
                 Field<TextEdit>(dialog, "DHRr8BdJus").Text = "13900000000";
-                CheckedListBox groups = Field<CheckedListBox>(dialog, "yKGznLKglh");
-                groups.SetItemChecked(0, true);
-                Button(dialog, "btnOK").PerformClick();
+                Field<CheckedListBox>(dialog, "yKGznLKglh").SetItemChecked(0, true);
             }))
             {
                 form.Show();
-                Invoke(form, "m_btnAdd_Click", null, EventArgs.Empty);
+                Click(form, "m_btnAdd_Click");
 
                 AddressInfo carol = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "carol" && a.Creator == user.ID);
                 Assert.Equal(AddressType.个人, carol.AddressType);
@@ -136,14 +133,14 @@ namespace Enterprise.Tests.CRM
             Entry(user, AddressType.个人, "amy");
             Entry(user, AddressType.个人, "bob");
             using (FrmAddress form = new FrmAddress())
-            using (Timer timer = Answer(form, PressYes))
+            using (CrmScreen.AnswerDialogs(form, dialog => { }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
                 int bob = Enumerable.Range(0, pager.gridView1.RowCount).Single(i => (string)pager.gridView1.GetRowCellValue(i, "Name") == "bob");
                 pager.gridView1.ClearSelection();
                 pager.gridView1.SelectRow(bob);
-                Invoke(form, "gridViewPager1_OnDeleteSelected", null, EventArgs.Empty);
+                Click(form, "gridViewPager1_OnDeleteSelected");
                 Assert.Equal(new[] { "amy" }, Names(pager));
             }
         }
@@ -152,20 +149,17 @@ namespace Enterprise.Tests.CRM
         public void TheImportSavesEachSheetRowAsAPersonalEntryOfTheUser()
         {
             LoginUserInfo user = LogIn();
-            DataTable sheet = new DataTable();
-            foreach (string column in "CONTACTNAME,OFFICENAME,ADDRESS,TELEPHONE,MOBILE,EMAIL,QQ,SEX,BIRTHDATE,HOMETELEPHONE,HOMEADDRESS,FAX,DEPT,POSITION,NOTE,CREATETIME".Split(','))
-                sheet.Columns.Add(column);
-            sheet.Rows.Add("dan", "ACME", "2 High Street", "010-1", "139", "dan@example.com", "123", "男", "1980-05-01", "010-2", "home", "010-3", "sales", "clerk", "note", "");
+            DataTable sheet = CrmScreen.Row("CONTACTNAME,OFFICENAME,ADDRESS,TELEPHONE,MOBILE,EMAIL,QQ,SEX,BIRTHDATE,HOMETELEPHONE,HOMEADDRESS,FAX,DEPT,POSITION,NOTE,CREATETIME",
+                "dan", "ACME", "2 High Street", "010-1", "139", "dan@example.com", "123", "男", "1980-05-01", "010-2", "home", "010-3", "sales", "clerk", "note", "").Table;
             using (FrmAddress form = new FrmAddress())
-            using (Timer timer = Answer(form, delegate(Form dialog)
+            using (CrmScreen.AnswerDialogs(form, dialog => { }, null, dialog =>
             {
                 int failed;
-                ((FrmImportExcelData)dialog).ImportRows(sheet, out failed);
-                dialog.Close();
+                dialog.ImportRows(sheet, out failed);
             }))
             {
                 form.Show();
-                Invoke(form, "m_btnImport_Click", null, EventArgs.Empty);
+                Click(form, "m_btnImport_Click");
             }
             AddressInfo dan = BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "dan" && a.Creator == user.ID);
             Assert.Equal(AddressType.个人, dan.AddressType);
@@ -189,8 +183,8 @@ namespace Enterprise.Tests.CRM
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
                 pager.PagerInfo.PageSize = 1;
                 Field<TextEdit>(form, "txtCompanyFName").Text = "bo";
-                Invoke(form, "m_btnSerach_Click", null, EventArgs.Empty);
-                Invoke(form, "gridViewPager1_OnExprotAllClick", null, EventArgs.Empty);
+                Click(form, "m_btnSerach_Click");
+                Click(form, "gridViewPager1_OnExprotAllClick");
                 Assert.Equal(new[] { "bob", "bonnie" }, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name).OrderBy(n => n).ToArray());
             }
         }
@@ -206,11 +200,7 @@ namespace Enterprise.Tests.CRM
             BLLFactory<Address>.Instance.ModifyAddressGroup(support.ID, new List<string> { suppliers.ID });
 
             using (FrmAddressCompany form = new FrmAddressCompany())
-            using (Timer timer = Answer(form, delegate(Form dialog)
-            {
-                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing " + user.ID;
-                Button(dialog, "btnOK").PerformClick();
-            }))
+            using (CrmScreen.AnswerDialogs(form, dialog => Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing " + user.ID))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -218,7 +208,7 @@ namespace Enterprise.Tests.CRM
                 Assert.DoesNotContain("my own", Names(pager));
 
                 Field<TextEdit>(form, "txtName").Text = "support " + user.ID;
-                Invoke(form, "SearchToolButton_Click", null, EventArgs.Empty);
+                Click(form, "SearchToolButton_Click");
                 Assert.Equal(new[] { "acme support " + user.ID }, Names(pager));
 
                 TreeView tree = Field<TreeView>(form, "treeView1");
@@ -227,9 +217,9 @@ namespace Enterprise.Tests.CRM
                 Invoke(form, "NodeTree_AfterSelect", tree, new TreeViewEventArgs(group));
                 Assert.Equal(new[] { "acme support " + user.ID }, Names(pager));
 
-                Invoke(form, "btnAddNew_Click", null, EventArgs.Empty);
+                Click(form, "btnAddNew_Click");
                 Assert.Equal(AddressType.公共, BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "acme billing " + user.ID).AddressType);
-                Invoke(form, "PagerPager_ExportClick", null, EventArgs.Empty);
+                Click(form, "PagerPager_ExportClick");
                 Assert.Contains("acme billing " + user.ID, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name));
             }
         }
@@ -240,7 +230,7 @@ namespace Enterprise.Tests.CRM
             LoginUserInfo user = LogIn();
             int completed = 0;
             using (FrmAddressGroup dialog = new FrmAddressGroup())
-            using (Timer timer = Answer(dialog, PressYes))
+            using (CrmScreen.AnswerDialogs(dialog, d => { }))
             {
                 dialog.AddressType = AddressType.公共;
                 dialog.InitFunction(user, null);
@@ -270,12 +260,11 @@ namespace Enterprise.Tests.CRM
 
         private static LoginUserInfo LogIn()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            int adminId = BLLFactory<User>.Instance.VerifyUser("admin", "admin").ID;
+            // the administrator's functions, under a user of the test's own
+            CrmScreen.LogInAdmin();
             LoginUserInfo user = new LoginUserInfo { ID = Guid.NewGuid().ToString("N"), Name = "admin", FullName = "admin" };
             Cache.Instance["LoginUserInfo"] = user;
             AppSession.LoginSession = user;
-            Cache.Instance["FunctionDict"] = BLLFactory<Function>.Instance.GetFunctionDictByUser(adminId, "Starter");
             return user;
         }
 
@@ -296,75 +285,6 @@ namespace Enterprise.Tests.CRM
         private static string[] Names(WinGridViewPager pager)
         {
             return Enumerable.Range(0, pager.gridView1.RowCount).Select(i => Convert.ToString(pager.gridView1.GetRowCellValue(i, "Name"))).OrderBy(n => n).ToArray();
-        }
-
-        /// <summary>Answers the first dialog the screen opens (then closes any other that opens).</summary>
-        private static Timer Answer(Form screen, Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            bool answered = false;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == screen || !open.Visible)
-                        continue;
-                    if (!answered)
-                    {
-                        answered = true;
-                        answer(open);
-                    }
-                    else
-                        open.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Presses the Yes button of a question.</summary>
-        private static void PressYes(Form box)
-        {
-            foreach (Button button in Controls(box).OfType<Button>())
-            {
-                if (button.DialogResult == DialogResult.Yes)
-                {
-                    button.PerformClick();
-                    return;
-                }
-            }
-            box.DialogResult = DialogResult.Yes;
-        }
-
-        private static IEnumerable<Control> Controls(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in Controls(c))
-                    yield return child;
-            }
-        }
-
-        private static SimpleButton Button(Form dialog, string name)
-        {
-            return (SimpleButton)typeof(BaseEditForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-        }
-
-        private static void Invoke(object form, string method, object sender, EventArgs e)
-        {
-            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { sender, e });
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
         }
     }
 }

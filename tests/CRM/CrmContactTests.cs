@@ -13,6 +13,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -86,19 +87,18 @@ namespace Enterprise.Tests.CRM
             AddContact(user, "search " + tag + " 2");
 
             using (FrmContact form = new FrmContact())
-            using (Timer yes = Answer(DialogResult.Yes))
+            using (CrmScreen.AnswerDialogs(form, dialog => { }))
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
                 Field<TextEdit>(form, "NSKu5hWMV2").Text = tag;
-                Invoke(form, "BtnQuery_Click", null, EventArgs.Empty);
+                Click(form, "BtnQuery_Click");
                 Assert.Equal(2, pager.gridView1.RowCount);
 
                 pager.gridView1.FocusedRowHandle = 0;
                 string id = (string)pager.gridView1.GetRowCellValue(0, "ID");
-                yes.Start();
-                Invoke(form, "winGridViewPager1_OnDeleteSelected", null, EventArgs.Empty);
+                Click(form, "winGridViewPager1_OnDeleteSelected");
                 Assert.Null(BLLFactory<Contact>.Instance.FindByID(id));
                 Assert.Equal(1, pager.gridView1.RowCount);
             }
@@ -182,23 +182,16 @@ namespace Enterprise.Tests.CRM
             string code = "K" + Guid.NewGuid().ToString("N");
 
             using (FrmMainCustomer form = new FrmMainCustomer())
-            using (Timer fill = new Timer { Interval = 200 })
+            using (CrmScreen.AnswerDialogs(form, dlg =>
+            {
+                Field<TextEdit>(dlg, "txtHandNo").Text = code;
+                Field<TextEdit>(dlg, "txtName").Text = "added customer";
+                Field<TextEdit>(dlg, "txtTelephone").Text = "010-1";
+            }))
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
-                fill.Tick += (s, e) =>
-                {
-                    foreach (FrmEditCustomer dlg in Application.OpenForms.OfType<FrmEditCustomer>().Where(f => f.Visible).ToList())
-                    {
-                        fill.Stop();
-                        Field<TextEdit>(dlg, "txtHandNo").Text = code;
-                        Field<TextEdit>(dlg, "txtName").Text = "added customer";
-                        Field<TextEdit>(dlg, "txtTelephone").Text = "010-1";
-                        Field<SimpleButton>(dlg, "btnOK").PerformClick();
-                    }
-                };
-                fill.Start();
-                Invoke(form, "btnAddNew_Click", null, EventArgs.Empty);
+                Click(form, "btnAddNew_Click");
             }
             CustomerInfo added = BLLFactory<Customer>.Instance.FindByCode(code);
             Assert.NotNull(added);
@@ -222,48 +215,14 @@ namespace Enterprise.Tests.CRM
             Assert.Equal("scope", edited.BusinessScope);
 
             using (FrmEditCustomer dlg = new FrmEditCustomer())
-            using (Timer ok = Answer(DialogResult.OK))
+            using (CrmScreen.AnswerDialogs(dlg, dialog => { }))
             {
                 dlg.InitFunction(user, null);
                 dlg.DisplayData();
                 Field<TextEdit>(dlg, "txtHandNo").Text = code;
                 Field<TextEdit>(dlg, "txtName").Text = "second customer";
-                ok.Start();
                 Assert.False(dlg.CheckInput());
             }
-        }
-
-        /// <summary>Answers the message box the screen shows.</summary>
-        private static Timer Answer(DialogResult result)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.Visible && open.Modal && open.Text == "提示信息")
-                        open.DialogResult = result;
-                }
-            };
-            return timer;
-        }
-
-        private static object Invoke(object target, string method, params object[] args)
-        {
-            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            Type type = target.GetType();
-            while (type != null)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-                if (field != null)
-                    return (T)field.GetValue(target);
-                type = type.BaseType;
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
@@ -12,6 +11,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -21,26 +21,12 @@ namespace Enterprise.Tests.CRM
     [Collection("Starter database")]
     public class CrmDocumentTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        private static object Call(object owner, string name, params object[] args)
-        {
-            return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
-        }
-
         private static CustomerInfo NewDocuments()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            // logged in as the seeded administrator, whose role holds the screens' functions
-            Cache.Instance["LoginUserInfo"] = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin", DeptId = "3", CompanyId = "2" };
-            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
+            CrmScreen.LogInAdmin();
             // the CRM tables outlive the reset: the documents start empty
-            BLLFactory<FileData>.Instance.SqlExecute("DELETE FROM T_CRM_FileData");
-            CustomerInfo customer = new CustomerInfo { Name = "document customer " + Guid.NewGuid().ToString("N"), HandNo = "C1" };
-            BLLFactory<Customer>.Instance.Insert(customer);
+            BLLFactory<FileData>.Instance.DeleteByCondition("1=1");
+            CustomerInfo customer = CrmScreen.NewCustomer("document customer");
             BLLFactory<FileData>.Instance.Insert(new FileDataInfo { Customer_ID = customer.ID, HandNo = "DA-1", Category = "合同", CreateTime = new DateTime(2015, 3, 1) });
             BLLFactory<FileData>.Instance.Insert(new FileDataInfo { Customer_ID = customer.ID, HandNo = "DA-2", Category = "资质", CreateTime = new DateTime(2016, 3, 1) });
             return customer;
@@ -50,27 +36,12 @@ namespace Enterprise.Tests.CRM
         /// a question is answered yes.</summary>
         private static Timer AnswerDialogs(Form screen, CustomerInfo customer, string code)
         {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            return CrmScreen.AnswerDialogs(screen, dialog =>
             {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == screen || !open.Visible)
-                        continue;
-                    FrmEditFileData edit = open as FrmEditFileData;
-                    if (edit != null)
-                    {
-                        edit.CustomerID = customer.ID;
-                        Field<TextEdit>(edit, "txtCustomerName").Text = customer.Name;
-                        Field<TextEdit>(edit, "txtCode").Text = code;
-                        ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit)).PerformClick();
-                    }
-                    else
-                        open.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            return timer;
+                ((FrmEditFileData)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
+                Field<TextEdit>(dialog, "txtCode").Text = code;
+            });
         }
 
         [Fact]
@@ -84,7 +55,7 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(2, pager.gridView1.RowCount);
 
                 Field<TextEdit>(form, "txtSearchKey").Text = "DA-2";
-                Call(form, "btnSearch_Click", null, EventArgs.Empty);
+                Invoke(form, "btnSearch_Click", null, EventArgs.Empty);
                 Assert.Equal(1, pager.gridView1.RowCount);
                 Assert.Equal(1, pager.PagerInfo.RecordCount);
 
@@ -92,7 +63,7 @@ namespace Enterprise.Tests.CRM
                 Field<TextEdit>(form, "txtSearchKey").Text = "";
                 TreeView tree = Field<TreeView>(form, "treeViewData");
                 TreeNode year = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "按年分类").Nodes.Cast<TreeNode>().Single(n => n.Text == "2015");
-                Call(form, "treeView1_AfterSelect", tree, new TreeViewEventArgs(year));
+                Invoke(form, "treeView1_AfterSelect", tree, new TreeViewEventArgs(year));
                 Assert.Equal(1, pager.gridView1.RowCount);
                 Assert.Equal("DA-1", pager.gridView1.GetRowCellDisplayText(0, "HandNo"));
             }
@@ -139,7 +110,7 @@ namespace Enterprise.Tests.CRM
             {
                 form.FormOnLoad();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "pager");
-                Call(form, "Pager_OnStartExport", null, EventArgs.Empty);
+                Invoke(form, "Pager_OnStartExport", null, EventArgs.Empty);
                 DataTable export = pager.GetExportTable();
                 Assert.Equal(2, export.Rows.Count);
                 Assert.Contains("客户名称", export.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
@@ -148,7 +119,7 @@ namespace Enterprise.Tests.CRM
                 DataRow row = export.Rows[0];
                 row["客户名称"] = customer.Name;
                 row["档案编号"] = "DA-9";
-                Assert.True((bool)Call(form, "ImportRow", row));
+                Assert.True((bool)Invoke(form, "ImportRow", row));
                 FileDataInfo imported = BLLFactory<FileData>.Instance.GetAll().Single(f => f.HandNo == "DA-9");
                 Assert.Equal(customer.ID, imported.Customer_ID);
             }
@@ -168,7 +139,7 @@ namespace Enterprise.Tests.CRM
                 TreeNode item = type.Nodes.Cast<TreeNode>().Single(n => n.Text == "群众/群众");
 
                 // choosing an item shows its name and value in the status line
-                Call(form, "tvwDataDict_AfterSelect", tree, new TreeViewEventArgs(item));
+                Invoke(form, "tvwDataDict_AfterSelect", tree, new TreeViewEventArgs(item));
                 Assert.Equal("群众   Value:群众", Field<DevExpress.XtraBars.BarStaticItem>(form, "lblTips").Caption);
             }
         }

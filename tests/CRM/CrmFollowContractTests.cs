@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
@@ -13,6 +12,8 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.CRM.CrmScreen;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -25,62 +26,8 @@ namespace Enterprise.Tests.CRM
     {
         private static CustomerInfo Login()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            Cache.Instance["LoginUserInfo"] = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin" };
-            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
-            CustomerInfo customer = new CustomerInfo { Name = "follow " + Guid.NewGuid().ToString("N"), HandNo = "F1" };
-            BLLFactory<Customer>.Instance.Insert(customer);
-            return customer;
-        }
-
-        /// <summary>While the screen runs a handler: the edit dialog gets <paramref name="fill"/> and then OK, a
-        /// question is answered Yes, any other message box is closed.</summary>
-        private static Timer AnswerDialogs(Form screen, Action<BaseEditForm> fill, List<string> messages)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == screen || !open.Visible)
-                        continue;
-                    BaseEditForm dialog = open as BaseEditForm;
-                    if (dialog != null)
-                    {
-                        fill(dialog);
-                        Field<SimpleButton>(dialog, "btnOK").PerformClick();
-                        if (dialog.Visible)
-                            dialog.Close();
-                        continue;
-                    }
-                    messages.Add(open.Text + ":" + string.Join("|", open.Controls.Cast<Control>().Select(c => c.Text)));
-                    open.DialogResult = DialogResult.Yes;
-                    open.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static object Invoke(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-        }
-
-        private static void Click(object form, string handler)
-        {
-            Invoke(form, handler, null, EventArgs.Empty);
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
+            CrmScreen.LogInAdmin();
+            return CrmScreen.NewCustomer("follow");
         }
 
         private static string NewFollowUps(CustomerInfo customer, int count)
@@ -102,13 +49,8 @@ namespace Enterprise.Tests.CRM
             using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
             {
                 form.Show();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.True(pager.PagerInfo.RecordCount >= 4, string.Join("\n", messages));
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnSearch_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4, string.Join("\n", messages));
+                SearchPaged(form, "txtTitle", title, "btnSearch_Click");
             }
         }
 
@@ -179,14 +121,11 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "follow " + Guid.NewGuid().ToString("N");
-            DataTable sheet = new DataTable();
-            foreach (string column in "Customer_ID,Title,Category,Status,Dept_ID,Content,Operator,Note".Split(','))
-                sheet.Columns.Add(column);
-            sheet.Rows.Add(customer.ID, title, "phone", "open", "9", "called", "1", "note");
             using (FrmFollow form = new FrmFollow())
             {
                 form.LoginUserInfo = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
-                Assert.True((bool)Invoke(form, "SaveFollowData", sheet.Rows[0]));
+                Assert.True((bool)Invoke(form, "SaveFollowData", Row("Customer_ID,Title,Category,Status,Dept_ID,Content,Operator,Note",
+                    customer.ID, title, "phone", "open", "9", "called", "1", "note")));
             }
             FollowInfo saved = BLLFactory<Follow>.Instance.Find("Title = '" + title + "'").Single();
             Assert.Equal(customer.ID, saved.Customer_ID);

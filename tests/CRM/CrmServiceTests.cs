@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
@@ -14,6 +12,8 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.CRM.CrmScreen;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -27,63 +27,8 @@ namespace Enterprise.Tests.CRM
     {
         private static CustomerInfo Login()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            LoginUserInfo user = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin" };
-            Cache.Instance["LoginUserInfo"] = user;
-            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
-            CustomerInfo customer = new CustomerInfo { Name = "service " + Guid.NewGuid().ToString("N"), HandNo = "S1" };
-            BLLFactory<Customer>.Instance.Insert(customer);
-            return customer;
-        }
-
-        /// <summary>While the screen runs a handler: the edit dialog gets <paramref name="fill"/> and then OK, a
-        /// question is answered Yes, any other message box is closed.</summary>
-        private static Timer AnswerDialogs(Form screen, Action<BaseEditForm> fill, List<string> messages)
-        {
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open == screen || !open.Visible)
-                        continue;
-                    BaseEditForm dialog = open as BaseEditForm;
-                    if (dialog != null)
-                    {
-                        fill(dialog);
-                        Field<SimpleButton>(dialog, "btnOK").PerformClick();
-                        if (dialog.Visible)
-                            dialog.Close();
-                        continue;
-                    }
-                    messages.Add(open.Text + ":" + string.Join("|", open.Controls.Cast<Control>().Select(c => c.Text)));
-                    open.DialogResult = DialogResult.Yes;
-                    open.Close();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        private static object Invoke(object form, string method, params object[] args)
-        {
-            return form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            for (Type type = form.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(form);
-            }
-            throw new MissingFieldException(form.GetType().Name, name);
+            CrmScreen.LogInAdmin();
+            return CrmScreen.NewCustomer("service");
         }
 
         private static void Focus(WinGridViewPager pager, string id)
@@ -97,7 +42,7 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
-        public void MaintenanceRequestsAreListedPagedAndSearched()
+        public void MaintenanceRequestsAreListedPagedSearchedAndExported()
         {
             CustomerInfo customer = Login();
             string title = "repair " + Guid.NewGuid().ToString("N");
@@ -107,12 +52,12 @@ namespace Enterprise.Tests.CRM
 
             using (FrmMaintenace form = new FrmMaintenace())
             {
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnFind_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnFind_Click");
+
+                Click(form, "winGridViewPager1_OnFindSQL");
+                DataTable all = Assert.IsType<DataTable>(pager.AllToExport);
+                Assert.Equal(3, all.Rows.Count);
+                Assert.All(all.Rows.Cast<DataRow>(), r => Assert.Equal(title, r["Title"]));
             }
         }
 
@@ -159,33 +104,15 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
-        public void MaintenanceRequestsAreExportedForTheSearch()
-        {
-            CustomerInfo customer = Login();
-            string title = "repair " + Guid.NewGuid().ToString("N");
-            BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX1", Title = title, CreateTime = DateTime.Now });
-            using (FrmMaintenace form = new FrmMaintenace())
-            {
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "winGridViewPager1_OnFindSQL");
-                DataTable all = Assert.IsType<DataTable>(Field<WinGridViewPager>(form, "winGridViewPager1").AllToExport);
-                Assert.Equal(title, Assert.Single(all.Rows.Cast<DataRow>())["Title"]);
-            }
-        }
-
-        [Fact]
         public void AnImportedMaintenanceRowIsSavedForTheNamedCustomer()
         {
             CustomerInfo customer = Login();
             string title = "repair " + Guid.NewGuid().ToString("N");
-            DataTable sheet = new DataTable();
-            foreach (string column in "CustomerName,HandNo,Title,Category,Contact,ContactPhone,Content,Status,Operator,Note,OperateDate".Split(','))
-                sheet.Columns.Add(column);
-            sheet.Rows.Add(customer.Name, "WX-imp", title, "", "Li", "123", "", "", "", "", "2024-05-06");
             using (FrmMaintenace form = new FrmMaintenace())
             {
                 form.LoginUserInfo = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
-                Assert.True((bool)Invoke(form, "SaveItem", sheet.Rows[0]));
+                Assert.True((bool)Invoke(form, "SaveItem", Row("CustomerName,HandNo,Title,Category,Contact,ContactPhone,Content,Status,Operator,Note,OperateDate",
+                    customer.Name, "WX-imp", title, "", "Li", "123", "", "", "", "", "2024-05-06")));
             }
             MaintenaceInfo saved = BLLFactory<Maintenace>.Instance.Find("Title = '" + title + "'").Single();
             Assert.Equal(customer.ID, saved.Customer_ID);
@@ -204,13 +131,8 @@ namespace Enterprise.Tests.CRM
             using (FrmActivity form = new FrmActivity())
             {
                 form.FormOnLoad();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.True(pager.PagerInfo.RecordCount >= 4);
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnQuery_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4);
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnQuery_Click");
 
                 Click(form, "exportButton_Click");
                 Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
@@ -264,13 +186,8 @@ namespace Enterprise.Tests.CRM
             using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
             {
                 form.Show();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnSearch_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click");
 
                 Click(form, "btnQuery_Click");
                 Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
@@ -288,14 +205,11 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "contract " + Guid.NewGuid().ToString("N");
-            DataTable sheet = new DataTable();
-            foreach (string column in "客户单位,客户联系人,客户联系电话,频率,发货点,执行人,日期,备注,使用状态,合同编号".Split(','))
-                sheet.Columns.Add(column);
-            sheet.Rows.Add(customer.Name, "Wang", "555", "monthly", "FW-imp", "1", "2024-03-04", "note", "open", title);
             using (FrmAfterSell form = new FrmAfterSell())
             {
                 form.LoginUserInfo = (LoginUserInfo)Cache.Instance["LoginUserInfo"];
-                Assert.True((bool)Invoke(form, "BindAfterSell", sheet.Rows[0]));
+                Assert.True((bool)Invoke(form, "BindAfterSell", Row("客户单位,客户联系人,客户联系电话,频率,发货点,执行人,日期,备注,使用状态,合同编号",
+                    customer.Name, "Wang", "555", "monthly", "FW-imp", "1", "2024-03-04", "note", "open", title)));
             }
             AfterSellInfo saved = BLLFactory<AfterSell>.Instance.Find("Title = '" + title + "'").Single();
             Assert.Equal(customer.ID, saved.Customer_ID);
@@ -315,13 +229,8 @@ namespace Enterprise.Tests.CRM
             using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
             {
                 form.Show();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtContact").Text = contact;
-                Click(form, "btnSearch_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                WinGridViewPager pager = SearchPaged(form, "txtContact", contact, "btnSearch_Click");
 
                 Click(form, "pager_OnStartExport");
                 Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
@@ -382,13 +291,8 @@ namespace Enterprise.Tests.CRM
             using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
             {
                 form.Show();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Assert.True(pager.PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                pager.PagerInfo.PageSize = 2;
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnInti_Click");
-                Assert.Equal(2, pager.gridView1.RowCount);
-                Assert.Equal(3, pager.PagerInfo.RecordCount);
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnInti_Click");
 
                 Click(form, "btnExcel_Click");
                 Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
@@ -437,14 +341,6 @@ namespace Enterprise.Tests.CRM
             }
         }
     
-        private static DataRow Row(string columns, params object[] values)
-        {
-            DataTable sheet = new DataTable();
-            foreach (string column in columns.Split(','))
-                sheet.Columns.Add(column);
-            return sheet.Rows.Add(values);
-        }
-
         [Fact]
         public void ImportedActivityVisitAndComplaintRowsAreSavedForTheirCustomer()
         {

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MELNEMEX.CRM.BLL;
+using MELNEMEX.CRM.Entity;
+using MELNEMEX.Framework.BaseUI;
+using MELNEMEX.Framework.Commons;
+using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Pager.WinControl;
+using Xunit;
+using static Enterprise.Tests.Privates;
+
+namespace Enterprise.Tests.CRM
+{
+    /// <summary>What the CRM screen tests share: the seeded administrator logged in, a customer, a sheet row, and the
+    /// dialogs a handler opens answered.</summary>
+    internal static class CrmScreen
+    {
+        /// <summary>A fresh Starter database with the seeded administrator logged in as the Starter logs him in.</summary>
+        public static LoginUserInfo LogInAdmin()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            LoginUserInfo user = new LoginUserInfo { ID = "1", Name = "admin", FullName = "admin", DeptId = "3", CompanyId = "2" };
+            Cache.Instance["LoginUserInfo"] = user;
+            AppSession.LoginSession = user;
+            Cache.Instance["FunctionDict"] = BLLFactory<MELNEMEX.Security.BLL.Function>.Instance.GetFunctionDictByUser(1, "Starter");
+            return user;
+        }
+
+        public static CustomerInfo NewCustomer(string name)
+        {
+            CustomerInfo customer = new CustomerInfo { Name = name + " " + Guid.NewGuid().ToString("N"), HandNo = name };
+            BLLFactory<Customer>.Instance.Insert(customer);
+            return customer;
+        }
+
+        /// <summary>A sheet row under the columns given (comma-separated), as the import hands it on.</summary>
+        public static DataRow Row(string columns, params object[] values)
+        {
+            DataTable sheet = new DataTable();
+            foreach (string column in columns.Split(','))
+                sheet.Columns.Add(column);
+            return sheet.Rows.Add(values);
+        }
+
+        /// <summary>The screen's list paged by two and searched by <paramref name="text"/> in the box: the first two
+        /// of the three rows found.</summary>
+        public static WinGridViewPager SearchPaged(Form form, string box, string text, string search)
+        {
+            WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+            pager.PagerInfo.PageSize = 2;
+            Field<TextEdit>(form, box).Text = text;
+            Click(form, search);
+            Assert.Equal(2, pager.gridView1.RowCount);
+            Assert.Equal(3, pager.PagerInfo.RecordCount);
+            return pager;
+        }
+
+        /// <summary>While the screen runs a handler: an edit dialog gets <paramref name="fill"/> and then OK, the import
+        /// dialog gets <paramref name="import"/>, a question is answered Yes, any other message box is closed (its
+        /// text kept in <paramref name="messages"/>).</summary>
+        public static Timer AnswerDialogs(Form screen, Action<BaseEditForm> fill, List<string> messages = null, Action<FrmImportExcelData> import = null)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open == screen || !open.Visible)
+                        continue;
+                    BaseEditForm dialog = open as BaseEditForm;
+                    if (dialog != null)
+                    {
+                        fill(dialog);
+                        Field<SimpleButton>(dialog, "btnOK").PerformClick();
+                        if (dialog.Visible)
+                            dialog.Close();
+                        continue;
+                    }
+                    if (open is FrmImportExcelData && import != null)
+                        import((FrmImportExcelData)open);
+                    else
+                    {
+                        if (messages != null)
+                            messages.Add(open.Text + ":" + string.Join("|", open.Controls.Cast<Control>().Select(c => c.Text)));
+                        open.DialogResult = DialogResult.Yes;
+                    }
+                    open.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
