@@ -148,12 +148,7 @@ namespace MELNEMEX.CRM.UI
 
         private void AddItem(LayoutControlItem item, Control control, string text, int x, int y, int width)
         {
-            item.Control = control;
-            item.Text = text;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, item, control, text, x, y, width);
         }
     }
 }

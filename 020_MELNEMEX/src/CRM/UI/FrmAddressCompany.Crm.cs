@@ -272,13 +272,8 @@ namespace MELNEMEX.CRM.UI
         private void AddItem(Control control, string text, int x, int y, int width)
         {
             LayoutControlItem item = new LayoutControlItem();
-            item.Control = control;
-            item.Text = text ?? "";
             item.TextVisible = text != null;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, item, control, text ?? "", x, y, width);
         }
     }
 }

@@ -152,12 +152,7 @@ namespace MELNEMEX.CRM.UI
 
         private void AddItem(LayoutControlItem item, Control control, string text, int x, int y, int width)
         {
-            item.Control = control;
-            item.Text = text;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.Root.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.Root, item, control, text, x, y, width);
         }
     }
 }

@@ -135,14 +135,7 @@ namespace MELNEMEX.CRM.UI
         private bool ExcelData_OnDataSave(DataRow row)
         {
             CompetitiveProductInfo info = new CompetitiveProductInfo();
-            foreach (DataColumn column in row.Table.Columns)
-            {
-                System.Reflection.PropertyInfo property = typeof(CompetitiveProductInfo).GetProperty(column.ColumnName);
-                if (property == null || !property.CanWrite || column.ColumnName == "ID" || row.IsNull(column) || row[column].ToString().Length == 0)
-                    continue;
-                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                property.SetValue(info, Convert.ChangeType(row[column], type), null);
-            }
+            CrmScreenHelper.FillFromRow(row, info);
             if (string.IsNullOrEmpty(info.ProductName))
                 return false;
             info.Creator = LoginUserInfo.ID.ToString();
@@ -241,13 +234,8 @@ namespace MELNEMEX.CRM.UI
         private void AddItem(Control control, string text, int x, int y, int width)
         {
             LayoutControlItem item = new LayoutControlItem();
-            item.Control = control;
-            item.Text = text ?? "";
             item.TextVisible = text != null;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, item, control, text ?? "", x, y, width);
         }
     }
 }

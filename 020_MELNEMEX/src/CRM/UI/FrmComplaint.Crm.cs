@@ -260,13 +260,7 @@ namespace MELNEMEX.CRM.UI
 
         private void AddItem(Control control, string text, int x, int y)
         {
-            LayoutControlItem item = new LayoutControlItem();
-            item.Control = control;
-            item.Text = text;
-            item.Location = new Point(x, y);
-            item.Size = new Size(200, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, new LayoutControlItem(), control, text, x, y, 200);
         }
     }
 }

@@ -69,13 +69,7 @@ namespace MELNEMEX.CRM.UI
 
         private void Add(string caption1, Control editor1, string caption2, Control editor2)
         {
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = caption1, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            editor1.Dock = DockStyle.Fill;
-            panel.Controls.Add(editor1, 1, row);
-            panel.Controls.Add(new Label { Text = caption2, AutoSize = true, Anchor = AnchorStyles.Left }, 2, row);
-            editor2.Dock = DockStyle.Fill;
-            panel.Controls.Add(editor2, 3, row);
+            CrmScreenHelper.AddEditorRow(panel, caption1, editor1, caption2, editor2);
         }
 
         /// <summary>新产品所属竞争对手的ID (the competitor chosen in the list's tree)</summary>

@@ -196,14 +196,7 @@ namespace MELNEMEX.CRM.UI
 
         private LayoutControlItem Add(string caption, Control control, int column, int span = 1, int height = 24)
         {
-            LayoutControlItem item = new LayoutControlItem();
-            item.Control = control;
-            item.Text = caption;
-            item.Location = new Point(column * 245, row);
-            item.Size = new Size(245 * span, height);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
-            return item;
+            return CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, new LayoutControlItem(), control, caption, column * 245, row, 245 * span, height);
         }
     }
 }

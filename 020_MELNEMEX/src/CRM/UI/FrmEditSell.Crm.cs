@@ -75,15 +75,7 @@ namespace MELNEMEX.CRM.UI
 
         private void Add(string caption1, Control editor1, string caption2, Control editor2)
         {
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = caption1, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            editor1.Dock = DockStyle.Fill;
-            panel.Controls.Add(editor1, 1, row);
-            if (editor2 == null)
-                return;
-            panel.Controls.Add(new Label { Text = caption2, AutoSize = true, Anchor = AnchorStyles.Left }, 2, row);
-            editor2.Dock = DockStyle.Fill;
-            panel.Controls.Add(editor2, 3, row);
+            CrmScreenHelper.AddEditorRow(panel, caption1, editor1, caption2, editor2);
         }
 
         /// <summary>订单所属客户的ID</summary>

@@ -131,14 +131,7 @@ namespace MELNEMEX.CRM.UI
         private bool frmInvImport_OnSaveData(DataRow row)
         {
             InvoiceInfo info = new InvoiceInfo();
-            foreach (DataColumn column in row.Table.Columns)
-            {
-                System.Reflection.PropertyInfo property = typeof(InvoiceInfo).GetProperty(column.ColumnName);
-                if (property == null || !property.CanWrite || column.ColumnName == "ID" || row.IsNull(column) || row[column].ToString().Length == 0)
-                    continue;
-                Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                property.SetValue(info, Convert.ChangeType(row[column], type), null);
-            }
+            CrmScreenHelper.FillFromRow(row, info);
             if (string.IsNullOrEmpty(info.Customer_ID))
                 return false;
             info.Creator = LoginUserInfo.ID.ToString();
@@ -260,12 +253,8 @@ namespace MELNEMEX.CRM.UI
 
         private void AddItem(LayoutControlItem item, Control control, int x, int y, int width)
         {
-            item.Control = control;
             item.TextVisible = false;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
+            CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, item, control, item.Text, x, y, width);
         }
     }
 }

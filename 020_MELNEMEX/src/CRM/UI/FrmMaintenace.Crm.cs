@@ -163,14 +163,7 @@ namespace MELNEMEX.CRM.UI
 
         private LayoutControlItem AddItem(Control control, string text, int x, int y, int width)
         {
-            LayoutControlItem item = new LayoutControlItem();
-            item.Control = control;
-            item.Text = text;
-            item.Location = new Point(x, y);
-            item.Size = new Size(width, 30);
-            this.layoutControl1.Controls.Add(control);
-            this.layoutControlGroup1.Items.Add(item);
-            return item;
+            return CrmScreenHelper.AddLayoutItem(this.layoutControl1, this.layoutControlGroup1, new LayoutControlItem(), control, text, x, y, width);
         }
     }
 }
