@@ -29,6 +29,17 @@ namespace MELNEMEX.CRM.UI
             panel.Controls.Add(editor2, 3, row);
         }
 
+        /// <summary>A memo row of the same grid: caption, then the editor across the other three columns.</summary>
+        public static void AddMemoRow(TableLayoutPanel panel, string caption, Control editor, int height)
+        {
+            int row = panel.RowCount++;
+            panel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
+            editor.Dock = DockStyle.Fill;
+            editor.Height = height;
+            panel.Controls.Add(editor, 1, row);
+            panel.SetColumnSpan(editor, 3);
+        }
+
         /// <summary>A search field or button of a list screen's layout control, placed at (x, y).</summary>
         public static LayoutControlItem AddLayoutItem(LayoutControl layout, LayoutControlGroup group, LayoutControlItem item,
             Control control, string text, int x, int y, int width, int height = 30)

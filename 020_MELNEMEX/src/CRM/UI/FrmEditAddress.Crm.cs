@@ -86,12 +86,7 @@ namespace MELNEMEX.CRM.UI
 
         private void AddSpan(string caption, Control editor, int height)
         {
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            editor.Dock = DockStyle.Fill;
-            editor.Height = height;
-            panel.Controls.Add(editor, 1, row);
-            panel.SetColumnSpan(editor, 3);
+            CrmScreenHelper.AddMemoRow(panel, caption, editor, height);
         }
 
         private void Add(string caption1, Control editor1, string caption2, Control editor2)

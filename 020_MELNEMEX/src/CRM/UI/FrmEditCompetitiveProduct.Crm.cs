@@ -58,12 +58,7 @@ namespace MELNEMEX.CRM.UI
             Add("单位", txtUnit, "颜色", txtColor);
             Add("尺寸", txtProductSize, "生产厂家", txtManufacture);
             Add("进货价", txtPurchasePrice, "销售价", txtSalePrice);
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = "备注", AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            txtNote.Dock = DockStyle.Fill;
-            txtNote.Height = 60;
-            panel.Controls.Add(txtNote, 1, row);
-            panel.SetColumnSpan(txtNote, 3);
+            CrmScreenHelper.AddMemoRow(panel, "备注", txtNote, 60);
             this.Controls.Add(panel);
         }
 

@@ -70,12 +70,7 @@ namespace MELNEMEX.CRM.UI
 
         private void AddMemo(string caption, MemoEdit editor)
         {
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            editor.Dock = DockStyle.Fill;
-            editor.Height = 50;
-            panel.Controls.Add(editor, 1, row);
-            panel.SetColumnSpan(editor, 3);
+            CrmScreenHelper.AddMemoRow(panel, caption, editor, 50);
         }
 
         private void Add(string caption1, Control editor1, string caption2, Control editor2)

@@ -88,12 +88,7 @@ namespace MELNEMEX.CRM.UI
             Add("法人", txtLegalMan, "法人电话", txtLegalTelephone);
             Add("营业执照", txtLicenseNo, "国税登记号", txtNationalTaxNo);
             Add("开户银行", txtBank, "银行账号", txtBankAccount);
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = "备注", AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            txtNote.Dock = DockStyle.Fill;
-            txtNote.Height = 60;
-            panel.Controls.Add(txtNote, 1, row);
-            panel.SetColumnSpan(txtNote, 3);
+            CrmScreenHelper.AddMemoRow(panel, "备注", txtNote, 60);
             this.Controls.Add(panel);
         }
 

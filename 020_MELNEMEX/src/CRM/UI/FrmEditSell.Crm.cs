@@ -64,12 +64,7 @@ namespace MELNEMEX.CRM.UI
             Add("是否发货", chkIsShipped, "要求送货时间", txtRequiredDate);
             Add("送货地址", txtShipAddress, "送货电话", txtShipTelephone);
             Add("收货人", txtReceiveMan, null, null);
-            int row = panel.RowCount++;
-            panel.Controls.Add(new Label { Text = "备注", AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            txtNote.Dock = DockStyle.Fill;
-            txtNote.Height = 60;
-            panel.Controls.Add(txtNote, 1, row);
-            panel.SetColumnSpan(txtNote, 3);
+            CrmScreenHelper.AddMemoRow(panel, "备注", txtNote, 60);
             this.Controls.Add(panel);
         }
 
