@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
@@ -9,6 +8,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CRM
 {
@@ -21,15 +21,13 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheOpportunityListSearchesByTitle()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            CrmScreen.LogInAdmin();
             string title = "chance " + Guid.NewGuid().ToString("N");
-            CustomerInfo customer = new CustomerInfo { Name = "chance customer", HandNo = "C1" };
-            BLLFactory<Customer>.Instance.Insert(customer);
+            CustomerInfo customer = CrmScreen.NewCustomer("chance customer");
             BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, HandNo = "SJ1", Title = title + " a", CreateTime = DateTime.Now });
             BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, HandNo = "SJ2", Title = title + " b", CreateTime = DateTime.Now });
             BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, HandNo = "SJ3", Title = "other", CreateTime = DateTime.Now });
 
-            Cache.Instance["LoginUserInfo"] = new LoginUserInfo { ID = "1", Name = "admin" };
             using (FrmChance form = new FrmChance())
             {
                 form.FormOnLoad();
@@ -38,15 +36,10 @@ namespace Enterprise.Tests.CRM
 
                 Field<TextEdit>(form, "txtChangeStageDesc").Text = title;
                 // the search button's handler (the button clicks only on a shown form)
-                typeof(FrmChance).GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                Click(form, "btnSearch_Click");
                 Assert.Equal(2, pager.gridView1.RowCount);
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
     }
 }

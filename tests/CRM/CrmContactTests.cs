@@ -25,8 +25,10 @@ namespace Enterprise.Tests.CRM
     [Collection("Starter database")]
     public class CrmContactTests
     {
+        /// <summary>A fresh Starter database and a user of the test's own.</summary>
         private static LoginUserInfo NewUser()
         {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = new LoginUserInfo { ID = Guid.NewGuid().ToString("N"), Name = "admin", FullName = "admin" };
             Cache.Instance["LoginUserInfo"] = user;
             return user;
@@ -49,7 +51,6 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheContactListShowsTheUsersGroupsAndTheContactsOfAChosenGroup()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = NewUser();
             ContactGroupInfo friends = AddGroup(user, "friends");
             AddGroup(user, "suppliers");
@@ -80,7 +81,6 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheContactListSearchesByNameAndDeletesTheChosenContact()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = NewUser();
             string tag = Guid.NewGuid().ToString("N");
             AddContact(user, "search " + tag + " 1");
@@ -107,7 +107,6 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheContactDialogSavesANewContactWithItsGroupsAndShowsThemAgain()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = NewUser();
             ContactGroupInfo group = AddGroup(user, "vip");
             CustomerInfo customer = new CustomerInfo { Name = "contact customer", HandNo = "CC" + Guid.NewGuid().ToString("N") };
@@ -151,7 +150,6 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheContactImportTakesTheColumnsTheExportWritesAndFindsTheCustomerByName()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = NewUser();
             string customerName = "import customer " + Guid.NewGuid().ToString("N");
             CustomerInfo customer = new CustomerInfo { Name = customerName, HandNo = "IC" };
@@ -177,7 +175,6 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheCustomerScreenAddsACustomerThroughItsDialogAndRefusesATakenCode()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
             LoginUserInfo user = NewUser();
             string code = "K" + Guid.NewGuid().ToString("N");
 

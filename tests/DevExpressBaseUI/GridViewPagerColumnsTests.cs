@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
@@ -10,6 +9,7 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.DevExpressBaseUI
 {
@@ -23,17 +23,15 @@ namespace Enterprise.Tests.DevExpressBaseUI
         [Fact]
         public void AReloadedListKeepsTheDisplayOrderAndFillsTheGrid()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            CustomerInfo customer = new CustomerInfo { Name = "columns customer", HandNo = "C1" };
-            BLLFactory<Customer>.Instance.Insert(customer);
+            Enterprise.Tests.CRM.CrmScreen.LogInAdmin();
+            CustomerInfo customer = Enterprise.Tests.CRM.CrmScreen.NewCustomer("columns customer");
             BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, HandNo = "SJ1", Title = "columns", CreateTime = DateTime.Now });
 
-            Cache.Instance["LoginUserInfo"] = new LoginUserInfo { ID = "1", Name = "admin" };
             using (FrmChance form = new FrmChance { Size = new System.Drawing.Size(1200, 700) })
             {
                 form.Show();
-                WinGridViewPager pager = (WinGridViewPager)typeof(FrmChance).GetField("grdMaster", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-                typeof(FrmChance).GetMethod("btnSearch_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "grdMaster");
+                Click(form, "btnSearch_Click");
                 Application.DoEvents();
 
                 DataGridView grid = pager.dataGridView1;

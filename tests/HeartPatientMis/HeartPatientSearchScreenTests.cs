@@ -10,6 +10,7 @@ using MELNEMEX.HeartPatientMis.Entity;
 using MELNEMEX.HeartPatientMis.UI;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.HeartPatientMis
 {
@@ -17,11 +18,6 @@ namespace Enterprise.Tests.HeartPatientMis
     [Collection("Starter database")]
     public class HeartPatientSearchScreenTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         /// <summary>Fills the edit dialog the screen opens (department, name, number) and saves it.</summary>
         private static Timer AnswerEditDialog(Form screen)
         {

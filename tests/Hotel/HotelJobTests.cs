@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Pager.WinControl;
@@ -16,8 +14,7 @@ namespace Enterprise.Tests.Hotel
     {
         public HotelJobTests()
         {
-            string file = Path.Combine(Path.GetTempPath(), "hotel-test-" + Guid.NewGuid().ToString("N") + ".db");
-            HotelDb.ConnectionString = "Data Source=" + file;
+            HotelDatabase.Fresh();
         }
 
         private static OrderInfo CheckIn(string roomNo)

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI.Report;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.Hotel
 {
@@ -21,18 +19,7 @@ namespace Enterprise.Tests.Hotel
 
         public HotelReportTests()
         {
-            string file = Path.Combine(Path.GetTempPath(), "hotel-report-test-" + Guid.NewGuid().ToString("N") + ".db");
-            HotelDb.ConnectionString = "Data Source=" + file;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Call(object form, string name, params object[] args)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+            HotelDatabase.Fresh();
         }
 
         private static DataView Rows(object form, string grid)
@@ -59,18 +46,18 @@ namespace Enterprise.Tests.Hotel
                 Field<DateTimePicker>(report, "dtp_BusinessStartDate").Value = TwoDaysAgo.AddDays(-1);
                 Field<DateTimePicker>(report, "dtp_BusinessEndDate").Value = DateTime.Now;
                 Field<RadioButton>(report, "rdo_BusinessCheckOut").Checked = true;
-                Call(report, "btn_BusinessQuery_Click", null, EventArgs.Empty);
+                Click(report, "btn_BusinessQuery_Click");
                 DataView bills = Rows(report, "g_DataGridView");
                 Assert.Equal(4, bills.Count);
                 Assert.Equal("101", bills[0]["room_id"]);
 
                 Field<DateTimePicker>(report, "dtp_BusinessStartDate").Value = TwoDaysAgo.AddHours(1);
-                Call(report, "btn_BusinessQuery_Click", null, EventArgs.Empty);
+                Click(report, "btn_BusinessQuery_Click");
                 Assert.Equal(0, Rows(report, "g_DataGridView").Count);
 
                 Field<DateTimePicker>(report, "dtp_MonthStartDate").Value = TwoDaysAgo.AddDays(-1);
                 Field<DateTimePicker>(report, "dtp_MonthEndDate").Value = DateTime.Now;
-                Call(report, "btn_MonthQuery_Click", null, EventArgs.Empty);
+                Click(report, "btn_MonthQuery_Click");
                 DataView months = Rows(report, "g_MonthGridView");
                 Assert.Equal(TwoDaysAgo.ToString("yyyy-MM"), months[0]["sub_total"]);
                 Assert.Equal(190m, Convert.ToDecimal(months[0]["mondy"]));
@@ -85,7 +72,7 @@ namespace Enterprise.Tests.Hotel
             {
                 report.Show();
                 Field<DateTimePicker>(report, "dtpBeginTime").Value = TwoDaysAgo.Date;
-                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                Click(report, "btnSearch_Click");
                 DataView payments = Rows(report, "winGrid");
                 Assert.Equal("现金", Field<ComboBox>(report, "cboPayType").Text);
                 Assert.Equal("102", payments[0]["RoomNo"]);
@@ -102,7 +89,7 @@ namespace Enterprise.Tests.Hotel
             {
                 report.Show();
                 Field<DateTimePicker>(report, "dtBeginDate").Value = TwoDaysAgo.Date;
-                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                Click(report, "btnSearch_Click");
                 Assert.Equal("103", Rows(report, "gridViewBillInfo")[0]["RoomNo"]);
             }
         }
@@ -122,14 +109,14 @@ namespace Enterprise.Tests.Hotel
             {
                 report.Show();
                 Field<DateTimePicker>(report, "dtpCheckOutStart").Value = TwoDaysAgo.Date;
-                Call(report, "btnCheckOutSearch_Click", null, EventArgs.Empty);
+                Click(report, "btnCheckOutSearch_Click");
                 Assert.Equal("KTV001", Rows(report, "winGridViewCheckOut")[0]["BillNumber"]);
             }
             using (KTVCheckOutStatusReport report = new KTVCheckOutStatusReport())
             {
                 report.Show();
                 Field<DateTimePicker>(report, "dtpBeginSigninTime").Value = TwoDaysAgo.Date;
-                Call(report, "btnQuery_Click", null, EventArgs.Empty);
+                Click(report, "btnQuery_Click");
                 DataView bills = Rows(report, "winGridView2");
                 Assert.Equal("KTV001", bills[0]["BillNumber"]);
                 Assert.Equal(4, bills.Count);
@@ -139,7 +126,7 @@ namespace Enterprise.Tests.Hotel
                 report.Show();
                 Field<ComboBox>(report, "cmbPayType").SelectedIndex = 2;
                 Field<DateTimePicker>(report, "fromDateTimePicker").Value = TwoDaysAgo.Date;
-                Call(report, "btnSearch_Click", null, EventArgs.Empty);
+                Click(report, "btnSearch_Click");
                 Assert.Equal("KTV002", Rows(report, "winGridViewResult")[0]["BillNumber"]);
             }
             using (TeaCheckOutStatusReport report = new TeaCheckOutStatusReport())
@@ -147,7 +134,7 @@ namespace Enterprise.Tests.Hotel
                 report.Show();
                 Field<ComboBox>(report, "cmbChargeRegister").Text = "系统管理员";
                 Field<DateTimePicker>(report, "dtpStartTime").Value = TwoDaysAgo.Date;
-                Call(report, "btnQuery_Click", null, EventArgs.Empty);
+                Click(report, "btnQuery_Click");
                 Assert.Equal("TEA001", Rows(report, "winGridViewBill")[0]["BillNumber"]);
             }
         }

@@ -1,15 +1,13 @@
 using System;
-using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
 using MELNEMEX.Hotel.UI.Controls;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Security.Entity;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.Hotel
 {
@@ -19,20 +17,8 @@ namespace Enterprise.Tests.Hotel
     {
         public KTVCheckOutTests()
         {
-            string file = Path.Combine(Path.GetTempPath(), "hotel-ktvco-test-" + Guid.NewGuid().ToString("N") + ".db");
-            HotelDb.ConnectionString = "Data Source=" + file;
+            HotelDatabase.Fresh();
             Portal.gc.LoginInfo = new UserInfo { Name = "admin", FullName = "admin" };
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            MethodInfo method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return method.Invoke(target, args);
-        }
-
-        private static T Field<T>(object target, string name)
-        {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
         private static KTVGoodsInfo AddKTVGoods()
@@ -50,10 +36,10 @@ namespace Enterprise.Tests.Hotel
             using (FrmAddKTVConsume form = new FrmAddKTVConsume())
             {
                 form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
-                Call(form, "FrmAddKTVConsume_Load", null, EventArgs.Empty);
+                Click(form, "FrmAddKTVConsume_Load");
                 form.txtQuantity.Text = "3";
-                Call(form, "AddToHot", goods);
-                Call(form, "ResetCart");
+                Invoke(form, "AddToHot", goods);
+                Invoke(form, "ResetCart");
 
                 Assert.Equal(30m, Field<decimal>(form, "gYUidcL0bh"));
                 Assert.Equal(1, Field<ListView>(form, "nZxiV390VO").Items.Count);
@@ -98,19 +84,19 @@ namespace Enterprise.Tests.Hotel
             using (FrmKTVCheckOut form = new FrmKTVCheckOut())
             {
                 form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
-                Call(form, "FrmKTVCheckOut_Load", null, EventArgs.Empty);
+                Click(form, "FrmKTVCheckOut_Load");
                 Assert.Equal(108m, Convert.ToDecimal(Field<Label>(form, "label31").Tag));
 
-                AnswerDialogs(() => Call(form, "btnDiscount_Click", null, EventArgs.Empty), "0.5");
+                AnswerDialogs(() => Click(form, "btnDiscount_Click"), "0.5");
                 Assert.Equal(54m, Convert.ToDecimal(form.txtAmount.Text));
 
                 form.txtPay.Text = "10";
-                string footer = AnswerDialogs(() => Call(form, "btnPrintNotes_Click", null, EventArgs.Empty), null);
+                string footer = AnswerDialogs(() => Click(form, "btnPrintNotes_Click"), null);
                 Assert.Contains("总计54.00", footer);
                 Assert.Contains(RMBUtil.CmycurD(Convert.ToString(54.0m)), footer);
                 Assert.Contains("找零6.00", footer);
 
-                AnswerDialogs(() => Call(form, "cmdCheckOut_Click", null, EventArgs.Empty), null);
+                AnswerDialogs(() => Click(form, "cmdCheckOut_Click"), null);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             KTVSuiteBillInfo bill = BLLFactory<KTVSuiteBill>.Instance.FindSingle("Order_ID=@0", id);
@@ -132,10 +118,10 @@ namespace Enterprise.Tests.Hotel
             using (FrmAddTeaConsume form = new FrmAddTeaConsume())
             {
                 form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
-                Call(form, "FrmAddTeaConsume_Load", null, EventArgs.Empty);
+                Click(form, "FrmAddTeaConsume_Load");
                 form.txtQuantity.Text = "2";
-                Call(form, "AddGoods", goods);
-                Call(form, "InitConsumeListViewHeader");
+                Invoke(form, "AddGoods", goods);
+                Invoke(form, "InitConsumeListViewHeader");
 
                 Assert.Equal(40m, Field<decimal>(form, "sum"));
                 Assert.Equal(1, Field<ListView>(form, "Y0TCrwInPr").Items.Count);
@@ -154,17 +140,17 @@ namespace Enterprise.Tests.Hotel
             using (FrmTeaCheckOut form = new FrmTeaCheckOut())
             {
                 form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
-                Call(form, "FrmTeaCheckOut_Load", null, EventArgs.Empty);
+                Click(form, "FrmTeaCheckOut_Load");
                 Assert.Equal(30m, Convert.ToDecimal(form.txtAmount.Text));
 
-                AnswerDialogs(() => Call(form, "btnDiscount_Click", null, EventArgs.Empty), "0.5");
+                AnswerDialogs(() => Click(form, "btnDiscount_Click"), "0.5");
                 Assert.Equal(15m, Convert.ToDecimal(form.txtAmount.Text));
 
-                string footer = AnswerDialogs(() => Call(form, "Print_Click", null, EventArgs.Empty), null);
+                string footer = AnswerDialogs(() => Click(form, "Print_Click"), null);
                 Assert.Contains("总计15.00", footer);
                 Assert.Contains(RMBUtil.CmycurD(Convert.ToString(15.00m)), footer);
 
-                AnswerDialogs(() => Call(form, "btnOk_Click", null, EventArgs.Empty), null);
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             TeaSuiteBillInfo bill = BLLFactory<TeaSuiteBill>.Instance.FindSingle("Order_ID=@0", id);

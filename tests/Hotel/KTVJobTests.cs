@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using Xunit;
 
@@ -12,8 +10,7 @@ namespace Enterprise.Tests.Hotel
     {
         public KTVJobTests()
         {
-            string file = Path.Combine(Path.GetTempPath(), "hotel-ktv-test-" + Guid.NewGuid().ToString("N") + ".db");
-            HotelDb.ConnectionString = "Data Source=" + file;
+            HotelDatabase.Fresh();
         }
 
         [Fact]

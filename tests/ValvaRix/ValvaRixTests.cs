@@ -10,6 +10,7 @@ using MELNEMEX.ValvaRix.BLL;
 using MELNEMEX.ValvaRix.Entity;
 using MELNEMEX.ValvaRix.UI;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.ValvaRix
 {
@@ -47,17 +48,6 @@ namespace Enterprise.Tests.ValvaRix
             info.主管医生 = "Dr " + name;
             info.病理诊断 = "glioma";
             return info;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static object Call(object target, string name, params object[] args)
-        {
-            MethodInfo method = target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            return method.Invoke(target, args);
         }
 
         [Fact]
@@ -114,14 +104,14 @@ namespace Enterprise.Tests.ValvaRix
                 MELNEMEX.Pager.WinControl.WinGridViewPager grid = Field<MELNEMEX.Pager.WinControl.WinGridViewPager>(form, "gridPager");
                 grid.PagerInfo.PageSize = 1;
                 Field<TextBox>(form, "patientNameBox").Text = "Wang";
-                Call(form, "ResetSearch", null, null);
+                Invoke(form, "ResetSearch", null, null);
                 Assert.Equal(2, grid.PagerInfo.RecordCount);
                 Assert.Single((System.Collections.IList)grid.DataSource);
 
                 Field<CheckBox>(form, "includeArchivedCheck").Checked = true;
                 Field<DateTimePicker>(form, "reportStartPicker").Value = new DateTime(2026, 3, 5);
                 Field<DateTimePicker>(form, "reportEndPicker").Value = new DateTime(2026, 3, 10);
-                Call(form, "ResetSearch", null, null);
+                Invoke(form, "ResetSearch", null, null);
                 Assert.Equal(1, grid.PagerInfo.RecordCount);
                 Assert.Equal("2002", ((IList<PatientCaseInfo>)grid.DataSource)[0].住院号);
             }
@@ -196,10 +186,10 @@ namespace Enterprise.Tests.ValvaRix
             bll.Insert(NewCase("4002", "Qian", DateTime.Today));
             using (FrmPatient form = new FrmPatient())
             {
-                Call(form, "BindData");
+                Invoke(form, "BindData");
                 MELNEMEX.Pager.WinControl.WinGridViewPager pager = Field<MELNEMEX.Pager.WinControl.WinGridViewPager>(form, "gridPager");
                 pager.PagerInfo.PageSize = 1;
-                Call(form, "PrepareExport", null, null);
+                Invoke(form, "PrepareExport", null, null);
                 DataTable table = pager.GetExportTable();
                 Assert.Equal(2, table.Rows.Count);
                 Assert.True(table.Columns.Contains("住院号"));
