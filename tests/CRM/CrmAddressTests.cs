@@ -24,7 +24,7 @@ namespace Enterprise.Tests.CRM
     public class CrmAddressTests
     {
         [Fact]
-        public void ThePersonalBookListsTheUsersOwnEntriesPagedAndSearchesThem()
+        public void ThePersonalBookListsTheUsersOwnEntriesPagedSearchesAndExportsThem()
         {
             LoginUserInfo user = LogIn();
             Entry(user, AddressType.个人, "amy");
@@ -48,6 +48,12 @@ namespace Enterprise.Tests.CRM
                 Click(form, "m_btnSerach_Click");
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
                 Assert.Equal(new[] { "bob", "bonnie" }, Names(pager));
+
+                // the export of all takes every entry the search finds, past the page
+                pager.PagerInfo.PageSize = 1;
+                Click(form, "m_btnSerach_Click");
+                Click(form, "gridViewPager1_OnExprotAllClick");
+                Assert.Equal(new[] { "bob", "bonnie" }, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name).OrderBy(n => n).ToArray());
             }
         }
 
@@ -168,25 +174,6 @@ namespace Enterprise.Tests.CRM
             Assert.Equal("2 High Street", dan.OfficeAddress);
             Assert.Equal(new DateTime(1980, 5, 1), dan.Birthdate);
             Assert.Equal("clerk", dan.Position);
-        }
-
-        [Fact]
-        public void TheExportOfAllTakesEveryEntryTheSearchFinds()
-        {
-            LoginUserInfo user = LogIn();
-            Entry(user, AddressType.个人, "amy");
-            Entry(user, AddressType.个人, "bob");
-            Entry(user, AddressType.个人, "bonnie");
-            using (FrmAddress form = new FrmAddress())
-            {
-                form.FormOnLoad();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
-                pager.PagerInfo.PageSize = 1;
-                Field<TextEdit>(form, "txtCompanyFName").Text = "bo";
-                Click(form, "m_btnSerach_Click");
-                Click(form, "gridViewPager1_OnExprotAllClick");
-                Assert.Equal(new[] { "bob", "bonnie" }, ((IEnumerable<AddressInfo>)pager.AllToExport).Select(a => a.Name).OrderBy(n => n).ToArray());
-            }
         }
 
         [Fact]

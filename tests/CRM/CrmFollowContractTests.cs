@@ -30,27 +30,31 @@ namespace Enterprise.Tests.CRM
             return CrmScreen.NewCustomer("follow");
         }
 
-        private static string NewFollowUps(CustomerInfo customer, int count)
-        {
-            string title = "follow " + Guid.NewGuid().ToString("N");
-            for (int i = 0; i < count; i++)
-                BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, HandNo = "GJ" + i, Title = title, Status = "open" });
-            BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, HandNo = "GJ9", Title = "other" });
-            return title;
-        }
-
         [Fact]
-        public void FollowUpsAreListedPagedAndSearchedByTitle()
+        public void FollowUpsAreListedPagedSearchedExportedAndDeleted()
         {
             CustomerInfo customer = Login();
-            string title = NewFollowUps(customer, 3);
+            string title = "follow " + Guid.NewGuid().ToString("N");
+            for (int i = 0; i < 3; i++)
+                BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, HandNo = "GJ" + i, Title = title, Status = "open" });
+            BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, HandNo = "GJ9", Title = "other" });
             List<string> messages = new List<string>();
             using (FrmFollow form = new FrmFollow())
             using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4, string.Join("\n", messages));
-                SearchPaged(form, "txtTitle", title, "btnSearch_Click");
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click");
+
+                // the pager's export takes every filtered row, not only the page
+                Click(form, "miExport_Click");
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+
+                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
+                pager.gridView1.SelectRow(0);
+                Click(form, "miDelete_Click");
+                Assert.Null(BLLFactory<Follow>.Instance.FindByID(id));
+                Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
         }
 
@@ -59,20 +63,13 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "follow " + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
             using (FrmFollow form = new FrmFollow())
-            using (Timer timer = AnswerDialogs(form, dialog =>
+            using (AnswerEditDialog(form, title, dialog =>
             {
-                if (string.IsNullOrEmpty(dialog.ID))
-                {
-                    ((FrmEditFollow)dialog).CustomerID = customer.ID;
-                    Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
-                    Field<TextEdit>(dialog, "txtHandNO").Text = "GJ-new";
-                    Field<TextEdit>(dialog, "txtTitle").Text = title;
-                }
-                else
-                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
-            }, messages))
+                ((FrmEditFollow)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
+                Field<TextEdit>(dialog, "txtHandNO").Text = "GJ-new";
+            }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -87,32 +84,6 @@ namespace Enterprise.Tests.CRM
                 pager.gridView1.FocusedRowHandle = 0;
                 Click(form, "miEdit_Click");
                 Assert.Equal(title + " edited", BLLFactory<Follow>.Instance.FindByID(added.ID).Title);
-            }
-        }
-
-        [Fact]
-        public void SelectedFollowUpsAreDeletedAndTheFilteredOnesExported()
-        {
-            CustomerInfo customer = Login();
-            string title = NewFollowUps(customer, 3);
-            List<string> messages = new List<string>();
-            using (FrmFollow form = new FrmFollow())
-            using (Timer timer = AnswerDialogs(form, dialog => { }, messages))
-            {
-                form.Show();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
-                Field<TextEdit>(form, "txtTitle").Text = title;
-                Click(form, "btnSearch_Click");
-
-                // the pager's export takes every filtered row, not only the page
-                Click(form, "miExport_Click");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
-
-                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
-                pager.gridView1.SelectRow(0);
-                Click(form, "miDelete_Click");
-                Assert.Null(BLLFactory<Follow>.Instance.FindByID(id));
-                Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
         }
 

@@ -45,6 +45,17 @@ namespace Enterprise.Tests.CRM
             return page;
         }
 
+        /// <summary>One order of a new customer, on the customer's page shown on the host, focused.</summary>
+        private static SellControl ShowOneOrder(Form host, out SellInfo order)
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            CustomerInfo customer = CrmScreen.NewCustomer("sales");
+            order = NewOrder(customer, "SO-1");
+            SellControl page = ShowPage(host, customer);
+            Pager(page).gridView1.FocusedRowHandle = 0;
+            return page;
+        }
+
         private static WinGridViewPager Pager(SellControl page)
         {
             return Field<WinGridViewPager>(page, "winGridViewPager1");
@@ -86,14 +97,11 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheSelectedOrderIsDeleted()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            CustomerInfo customer = CrmScreen.NewCustomer("sales");
-            SellInfo order = NewOrder(customer, "SO-1");
+            SellInfo order;
             using (Form host = new Form())
             using (Timer timer = CrmScreen.AnswerDialogs(host, dialog => { }))
             {
-                SellControl page = ShowPage(host, customer);
-                Pager(page).gridView1.FocusedRowHandle = 0;
+                SellControl page = ShowOneOrder(host, out order);
                 Pager(page).gridView1.SelectRow(0);
                 Click(page, "delButton_Click");
                 Assert.Null(BLLFactory<Sell>.Instance.FindByID(order.ID));
@@ -104,14 +112,11 @@ namespace Enterprise.Tests.CRM
         [Fact]
         public void TheFocusedOrderIsShippedAndItsShippingCancelled()
         {
-            Enterprise.Tests.Starter.StarterDatabase.Reset();
-            CustomerInfo customer = CrmScreen.NewCustomer("sales");
-            SellInfo order = NewOrder(customer, "SO-1");
+            SellInfo order;
             using (Form host = new Form())
             using (Timer timer = CrmScreen.AnswerDialogs(host, dialog => { }))
             {
-                SellControl page = ShowPage(host, customer);
-                Pager(page).gridView1.FocusedRowHandle = 0;
+                SellControl page = ShowOneOrder(host, out order);
                 // the menu items 发货 and 取消发货
                 Click(page, "barButtonItem7_ItemClick");
                 Assert.True(BLLFactory<Sell>.Instance.FindByID(order.ID).IsShipped);

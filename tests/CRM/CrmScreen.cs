@@ -94,5 +94,17 @@ namespace Enterprise.Tests.CRM
             timer.Start();
             return timer;
         }
+
+        /// <summary>While the screen runs a handler: a new record's dialog gets <paramref name="fillNew"/> and the title,
+        /// a chosen record's dialog the title with " edited".</summary>
+        public static Timer AnswerEditDialog(Form screen, string title, Action<BaseEditForm> fillNew)
+        {
+            return AnswerDialogs(screen, dialog =>
+            {
+                if (string.IsNullOrEmpty(dialog.ID))
+                    fillNew(dialog);
+                Field<TextEdit>(dialog, "txtTitle").Text = string.IsNullOrEmpty(dialog.ID) ? title : title + " edited";
+            });
+        }
     }
 }

@@ -66,20 +66,13 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "repair " + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
             using (FrmMaintenace form = new FrmMaintenace())
-            using (Timer timer = AnswerDialogs(form, dialog =>
+            using (AnswerEditDialog(form, title, dialog =>
             {
-                if (string.IsNullOrEmpty(dialog.ID))
-                {
-                    ((FrmEditMaintenace)dialog).CustomerID = customer.ID;
-                    Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
-                    Field<TextEdit>(dialog, "txtHandNo").Text = "WX-new";
-                    Field<TextEdit>(dialog, "txtTitle").Text = title;
-                }
-                else
-                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
-            }, messages))
+                ((FrmEditMaintenace)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
+                Field<TextEdit>(dialog, "txtHandNo").Text = "WX-new";
+            }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -144,20 +137,13 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "visit " + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
             using (FrmActivity form = new FrmActivity())
-            using (Timer timer = AnswerDialogs(form, dialog =>
+            using (AnswerEditDialog(form, title, dialog =>
             {
-                if (string.IsNullOrEmpty(dialog.ID))
-                {
-                    ((FrmEditActivity)dialog).CustomerID = customer.ID;
-                    Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
-                    Field<TextEdit>(dialog, "txtHelper").Text = "HD-new";
-                    Field<TextEdit>(dialog, "txtTitle").Text = title;
-                }
-                else
-                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
-            }, messages))
+                ((FrmEditActivity)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
+                Field<TextEdit>(dialog, "txtHelper").Text = "HD-new";
+            }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -248,21 +234,14 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "visit " + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
             using (FrmVisit form = new FrmVisit())
-            using (Timer timer = AnswerDialogs(form, dialog =>
+            using (AnswerEditDialog(form, title, dialog =>
             {
-                if (string.IsNullOrEmpty(dialog.ID))
-                {
-                    ((FrmEditVisit)dialog).CustomerID = customer.ID;
-                    Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
-                    Field<TextEdit>(dialog, "txtHandNo").Text = "BF-new";
-                    Field<TextEdit>(dialog, "txtTitle").Text = title;
-                    Field<TextEdit>(dialog, "txtContact").Text = title;
-                }
-                else
-                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
-            }, messages))
+                ((FrmEditVisit)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomerName").Text = customer.Name;
+                Field<TextEdit>(dialog, "txtHandNo").Text = "BF-new";
+                Field<TextEdit>(dialog, "txtContact").Text = title;
+            }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -304,19 +283,12 @@ namespace Enterprise.Tests.CRM
         {
             CustomerInfo customer = Login();
             string title = "complaint " + Guid.NewGuid().ToString("N");
-            List<string> messages = new List<string>();
             using (FrmComplaint form = new FrmComplaint())
-            using (Timer timer = AnswerDialogs(form, dialog =>
+            using (AnswerEditDialog(form, title, dialog =>
             {
-                if (string.IsNullOrEmpty(dialog.ID))
-                {
-                    ((FrmEditComplaint)dialog).CustomerID = customer.ID;
-                    Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
-                    Field<TextEdit>(dialog, "txtTitle").Text = title;
-                }
-                else
-                    Field<TextEdit>(dialog, "txtTitle").Text = title + " edited";
-            }, messages))
+                ((FrmEditComplaint)dialog).CustomerID = customer.ID;
+                Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
+            }))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
