@@ -249,6 +249,8 @@ namespace Enterprise.Tests.CRM
         {
             // the administrator's functions, under a user of the test's own
             CrmScreen.LogInAdmin();
+            // the CRM tables outlive the reset: the books start empty (the company book pages all public entries)
+            BLLFactory<Address>.Instance.DeleteByCondition("1=1");
             LoginUserInfo user = new LoginUserInfo { ID = Guid.NewGuid().ToString("N"), Name = "admin", FullName = "admin" };
             Cache.Instance["LoginUserInfo"] = user;
             AppSession.LoginSession = user;
