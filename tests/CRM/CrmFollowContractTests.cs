@@ -44,17 +44,10 @@ namespace Enterprise.Tests.CRM
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4, string.Join("\n", messages));
-                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click");
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click", "miExport_Click");
 
-                // the pager's export takes every filtered row, not only the page
-                Click(form, "miExport_Click");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
-
-                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
-                pager.gridView1.SelectRow(0);
-                Click(form, "miDelete_Click");
+                string id = DeleteFirst(form, pager, "miDelete_Click");
                 Assert.Null(BLLFactory<Follow>.Instance.FindByID(id));
-                Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
         }
 

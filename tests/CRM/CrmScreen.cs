@@ -47,8 +47,8 @@ namespace Enterprise.Tests.CRM
         }
 
         /// <summary>The screen's list paged by two and searched by <paramref name="text"/> in the box: the first two
-        /// of the three rows found.</summary>
-        public static WinGridViewPager SearchPaged(Form form, string box, string text, string search)
+        /// of the three rows found; the export, where the screen has one, takes all three.</summary>
+        public static WinGridViewPager SearchPaged(Form form, string box, string text, string search, string export = null)
         {
             WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
             pager.PagerInfo.PageSize = 2;
@@ -56,7 +56,22 @@ namespace Enterprise.Tests.CRM
             Click(form, search);
             Assert.Equal(2, pager.gridView1.RowCount);
             Assert.Equal(3, pager.PagerInfo.RecordCount);
+            if (export != null)
+            {
+                Click(form, export);
+                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+            }
             return pager;
+        }
+
+        /// <summary>The first row selected and deleted through the screen's handler: two rows are left. Returns its ID.</summary>
+        public static string DeleteFirst(Form form, WinGridViewPager pager, string delete)
+        {
+            string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
+            pager.gridView1.SelectRow(0);
+            Click(form, delete);
+            Assert.Equal(2, pager.PagerInfo.RecordCount);
+            return id;
         }
 
         /// <summary>While the screen runs a handler: an edit dialog gets <paramref name="fill"/> and then OK, the import

@@ -125,10 +125,7 @@ namespace Enterprise.Tests.CRM
             {
                 form.FormOnLoad();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4);
-                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnQuery_Click");
-
-                Click(form, "exportButton_Click");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+                SearchPaged(form, "txtTitle", title, "btnQuery_Click", "exportButton_Click");
             }
         }
 
@@ -173,16 +170,10 @@ namespace Enterprise.Tests.CRM
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click");
+                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click", "btnQuery_Click");
 
-                Click(form, "btnQuery_Click");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
-
-                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
-                pager.gridView1.SelectRow(0);
-                Click(form, "btnDel_Click");
+                string id = DeleteFirst(form, pager, "btnDel_Click");
                 Assert.Null(BLLFactory<AfterSell>.Instance.FindByID(id));
-                Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
         }
 
@@ -216,16 +207,10 @@ namespace Enterprise.Tests.CRM
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                WinGridViewPager pager = SearchPaged(form, "txtContact", contact, "btnSearch_Click");
+                WinGridViewPager pager = SearchPaged(form, "txtContact", contact, "btnSearch_Click", "pager_OnStartExport");
 
-                Click(form, "pager_OnStartExport");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
-
-                string id = pager.gridView1.GetRowCellValue(0, "ID").ToString();
-                pager.gridView1.SelectRow(0);
-                Click(form, "pager_OnDeleteSelected");
+                string id = DeleteFirst(form, pager, "pager_OnDeleteSelected");
                 Assert.Null(BLLFactory<Visit>.Instance.FindByID(id));
-                Assert.Equal(2, pager.PagerInfo.RecordCount);
             }
         }
 
@@ -271,10 +256,7 @@ namespace Enterprise.Tests.CRM
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 3, string.Join("\n", messages));
-                WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnInti_Click");
-
-                Click(form, "btnExcel_Click");
-                Assert.Equal(3, Assert.IsType<DataTable>(pager.AllToExport).Rows.Count);
+                SearchPaged(form, "txtTitle", title, "btnInti_Click", "btnExcel_Click");
             }
         }
 
