@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.UI;
-using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 using Xunit;

@@ -1,4 +1,3 @@
-using System;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using Xunit;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil;
-using MELNEMEX.Pager.Entity;
 using MELNEMEX.ValvaRix.BLL;
 using MELNEMEX.ValvaRix.Entity;
 using MELNEMEX.ValvaRix.UI;
