@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI
         private TextEdit vX4ETd37slW { get { return txtSearch2; } }
         private TextEdit SHpET0Cj4Z4 { get { return txtSearch3; } }
 
-        /// <summary>The hidden strings of the screen's other string class: a placeholder naming the key.</summary>
+        /// <summary>Stand-in for the screen's other hidden-string class: returns a placeholder naming the key, never the hidden text.</summary>
         private static class Strings
         {
             public static string nmETyQFwYq(string key) { return "#" + key; }

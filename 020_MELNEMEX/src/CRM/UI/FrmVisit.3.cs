@@ -111,8 +111,8 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void BindData()
         {
-            // DisplayColumns is cleared before each bind so the control shows all columns,
-            // relabelled by the alias map.
+            // DisplayColumns names the columns shown, relabelled by the alias map (the date columns stay
+            // out: their display text compares with a hidden string).
             MvFEcC9f7te.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Address,Operator";
             //为分页控件的列动态匹配中文列名
             MvFEcC9f7te.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
