@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI
 
             this.Qq2EErFjGL1.OnPageChanged += new EventHandler(SqPEEvTUQ9p);
             this.Qq2EErFjGL1.OnStartExport += new EventHandler(xMiEEno5dII);
-            // Handlers are attached only for the actions the settings allow. With AllowEdit and
+            // Handlers are attached only for the actions the user's functions allow. With AllowEdit and
             // AllowView both off, selecting a row to edit does nothing. Read-only viewing shares
             // this same handler.
             if (this.HasFunction("AllowEdit") || this.HasFunction("AllowView"))
