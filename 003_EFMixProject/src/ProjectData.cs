@@ -33,22 +33,20 @@ namespace EFMixProject
     }
 
     /// <summary>
-    /// 项目设置，保存在程序目录下的 EFMixProject.xml。
+    /// 项目设置: the layer names, kept in an XML file beside the program (one file per generator).
     /// </summary>
     [Serializable]
-    public class ProjectData
+    public abstract class MixProjectData
     {
-        public ProjectData()
+        protected MixProjectData()
         {
             ProjectNameList = new ProjectName();
         }
 
         public ProjectName ProjectNameList { get; set; }
 
-        private static string FileName
-        {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EFMixProject.xml"); }
-        }
+        /// <summary>The settings file beside the program.</summary>
+        protected abstract string FileName { get; }
 
         public void Load()
         {
@@ -58,7 +56,7 @@ namespace EFMixProject
             }
             try
             {
-                ProjectData data = XmlHelper.XmlDeserialize(FileName, typeof(ProjectData)) as ProjectData;
+                MixProjectData data = XmlHelper.XmlDeserialize(FileName, GetType()) as MixProjectData;
                 if (data != null && data.ProjectNameList != null)
                 {
                     ProjectNameList = data.ProjectNameList;
@@ -72,7 +70,19 @@ namespace EFMixProject
 
         public void Save()
         {
-            XmlHelper.XmlSerialize(FileName, this, typeof(ProjectData));
+            XmlHelper.XmlSerialize(FileName, this, GetType());
+        }
+    }
+
+    /// <summary>
+    /// 项目设置，保存在程序目录下的 EFMixProject.xml。
+    /// </summary>
+    [Serializable]
+    public class ProjectData : MixProjectData
+    {
+        protected override string FileName
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EFMixProject.xml"); }
         }
     }
 }
