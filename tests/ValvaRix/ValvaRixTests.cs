@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.ValvaRix.BLL;
 using MELNEMEX.ValvaRix.Entity;
@@ -107,12 +108,18 @@ namespace Enterprise.Tests.ValvaRix
                 Assert.Equal(2, grid.PagerInfo.RecordCount);
                 Assert.Single((System.Collections.IList)grid.DataSource);
 
+                // A new search made on page 2 starts on page 1.
+                grid.PagerInfo.CurrenetPageIndex = 2;
                 Field<CheckBox>(form, "includeArchivedCheck").Checked = true;
                 Field<DateTimePicker>(form, "reportStartPicker").Value = new DateTime(2026, 3, 5);
                 Field<DateTimePicker>(form, "reportEndPicker").Value = new DateTime(2026, 3, 10);
                 Invoke(form, "ResetSearch", null, null);
                 Assert.Equal(1, grid.PagerInfo.RecordCount);
                 Assert.Equal("2002", ((IList<PatientCaseInfo>)grid.DataSource)[0].住院号);
+
+                grid.PagerInfo.CurrenetPageIndex = 2;
+                Invoke(form, "OnAdvanceConditionChanged", new SearchCondition().AddCondition("住院号", "2003", SqlOperator.Equal));
+                Assert.Equal("2003", ((IList<PatientCaseInfo>)grid.DataSource)[0].住院号);
             }
         }
 

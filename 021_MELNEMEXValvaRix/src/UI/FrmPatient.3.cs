@@ -205,8 +205,9 @@ namespace MELNEMEX.ValvaRix.UI
         private void ResetSearch(object sender, EventArgs e)
         {
             // Clearing the advanced condition means the next BindData builds its filter from the
-            // on-screen controls again.
+            // on-screen controls again; a new search starts on the first page.
             _sc = null;
+            gridPager.PagerInfo.CurrenetPageIndex = 1;
             BindData();
         }
 

@@ -841,6 +841,7 @@ namespace MELNEMEX.ValvaRix.UI
         private void OnAdvanceConditionChanged(SearchCondition condition)
         {
             this._sc = condition;
+            gridPager.PagerInfo.CurrenetPageIndex = 1;
             BindData();
         }
 
