@@ -47,11 +47,16 @@ namespace Enterprise.Tests.CRM
             CustomerInfo customer = Login();
             string title = "repair " + Guid.NewGuid().ToString("N");
             for (int i = 0; i < 3; i++)
-                BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX" + i, Title = title, CreateTime = DateTime.Now });
-            BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX9", Title = "other", CreateTime = DateTime.Now });
+                BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX" + i, Title = title, OperateDate = new DateTime(2015, 3, 1), CreateTime = DateTime.Now });
+            BLLFactory<Maintenace>.Instance.Insert(new MaintenaceInfo { Customer_ID = customer.ID, HandNo = "WX9", Title = "other", OperateDate = new DateTime(2016, 3, 1), CreateTime = DateTime.Now });
 
             using (FrmMaintenace form = new FrmMaintenace())
             {
+                // on open the year tree and the list fill
+                form.FormOnLoad();
+                TreeNode years = Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "保养年列表");
+                Assert.Equal(new[] { "2016", "2015" }, years.Nodes.Cast<TreeNode>().Select(n => n.Text).Intersect(new[] { "2015", "2016" }));
+                Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4);
                 WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnFind_Click");
 
                 Click(form, "winGridViewPager1_OnFindSQL");

@@ -156,8 +156,7 @@ namespace MELNEMEX.CRM.DALSQLite
             // null.
             var result = new List<string>();
             string sql = string.Format(@"
-                SELECT DISTINCT SUBSTR(Convert(date,'') ,1, 4) AS btgroup FROM {0}
-                where suc_fdelete =0 
+                SELECT DISTINCT strftime('%Y', OperateDate) AS btgroup FROM {0}
                 ORDER BY btgroup DESC"
             , tableName);
 
