@@ -185,13 +185,13 @@ namespace MELNEMEX.Pager.WinControl
         private void AddMenuItem(string text, EventHandler handler)
         {
             if (handler != null)
-                gridMenu.Items.Add(new ToolStripMenuItem(text, null, delegate { handler(this, EventArgs.Empty); }));
+                gridMenu.Items.Add(new ToolStripMenuItem(text, null, delegate { handler(dataGridView1, EventArgs.Empty); }));
         }
 
         private void Raise(EventHandler handler)
         {
             if (handler != null)
-                handler(this, EventArgs.Empty);
+                handler(dataGridView1, EventArgs.Empty);
         }
 
         private void GoTo(int page)
