@@ -85,9 +85,8 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             LogTextHelper.Error(e.Exception);
             string s = string.Format("系统内部错误:\r\n{0}\r\n\r\n是否继续运行?", e.Exception.Message);
-            // The prompt asks whether to keep running, so Yes returns and the app continues; any
-            // other answer exits.
-            if (System.Windows.Forms.DialogResult.Yes != MessageDxUtil.ShowYesNoAndError(s))
+            // The prompt asks whether to keep running: Yes returns and the app goes on, No exits.
+            if (System.Windows.Forms.DialogResult.Yes == MessageDxUtil.ShowYesNoAndError(s))
             {
                 return;
             }

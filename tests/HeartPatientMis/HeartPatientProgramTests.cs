@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.HeartPatientMis.BLL;
@@ -20,6 +23,28 @@ namespace Enterprise.Tests.HeartPatientMis
             Assert.False(control.Register(control.GetHardNumber()));
             Assert.True(control.CheckTimeString());
             Assert.True(DateTime.Now >= control.FirstRunTime);
+        }
+
+        [Fact]
+        public void TheErrorBoxGoesOnOnYesAndQuitsOnNo()
+        {
+            using (Form main = new Form())
+            {
+                int asked = 0;
+                main.FormClosing += (s, e) => { asked++; e.Cancel = true; }; // the quit asks the window to close
+                main.Show();
+                foreach (DialogResult answer in new[] { DialogResult.Yes, DialogResult.No })
+                {
+                    using (Timer timer = new Timer { Interval = 200 })
+                    {
+                        timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.DialogResult = answer; };
+                        timer.Start();
+                        typeof(Portal).GetMethod("Application_ThreadException", BindingFlags.Static | BindingFlags.NonPublic)
+                            .Invoke(null, new object[] { null, new System.Threading.ThreadExceptionEventArgs(new Exception("x")) });
+                    }
+                    Assert.Equal(answer == DialogResult.Yes ? 0 : 1, asked);
+                }
+            }
         }
 
         [Fact]
