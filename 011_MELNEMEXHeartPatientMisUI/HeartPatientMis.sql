@@ -206,6 +206,22 @@ CREATE TABLE T_ACL_User (
   EditTime DATETIME
 );
 INSERT INTO T_ACL_User (ID, PID, HandNo, Name, Password, FullName, IsExpire, Dept_ID, Company_ID, SortCode, Deleted, Creator, CreateTime) VALUES (1, 0, '0001', 'admin', 'admin', '系统管理员', 0, '3', '2', '01', 0, 'admin', '2020-01-01 00:00:00');
+-- The row the User data layer writes on each change of a user (Security module's operation log).
+CREATE TABLE T_ACL_OperationLog (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  User_ID TEXT,
+  LoginName TEXT,
+  FullName TEXT,
+  Company_ID TEXT,
+  CompanyName TEXT,
+  TableName TEXT,
+  OperationType TEXT,
+  Note TEXT,
+  IPAddress TEXT,
+  MacAddress TEXT,
+  Level TEXT,
+  CreateTime DATETIME
+);
 -- The dictionaries whose items fill the edit screens' lists (Dictionary module).
 CREATE TABLE TB_DictType (
   ID TEXT PRIMARY KEY,

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -8,7 +9,9 @@ using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.HeartPatientMis.BLL;
 using MELNEMEX.HeartPatientMis.Entity;
 using MELNEMEX.HeartPatientMis.UI;
+using MELNEMEX.Security.BLL;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.HeartPatientMis
 {
@@ -44,6 +47,38 @@ namespace Enterprise.Tests.HeartPatientMis
                     }
                     Assert.Equal(answer == DialogResult.Yes ? 0 : 1, asked);
                 }
+            }
+        }
+
+        [Fact]
+        public void ThePasswordIsChangedOnTheProgramsOwnSchema()
+        {
+            object previous = AppDomain.CurrentDomain.GetData("DataDirectory");
+            string folder = Path.Combine(Path.GetTempPath(), "heart-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppDomain.CurrentDomain.SetData("DataDirectory", folder + Path.DirectorySeparatorChar);
+            try
+            {
+                User users = BLLFactory<User>.Instance;
+                users.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HeartPatientMis.sql")));
+                Portal.GlobalControlInstance.LoginInfo = users.FindByID(1);
+                using (FrmModifyPassword form = new FrmModifyPassword())
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                    timer.Start();
+                    Field<TextBox>(form, "txtOldPassword").Text = "admin";
+                    Field<TextBox>(form, "txtNewPassword").Text = Field<TextBox>(form, "txtConfirm").Text = "new";
+                    Click(form, "OnOKClick");
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                Assert.Equal("new", users.FindByID(1).Password);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.SetData("DataDirectory", previous);
+                Portal.GlobalControlInstance.LoginInfo = null;
+                Directory.Delete(folder, true);
             }
         }
 
