@@ -418,7 +418,7 @@ namespace MELNEMEX.Hotel.UI
             this.dgRoom.Size = new Size(782, 344);
             this.dgRoom.TabIndex = 0;
             this.dgRoom.CellDoubleClick += new DataGridViewCellEventHandler(this.dgRoom_CellDoubleClick);
-            this.Column2.HeaderText = "房间号";
+            this.Column2.HeaderText = "房间ID";
             this.Column2.Name = "Column2";
             this.Column2.Width = 60;
             this.Column6.HeaderText = "类型名称";
@@ -429,7 +429,7 @@ namespace MELNEMEX.Hotel.UI
             this.Column1.Name = "Column1";
             this.Column3.HeaderText = "状态";
             this.Column3.Name = "Column3";
-            this.Column4.HeaderText = "房间ID";
+            this.Column4.HeaderText = "房间号";
             this.Column4.Name = "Column4";
             this.Column5.HeaderText = "备注";
             this.Column5.Name = "Column5";

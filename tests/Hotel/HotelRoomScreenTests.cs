@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.UI;
+using MELNEMEX.Pager.WinControl;
+using MELNEMEX.Security.Entity;
+using Xunit;
+using static Enterprise.Tests.Hotel.KTVCheckOutTests;
+using static Enterprise.Tests.Privates;
+
+namespace Enterprise.Tests.Hotel
+{
+    // The room screens (consumption, registration, check-out, bookings, room set-up), driven through their own
+    // handlers on a database made fresh from Hotel.sql.
+    public class HotelRoomScreenTests
+    {
+        public HotelRoomScreenTests()
+        {
+            HotelDatabase.Fresh();
+            Portal.gc.LoginInfo = new UserInfo { Name = "admin", FullName = "admin" };
+        }
+
+        // A guest checked into the room, in the group of masterRoomNo.
+        private static OrderInfo CheckIn(string roomNo, string masterRoomNo)
+        {
+            BLLFactory<Customer>.Instance.Insert(new CustomerInfo { Name = "Guest", IDNumber = "110", CustomerType = "VIP客户" });
+            OrderInfo order = new OrderInfo { RoomNo = roomNo, MasterRoomNo = masterRoomNo, RoomType = "标准间", CustomerName = "Guest", Persons = 1,
+                Customer_ID = BLLFactory<Customer>.Instance.CheckUser("Guest", "110").ID };
+            order.ID = BLLFactory<Order>.Instance.Insert2(order);
+            return order;
+        }
+
+        [Fact]
+        public void RoomGridShowsTheRoomNumberUnderItsCaption()
+        {
+            using (FrmRoom form = new FrmRoom())
+            {
+                Click(form, "FrmRoom_Load");
+                DataGridView rooms = Field<DataGridView>(form, "dgRoom");
+                Assert.Equal("房间号", rooms.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "RoomNo").HeaderText);
+                Assert.Equal("房间ID", rooms.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "ID").HeaderText);
+            }
+        }
+    }
+}
