@@ -35,6 +35,19 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void NewRoomTypeKeepsItsPrice()
+        {
+            using (FrmEditRoomType form = new FrmEditRoomType())
+            {
+                Invoke(form, "OnLoad", EventArgs.Empty);
+                form.Controls["txtName"].Text = "经济间";
+                form.Controls["txtPrice"].Text = "150";
+                typeof(EntityEditDialog<RoomTypeInfo>).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(150m, BLLFactory<RoomType>.Instance.FindByName("经济间").Price);
+        }
+
+        [Fact]
         public void RoomGridShowsTheRoomNumberUnderItsCaption()
         {
             using (FrmRoom form = new FrmRoom())
