@@ -18,9 +18,9 @@ namespace MELNEMEX.Hotel.UI
         {
             SearchCondition sc = new SearchCondition();
             sc = sc
-                .AddCondition("RoomNo", txtRoomNo.Text, SqlOperator.Like)
-                .AddCondition("CustomerName", txtRoomNo.Text, SqlOperator.Like)
-                .AddCondition("CustomerTel", txtRoomNo.Text, SqlOperator.Like);
+                .AddCondition("RoomNo", txtRoomNo.Text, SqlOperator.Like, false, "search")
+                .AddCondition("CustomerName", txtRoomNo.Text, SqlOperator.Like, false, "search")
+                .AddCondition("CustomerTel", txtRoomNo.Text, SqlOperator.Like, false, "search");
 
             string query = sc.BuildConditionSql(DatabaseType.SqlServer).Replace("WHERE   (1 = 1) AND", "");
             winGridViewPager1.AddColumnAlias("IN", "是否可以修改");

@@ -35,6 +35,23 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void BookingSearchFindsTheRoomNameOrPhone()
+        {
+            BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });
+            BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "201", CustomerName = "Wang", CustomerTel = "5550999", PreArrivalTime = DateTime.Now });
+            using (FrmBookRoomManager form = new FrmBookRoomManager())
+            {
+                foreach (string search in new[] { "103", "Li", "0123" })
+                {
+                    Field<TextBox>(form, "txtRoomNo").Text = search;
+                    Invoke(form, "SetAndBindDataSource");
+                    IList<BookInfo> found = (IList<BookInfo>)Field<WinGridViewPager>(form, "winGridViewPager1").DataSource;
+                    Assert.Equal("103", Assert.Single(found).RoomNo);
+                }
+            }
+        }
+
+        [Fact]
         public void NewRoomTypeKeepsItsPrice()
         {
             using (FrmEditRoomType form = new FrmEditRoomType())
