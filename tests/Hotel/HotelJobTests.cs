@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.UI;
 using MELNEMEX.OrderWater.Commons;
 using MELNEMEX.Pager.WinControl;
 using Xunit;
@@ -61,7 +62,7 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
-        public void CheckOutSettlesTheOrderLeavesTheRoomDirtyAndShowsInTheReport()
+        public void CheckOutSettlesTheOrderLeavesTheRoomDirtyUntilCleanedAndShowsInTheReport()
         {
             OrderInfo order = CheckIn("103");
             RoomBillInfo bill = new RoomBillInfo { RoomId = "103", Amount = 180, Paid = 180, Status = "退房", CheckOutDate = DateTime.Now };
@@ -70,6 +71,11 @@ namespace Enterprise.Tests.Hotel
 
             Assert.Null(BLLFactory<Order>.Instance.GetCurrentOrder("103"));
             Assert.Equal(RoomStatus.Dirty, BLLFactory<Room>.Instance.FindByRoomNo("103").Status);
+            using (FrmChangeRoomStatus form = new FrmChangeRoomStatus { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("103") })
+            {
+                Privates.Click(form, "radioClean_Click");
+            }
+            Assert.Contains(BLLFactory<Room>.Instance.FindRooms(null, RoomStatus.Available), r => r.RoomNo == "103");
             string where = new SearchCondition().AddCondition("bill_status", CheckStatus.CheckOut.ToString(), SqlOperator.Like)
                 .AddCondition("leave_time", DateTime.Today, SqlOperator.MoreThanOrEqual).BuildConditionSql(DatabaseType.SqlServer);
             DataTable report = BLLFactory<RoomBill>.Instance.GetCheckOutReport(where);
