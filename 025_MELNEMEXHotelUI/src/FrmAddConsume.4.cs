@@ -372,6 +372,7 @@ namespace MELNEMEX.Hotel.UI
                                 MessageUtil.ShowError("下单失败");
                                 return;
                             }
+                            item.ForeColor = System.Drawing.Color.Black;
                         }
                         else
                         {

@@ -35,6 +35,26 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void ConsumptionIsPostedOnceHoweverOftenItIsConfirmed()
+        {
+            CheckIn("102", "102");
+            using (FrmAddConsume form = new FrmAddConsume())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102");
+                form.RoomInfo.Order = BLLFactory<Order>.Instance.GetCurrentOrder("102");
+                Click(form, "FrmGoodsAdd_Load");
+                TreeView goods = Field<TreeView>(form, "tvGoodsList");
+                goods.SelectedNode = goods.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == "矿泉水");
+                Click(form, "tvGoodsList_DoubleClick");
+
+                Click(form, "ButSubmit_Click");
+                Click(form, "ButSubmit_Click");
+            }
+            Assert.Single(BLLFactory<Room>.Instance.GetAllConsumption("102"));
+            Assert.Equal(99, BLLFactory<Goods>.Instance.FindByGoodsType("饮料").Find(g => g.ItemNo == "G001").StockQuantity);
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });
