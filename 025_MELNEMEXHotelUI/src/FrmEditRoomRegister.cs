@@ -68,6 +68,7 @@ namespace MELNEMEX.Hotel.UI
         private void FrmEditRoomRegister_Load(object sender, EventArgs e)
         {
             txt_prelivedDays.Focus();
+            InitDictItem();
             if (RoomInfo == null)
             {
                 return;

@@ -55,6 +55,22 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void RegistrationIsSavedOnTheOrder()
+        {
+            OrderInfo order = CheckIn("101", "101");
+            using (FrmEditRoomRegister form = new FrmEditRoomRegister())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmEditRoomRegister_Load");
+                Field<NumEdit>(form, "txt_persons").Text = "3";
+
+                AnswerDialogs(() => Click(form, "btn_next_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(3, BLLFactory<Order>.Instance.FindByID(order.ID.ToString()).Persons);
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });

@@ -52,7 +52,7 @@ namespace Enterprise.Tests.Hotel
 
         // Answers the dialogs a handler opens: the discount rate, the print options (whose footer it keeps) and the
         // confirmation.
-        private static string AnswerDialogs(Action handler, string discountRate)
+        internal static string AnswerDialogs(Action handler, string discountRate)
         {
             string footer = null;
             Timer timer = new Timer { Interval = 100 };
