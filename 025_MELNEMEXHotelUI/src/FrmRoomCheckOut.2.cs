@@ -134,14 +134,11 @@ namespace MELNEMEX.Hotel.UI
                            BLLFactory<ConsumerList>.Instance.Insert(item);
                        }
                 }
+                // Every open order of the room's group is settled with it.
                 List<string> pcid = new List<string>();
-                foreach (ListViewItem lv in listView1.Items)
+                foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo))
                 {
-                    string xhBarcode = (string)lv.SubItems[0].Tag;
-
-                    // Each tag is passed to CheckOutRoom only once, even if several rows share it.
-                    if (!pcid.Contains(xhBarcode))
-                        pcid.Add(xhBarcode);
+                    pcid.Add(related.ID.ToString());
                 }
 
                 //保存

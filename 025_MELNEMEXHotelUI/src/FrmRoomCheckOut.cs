@@ -156,9 +156,15 @@ namespace MELNEMEX.Hotel.UI
         {
             if (roomInfo == null) return 0;
             decimal sum = 0.0M;
-            List<ConsumerListInfo> list = BLLFactory<Room>.Instance.GetAllConsumption(roomInfo.RoomNo);
+            // A group is settled together: the list holds the consumption of every open order of
+            // the selected room's group (the room's own order alone when it has no group).
+            List<ConsumerListInfo> list = new List<ConsumerListInfo>();
+            foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(roomInfo.RoomNo))
+            {
+                list.AddRange(BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", related.ID)));
+            }
             // The list is cleared before refilling, so the grid only ever holds the selected
-            // room's items.
+            // room's group's items.
             listView1.Items.Clear();
             // hasPay is rebuilt from zero on every call, so switching rooms never carries the
             // previous room's figure over; ShowEntity reads it only after this method returns.
@@ -188,10 +194,11 @@ namespace MELNEMEX.Hotel.UI
                     listitem.ForeColor = Color.Red;
                 }
                 this.listView1.Items.Add(listitem);
-                // The returned total is the sum of item.Amount over every listed row, negative
-                // rows included; for example 200.00, 35.50 and -20.00 give 215.50. An empty list
+                // The returned total is the sum of the amounts over every listed row, negative
+                // rows included, each discounted amount in place of its amount once a discount
+                // rate was set; for example 200.00, 35.50 and -20.00 give 215.50. An empty list
                 // gives 0.
-                sum += item.Amount;
+                sum += item.DiscountRate > 0 ? item.DiscountAmount : item.Amount;
             }
             return sum;
         }

@@ -71,6 +71,34 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void GroupCheckOutBillsTheDiscountedGroupAndClosesEveryRoom()
+        {
+            foreach (OrderInfo order in new[] { CheckIn("101", "101"), CheckIn("102", "101") })
+            {
+                BLLFactory<ConsumerList>.Instance.Insert(new ConsumerListInfo { Order_ID = order.ID, RoomNo = order.RoomNo, ItemNo = "G001", ItemName = "矿泉水", Price = 50, Quantity = 1, Amount = 50 });
+            }
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                Assert.Equal(100m, Convert.ToDecimal(form.txtAmount.Text));
+
+                AnswerDialogs(() => Click(form, "btnDiscount_Click"), "0.8");
+                Assert.Equal(80m, Convert.ToDecimal(form.txtAmount.Text));
+
+                form.txtPay.Text = "80";
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(80m, BLLFactory<RoomBill>.Instance.GetAll()[0].Amount);
+            foreach (string roomNo in new[] { "101", "102" })
+            {
+                Assert.Null(BLLFactory<Order>.Instance.GetCurrentOrder(roomNo));
+                Assert.Equal(RoomStatus.Dirty, BLLFactory<Room>.Instance.FindByRoomNo(roomNo).Status);
+            }
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });

@@ -101,6 +101,8 @@ namespace MELNEMEX.Hotel.BLL
                 if (id != null && int.TryParse(id, out orderId) && orderId != order.ID)
                 {
                     HotelDb.ExecuteNonQuery("UPDATE [Order] SET IsCheckOut=1 WHERE ID=@id", new Dictionary<string, object> { { "@id", orderId } });
+                    HotelDb.ExecuteNonQuery("UPDATE Room SET Status=@dirty WHERE RoomNo=(SELECT RoomNo FROM [Order] WHERE ID=@id)",
+                        new Dictionary<string, object> { { "@dirty", (int)RoomStatus.Dirty }, { "@id", orderId } });
                 }
             }
             return BLLFactory<Room>.Instance.SetRoomStatus(order.RoomNo, RoomStatus.Dirty.ToString());
