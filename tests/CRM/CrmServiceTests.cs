@@ -102,6 +102,43 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
+        public void ANewMaintenanceRequestPicksItsCustomerAndIsSaved()
+        {
+            CustomerInfo customer = Login();
+            string title = "repair " + Guid.NewGuid().ToString("N");
+            using (FrmEditMaintenace dialog = new FrmEditMaintenace())
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                // the customer chooser finds the customer and takes it; the box of the hidden number's failure is closed
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != dialog && f.Visible).ToList())
+                    {
+                        if (open is SelectCustomer)
+                        {
+                            Field<TextBox>(open, "txtSearch").Text = customer.Name;
+                            Invoke(open, "BindData");
+                            Invoke(open, "Choose");
+                        }
+                        else
+                            open.Close();
+                    }
+                };
+                timer.Start();
+                dialog.InitFunction((LoginUserInfo)Cache.Instance["LoginUserInfo"], (Dictionary<string, string>)Cache.Instance["FunctionDict"]);
+                dialog.Show();
+                Assert.True(Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemSelectCustomer").Visible);
+                // the pick shows the customer; the new number made after it reads hidden strings and fails
+                Assert.ThrowsAny<Exception>(() => Click(dialog, "btnSelectCustomer_Click"));
+                Assert.Equal(customer.Name, Field<TextEdit>(dialog, "txtCustomer").Text);
+                Field<TextEdit>(dialog, "txtHandNo").Text = "WX-pick";
+                Field<TextEdit>(dialog, "txtTitle").Text = title;
+                Field<SimpleButton>(dialog, "btnOK").PerformClick();
+            }
+            Assert.Equal(customer.ID, BLLFactory<Maintenace>.Instance.Find("Title = '" + title + "'").Single().Customer_ID);
+        }
+
+        [Fact]
         public void AnImportedMaintenanceRowIsSavedForTheNamedCustomer()
         {
             CustomerInfo customer = Login();

@@ -163,7 +163,6 @@ namespace MELNEMEX.CRM.UI
                 this.btnOK.Enabled = HasFunction("Add");
                 this.btnAdd.Enabled = this.btnOK.Enabled;
 
-                this.txtHandNo.Text = BLLFactory<Maintenace>.Instance.GetHandNo(LoginUserInfo.ID);
                 this.txtEditTime.DateTime = DateTime.Now;
                 this.txtOperator.Text = LoginUserInfo.ID.ToString();
                 this.txtEditor.Text = LoginUserInfo.FullName;
@@ -183,6 +182,11 @@ namespace MELNEMEX.CRM.UI
             // This must run after the customer name is filled in above, because SetAttachInfo
             // returns early when that name is empty.
             SetAttachInfo(tempInfo);
+
+            // A new ticket's number comes last, so that the customer and its selection are shown even when the
+            // number cannot be made.
+            if (string.IsNullOrEmpty(ID))
+                this.txtHandNo.Text = BLLFactory<Maintenace>.Instance.GetHandNo(LoginUserInfo.ID);
         }
 
         private void SetAttachInfo(MaintenaceInfo info)
