@@ -54,7 +54,7 @@ namespace MELNEMEX.StaffData.UI
             winGridViewPager1.BestFitColumnWith = false;
 
             // Column widths are reset on every data-source change, but only when there are rows.
-            // E_MAIL is widened after the loop so its 200 overrides the common 100.
+            // Email is widened after the loop so its 200 overrides the common 100.
             this.winGridViewPager1.gridView1.DataSourceChanged += delegate(object sender, EventArgs o)
             {
                 if (this.winGridViewPager1.gridView1.Columns.Count > 0
@@ -67,7 +67,7 @@ namespace MELNEMEX.StaffData.UI
                     DevExpress.XtraGrid.Views.Grid.GridView gridView = this.winGridViewPager1.gridView1;
                     if (gridView != null)
                     {
-                        gridView.SetGridColumWidth("E_MAIL", 200);
+                        gridView.SetGridColumWidth("Email", 200);
                     }
                 }
             };
@@ -133,27 +133,27 @@ namespace MELNEMEX.StaffData.UI
         {
             // 设置你要展示的栏位名称以,分割
             winGridViewPager1.DisplayColumns =
-                @"NAME,NAME_SPELLING,CODE,SEX,BIRTH_DATE,POLITICAL,PARTY_DATE,NATIONALITY,NATIVE_PLACE,OFFICIAL_RANK,SERVING_DATE,WORKING_DATE,HIGHEST_EDUCATION,EDUCATION_DATE,HIGHEST_DEGREE,DEGREE_DATE,MARRIAGE_STATUS,TITLES,TITLES_DATE,CHILD_STATUS,POST_STATUS,REGISTERED_PERMANENT,RESIDING,PHONE,MOBILE,EMAIL_BACKUP,OFFICE_PHONE,E_MAIL,INTRODUCE,ORG_UUID,DEPARTMENT,POST,POST_DATE,POST_CLASS_DATE,NOTE,CHECK_USER,ACT,DIS,PHOTO,STATE";
+                @"NAME,NAME_SPELLING,CODE,SEX,BirthDate,POLITICAL,PartyDate,NATIONALITY,NativePlace,OfficialRank,ServingDate,WorkingDate,HighestEducation,EducationDate,HighestDegree,DegreeDate,MarriageStatus,TITLES,TitlesDate,ChildStatus,POST_STATUS,REGISTERED_PERMANENT,RESIDING,PHONE,Mobile,EMAIL_BACKUP,OfficePhone,Email,Introduce,Company_ID,DEPARTMENT,POST,POST_DATE,POST_CLASS_DATE,Note,CheckUser,ACT,DIS,PHOTO,STATE";
 
             //为列表自动定制别名
             winGridViewPager1.AddColumnAlias("NAME", "姓名");
             winGridViewPager1.AddColumnAlias("SEX", "性别");
-            winGridViewPager1.AddColumnAlias("BIRTH_DATE", "出生日期");
+            winGridViewPager1.AddColumnAlias("BirthDate", "出生日期");
             winGridViewPager1.AddColumnAlias("POLITICAL", "政治面貌");
-            winGridViewPager1.AddColumnAlias("PARTY_DATE", "入党时间");
+            winGridViewPager1.AddColumnAlias("PartyDate", "入党时间");
             winGridViewPager1.AddColumnAlias("NATIONALITY", "民族");
-            winGridViewPager1.AddColumnAlias("NATIVE_PLACE", "籍贯");
-            winGridViewPager1.AddColumnAlias("OFFICIAL_RANK", "行政职级");
-            winGridViewPager1.AddColumnAlias("SERVING_DATE", "参军时间");
-            winGridViewPager1.AddColumnAlias("WORKING_DATE", "参加工作时间");
-            winGridViewPager1.AddColumnAlias("HIGHEST_EDUCATION", "最高学历");
-            winGridViewPager1.AddColumnAlias("EDUCATION_DATE", "最高学历取得时间");
-            winGridViewPager1.AddColumnAlias("HIGHEST_DEGREE", "最高学位");
-            winGridViewPager1.AddColumnAlias("DEGREE_DATE", "最高学位取得时间");
-            winGridViewPager1.AddColumnAlias("MARRIAGE_STATUS", "婚姻状况");
+            winGridViewPager1.AddColumnAlias("NativePlace", "籍贯");
+            winGridViewPager1.AddColumnAlias("OfficialRank", "行政职级");
+            winGridViewPager1.AddColumnAlias("ServingDate", "参军时间");
+            winGridViewPager1.AddColumnAlias("WorkingDate", "参加工作时间");
+            winGridViewPager1.AddColumnAlias("HighestEducation", "最高学历");
+            winGridViewPager1.AddColumnAlias("EducationDate", "最高学历取得时间");
+            winGridViewPager1.AddColumnAlias("HighestDegree", "最高学位");
+            winGridViewPager1.AddColumnAlias("DegreeDate", "最高学位取得时间");
+            winGridViewPager1.AddColumnAlias("MarriageStatus", "婚姻状况");
             winGridViewPager1.AddColumnAlias("TITLES", "职称");
-            winGridViewPager1.AddColumnAlias("TITLES_DATE", "职称取得时间");
-            winGridViewPager1.AddColumnAlias("CHILD_STATUS", "子女状况");
+            winGridViewPager1.AddColumnAlias("TitlesDate", "职称取得时间");
+            winGridViewPager1.AddColumnAlias("ChildStatus", "子女状况");
 
             //得到查询条件
             string sqlWhereCondition = BuildQuerySqlWhereCondition();
