@@ -156,7 +156,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnDelete.Size = new Size(60, 0x17);
             this.btnDelete.TabIndex = 1;
             this.btnDelete.Text = "编辑";
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.btnDelete.Click += new EventHandler(this.btnEdit_Click);
             this.btnRefresh.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnRefresh.ImageIndex = 2;
             this.btnRefresh.ImageList = this.imageList1;
@@ -174,7 +174,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnUp.Size = new Size(60, 0x17);
             this.btnUp.TabIndex = 1;
             this.btnUp.Text = "删除";
-            this.btnUp.Click += new EventHandler(this.btnUp_Click);
+            this.btnUp.Click += new EventHandler(this.btnDelete_Click);
             this.btnDown.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnDown.ImageIndex = 3;
             this.btnDown.ImageList = this.imageList1;
@@ -183,7 +183,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnDown.Size = new Size(60, 0x17);
             this.btnDown.TabIndex = 1;
             this.btnDown.Text = "上移";
-            this.btnDown.Click += new EventHandler(this.btnDown_Click);
+            this.btnDown.Click += new EventHandler(this.btnUp_Click);
             this.colBuDuiName.Caption = "证明人电话";
             this.colBuDuiName.FieldName = "WitnessPhone";
             this.colBuDuiName.Name = "BuDuiName";
@@ -353,6 +353,11 @@ namespace MELNEMEX.StaffData.UI
         private void btnDown_Click(object sender, EventArgs e)
         {
             this.MoveRow(false);
+        }
+
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            this.gridControl_MouseDoubleClick(sender, null);
         }
 
         private void gridControl_MouseDoubleClick(object sender, MouseEventArgs e)
