@@ -431,8 +431,12 @@ namespace MELNEMEX.CodeGenerator.UI
                     #endregion
                 }
             }
-            // Groups are added in this fixed order and appear even when they hold no connections.
-            tvDBSetting.Nodes.AddRange(new TreeNode[] { nSQLServer, nOracle, nMySql, nSqlite, nDm, nAccess, nCustom });
+            // Groups are added in this fixed order and appear even when they hold no connections;
+            // a caption with {0} shows the group's count.
+            TreeNode[] groups = new TreeNode[] { nSQLServer, nOracle, nMySql, nSqlite, nDm, nAccess, nCustom };
+            foreach (TreeNode group in groups)
+                group.Text = string.Format(group.Text, group.Nodes.Count);
+            tvDBSetting.Nodes.AddRange(groups);
             tvDBSetting.ExpandAll();
             Cursor.Current = Cursors.Default;
             tvDBSetting.EndUpdate();

@@ -11,6 +11,7 @@ using MELNEMEX.Windows.Forms;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Mono.Data.Sqlite;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.CodeGenerator
 {
@@ -89,6 +90,17 @@ namespace Enterprise.Tests.CodeGenerator
             Assert.Equal(new[] { "ID", "Name", "Birthday" }, customer.ColumnList.Values.OrderBy(c => c.Ordinal).Select(c => c.Name.Name.ToString()).ToArray());
             Assert.True(customer.ColumnList["ID"].IsPrimaryKey || customer.ColumnList["ID"].IsKey);
             Assert.Equal("sqlite", gc.AssemblyTypeShortName);
+        }
+
+        [Fact]
+        public void TheConnectionTreeCountsTheConnectionsOfEachGroup()
+        {
+            using (ConfigureForm form = new ConfigureForm())
+            {
+                System.Windows.Forms.TreeNodeCollection groups = Field<System.Windows.Forms.TreeView>(form, "tvDBSetting").Nodes;
+                Assert.Equal("Sqlite - 1个", groups.Cast<System.Windows.Forms.TreeNode>().Single(n => DbTypes.SQLITE.Equals(n.Tag)).Text);
+                Assert.Equal("MySql - 0个", groups.Cast<System.Windows.Forms.TreeNode>().Single(n => DbTypes.MYSQL.Equals(n.Tag)).Text);
+            }
         }
 
         [Fact]
