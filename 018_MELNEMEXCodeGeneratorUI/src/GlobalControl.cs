@@ -275,12 +275,12 @@ namespace MELNEMEX.CodeGenerator.UI
 
         public void PropGenerate_CodeGen()
         {
-            MainDialog.ShowContent("实体属性生成", typeof(FrmEntityProperty));
+            MainDialog.ShowContent("Frm Entity Property", typeof(FrmEntityProperty));
         }
 
         public void Winform_CodeGen()
         {
-            MainDialog.ShowContent("Winform 界面生成", typeof(WinformClass));
+            MainDialog.ShowContent("Winform 界面代码生成", typeof(WinformClass));
         }
 
         /// <summary>

@@ -104,6 +104,22 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void PropGenerateAndWinformEachOpenOnceAndComeForward()
+        {
+            using (MainUIForm main = new MainUIForm())
+            {
+                Portal.gc.MainDialog = main;
+                main.Show();
+                Portal.gc.PropGenerate_CodeGen();
+                Portal.gc.Winform_CodeGen();
+                Portal.gc.PropGenerate_CodeGen();
+                Portal.gc.MainDialog = null;
+                Assert.Equal(2, main.dockPanel.DocumentsCount);
+                Assert.IsType<FrmEntityProperty>(main.dockPanel.ActiveDocumentPane.ActiveContent);
+            }
+        }
+
+        [Fact]
         public void EntityCodeIsGeneratedForTheChosenTable()
         {
             List<FileNameAndCode> files = EFMixProject.ProjectManager.ExecuteString(Sample(), new List<string> { "Customer" }, null);
