@@ -903,12 +903,14 @@ namespace MELNEMEX.CodeGenerator.UI
             else
             {
                 documents = dockPanel.DocumentsToArray();
+                // Docked documents are no MDI children: the document pane's shown one (under Mono
+                // dockPanel.ActiveDocument can lag behind it), taken before the first close shows
+                // another, is closed.
+                IDockContent active = dockPanel.ActiveDocumentPane == null ? null : dockPanel.ActiveDocumentPane.ActiveContent;
                 for (int j = 0; j < documents.Length; j++)
                 {
                     IDockContent content = documents[j];
-                    // The same reference test applies to docked documents; with no active child
-                    // nothing closes.
-                    if ((IDockContent)Portal.gc.MainDialog.ActiveMdiChild == content)
+                    if (active == content)
                     {
                         content.DockHandler.Close();
                     }
@@ -938,10 +940,11 @@ namespace MELNEMEX.CodeGenerator.UI
             else
             {
                 documents = dockPanel.DocumentsToArray();
+                IDockContent active = dockPanel.ActiveDocumentPane == null ? null : dockPanel.ActiveDocumentPane.ActiveContent;
                 for (int j = 0; j < documents.Length; j++)
                 {
                     IDockContent dockform = documents[j];
-                    if ((IDockContent)Portal.gc.MainDialog.ActiveMdiChild != dockform)
+                    if (active != dockform)
                     {
                         dockform.DockHandler.Close();
                     }

@@ -120,6 +120,24 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void TheTabMenuClosesTheShownDocumentOrTheOthers()
+        {
+            using (MainUIForm main = new MainUIForm())
+            {
+                Portal.gc.MainDialog = main;
+                main.Show();
+                Portal.gc.PropGenerate_CodeGen();
+                Portal.gc.Winform_CodeGen();
+                Click(main, "menuCloseCurrent_Click");
+                Assert.IsType<FrmEntityProperty>(Assert.Single(main.dockPanel.Documents));
+                Portal.gc.Winform_CodeGen();
+                Click(main, "menuCloseOthers_Click");
+                Portal.gc.MainDialog = null;
+                Assert.IsType<WinformClass>(Assert.Single(main.dockPanel.Documents));
+            }
+        }
+
+        [Fact]
         public void EntityCodeIsGeneratedForTheChosenTable()
         {
             List<FileNameAndCode> files = EFMixProject.ProjectManager.ExecuteString(Sample(), new List<string> { "Customer" }, null);
