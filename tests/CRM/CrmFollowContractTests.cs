@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.UI;
+using MELNEMEX.CRM.UI.CustomerPage;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
@@ -18,7 +19,8 @@ namespace Enterprise.Tests.CRM
 {
     /// <summary>
     /// The follow-up list (客户跟进, FrmFollow) opened as the Starter opens it, on its database: list and page, search,
-    /// add and edit through its dialog, delete, import and export.
+    /// add and edit through its dialog, delete, import and export; the customer's opportunity, follow-up and contract
+    /// pages as the CRM main window binds them.
     /// </summary>
     [Collection("Starter database")]
     public class CrmFollowContractTests
@@ -76,6 +78,39 @@ namespace Enterprise.Tests.CRM
                 pager.gridView1.FocusedRowHandle = 0;
                 Click(form, "miEdit_Click");
                 Assert.Equal(title + " edited", BLLFactory<Follow>.Instance.FindByID(added.ID).Title);
+            }
+        }
+
+        /// <summary>The customer's page hosted on a shown form and bound to the customer, its pager paged by two.</summary>
+        private static WinGridViewPager ShowPage(Form host, BasePageControl page, string pagerName, CustomerInfo customer)
+        {
+            WinGridViewPager pager = Field<WinGridViewPager>(page, pagerName);
+            pager.PagerInfo.PageSize = 2;
+            page.Dock = DockStyle.Fill;
+            page.InitFunction((LoginUserInfo)Cache.Instance["LoginUserInfo"], null);
+            host.Controls.Add(page);
+            host.Show();
+            page.ApplyData(customer.ID);
+            return pager;
+        }
+
+        [Fact]
+        public void TheCustomersOpportunityAndFollowUpPagesShowNamesAndPage()
+        {
+            CustomerInfo customer = Login();
+            for (int i = 0; i < 3; i++)
+            {
+                BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, HandNo = "JH" + i, Title = "chance", Creator = "1" });
+                BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, HandNo = "GJ" + i, Title = "follow", Operator = "1" });
+            }
+            foreach (var tab in new[] { Tuple.Create<BasePageControl, string, string>(new ChanceControl(), "pagerMain", "Creator"), Tuple.Create<BasePageControl, string, string>(new FollowControl(), "pager1", "Operator") })
+            using (Form host = new Form())
+            {
+                WinGridViewPager pager = ShowPage(host, tab.Item1, tab.Item2, customer);
+                Assert.Equal(customer.Name, pager.gridView1.GetRowCellDisplayText(0, "Customer_ID"));
+                Assert.Equal("系统管理员", pager.gridView1.GetRowCellDisplayText(0, tab.Item3));
+                Invoke(pager, "GoTo", 2);
+                Assert.Equal(1, pager.gridView1.RowCount);
             }
         }
 

@@ -423,6 +423,12 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         public ChanceControl()
         {
             InitializeComponent();
+
+            this.pagerMain.OnPageChanged += new EventHandler(pagerMain_OnPageChanged);
+            this.pagerMain.OnStartExport += new EventHandler(pagerMain_OnStartExport);
+            this.pagerMain.OnRefresh += new EventHandler(pagerMain_OnRefresh);
+            this.pagerMain.gridView1.DataSourceChanged += new EventHandler(gridview1_DataSourceChanged);
+            this.pagerMain.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridview1_CustomColumnDisplayText);
             this.Load += new EventHandler(frmOperationOrgSetting_Load);
         }
 

@@ -34,6 +34,12 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         public FollowControl()
         {
             InitializeComponent();
+
+            this.pager1.OnPageChanged += new EventHandler(pager1_OnPageChanged);
+            this.pager1.OnStartExport += new EventHandler(pager1_OnStartExport);
+            this.pager1.OnRefresh += new EventHandler(pager1_OnRefresh);
+            this.pager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.pager1.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
             this.Load += new EventHandler(FollowControl_Load);
         }
 
@@ -448,7 +454,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
 
             switch(e.Column.FieldName)
             {
-                case "Customer":
+                case "Customer_ID":
                     if (e.Value != null)
                     {
                         // The customer name is looked up every time a cell is drawn.
