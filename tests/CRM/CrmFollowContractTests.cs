@@ -115,6 +115,19 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
+        public void TheCustomersContractPageShowsTheNumberAsTypedAndTheAmountAsAnAmount()
+        {
+            CustomerInfo customer = Login();
+            BLLFactory<Contract>.Instance.Insert(new ContractInfo { Customer_ID = customer.ID, HandNo = "HT-001", ContractName = "pumps", ContractMoney = 1234.5m });
+            using (Form host = new Form())
+            {
+                WinGridViewPager pager = ShowPage(host, new ContractControl(), "pagerControl1", customer);
+                Assert.Equal("HT-001", pager.gridView1.GetRowCellDisplayText(0, "HandNo"));
+                Assert.Equal("1,234.5", pager.gridView1.GetRowCellDisplayText(0, "ContractMoney"));
+            }
+        }
+
+        [Fact]
         public void AnImportedFollowUpIsSavedForItsCustomer()
         {
             CustomerInfo customer = Login();

@@ -531,7 +531,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 }
             }
             //如果是金额
-            else if (e.Column.FieldName == "HandNo")
+            else if (e.Column.FieldName == "ContractMoney")
             {
                 if (e.Value != null)
                 {
