@@ -163,8 +163,6 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         void gridView1_DataSourceChanged(object sender, System.EventArgs e)
         {
-            // This guard returns when the check fails. The style handler below returns when its
-            // check succeeds, so the two are not interchangeable.
             if (!In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.X8ZExqZVZDM(3476))
             {
                 return;
@@ -210,7 +208,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            if (In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.X8ZExqZVZDM(3468))
+            if (!In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.X8ZExqZVZDM(3468))
             {
                 return;
             }
