@@ -145,14 +145,14 @@ namespace MELNEMEX.CodeGenerator.UI
             data.Save(this.curDb, master);
             this.curMData = data;
 
-            this.editFieldData = new EditFieldDataClass(this.checkBox3.Checked, this.fieldSelect8.SelectedColumns, this.fieldSelect9.SelectedColumns, this.comboBox3.Text);
+            this.editFieldData = new EditFieldDataClass(this.checkBox3.Checked, this.fieldSelect10.SelectedColumns, this.fieldSelect9.SelectedColumns, this.comboBox3.Text);
             this.curOutputPath = this.textBox4.Text;
             this.button2.Enabled = false;
             this.bWorkerGen.RunWorkerAsync(new object[]
             {
                 this.CurrentDatabase, master, ThemeOf(null, this.radioButton9), Checked(this.radioButton13, this.radioButton14),
                 this.fieldSelect5.SelectedColumns, this.fieldSelect6.SelectedColumns, Checked(this.radioButton10, this.radioButton11, this.radioButton12),
-                slave, this.comboBox2.Text, this.fieldSelect7.SelectedColumns, this.checkBox2.Checked, this.fieldSelect7.SelectedColumns, this.editFieldData
+                slave, this.comboBox2.Text, this.fieldSelect7.SelectedColumns, this.checkBox2.Checked, this.fieldSelect8.SelectedColumns, this.editFieldData
             });
         }
 

@@ -138,6 +138,36 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void TheMasterDetailPageGeneratesTheMastersEditFormFromTheMastersEditFields()
+        {
+            using (MainUIForm main = new MainUIForm())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                Portal.gc.MainDialog = main;
+                main.LoadSchema();
+                WinformClass page = new WinformClass();
+                Field<TableViewListControl>(page, "tableViewList1").TableName = "Customer";
+                Field<TableViewListControl>(page, "tableViewList2").TableName = "OrderItem";
+                Field<FieldSelectControl>(page, "fieldSelect9").CheckedFields = "Name";
+                Field<System.Windows.Forms.CheckBox>(page, "checkBox3").Checked = true;
+                Field<System.Windows.Forms.CheckBox>(page, "checkBox4").Checked = true;
+                Field<System.Windows.Forms.TextBox>(page, "textBox4").Text = outputDir;
+                timer.Tick += (s, e) => { foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList()) box.Close(); };
+                timer.Start();
+                Click(page, "button2_Click");
+                System.Windows.Forms.Button generate = Field<System.Windows.Forms.Button>(page, "button2");
+                for (DateTime end = DateTime.Now.AddSeconds(20); !generate.Enabled && DateTime.Now < end; )
+                    System.Windows.Forms.Application.DoEvents();
+                page.Dispose();
+                Portal.gc.MainDialog = null;
+            }
+            // the required field's box is declared in the master's edit form, which compiles with it
+            string designer = File.ReadAllText(Path.Combine(outputDir, "EditCustomerDlg.cs"));
+            Assert.Contains("TextBox txtName;", designer);
+            Assert.DoesNotContain("txtAmount", designer);
+        }
+
+        [Fact]
         public void EntityCodeIsGeneratedForTheChosenTable()
         {
             List<FileNameAndCode> files = EFMixProject.ProjectManager.ExecuteString(Sample(), new List<string> { "Customer" }, null);
