@@ -73,6 +73,9 @@ namespace MELNEMEX.StaffData.UI
             };
             this.grid.DataError += delegate(object sender, DataGridViewDataErrorEventArgs e)
             {
+                // the wrong value is dropped before the message, whose box takes the focus: a grid left while its cell
+                // still held it would commit it again and tell the error again, without end
+                this.grid.CancelEdit();
                 MessageDxUtil.ShowTips(string.Format("“{0}”的值不正确", this.grid.Columns[e.ColumnIndex].HeaderText));
                 e.Cancel = true;
             };
