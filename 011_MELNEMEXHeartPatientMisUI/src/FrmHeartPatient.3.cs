@@ -159,10 +159,13 @@ namespace MELNEMEX.HeartPatientMis.UI
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.AddCondition("TheHospitalNum", this.hospitalNoEdit.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Person17", this.typeComboBox.Text.Trim(), SqlOperator.Like);
-                sc.AddNumberCondition("PatientName", this.nameEdit, this.cardNoEdit);
-                sc.AddDateCondition("BirthDateStart", this.startDateEdit, this.endDateEdit);
+                // Each box searches the t_HeartPatient column it stands for: the hospital number,
+                // the name, the card number and the date range of entering the ICU (the type box
+                // has no column in the register).
+                sc.AddCondition("IDNumber", this.hospitalNoEdit.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", this.nameEdit.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("IdentityCard", this.cardNoEdit.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("EnterICUDate", this.startDateEdit, this.endDateEdit);
             }
 
             // The stored condition is only rebuilt from the search box fields when searchCondition

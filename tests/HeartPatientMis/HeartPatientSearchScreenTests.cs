@@ -44,6 +44,29 @@ namespace Enterprise.Tests.HeartPatientMis
         }
 
         [Fact]
+        public void TheRegistersQuickSearchFindsByHospitalNumberNameAndCard()
+        {
+            HeartPatientDataTests.FreshTables();
+            HeartPatient bll = BLLFactory<HeartPatient>.Instance;
+            bll.Insert(new HeartPatientInfo { Name = "patient 1", IDNumber = "100", IdentityCard = "C1" });
+            bll.Insert(new HeartPatientInfo { Name = "patient 2", IDNumber = "200", IdentityCard = "C2" });
+
+            using (FrmHeartPatient form = new FrmHeartPatient())
+            {
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "gridPager");
+                Field<TextEdit>(form, "hospitalNoEdit").Text = "200";
+                Field<TextEdit>(form, "nameEdit").Text = "patient";
+                Click(form, "OnResetSearchClick");
+                Assert.Equal("patient 2", ((System.Collections.Generic.IList<HeartPatientInfo>)pager.DataSource).Single().Name);
+
+                Field<TextEdit>(form, "hospitalNoEdit").Text = "";
+                Field<TextEdit>(form, "cardNoEdit").Text = "C1";
+                Click(form, "OnResetSearchClick");
+                Assert.Equal("patient 1", ((System.Collections.Generic.IList<HeartPatientInfo>)pager.DataSource).Single().Name);
+            }
+        }
+
+        [Fact]
         public void TheScreenListsSearchesAndAddsPatients()
         {
             // the dictionaries that the screen's and the dialog's combos read are in the Starter's schema
