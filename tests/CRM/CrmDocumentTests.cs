@@ -113,9 +113,9 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal(2, export.Rows.Count);
                 Assert.Contains("客户名称", export.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
 
-                // a row under the export's captions goes back in as a new document of the named customer
+                // a row of the export goes back in as a new document of the customer it names
                 DataRow row = export.Rows[0];
-                row["客户名称"] = customer.Name;
+                Assert.Equal(customer.Name, row["客户名称"]);
                 row["档案编号"] = "DA-9";
                 Assert.True((bool)Invoke(form, "ImportRow", row));
                 FileDataInfo imported = BLLFactory<FileData>.Instance.GetAll().Single(f => f.HandNo == "DA-9");

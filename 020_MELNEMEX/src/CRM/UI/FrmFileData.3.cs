@@ -173,7 +173,11 @@ namespace MELNEMEX.CRM.UI
             string condition = GetCondition();
             // Export uses the same condition as the search but fetches all matching records, not
             // just the current page.
-            this.Pf3R4Luga2.AllToExport = BLLFactory<FileData>.Instance.Find(condition, null);
+            System.Data.DataTable table = BLLFactory<FileData>.Instance.FindToDataTable(condition, null);
+            // The file names the customer under 客户名称, as the list shows it and as the import looks it up.
+            foreach (System.Data.DataRow row in table.Rows)
+                row["Customer_ID"] = BLLFactory<Customer>.Instance.GetCustomerName(row["Customer_ID"].ToString(), null);
+            this.Pf3R4Luga2.AllToExport = table;
         }
         #endregion Pager_OnStartExport 导出
 
