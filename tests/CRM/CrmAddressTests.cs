@@ -57,6 +57,13 @@ namespace Enterprise.Tests.CRM
             }
         }
 
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+                foreach (Control control in new[] { child }.Concat(All(child)))
+                    yield return control;
+        }
+
         [Fact]
         public void ThePersonalGroupTreeShowsTheUsersGroupsAndAGroupListsItsMembers()
         {
@@ -80,9 +87,29 @@ namespace Enterprise.Tests.CRM
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
                 Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(group));
                 Assert.Equal(new[] { "amy" }, Names(pager));
-                // the root node of the personal entries lists them all again
+                // the root node of the personal entries lists them all again, and its export writes them all
                 Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes[0]));
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
+                tree.SelectedNode = tree.Nodes[0];
+                string file = System.IO.Path.GetFullPath("Address通讯录.xls");
+                System.IO.File.Delete(file);
+                using (Timer save = new Timer { Interval = 200 })
+                {
+                    // the save dialog saves under its proposed name (in the working folder); the question to open the file is answered No
+                    save.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+                        {
+                            if (open.Text == "保存Excel")
+                                All(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                            else
+                                open.DialogResult = DialogResult.No;
+                        }
+                    };
+                    save.Start();
+                    Click(form, "btnExport_Click");
+                }
+                Assert.Equal(2, AsposeExcelTools.ExcelToDataTable(file).Rows.Count);
             }
         }
 

@@ -30,8 +30,8 @@ namespace MELNEMEX.CRM.UI
             string where = AJsE5fs59rH();
             List<AddressInfo> list = new List<AddressInfo>();
             TreeNode selectedNode = this.HrBEPcPOhLl.SelectedNode;
-            // Selecting the "org" or "con" node while the flag is set matches neither branch, so
-            // the list stays empty and only the header row is written.
+            // The "con" node sets the flag and matches neither branch, so the list stays empty and
+            // only the header row is written; the "org" root clears the flag.
             if (!WiiEPRHUw5r || selectedNode == null)
             {
                 // Without a group selection the export uses the same where clause as the list, so
@@ -165,6 +165,7 @@ namespace MELNEMEX.CRM.UI
             // The two root nodes are told apart by their names ("org", "con"); group nodes have none.
             if (e.Node.Name == "org")
             {
+                WiiEPRHUw5r = false;
                 FlJEPZBcS05 = "";
                 ROXE5Te52p5();
             }
