@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Pager.Entity;
 
@@ -212,18 +213,7 @@ namespace MELNEMEX.Pager.WinControl
         {
             if (dataGridView1.Columns.Count == 0)
                 return;
-            List<string> display = new List<string>();
-            if (!string.IsNullOrEmpty(DisplayColumns))
-            {
-                foreach (string field in DisplayColumns.Split(new[] { ',', ';', '|' }, StringSplitOptions.RemoveEmptyEntries))
-                    display.Add(field.Trim());
-            }
-            // a list that names none of the data's fields shows them all
-            bool anyKnown = false;
-            foreach (DataGridViewColumn column in dataGridView1.Columns)
-                anyKnown |= display.Exists(f => string.Equals(f, string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, StringComparison.OrdinalIgnoreCase));
-            if (!anyKnown)
-                display.Clear();
+            List<string> display = DisplayFields(dataGridView1.Columns.Cast<DataGridViewColumn>().Select(c => string.IsNullOrEmpty(c.DataPropertyName) ? c.Name : c.DataPropertyName));
             foreach (DataGridViewColumn column in dataGridView1.Columns)
             {
                 string name = string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName;
@@ -239,6 +229,21 @@ namespace MELNEMEX.Pager.WinControl
                 foreach (DataGridViewColumn column in dataGridView1.Columns)
                     if (string.Equals(field, string.IsNullOrEmpty(column.DataPropertyName) ? column.Name : column.DataPropertyName, StringComparison.OrdinalIgnoreCase))
                         try { column.DisplayIndex = dataGridView1.Columns.Count; } catch (ArgumentOutOfRangeException) { column.DisplayIndex = dataGridView1.Columns.Count - 1; }
+        }
+
+        /// <summary>The fields that DisplayColumns names, in its order; none (every field shows) when it names none of these.</summary>
+        private List<string> DisplayFields(IEnumerable<string> fields)
+        {
+            List<string> display = new List<string>();
+            if (!string.IsNullOrEmpty(DisplayColumns))
+            {
+                foreach (string field in DisplayColumns.Split(new[] { ',', ';', '|' }, StringSplitOptions.RemoveEmptyEntries))
+                    display.Add(field.Trim());
+            }
+            // a list that names none of the data's fields shows them all
+            if (!fields.Any(name => display.Exists(f => string.Equals(f, name, StringComparison.OrdinalIgnoreCase))))
+                display.Clear();
+            return display;
         }
 
         /// <summary>The table that an export writes: AllToExport when the screen set it, else the rows on screen.</summary>
@@ -270,12 +275,13 @@ namespace MELNEMEX.Pager.WinControl
                     }
                 }
             }
-            // export only the display columns, under their captions
+            // export only the columns that the grid shows, under their captions
             DataTable export = new DataTable(PrintTitle ?? "");
             List<DataColumn> columns = new List<DataColumn>();
+            List<string> display = DisplayFields(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             foreach (DataColumn column in table.Columns)
             {
-                if (!string.IsNullOrEmpty(DisplayColumns) && Array.FindIndex(DisplayColumns.Split(','), f => string.Equals(f.Trim(), column.ColumnName, StringComparison.OrdinalIgnoreCase)) < 0)
+                if (display.Count > 0 && !display.Exists(f => string.Equals(f, column.ColumnName, StringComparison.OrdinalIgnoreCase)))
                     continue;
                 string alias;
                 string caption = columnNameAlias.TryGetValue(column.ColumnName, out alias) && !string.IsNullOrEmpty(alias) ? alias : column.ColumnName;
