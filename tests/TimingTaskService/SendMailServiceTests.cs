@@ -91,6 +91,10 @@ namespace Enterprise.Tests.TimingTaskService
         public void ReceivedMailIsStoredWithItsAttachmentAndThenDeletedFromTheServer()
         {
             ResetDatabase();
+            // the timing service's own schema (emailporter.sql, shipped as TimingTaskService.sql) in place of the Starter's
+            foreach (string table in new[] { "TB_MailConfig", "TB_MailUnifiedConfig", "TB_MailSend", "TB_MailAttach", "TB_MailReceive", "TB_FileUpload" })
+                BLLFactory<MailSend>.Instance.SqlExecute("DROP TABLE IF EXISTS " + table);
+            BLLFactory<MailSend>.Instance.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "emailporter.sql")));
             int configId = AddMailbox();
             // the setting AttachmentUrl of the tests' config names this folder
             Directory.CreateDirectory("/tmp/enterprise-attach");
