@@ -1,3 +1,7 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
 namespace MELNEMEX.Pager.WinControl
 {
     /// <summary>
@@ -6,5 +10,15 @@ namespace MELNEMEX.Pager.WinControl
     /// </summary>
     public partial class WinGridView : WinGridViewPager
     {
+        public WinGridView()
+        {
+            // no search counts the rows: the pager bar counts those bound, all on one page
+            dataGridView1.DataSourceChanged += delegate
+            {
+                IList rows = ListBindingHelper.GetList(dataGridView1.DataSource) as IList;
+                PagerInfo.RecordCount = rows == null ? 0 : rows.Count;
+                PagerInfo.PageSize = Math.Max(PagerInfo.PageSize, PagerInfo.RecordCount);
+            };
+        }
     }
 }
