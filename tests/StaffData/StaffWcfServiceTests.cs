@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel;
 using MELNEMEX.Framework.ControlUtil;
+using MELNEMEX.Framework.ControlUtil.Facade;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.StaffData.Facade;
 using MELNEMEX.StaffData.WCFLibrary;
@@ -34,6 +35,13 @@ namespace Enterprise.Tests.StaffData
                 Assert.Equal(new[] { "A", "B" }, rows.ConvertAll(r => r.School).ToArray());
                 Assert.True(caller.UpdateTwoSeq(first.ID, second.ID));
                 Assert.Equal(3, BLLFactory<MELNEMEX.StaffData.BLL.StaffStudy>.Instance.FindByID(first.ID).Seq);
+
+                // the Starter's config (its App.config) carries the same endpoint, for CallerType wcf
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "024_MELNEMEXFramework", "App.config")))
+                    dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+                IStaffStudyService starter = new CustomClientChannel<IStaffStudyService>("WSHttpBinding_IStaffStudyService", Path.Combine(dir, "024_MELNEMEXFramework", "App.config")).CreateChannel();
+                Assert.Equal(2, starter.Find2(string.Format("Staff_ID='{0}'", staffId), "StartDate").Count);
                 host.Close();
             }
         }
