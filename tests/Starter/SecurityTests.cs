@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
+using DevExpress.XtraEditors;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Security.BLL;
 using MELNEMEX.Security.Entity;
 using Xunit;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.Starter
 {
@@ -65,6 +68,20 @@ namespace Enterprise.Tests.Starter
             Assert.Contains(adminMenus, m => m.FunctionId == "Security");
             Assert.DoesNotContain(clerkMenus, m => m.FunctionId == "Security");
             Assert.Contains(clerkMenus, m => m.WinformType.StartsWith("MELNEMEX.Framework.Starter.FrmFirst"));
+        }
+
+        [Fact]
+        public void TheOperationLogsButtonsStandInsideItsListPanel()
+        {
+            StarterDatabase.Reset();
+            MELNEMEX.Security.UI.Portal.gc.SetLoginUser(BLLFactory<User>.Instance.VerifyUser("admin", "admin"));
+            using (MELNEMEX.Security.UI.FrmOperationLog form = new MELNEMEX.Security.UI.FrmOperationLog { Size = new Size(1280, 900) })
+            {
+                form.Show();
+                System.Windows.Forms.Control panel = Field<SplitContainerControl>(form, "splitContainerControl1").Panel2;
+                foreach (string button in new[] { "Button_Query", "Button_export", "btnNormalQuery" })
+                    Assert.True(panel.ClientRectangle.Contains(Field<SimpleButton>(form, button).Bounds), button);
+            }
         }
     }
 }

@@ -128,7 +128,13 @@ namespace DevExpress.XtraEditors
             if (total <= 0) return;
             int max = total - SplitterWidth - Panel2MinSize;
             int d = Math.Max(Panel1MinSize, Math.Min(splitterPosition, max));
-            try { if (d > 0 && SplitterDistance != d) SplitterDistance = d; } catch (InvalidOperationException) { } catch (ArgumentException) { }
+            if (d <= 0 || SplitterDistance == d) return;
+            // before the first showing the panels take their designed sizes: their children keep their designed places
+            // (Mono anchors them to the panels' small default sizes otherwise)
+            bool designing = !IsHandleCreated;
+            if (designing) { Panel1.SuspendLayout(); Panel2.SuspendLayout(); }
+            try { SplitterDistance = d; } catch (InvalidOperationException) { } catch (ArgumentException) { }
+            if (designing) { Panel1.ResumeLayout(false); Panel2.ResumeLayout(false); }
         }
 
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); ApplySplitter(); }
