@@ -305,8 +305,9 @@ namespace MELNEMEX.Framework.ControlUtil
 
         private void WriteLog(T obj, string operationType, DbTransaction trans, string note = null)
         {
+            // a delete carries no entity: it is made by the user logged in to this program
             if (OnOperationLog != null)
-                OnOperationLog(obj is BaseEntity ? ((BaseEntity)(object)obj).CurrentLoginUserId : null, tableName, operationType, note ?? string.Format("{0}: {1}", operationType, tableName), trans);
+                OnOperationLog(obj is BaseEntity ? ((BaseEntity)(object)obj).CurrentLoginUserId : (MELNEMEX.Framework.Commons.AppSession.LoginSession as MELNEMEX.Framework.BaseUI.LoginUserInfo)?.ID, tableName, operationType, note ?? string.Format("{0}: {1}", operationType, tableName), trans);
         }
         #endregion
 
