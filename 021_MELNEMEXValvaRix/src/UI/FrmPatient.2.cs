@@ -234,8 +234,7 @@ namespace MELNEMEX.ValvaRix.UI
                 return;
             }
 
-            // The pager raises its events as the sender; the rows are then those of its grid.
-            DataGridView grid = sender as DataGridView ?? gridPager.dataGridView1;
+            DataGridView grid = sender as DataGridView;
 
             foreach (DataGridViewRow dr in grid.SelectedRows)
             {

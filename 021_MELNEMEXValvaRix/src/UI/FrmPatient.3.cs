@@ -23,8 +23,7 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
         private void EditSelectedTumors(object sender, EventArgs e)
         {
-            // The pager raises its events as the sender; the rows are then those of its grid.
-            DataGridView view = sender as DataGridView ?? gridPager.dataGridView1;
+            DataGridView view = sender as DataGridView;
             // Every selected row opens its own modal edit dialog in turn. After each OK the grid
             // is rebound, but the loop keeps walking the SelectedRows collection it took at the
             // start.
