@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -97,6 +98,31 @@ namespace Enterprise.Tests.HeartPatientMis
                 HeartPatientInfo added = bll.GetAll().Single(p => p.Name == "patient 3");
                 Assert.Equal("300", added.IDNumber);
             }
+        }
+
+        [Fact]
+        public void TheDiseasesTickedInTheDialogsDropDownAreSaved()
+        {
+            Enterprise.Tests.Starter.StarterDatabase.Reset();
+            HeartPatientDataTests.FreshTables();
+            // the dictionary type that the dialog's 心血管疾病 list reads
+            BLLFactory<MELNEMEX.Dictionary.BLL.DictData>.Instance.SqlExecute("INSERT INTO TB_DictType (ID, PID, Name) VALUES ('T0', '-1', '0');"
+                + "INSERT INTO TB_DictData (ID, DictType_ID, Name, Value, Seq) VALUES ('D1', 'T0', 'angina', 'angina', '1'), ('D2', 'T0', 'infarct', 'infarct', '2');");
+            using (FrmEditHeartPatient dialog = new FrmEditHeartPatient())
+            {
+                dialog.Show();
+                Field<ComboBoxEdit>(dialog, "comboBoxEdit18").Text = "ICU";
+                Field<TextEdit>(dialog, "patientNameEdit").Text = "patient 4";
+                Field<TextEdit>(dialog, "idNumberEdit").Text = "400";
+                CheckedComboBoxEdit diseases = Field<CheckedComboBoxEdit>(dialog, "checkedComboBoxEdit2");
+                diseases.ShowPopup();
+                // the list as the user sees it in the drop-down: its rows from the top
+                CheckedListBox list = (CheckedListBox)Field<ToolStripDropDown>(diseases, "drop").GetChildAtPoint(new Point(5, 5));
+                list.SetItemChecked(list.IndexFromPoint(5, list.ItemHeight + 5), true);
+                Application.DoEvents();
+                ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            }
+            Assert.Equal("infarct", BLLFactory<HeartPatient>.Instance.GetAll().Single(p => p.Name == "patient 4").Cardiovascular);
         }
     }
 }

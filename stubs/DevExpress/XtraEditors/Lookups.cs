@@ -70,6 +70,7 @@ namespace DevExpress.XtraEditors
         {
             if (Properties.ReadOnly) return;
             drop.Items[0].Size = new Size(Math.Max(Width, 150), Math.Min(200, Math.Max(40, list.ItemHeight * (list.Items.Count + 1))));
+            list.Bounds = new Rectangle(Point.Empty, drop.Items[0].Size); // Mono leaves the list where the host's former size put it
             drop.Show(this, new Point(0, Height));
         }
 
