@@ -101,7 +101,7 @@ namespace Enterprise.Tests.HeartPatientMis
         }
 
         [Fact]
-        public void TheDiseasesTickedInTheDialogsDropDownAreSaved()
+        public void TheDiseasesTickedInTheDialogsDropDownAndADateTypedAreSaved()
         {
             Enterprise.Tests.Starter.StarterDatabase.Reset();
             HeartPatientDataTests.FreshTables();
@@ -120,9 +120,13 @@ namespace Enterprise.Tests.HeartPatientMis
                 CheckedListBox list = (CheckedListBox)Field<ToolStripDropDown>(diseases, "drop").GetChildAtPoint(new Point(5, 5));
                 list.SetItemChecked(list.IndexFromPoint(5, list.ItemHeight + 5), true);
                 Application.DoEvents();
+                // a date typed into the 心脏骤停时间 box
+                Field<DateEdit>(dialog, "birthDateEdit").Controls.OfType<TextBox>().Single().Text = "2025-3-7";
                 ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
             }
-            Assert.Equal("infarct", BLLFactory<HeartPatient>.Instance.GetAll().Single(p => p.Name == "patient 4").Cardiovascular);
+            HeartPatientInfo saved = BLLFactory<HeartPatient>.Instance.GetAll().Single(p => p.Name == "patient 4");
+            Assert.Equal("infarct", saved.Cardiovascular);
+            Assert.Equal(new System.DateTime(2025, 3, 7), saved.HeartStop);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress.XtraEditors editors (DevExpress WinForms, not served by any registry): each editor
 // is a small container around its Windows Forms counterpart (TextEdit around a TextBox, ComboBoxEdit around a
-// ComboBox, DateEdit around a DateTimePicker, CheckEdit around a CheckBox, SpinEdit around a NumericUpDown ...),
+// ComboBox, DateEdit around a TextBox with its own calendar drop-down, CheckEdit around a CheckBox, SpinEdit around a NumericUpDown ...),
 // with only the members that the suite calls. EditValue is the value the editor holds.
 using System;
 using System.Collections.Generic;
@@ -321,17 +321,20 @@ namespace DevExpress.XtraEditors
     /// <summary>A date editor on a DateTimePicker; an empty value shows blank and reads back as null.</summary>
     public partial class DateEdit : PopupBaseEdit
     {
-        bool isNull = true;
+        readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 18, Margin = Padding.Empty };
+        readonly CalendarView calendar = new CalendarView();
+        readonly ToolStripDropDown drop = new ToolStripDropDown { Padding = Padding.Empty };
         public DateEdit()
         {
-            Picker.ValueChanged += (s, e) => { if (updating) return; isNull = false; ApplyFormat(); OnEditValueChanged(); };
-            Picker.KeyDown += (s, e) => { if ((e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !Properties.ReadOnly) { EditValue = null; e.Handled = true; } };
-            ApplyFormat();
+            Controls.Add(dropButton); dropButton.SendToBack(); InnerControl.BringToFront();
+            dropButton.Click += (s, e) => ShowPopup();
+            dropButton.Paint += (s, e) => ControlPaint.DrawComboButton(e.Graphics, dropButton.ClientRectangle, dropButton.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            drop.Items.Add(new ToolStripControlHost(calendar) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = calendar.Size });
+            calendar.Picked += (s, e) => { drop.Close(); SetDate(calendar.Selected.Date + (Parse(TextBox.Text)?.TimeOfDay ?? TimeSpan.Zero)); };
+            TextBox.Leave += (s, e) => SetDate(Parse(TextBox.Text));
         }
-        protected override Control CreateInnerControl() => new DateTimePicker { Format = DateTimePickerFormat.Custom, ShowUpDown = false };
         protected override RepositoryItem CreateProperties() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
-        protected DateTimePicker Picker => (DateTimePicker)InnerControl;
 
         string FormatString
         {
@@ -345,47 +348,84 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        void ApplyFormat() { Picker.CustomFormat = isNull ? " " : FormatString; }
-        protected override void OnPropertiesChanged() { base.OnPropertiesChanged(); Picker.Enabled = !Properties.ReadOnly; ApplyFormat(); }
+        protected override void OnPropertiesChanged() { base.OnPropertiesChanged(); dropButton.Enabled = !Properties.ReadOnly; }
+
+        /// <summary>The date of the text typed (in the display format or any the culture reads), or null.</summary>
+        DateTime? Parse(string text)
+        {
+            DateTime d;
+            if (DateTime.TryParseExact(text, FormatString, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) || DateTime.TryParse(text, out d))
+                return d < DateTimePicker.MinimumDateTime || d > DateTimePicker.MaximumDateTime ? (DateTime?)null : d;
+            return null;
+        }
+
+        public override void ShowPopup()
+        {
+            if (Properties.ReadOnly) return;
+            calendar.Show(Parse(TextBox.Text) ?? DateTime.Today);
+            drop.Show(this, new Point(0, Height));
+        }
 
         public override object EditValue
         {
-            get => isNull ? null : (object)Picker.Value;
-            set
-            {
-                DateTime d;
-                if (value == null || value == DBNull.Value || (value is string s && !DateTime.TryParse(s, out d))) SetDate(null);
-                else if (value is DateTime dt) SetDate(dt);
-                else if (DateTime.TryParse(value.ToString(), out d)) SetDate(d);
-                else SetDate(null);
-            }
+            get => Parse(TextBox.Text);
+            set => SetDate(value == null || value == DBNull.Value ? null : value is DateTime dt ? dt : Parse(value.ToString()));
         }
 
         void SetDate(DateTime? d)
         {
-            bool changed;
-            updating = true;
-            try
-            {
-                if (d == null || d.Value < DateTimePicker.MinimumDateTime || d.Value > DateTimePicker.MaximumDateTime) { changed = !isNull; isNull = true; }
-                else { changed = isNull || Picker.Value != d.Value; isNull = false; Picker.Value = d.Value; }
-                ApplyFormat();
-            }
-            finally { updating = false; }
-            if (changed) OnEditValueChanged();
+            if (d != null && (d.Value < DateTimePicker.MinimumDateTime || d.Value > DateTimePicker.MaximumDateTime)) d = null;
+            TextBox.Text = d == null ? "" : d.Value.ToString(FormatString, CultureInfo.InvariantCulture);
         }
 
         /// <summary>The date held, or DateTime.MinValue when empty.</summary>
         public DateTime DateTime
         {
-            get => isNull ? DateTime.MinValue : Picker.Value;
+            get => Parse(TextBox.Text) ?? DateTime.MinValue;
             set => SetDate(value);
         }
 
         public override string Text
         {
-            get => isNull ? "" : Picker.Value.ToString(FormatString, CultureInfo.InvariantCulture);
+            get => TextBox.Text;
             set => EditValue = value;
+        }
+
+        /// <summary>The month of the drop-down, drawn here (Mono's MonthCalendar draws no days): the month with its
+        /// arrows, the day names, six weeks of days; a click on a day picks it.</summary>
+        class CalendarView : Control
+        {
+            const int W = 30, H = 20;
+            DateTime month;
+            public DateTime Selected;
+            public event EventHandler Picked;
+            public CalendarView() { Size = new Size(7 * W, 8 * H); BackColor = SystemColors.Window; DoubleBuffered = true; }
+            DateTime First => month.AddDays(-(int)month.DayOfWeek);
+            public void Show(DateTime date) { Selected = date; month = new DateTime(date.Year, date.Month, 1); Invalidate(); }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                TextRenderer.DrawText(e.Graphics, "<", Font, new Rectangle(0, 0, W, H), ForeColor);
+                TextRenderer.DrawText(e.Graphics, month.ToString("yyyy-MM"), Font, new Rectangle(W, 0, 5 * W, H), ForeColor);
+                TextRenderer.DrawText(e.Graphics, ">", Font, new Rectangle(6 * W, 0, W, H), ForeColor);
+                for (int i = 0; i < 7; i++)
+                    TextRenderer.DrawText(e.Graphics, CultureInfo.CurrentCulture.DateTimeFormat.ShortestDayNames[i], Font, new Rectangle(i * W, H, W, H), SystemColors.GrayText);
+                for (int i = 0; i < 42; i++)
+                {
+                    DateTime day = First.AddDays(i);
+                    var r = new Rectangle(i % 7 * W, (i / 7 + 2) * H, W, H);
+                    if (day == Selected.Date) e.Graphics.FillRectangle(SystemBrushes.Highlight, r);
+                    TextRenderer.DrawText(e.Graphics, day.Day.ToString(), Font, r, day == Selected.Date ? SystemColors.HighlightText : day.Month == month.Month ? ForeColor : SystemColors.GrayText);
+                }
+            }
+
+            protected override void OnMouseClick(MouseEventArgs e)
+            {
+                int col = Math.Min(6, e.X / W), row = e.Y / H;
+                if (row == 0 && col != 0 && col != 6) return;
+                if (row == 0) { month = month.AddMonths(col == 0 ? -1 : 1); Invalidate(); }
+                else if (row >= 2) { Selected = First.AddDays((row - 2) * 7 + col); Picked?.Invoke(this, EventArgs.Empty); }
+            }
         }
     }
 
