@@ -71,6 +71,12 @@ namespace Enterprise.Tests.CRM
         public void DocumentsAreAddedEditedAndDeletedThroughTheList()
         {
             CustomerInfo customer = NewDocuments();
+            // each caption of the dialog stands beside the box it names
+            using (FrmEditFileData dialog = new FrmEditFileData())
+            {
+                Assert.Equal("相关客户", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutCustomerName").Text);
+                Assert.Equal("编号", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutCode").Text);
+            }
             using (FrmFileData form = new FrmFileData())
             using (Timer timer = AnswerDialogs(form, customer, "DA-3"))
             {

@@ -128,6 +128,9 @@ namespace Enterprise.Tests.CRM
                 dialog.InitFunction((LoginUserInfo)Cache.Instance["LoginUserInfo"], (Dictionary<string, string>)Cache.Instance["FunctionDict"]);
                 dialog.Show();
                 Assert.True(Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemSelectCustomer").Visible);
+                // each caption stands beside the box it names
+                Assert.Equal("联系电话", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactPhone").Text);
+                Assert.Equal("联系人手机", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactMobile").Text);
                 // the pick shows the customer; the new number made after it reads hidden strings and fails
                 Assert.ThrowsAny<Exception>(() => Click(dialog, "btnSelectCustomer_Click"));
                 Assert.Equal(customer.Name, Field<TextEdit>(dialog, "txtCustomer").Text);

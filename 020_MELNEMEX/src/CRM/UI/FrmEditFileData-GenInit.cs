@@ -245,7 +245,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutCustomerName.Location = new System.Drawing.Point(0, 0);
             this.layoutCustomerName.Name = "layoutFileCode";
             this.layoutCustomerName.Size = new System.Drawing.Size(590, 26);
-            this.layoutCustomerName.Text = "编号";
+            this.layoutCustomerName.Text = "相关客户";
             this.layoutCustomerName.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutCode
@@ -255,7 +255,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutCode.Location = new System.Drawing.Point(0, 26);
             this.layoutCode.Name = "layoutControlItem2";
             this.layoutCode.Size = new System.Drawing.Size(341, 24);
-            this.layoutCode.Text = "相关客户";
+            this.layoutCode.Text = "编号";
             this.layoutCode.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutAbstract
@@ -267,7 +267,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutAbstract.Name = "layoutPromotion";
             this.layoutAbstract.Size = new System.Drawing.Size(683, 221);
             this.layoutAbstract.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
-            this.layoutAbstract.Text = "相关单据";
+            this.layoutAbstract.Text = "摘要";
             this.layoutAbstract.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutNote
@@ -277,7 +277,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutNote.Location = new System.Drawing.Point(0, 271);
             this.layoutNote.Name = "layoutInfo";
             this.layoutNote.Size = new System.Drawing.Size(683, 101);
-            this.layoutNote.Text = "摘要";
+            this.layoutNote.Text = "备注";
             this.layoutNote.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutAttachment
@@ -307,7 +307,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutEditor.Location = new System.Drawing.Point(205, 401);
             this.layoutEditor.Name = "layoutCategory";
             this.layoutEditor.Size = new System.Drawing.Size(230, 24);
-            this.layoutEditor.Text = "种类";
+            this.layoutEditor.Text = "修改人";
             this.layoutEditor.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutEditTime

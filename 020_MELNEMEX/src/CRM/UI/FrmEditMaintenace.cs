@@ -718,7 +718,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemTitle.Location = new System.Drawing.Point(0, 105);
             this.layoutItemTitle.Name = "layoutItemTitle";
             this.layoutItemTitle.Size = new System.Drawing.Size(679, 24);
-            this.layoutItemTitle.Text = "工单号";
+            this.layoutItemTitle.Text = "标题";
             this.layoutItemTitle.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemContent
@@ -728,7 +728,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemContent.Location = new System.Drawing.Point(0, 129);
             this.layoutItemContent.Name = "layoutItemContent";
             this.layoutItemContent.Size = new System.Drawing.Size(679, 176);
-            this.layoutItemContent.Text = "备注";
+            this.layoutItemContent.Text = "内容";
             this.layoutItemContent.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemNote
@@ -738,7 +738,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemNote.Location = new System.Drawing.Point(0, 305);
             this.layoutItemNote.Name = "layoutItemNote";
             this.layoutItemNote.Size = new System.Drawing.Size(679, 60);
-            this.layoutItemNote.Text = "内容";
+            this.layoutItemNote.Text = "备注";
             this.layoutItemNote.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemEditor
@@ -748,7 +748,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemEditor.Location = new System.Drawing.Point(0, 418);
             this.layoutItemEditor.Name = "layoutItemEditor";
             this.layoutItemEditor.Size = new System.Drawing.Size(216, 24);
-            this.layoutItemEditor.Text = "附件：";
+            this.layoutItemEditor.Text = "最后修改人";
             this.layoutItemEditor.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemEditTime
@@ -778,7 +778,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemContactPhone.Location = new System.Drawing.Point(204, 52);
             this.layoutItemContactPhone.Name = "layoutItemContactPhone";
             this.layoutItemContactPhone.Size = new System.Drawing.Size(220, 29);
-            this.layoutItemContactPhone.Text = "联系人";
+            this.layoutItemContactPhone.Text = "联系电话";
             this.layoutItemContactPhone.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemCategory
@@ -788,7 +788,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemCategory.Location = new System.Drawing.Point(0, 81);
             this.layoutItemCategory.Name = "layoutItemCategory";
             this.layoutItemCategory.Size = new System.Drawing.Size(426, 24);
-            this.layoutItemCategory.Text = "联系人手机";
+            this.layoutItemCategory.Text = "类别";
             this.layoutItemCategory.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemAttachment
@@ -833,7 +833,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemContactMobile.Location = new System.Drawing.Point(424, 52);
             this.layoutItemContactMobile.Name = "layoutItemContactMobile";
             this.layoutItemContactMobile.Size = new System.Drawing.Size(255, 29);
-            this.layoutItemContactMobile.Text = "联系电话";
+            this.layoutItemContactMobile.Text = "联系人手机";
             this.layoutItemContactMobile.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemStatus
@@ -843,7 +843,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemStatus.Location = new System.Drawing.Point(426, 81);
             this.layoutItemStatus.Name = "layoutItemStatus";
             this.layoutItemStatus.Size = new System.Drawing.Size(253, 24);
-            this.layoutItemStatus.Text = "类别";
+            this.layoutItemStatus.Text = "状态";
             this.layoutItemStatus.TextSize = new System.Drawing.Size(60, 14);
             // 
             // emptySpaceItem1
