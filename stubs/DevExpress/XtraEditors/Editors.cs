@@ -318,7 +318,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Stands for the image combo box: the same as ComboBoxEdit here.</summary>
     public partial class ImageComboBoxEdit : ComboBoxEdit { }
 
-    /// <summary>A date editor on a DateTimePicker; an empty value shows blank and reads back as null.</summary>
+    /// <summary>A date editor on a text box with a month drop-down; an empty value shows blank and reads back as null.</summary>
     public partial class DateEdit : PopupBaseEdit
     {
         readonly Button dropButton = new Button { Dock = DockStyle.Right, Width = 18, Margin = Padding.Empty };
