@@ -194,7 +194,7 @@ namespace MELNEMEX.Security.UI
 
             sc.AddCondition(OperationLogAttribute.TableName, this.My_TextEdit_ModuleName.Text.Trim(), SqlOperator.Contains);
 
-            sc.AddCondition(OperationLogAttribute.OperationType, this.comboBoxEdit2.Text.Trim(), SqlOperator.Contains);
+            sc.AddCondition(OperationLog_.Level, this.comboBoxEdit2.Text.Trim(), SqlOperator.Contains);
 
             sc.AddDateCondition(OperationLogAttribute.CreateTime, dateEdit_WatchingStartTime, dateEdit_WatchingEndTime);
 

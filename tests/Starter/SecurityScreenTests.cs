@@ -39,5 +39,23 @@ namespace Enterprise.Tests.Starter
             Assert.Equal("1", log.User_ID);
             Assert.Equal("2", log.Company_ID);
         }
+
+        [Fact]
+        public void TheOperationLogsLevelBoxListsTheRowsOfTheLevelPicked()
+        {
+            StarterDatabase.Reset();
+            Portal.gc.SetLoginUser(BLLFactory<User>.Instance.VerifyUser("admin", "admin"));
+            BLLFactory<OperationLog>.Instance.Insert(new OperationLogInfo { Note = "a", OperationType = "增加", Level = "普通", Company_ID = "2" });
+            BLLFactory<OperationLog>.Instance.Insert(new OperationLogInfo { Note = "b", OperationType = "修改", Level = "重要", Company_ID = "2" });
+            using (FrmOperationLog form = new FrmOperationLog())
+            {
+                form.FormOnLoad();
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEdit2").SelectedItem = "重要";
+                Click(form, "btnSearch_Click");
+                WinGridViewPager list = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Assert.Equal(1, list.PagerInfo.RecordCount);
+                Assert.Equal("b", list.gridView1.GetRowCellDisplayText(0, "Note"));
+            }
+        }
     }
 }
