@@ -206,6 +206,29 @@ CREATE TABLE T_ACL_User (
   EditTime DATETIME
 );
 INSERT INTO T_ACL_User (ID, PID, HandNo, Name, Password, FullName, IsExpire, Dept_ID, Company_ID, SortCode, Deleted, Creator, CreateTime) VALUES (1, 0, '0001', 'admin', 'admin', '系统管理员', 0, '3', '2', '01', 0, 'admin', '2020-01-01 00:00:00');
+-- The organisations; the operation log reads the company name of the user who made the change from here.
+CREATE TABLE T_ACL_OU (
+  ID INTEGER PRIMARY KEY AUTOINCREMENT,
+  PID INTEGER,
+  HandNo TEXT,
+  Name TEXT,
+  SortCode TEXT,
+  Category TEXT,
+  Address TEXT,
+  OuterPhone TEXT,
+  InnerPhone TEXT,
+  Note TEXT,
+  Company_ID TEXT,
+  CompanyName TEXT,
+  Deleted INTEGER,
+  Enabled INTEGER,
+  Creator TEXT,
+  Creator_ID TEXT,
+  CreateTime DATETIME,
+  Editor TEXT,
+  Editor_ID TEXT,
+  EditTime DATETIME
+);
 -- The row the User data layer writes on each change of a user (Security module's operation log).
 CREATE TABLE T_ACL_OperationLog (
   ID INTEGER PRIMARY KEY AUTOINCREMENT,

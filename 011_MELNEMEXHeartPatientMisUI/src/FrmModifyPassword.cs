@@ -70,6 +70,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                     return;
                 }
                 info.Password = txtNewPassword.Text;
+                info.CurrentLoginUserId = login.ID.ToString();
                 if (BLLFactory<User>.Instance.Update(info, info.ID))
                 {
                     login.Password = info.Password;

@@ -51,7 +51,7 @@ namespace Enterprise.Tests.HeartPatientMis
         }
 
         [Fact]
-        public void ThePasswordIsChangedOnTheProgramsOwnSchema()
+        public void ThePasswordIsChangedOnTheProgramsOwnSchemaAndLoggedWithItsUser()
         {
             object previous = AppDomain.CurrentDomain.GetData("DataDirectory");
             string folder = Path.Combine(Path.GetTempPath(), "heart-" + Guid.NewGuid().ToString("N"));
@@ -73,6 +73,9 @@ namespace Enterprise.Tests.HeartPatientMis
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
                 Assert.Equal("new", users.FindByID(1).Password);
+                var log = Assert.Single(BLLFactory<OperationLog>.Instance.Find("TableName = 'T_ACL_User'"));
+                Assert.Equal("1", log.User_ID);
+                Assert.Equal("admin", log.LoginName);
             }
             finally
             {
