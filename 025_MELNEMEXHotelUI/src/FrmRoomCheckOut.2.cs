@@ -153,7 +153,7 @@ namespace MELNEMEX.Hotel.UI
 
                 // The logged total is the outstanding amount minus what was already paid. When
                 // checkBox5 is checked it becomes the negative of the labDeposit tag instead.
-                decimal total = ConsumerTotal - orderInfo.DepositMoney;
+                decimal total = ConsumerTotal - Convert.ToDecimal(labDeposit.Tag);
                 if (checkBox5.Checked)
                 {
                     total = -1 * Convert.ToDecimal(labDeposit.Tag);

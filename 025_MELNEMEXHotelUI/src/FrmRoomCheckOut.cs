@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
@@ -122,8 +123,10 @@ namespace MELNEMEX.Hotel.UI
             labAmount.Tag = ConsumerTotal;
             labHasPay.Text = hasPay.ToString("N2");
             labHasPay.Tag = hasPay;
-            labDeposit.Text = orderInfo.DepositMoney.ToString("N2");
-            labDeposit.Tag = orderInfo.DepositMoney;
+            // The deposit is that of every order the check-out settles (the group's).
+            decimal deposit = BLLFactory<Order>.Instance.GetRelatedOrders(roomInfo.RoomNo).Sum(o => o.DepositMoney);
+            labDeposit.Text = deposit.ToString("N2");
+            labDeposit.Tag = deposit;
             txtAmount.Text = ConsumerTotal.ToString("N2");
             txtAmount.Tag = ConsumerTotal;
             txtPay.Text = "0.00";

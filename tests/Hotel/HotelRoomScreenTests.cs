@@ -99,6 +99,23 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void GroupCheckOutCreditsTheDepositOfEveryOrderItSettles()
+        {
+            OrderInfo main = CheckIn("101", "101");
+            main.DepositMoney = 300;
+            BLLFactory<Order>.Instance.Update(main, main.ID);
+            CheckIn("102", "101");
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102");
+                Click(form, "FrmRoomCheckOut_Load");
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(300m, BLLFactory<RoomBill>.Instance.GetAll()[0].Deposit);
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });
