@@ -128,11 +128,15 @@ namespace MELNEMEX.Hotel.UI
                 }
                 else
                 {
-                       List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption(RoomInfo.RoomNo);
+                    // The stay of each order the check-out settles is billed.
+                    foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo))
+                    {
+                       List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption(related.RoomNo);
                        foreach (ConsumerListInfo item in consumer)
                        {
                            BLLFactory<ConsumerList>.Instance.Insert(item);
                        }
+                    }
                 }
                 // Every open order of the room's group is settled with it.
                 List<string> pcid = new List<string>();

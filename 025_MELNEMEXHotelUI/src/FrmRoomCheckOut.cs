@@ -159,12 +159,13 @@ namespace MELNEMEX.Hotel.UI
         {
             if (roomInfo == null) return 0;
             decimal sum = 0.0M;
-            // A group is settled together: the list holds the consumption of every open order of
-            // the selected room's group (the room's own order alone when it has no group).
+            // A group is settled together: the list holds the consumption and the stay of every open
+            // order of the selected room's group (the room's own order alone when it has no group).
             List<ConsumerListInfo> list = new List<ConsumerListInfo>();
             foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(roomInfo.RoomNo))
             {
                 list.AddRange(BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", related.ID)));
+                list.AddRange(BLLFactory<Room>.Instance.GetRoomConsumption(related.RoomNo));
             }
             // The list is cleared before refilling, so the grid only ever holds the selected
             // room's group's items.

@@ -116,6 +116,29 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void CheckOutBillsEachStayOnceBesideTheConsumption()
+        {
+            OrderInfo main = CheckIn("101", "101");
+            main.DiscountPrice = 180;
+            main.CreateDate = DateTime.Now.AddDays(-2);
+            BLLFactory<Order>.Instance.Update(main, main.ID);
+            OrderInfo other = CheckIn("102", "101");
+            other.DiscountPrice = 100;
+            BLLFactory<Order>.Instance.Update(other, other.ID);
+            BLLFactory<ConsumerList>.Instance.Insert(new ConsumerListInfo { Order_ID = main.ID, RoomNo = "101", ItemName = "毛巾", Price = 21, Quantity = 2, Amount = 42 });
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                form.txtPay.Text = "502";
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+            }
+            Assert.Equal(502m, BLLFactory<RoomBill>.Instance.GetAll()[0].Amount);
+            Assert.Equal(402m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + main.ID).Sum(c => c.Amount));
+            Assert.Equal(100m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + other.ID).Sum(c => c.Amount));
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });

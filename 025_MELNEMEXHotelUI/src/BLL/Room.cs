@@ -106,11 +106,19 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
-        /// 房间当前订单中的房费等非商品消费
+        /// 房间当前订单的房费（尚未保存）：入住时的房价乘以住的天数（至少一天）
         /// </summary>
         public List<ConsumerListInfo> GetRoomConsumption(string roomNo)
         {
-            return GetAllConsumption(roomNo).FindAll(c => string.IsNullOrEmpty(c.ItemNo));
+            OrderInfo order = BLLFactory<Order>.Instance.GetCurrentOrder(roomNo);
+            if (order == null)
+            {
+                return new List<ConsumerListInfo>();
+            }
+            int nights = Math.Max(1, (DateTime.Now.Date - order.CreateDate.Date).Days);
+            return new List<ConsumerListInfo> { new ConsumerListInfo { Order_ID = order.ID, RoomNo = roomNo, ItemType = "房费", ItemName = "房费",
+                Price = order.DiscountPrice, Discount = 1, DiscountPrice = order.DiscountPrice, Quantity = nights, Amount = order.DiscountPrice * nights,
+                BeginTime = order.CreateDate, EndTime = DateTime.Now, Waiter = "无" } };
         }
 
         /// <summary>
