@@ -16,7 +16,7 @@ namespace MELNEMEX.Hotel.UI
     public class FrmEditRoomType : EntityEditDialog<RoomTypeInfo>
     {
         public FrmEditRoomType()
-            : base(BLLFactory<RoomType>.Instance, "编辑客房类型", "Name", "类型名称", "Code", "类型编号", "Price", "房价", "DayPrice", "每天价格",
+            : base(BLLFactory<RoomType>.Instance, "编辑客房类型", "Name", "类型名称", "Code", "类型编号", "DayPrice", "每天价格",
                    "HourPrice", "钟点价格", "Deposit", "押金", "Note", "备注")
         {
         }

@@ -83,14 +83,14 @@ namespace MELNEMEX.Hotel.UI
                     RoomTypeInfo roomType =
                         (RoomTypeInfo)
                             BLLFactory<RoomType>.Instance.FindByName(selectedRooms[roomID].RoomType);
-                    orderInfo.OriginalPrice = roomType.Price;
+                    orderInfo.OriginalPrice = roomType.DayPrice;
                     double discountRate = 1;
                     RoomDiscountInfo roomDiscount = BLLFactory<RoomType>.Instance.GetRoomDiscount(roomType.Name, cmbCustomerType.Text);
                     if (roomDiscount != null)
                     {
                         discountRate = roomDiscount.DiscountRate;
                     }
-                    orderInfo.DiscountPrice = roomType.Price * Convert.ToDecimal(discountRate);
+                    orderInfo.DiscountPrice = roomType.DayPrice * Convert.ToDecimal(discountRate);
                     orderInfo.DiscountRate = Convert.ToDecimal(discountRate);
                     int orderID = BLLFactory<Order>.Instance.Insert2(orderInfo);
                     AddInitConsumers(orderID, orderInfo.RoomType, orderInfo.RoomNo);

@@ -64,7 +64,7 @@ namespace MELNEMEX.Hotel.UI
             List<RoomTypeInfo> roomTypes = BLLFactory<RoomType>.Instance.GetAll();
             foreach (RoomTypeInfo roomType in roomTypes)
             {
-                string text = string.Format("{0} {1}", roomType.Name, roomType.Price.ToString("F2"));
+                string text = string.Format("{0} {1}", roomType.Name, roomType.DayPrice.ToString("F2"));
                 TreeNode typeNode = new TreeNode(text, 0, 0);
                 this.tvRooms.Nodes.Add(typeNode);
                 // Only rooms whose status is Empty are listed under each type.
@@ -95,7 +95,7 @@ namespace MELNEMEX.Hotel.UI
                 item.SubItems.Add(key);
                 RoomTypeInfo roomType = BLLFactory<RoomType>.Instance.FindByName(this.selectedRooms[key].RoomType);
                 item.SubItems.Add(roomType.Name);
-                item.SubItems.Add(roomType.Price.ToString("F2"));
+                item.SubItems.Add(roomType.DayPrice.ToString("F2"));
                 // 1.0 means full price when no discount is set for this room type and customer
                 // type. For example, a price of 200.00 with a rate of 0.85 shows 170.00.
                 decimal discount = 1.0M;
@@ -107,7 +107,7 @@ namespace MELNEMEX.Hotel.UI
                     discount = Convert.ToDecimal(discountInfo.DiscountRate);
                 }
                 item.SubItems.Add(discount.ToString("F2"));
-                item.SubItems.Add((roomType.Price * discount).ToString("F2"));
+                item.SubItems.Add((roomType.DayPrice * discount).ToString("F2"));
                 item.Tag = this.selectedRooms[key];
                 this.lvRooms.Items.Add(item);
                 index++;

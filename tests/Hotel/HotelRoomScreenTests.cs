@@ -139,6 +139,22 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void GroupCheckInTakesTheRoomTypesNightlyPrice()
+        {
+            RoomTypeInfo type = BLLFactory<RoomType>.Instance.FindByName("标准间");
+            type.DayPrice = 150;
+            BLLFactory<RoomType>.Instance.Update(type, type.ID);
+            using (FrmEditRoomGroupOrder form = new FrmEditRoomGroupOrder())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "btnSave_Click");
+                Field<TextBox>(form, "txtName").Text = "Guest";
+                AnswerDialogs(() => Click(form, "btnConfirm_Click"), null);
+            }
+            Assert.Equal(150m, BLLFactory<Order>.Instance.GetCurrentOrder("101").DiscountPrice);
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });
@@ -162,10 +178,10 @@ namespace Enterprise.Tests.Hotel
             {
                 Invoke(form, "OnLoad", EventArgs.Empty);
                 form.Controls["txtName"].Text = "经济间";
-                form.Controls["txtPrice"].Text = "150";
+                form.Controls["txtDayPrice"].Text = "150";
                 typeof(EntityEditDialog<RoomTypeInfo>).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
-            Assert.Equal(150m, BLLFactory<RoomType>.Instance.FindByName("经济间").Price);
+            Assert.Equal(150m, BLLFactory<RoomType>.Instance.FindByName("经济间").DayPrice);
         }
 
         [Fact]
