@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
@@ -122,8 +123,10 @@ namespace MELNEMEX.Hotel.UI
             labAmount.Tag = ConsumerTotal;
             labHasPay.Text = hasPay.ToString("N2");
             labHasPay.Tag = hasPay;
-            labDeposit.Text = orderInfo.DepositMoney.ToString("N2");
-            labDeposit.Tag = orderInfo.DepositMoney;
+            // The deposit is that of every order the check-out settles (the group's).
+            decimal deposit = BLLFactory<Order>.Instance.GetRelatedOrders(roomInfo.RoomNo).Sum(o => o.DepositMoney);
+            labDeposit.Text = deposit.ToString("N2");
+            labDeposit.Tag = deposit;
             txtAmount.Text = ConsumerTotal.ToString("N2");
             txtAmount.Tag = ConsumerTotal;
             txtPay.Text = "0.00";
@@ -156,12 +159,13 @@ namespace MELNEMEX.Hotel.UI
         {
             if (roomInfo == null) return 0;
             decimal sum = 0.0M;
-            // A group is settled together: the list holds the consumption of every open order of
-            // the selected room's group (the room's own order alone when it has no group).
+            // A group is settled together: the list holds the consumption and the stay of every open
+            // order of the selected room's group (the room's own order alone when it has no group).
             List<ConsumerListInfo> list = new List<ConsumerListInfo>();
             foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(roomInfo.RoomNo))
             {
                 list.AddRange(BLLFactory<ConsumerList>.Instance.Find(string.Format("Order_ID={0}", related.ID)));
+                list.AddRange(BLLFactory<Room>.Instance.GetRoomConsumption(related.RoomNo));
             }
             // The list is cleared before refilling, so the grid only ever holds the selected
             // room's group's items.

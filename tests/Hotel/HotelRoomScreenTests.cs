@@ -99,6 +99,62 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void GroupCheckOutCreditsTheDepositOfEveryOrderItSettles()
+        {
+            OrderInfo main = CheckIn("101", "101");
+            main.DepositMoney = 300;
+            BLLFactory<Order>.Instance.Update(main, main.ID);
+            CheckIn("102", "101");
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102");
+                Click(form, "FrmRoomCheckOut_Load");
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(300m, BLLFactory<RoomBill>.Instance.GetAll()[0].Deposit);
+        }
+
+        [Fact]
+        public void CheckOutBillsEachStayOnceBesideTheConsumption()
+        {
+            OrderInfo main = CheckIn("101", "101");
+            main.DiscountPrice = 180;
+            main.CreateDate = DateTime.Now.AddDays(-2);
+            BLLFactory<Order>.Instance.Update(main, main.ID);
+            OrderInfo other = CheckIn("102", "101");
+            other.DiscountPrice = 100;
+            BLLFactory<Order>.Instance.Update(other, other.ID);
+            BLLFactory<ConsumerList>.Instance.Insert(new ConsumerListInfo { Order_ID = main.ID, RoomNo = "101", ItemName = "毛巾", Price = 21, Quantity = 2, Amount = 42 });
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                form.txtPay.Text = "502";
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+            }
+            Assert.Equal(502m, BLLFactory<RoomBill>.Instance.GetAll()[0].Amount);
+            Assert.Equal(402m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + main.ID).Sum(c => c.Amount));
+            Assert.Equal(100m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + other.ID).Sum(c => c.Amount));
+        }
+
+        [Fact]
+        public void GroupCheckInTakesTheRoomTypesNightlyPrice()
+        {
+            RoomTypeInfo type = BLLFactory<RoomType>.Instance.FindByName("标准间");
+            type.DayPrice = 150;
+            BLLFactory<RoomType>.Instance.Update(type, type.ID);
+            using (FrmEditRoomGroupOrder form = new FrmEditRoomGroupOrder())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "btnSave_Click");
+                Field<TextBox>(form, "txtName").Text = "Guest";
+                AnswerDialogs(() => Click(form, "btnConfirm_Click"), null);
+            }
+            Assert.Equal(150m, BLLFactory<Order>.Instance.GetCurrentOrder("101").DiscountPrice);
+        }
+
+        [Fact]
         public void BookingSearchFindsTheRoomNameOrPhone()
         {
             BLLFactory<Book>.Instance.Insert(new BookInfo { RoomNo = "103", CustomerName = "Li", CustomerTel = "5550123", PreArrivalTime = DateTime.Now });
@@ -122,10 +178,10 @@ namespace Enterprise.Tests.Hotel
             {
                 Invoke(form, "OnLoad", EventArgs.Empty);
                 form.Controls["txtName"].Text = "经济间";
-                form.Controls["txtPrice"].Text = "150";
+                form.Controls["txtDayPrice"].Text = "150";
                 typeof(EntityEditDialog<RoomTypeInfo>).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
             }
-            Assert.Equal(150m, BLLFactory<RoomType>.Instance.FindByName("经济间").Price);
+            Assert.Equal(150m, BLLFactory<RoomType>.Instance.FindByName("经济间").DayPrice);
         }
 
         [Fact]
