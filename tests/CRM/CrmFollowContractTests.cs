@@ -115,6 +115,31 @@ namespace Enterprise.Tests.CRM
         }
 
         [Fact]
+        public void EachCustomerPageShowsAnotherCustomerFromPageOne()
+        {
+            CustomerInfo many = Login(), one = CrmScreen.NewCustomer("one");
+            foreach (CustomerInfo customer in new[] { many, many, many, one })
+            {
+                BLLFactory<Chance>.Instance.Insert(new ChanceInfo { Customer_ID = customer.ID, Title = "chance" });
+                BLLFactory<Follow>.Instance.Insert(new FollowInfo { Customer_ID = customer.ID, Title = "follow" });
+                BLLFactory<Contract>.Instance.Insert(new ContractInfo { Customer_ID = customer.ID, ContractName = "contract" });
+                BLLFactory<Invoice>.Instance.Insert(new InvoiceInfo { Customer_ID = customer.ID, InvoiceNo = "F", InvoiceDate = DateTime.Now });
+                BLLFactory<Sell>.Instance.Insert(new SellInfo { Customer_ID = customer.ID, OrderNo = "SO", OrderDate = DateTime.Now });
+            }
+            foreach (var tab in new[] { Tuple.Create<BasePageControl, string>(new ChanceControl(), "pagerMain"), Tuple.Create<BasePageControl, string>(new FollowControl(), "pager1"),
+                Tuple.Create<BasePageControl, string>(new ContractControl(), "pagerControl1"), Tuple.Create<BasePageControl, string>(new InvoiceControl(), "dataGridViewPager1"),
+                Tuple.Create<BasePageControl, string>(new SellControl(), "winGridViewPager1") })
+            using (Form host = new Form())
+            {
+                WinGridViewPager pager = ShowPage(host, tab.Item1, tab.Item2, many);
+                Invoke(pager, "GoTo", 2);
+                tab.Item1.ApplyData(one.ID);
+                Assert.Equal(1, pager.PagerInfo.CurrenetPageIndex);
+                Assert.Equal(1, pager.gridView1.RowCount);
+            }
+        }
+
+        [Fact]
         public void TheCustomersContractPageShowsTheNumberAsTypedAndTheAmountAsAnAmount()
         {
             CustomerInfo customer = Login();

@@ -437,6 +437,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // The base call comes first so that CustomerID is available to GetQWhere during
             // BindData.
             base.BindData(customerID);
+            pagerMain.PagerInfo.CurrenetPageIndex = 1;
 
             BindData();
         }

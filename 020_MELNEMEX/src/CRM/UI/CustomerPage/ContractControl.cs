@@ -353,6 +353,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // The base call runs first so that CustomerID already holds the new customer when
             // LoadData builds its filter from it.
             base.BindData(customerID);
+            pagerControl1.PagerInfo.CurrenetPageIndex = 1;
             LoadData();
         }
 

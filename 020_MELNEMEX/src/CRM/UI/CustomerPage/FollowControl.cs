@@ -388,6 +388,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // The base call has to run first so CustomerID is set before the query filters on it.
             base.BindData(customerID);
+            pager1.PagerInfo.CurrenetPageIndex = 1;
             RefreshData();
         }
 

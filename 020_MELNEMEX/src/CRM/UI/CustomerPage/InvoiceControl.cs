@@ -59,6 +59,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             base.BindData(customerID);
             // The customer ID is set in the base class first, because LoadData builds its default
             // filter from CustomerID.
+            this.dataGridViewPager1.PagerInfo.CurrenetPageIndex = 1;
             this.LoadData();
         }
         #endregion

@@ -50,6 +50,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         public override void BindData(string customerID)
         {
             base.BindData(customerID);
+            this.EOvUCqiiso.PagerInfo.CurrenetPageIndex = 1;
             DataBindView();
         }
 
