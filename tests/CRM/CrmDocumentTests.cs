@@ -76,6 +76,7 @@ namespace Enterprise.Tests.CRM
             {
                 Assert.Equal("相关客户", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutCustomerName").Text);
                 Assert.Equal("编号", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutCode").Text);
+                Assert.Equal("修改时间", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutEditTime").Text);
             }
             using (FrmFileData form = new FrmFileData())
             using (Timer timer = AnswerDialogs(form, customer, "DA-3"))

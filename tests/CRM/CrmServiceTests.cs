@@ -131,6 +131,7 @@ namespace Enterprise.Tests.CRM
                 // each caption stands beside the box it names
                 Assert.Equal("联系电话", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactPhone").Text);
                 Assert.Equal("联系人手机", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactMobile").Text);
+                Assert.Equal("最后修改时间", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemEditTime").Text);
                 // the pick shows the customer; the new number made after it reads hidden strings and fails
                 Assert.ThrowsAny<Exception>(() => Click(dialog, "btnSelectCustomer_Click"));
                 Assert.Equal(customer.Name, Field<TextEdit>(dialog, "txtCustomer").Text);

@@ -317,7 +317,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutEditTime.Location = new System.Drawing.Point(435, 401);
             this.layoutEditTime.Name = "layoutCreateDate";
             this.layoutEditTime.Size = new System.Drawing.Size(248, 24);
-            this.layoutEditTime.Text = "创建日期";
+            this.layoutEditTime.Text = "修改时间";
             this.layoutEditTime.TextSize = new System.Drawing.Size(48, 14);
             // 
             // layoutSelectCustomer

@@ -758,7 +758,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutItemEditTime.Location = new System.Drawing.Point(216, 418);
             this.layoutItemEditTime.Name = "layoutItemEditTime";
             this.layoutItemEditTime.Size = new System.Drawing.Size(463, 24);
-            this.layoutItemEditTime.Text = "截止日期";
+            this.layoutItemEditTime.Text = "最后修改时间";
             this.layoutItemEditTime.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemOperateDate
