@@ -45,6 +45,8 @@ namespace Enterprise.Tests.CRM
             {
                 form.Show();
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4, string.Join("\n", messages));
+                // the dictionary nodes list the seeded values
+                Assert.All(new[] { "FollowType", "FollowStage" }, type => Assert.NotEmpty(Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == type).Nodes));
                 WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnSearch_Click", "miExport_Click");
 
                 string id = DeleteFirst(form, pager, "miDelete_Click");

@@ -56,6 +56,8 @@ namespace Enterprise.Tests.CRM
                 form.FormOnLoad();
                 TreeNode years = Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == "保养年列表");
                 Assert.Equal(new[] { "2016", "2015" }, years.Nodes.Cast<TreeNode>().Select(n => n.Text).Intersect(new[] { "2015", "2016" }));
+                // the dictionary nodes list the seeded values
+                Assert.All(new[] { "保养类别", "保养级别" }, type => Assert.NotEmpty(Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == type).Nodes));
                 Assert.True(Field<WinGridViewPager>(form, "winGridViewPager1").PagerInfo.RecordCount >= 4);
                 WinGridViewPager pager = SearchPaged(form, "txtTitle", title, "btnFind_Click");
 
@@ -132,6 +134,8 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal("联系电话", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactPhone").Text);
                 Assert.Equal("联系人手机", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemContactMobile").Text);
                 Assert.Equal("最后修改时间", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemEditTime").Text);
+                // the category and status boxes list the seeded dictionary values
+                Assert.All(new[] { "txtCategory", "txtStatus" }, box => Assert.NotEqual(0, Field<ComboBoxEdit>(dialog, box).Properties.Items.Count));
                 // the pick shows the customer; the new number made after it reads hidden strings and fails
                 Assert.ThrowsAny<Exception>(() => Click(dialog, "btnSelectCustomer_Click"));
                 Assert.Equal(customer.Name, Field<TextEdit>(dialog, "txtCustomer").Text);
