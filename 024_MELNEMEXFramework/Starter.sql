@@ -913,6 +913,7 @@ CREATE TABLE IF NOT EXISTS T_CRM_Invoice (
     InvoiceDate DATETIME,
     InvoiceMan TEXT,
     Status TEXT,
+    InvoiceType TEXT,
     ReceiveAddress TEXT,
     ReceiveZipCode TEXT,
     ReceiveMan TEXT,

@@ -190,6 +190,9 @@ namespace Enterprise.Tests.CRM
                 TreeNode numbers = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "按发票编号");
                 // the dictionary nodes list the seeded values
                 Assert.All(new[] { "发票类型", "发票状态" }, type => Assert.NotEmpty(Field<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single(n => n.Text == type).Nodes));
+                // a type node filters on the invoice's InvoiceType column, which none of these has set
+                Invoke(form, "tvCategoryInfo_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "发票类型").Nodes[0]));
+                Assert.Equal(0, pager.gridView1.RowCount);
                 TreeNode second = numbers.Nodes.Cast<TreeNode>().Single(n => n.Text == "F-2");
                 Invoke(form, "tvCategoryInfo_AfterSelect", tree, new TreeViewEventArgs(second));
                 Assert.Equal(1, pager.gridView1.RowCount);
