@@ -8,7 +8,8 @@ namespace MELNEMEX.StaffData.WCFLibrary
 {
     /// <summary>
     /// 人事资料WCF服务宿主: opens a ServiceHost for each service that the config's system.serviceModel/services
-    /// section names (the service classes of this library), and closes them when Enter is pressed.
+    /// section names (the service classes of this library, and the local callers that serve the other facades; both
+    /// stand in the StaffData assembly), and closes them when Enter is pressed.
     /// </summary>
     public static class Host
     {

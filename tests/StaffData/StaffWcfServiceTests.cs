@@ -1,9 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
+using System.Threading;
+using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Framework.ControlUtil.Facade;
+using MELNEMEX.Pager.Entity;
+using MELNEMEX.Pager.WinControl;
 using MELNEMEX.StaffData.Entity;
 using MELNEMEX.StaffData.Facade;
 using MELNEMEX.StaffData.WCFLibrary;
@@ -43,6 +49,45 @@ namespace Enterprise.Tests.StaffData
                 IStaffStudyService starter = new CustomClientChannel<IStaffStudyService>("WSHttpBinding_IStaffStudyService", Path.Combine(dir, "024_MELNEMEXFramework", "App.config")).CreateChannel();
                 Assert.Equal(2, starter.Find2(string.Format("Staff_ID='{0}'", staffId), "StartDate").Count);
                 host.Close();
+            }
+        }
+
+        /// <summary>CallerType wcf: the self-host (bin/StaffDataWcfHost, its own config and database) serves the
+        /// staff list, which the Starter's WCF caller reaches through the Starter's endpoint, from a window's thread,
+        /// with the list's pager info and a portrait beyond the binding's 64 KB default.</summary>
+        [Fact]
+        public void StaffListGoesThroughTheSelfHostAndTheStartersWcfCaller()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "bin", "StaffDataWcfHost", "StaffDataWcfHost.exe")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            ProcessStartInfo start = new ProcessStartInfo("mono", "StaffDataWcfHost.exe") { WorkingDirectory = Path.Combine(dir, "bin", "StaffDataWcfHost"), UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            SynchronizationContext context = SynchronizationContext.Current;
+            using (Process host = Process.Start(start))
+            using (WinGridViewPager list = new WinGridViewPager())
+            {
+                string line;
+                while ((line = host.StandardOutput.ReadLine()) != null && line != "Press Enter to stop.") { }
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                try
+                {
+                    var staff = new MELNEMEX.StaffData.ServiceCaller.StaffCaller();
+                    StaffInfo info = new StaffInfo { Name = "Wcf List" };
+                    Assert.True(staff.Insert(info));
+                    PagerInfo pager = list.PagerInfo;
+                    Assert.Equal("Wcf List", staff.FindWithPager(string.Format("ID='{0}'", info.ID), ref pager).Single().Name);
+                    Assert.Equal(1, pager.RecordCount);
+                    byte[] portrait = new byte[100000];
+                    Assert.True(staff.UpdatePersonImageBytes(UserImageType.个人肖像, info.ID, portrait));
+                    Assert.Equal(portrait.Length, staff.GetPersonImageBytes(UserImageType.个人肖像, info.ID).Length);
+                    Assert.True(staff.Delete(info.ID));
+                }
+                finally
+                {
+                    SynchronizationContext.SetSynchronizationContext(context);
+                    host.StandardInput.WriteLine();
+                    host.WaitForExit();
+                }
             }
         }
     }

@@ -12,7 +12,9 @@ namespace MELNEMEX.Pager.Entity
         private int pageSize = 20;
         private int recordCount;
 
-        /// <summary>Raised when the page index, page size or record count changes.</summary>
+        /// <summary>Raised when the page index, page size or record count changes (its handlers stay out of a
+        /// serialized copy, which a WCF call sends).</summary>
+        [field: NonSerialized]
         public event PageInfoChanged OnPageInfoChanged;
 
         /// <summary>当前页码, counted from 1.</summary>
