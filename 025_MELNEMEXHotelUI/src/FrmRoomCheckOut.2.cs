@@ -103,6 +103,8 @@ namespace MELNEMEX.Hotel.UI
                 billInfo.Payback = Convert.ToDecimal(txtAmount.Text);
                 billInfo.Status = "退房";
                 billInfo.Remark = labRemark.Text;
+                // Every open order of the room's group is settled with it.
+                List<OrderInfo> settled = BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo);
                 // Goods are reversed only when the payment method's text equals the name of
                 // CheckStatus.Quit. Any other text records the room consumption as it is.
                 if (billInfo.PayType == CheckStatus.Quit.ToString())
@@ -129,7 +131,7 @@ namespace MELNEMEX.Hotel.UI
                 else
                 {
                     // The stay of each order the check-out settles is billed.
-                    foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo))
+                    foreach (OrderInfo related in settled)
                     {
                        List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption(related.RoomNo);
                        foreach (ConsumerListInfo item in consumer)
@@ -138,9 +140,8 @@ namespace MELNEMEX.Hotel.UI
                        }
                     }
                 }
-                // Every open order of the room's group is settled with it.
                 List<string> pcid = new List<string>();
-                foreach (OrderInfo related in BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo))
+                foreach (OrderInfo related in settled)
                 {
                     pcid.Add(related.ID.ToString());
                 }
