@@ -33,9 +33,10 @@ namespace MELNEMEX.Hotel.UI
             order.PayType = cmbPayType.Text;
 
             // Convert.ToDecimal throws FormatException on text that is not a number and uses the
-            // current culture's decimal separator; an empty field also throws.
+            // current culture's decimal separator; an empty field also throws. An hourly order has no
+            // days (钟点房 empties and disables 预住天数).
             order.OriginalPrice = Convert.ToDecimal(txtPrice.Text);
-            order.PreLivedDays = Convert.ToInt32(txtDays.Text);
+            order.PreLivedDays = chkHourRoom.Checked ? 0 : Convert.ToInt32(txtDays.Text);
             order.IsCheckOut = false;
             return order;
         }

@@ -139,6 +139,30 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void HourlyCheckInIsSavedAndCheckOutBillsEachHourBegun()
+        {
+            using (FrmEditRoomOrder form = new FrmEditRoomOrder())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmEditRoomOrder_Load");
+                Field<CheckBox>(form, "chkHourRoom").Checked = true;
+                Field<TextBox>(form, "txtName").Text = "Guest";
+                Field<TextBox>(form, "txtNation").Text = "CN";
+                AnswerDialogs(() => Click(form, "btnSave_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            OrderInfo order = BLLFactory<Order>.Instance.GetCurrentOrder("101");
+            order.CreateDate = DateTime.Now.AddHours(-2.5);
+            BLLFactory<Order>.Instance.Update(order, order.ID);
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                Assert.Equal(120m, Convert.ToDecimal(form.txtAmount.Text));
+            }
+        }
+
+        [Fact]
         public void GroupCheckInTakesTheRoomTypesNightlyPrice()
         {
             RoomTypeInfo type = BLLFactory<RoomType>.Instance.FindByName("标准间");

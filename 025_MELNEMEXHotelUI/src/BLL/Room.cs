@@ -106,7 +106,8 @@ namespace MELNEMEX.Hotel.BLL
         }
 
         /// <summary>
-        /// 房间当前订单的房费（尚未保存）：入住时的房价乘以住的天数（至少一天）
+        /// 房间当前订单的房费（尚未保存）：入住时的房价乘以住的天数（至少一天）；钟点房为钟点价格乘以
+        /// 住的小时数（不足一小时按一小时，至少一小时）
         /// </summary>
         public List<ConsumerListInfo> GetRoomConsumption(string roomNo)
         {
@@ -115,10 +116,13 @@ namespace MELNEMEX.Hotel.BLL
             {
                 return new List<ConsumerListInfo>();
             }
-            int nights = Math.Max(1, (DateTime.Now.Date - order.CreateDate.Date).Days);
-            return new List<ConsumerListInfo> { new ConsumerListInfo { Order_ID = order.ID, RoomNo = roomNo, ItemType = "房费", ItemName = "房费",
-                Price = order.DiscountPrice, Discount = 1, DiscountPrice = order.DiscountPrice, Quantity = nights, Amount = order.DiscountPrice * nights,
-                BeginTime = order.CreateDate, EndTime = DateTime.Now, Waiter = "无" } };
+            int quantity = order.IsPartTime ? Math.Max(1, (int)Math.Ceiling((DateTime.Now - order.CreateDate).TotalHours))
+                : Math.Max(1, (DateTime.Now.Date - order.CreateDate.Date).Days);
+            decimal price = order.IsPartTime ? order.OriginalPrice : order.DiscountPrice;
+            ConsumerListInfo stay = new ConsumerListInfo { Order_ID = order.ID, RoomNo = roomNo, ItemType = "房费", ItemName = "房费",
+                Price = price, Discount = 1, DiscountPrice = price, Quantity = quantity, Amount = price * quantity,
+                BeginTime = order.CreateDate, EndTime = DateTime.Now, Waiter = "无" };
+            return new List<ConsumerListInfo> { stay };
         }
 
         /// <summary>
