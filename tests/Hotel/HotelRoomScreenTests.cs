@@ -139,6 +139,30 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void CheckOutDiscountsTheStayAndKeepsOneRateForIt()
+        {
+            OrderInfo order = CheckIn("101", "101");
+            order.DiscountPrice = 150;
+            order.CreateDate = DateTime.Now.AddDays(-2);
+            BLLFactory<Order>.Instance.Update(order, order.ID);
+            BLLFactory<ConsumerList>.Instance.Insert(new ConsumerListInfo { Order_ID = order.ID, RoomNo = "101", ItemNo = "G003", ItemName = "牙具", Price = 10, Quantity = 1, Amount = 10 });
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                AnswerDialogs(() => Click(form, "btnDiscount_Click"), "0.9");
+                AnswerDialogs(() => Click(form, "btnDiscount_Click"), "0.8");
+                Assert.Equal(248m, Convert.ToDecimal(form.txtAmount.Text));
+
+                form.txtPay.Text = "248";
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+            }
+            Assert.Single(BLLFactory<RoomTempDiscount>.Instance.GetAll());
+            Assert.Equal(248m, BLLFactory<RoomBill>.Instance.GetAll()[0].Amount);
+            Assert.Equal(240m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + order.ID).Single(c => c.ItemName == "房费").DiscountAmount);
+        }
+
+        [Fact]
         public void HourlyCheckInIsSavedAndCheckOutBillsEachHourBegun()
         {
             using (FrmEditRoomOrder form = new FrmEditRoomOrder())

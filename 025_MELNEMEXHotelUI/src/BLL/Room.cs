@@ -107,7 +107,8 @@ namespace MELNEMEX.Hotel.BLL
 
         /// <summary>
         /// 房间当前订单的房费（尚未保存）：入住时的房价乘以住的天数（至少一天）；钟点房为钟点价格乘以
-        /// 住的小时数（不足一小时按一小时，至少一小时）
+        /// 住的小时数（不足一小时按一小时，至少一小时）。PriceID 为订单号，退房打折按它记在 RoomTempDiscount
+        /// 中的折扣率在此计入
         /// </summary>
         public List<ConsumerListInfo> GetRoomConsumption(string roomNo)
         {
@@ -119,9 +120,16 @@ namespace MELNEMEX.Hotel.BLL
             int quantity = order.IsPartTime ? Math.Max(1, (int)Math.Ceiling((DateTime.Now - order.CreateDate).TotalHours))
                 : Math.Max(1, (DateTime.Now.Date - order.CreateDate.Date).Days);
             decimal price = order.IsPartTime ? order.OriginalPrice : order.DiscountPrice;
-            ConsumerListInfo stay = new ConsumerListInfo { Order_ID = order.ID, RoomNo = roomNo, ItemType = "房费", ItemName = "房费",
+            ConsumerListInfo stay = new ConsumerListInfo { Order_ID = order.ID, RoomNo = roomNo, ItemType = "房费", ItemName = "房费", PriceID = order.OrderNo,
                 Price = price, Discount = 1, DiscountPrice = price, Quantity = quantity, Amount = price * quantity,
                 BeginTime = order.CreateDate, EndTime = DateTime.Now, Waiter = "无" };
+            RoomTempDiscountInfo kept = BLLFactory<RoomTempDiscount>.Instance.FindSingle("PriceID=@0 and RoomNo=@1", stay.PriceID, roomNo);
+            if (kept != null)
+            {
+                stay.DiscountRate = kept.DiscountRate;
+                stay.DiscountPrice = stay.Price * (decimal)kept.DiscountRate;
+                stay.DiscountAmount = stay.Amount * (decimal)kept.DiscountRate;
+            }
             return new List<ConsumerListInfo> { stay };
         }
 
