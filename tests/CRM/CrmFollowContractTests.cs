@@ -65,6 +65,8 @@ namespace Enterprise.Tests.CRM
                 ((FrmEditFollow)dialog).CustomerID = customer.ID;
                 Field<TextEdit>(dialog, "txtCustomer").Text = customer.Name;
                 Field<TextEdit>(dialog, "txtHandNO").Text = "GJ-new";
+                Field<ComboBoxEdit>(dialog, "cbbCategory").SelectedIndex = 0;
+                Field<ComboBoxEdit>(dialog, "cbbStatus").SelectedIndex = 0;
             }))
             {
                 form.Show();
@@ -74,6 +76,9 @@ namespace Enterprise.Tests.CRM
                 Click(form, "miAdd_Click");
                 FollowInfo added = BLLFactory<Follow>.Instance.Find("Title = '" + title + "'").Single();
                 Assert.Equal(customer.ID, added.Customer_ID);
+                // the dialog's type and stage are the first values of the list's tree nodes
+                TreeView tree = Field<TreeView>(form, "treeView1");
+                Assert.Equal(new[] { "FollowType", "FollowStage" }.Select(t => tree.Nodes.Cast<TreeNode>().Single(n => n.Text == t).Nodes[0].Text), new[] { added.Category, added.Status });
 
                 Click(form, "btnSearch_Click");
                 Assert.Equal(1, pager.gridView1.RowCount);

@@ -545,8 +545,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Dictionary codes fill the category and status lists; the combos still accept typed
             // text.
-            this.cbbCategory.BindDictItems("66");
-            this.cbbStatus.BindDictItems("65");//客户跟进状态
+            this.cbbCategory.BindDictItems("FollowType");
+            this.cbbStatus.BindDictItems("FollowStage");//客户跟进状态
 
         }
 
