@@ -95,13 +95,16 @@ namespace Enterprise.Tests.CRM
                 System.IO.File.Delete(file);
                 using (Timer save = new Timer { Interval = 200 })
                 {
-                    // the save dialog saves under its proposed name (in the working folder); the question to open the file is answered No
+                    // the save dialog gets the file's full path (it opens in the folder that a file dialog last used); the question to open the file is answered No
                     save.Tick += (s, e) =>
                     {
                         foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
                         {
                             if (open.Text == "保存Excel")
+                            {
+                                All(open).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                                 All(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                            }
                             else
                                 open.DialogResult = DialogResult.No;
                         }
