@@ -183,7 +183,7 @@ namespace EFMixProject.Adapter
 
                                 EntityProperty prop = new EntityProperty();
                                 prop.NetType = string.Format("ICollection<{0}>", itemTypeName);
-                                prop.CollectionType = referenceTypeName;
+                                prop.CollectionType = itemTypeName;
                                 prop.FieldName = StringUtil.ToCamel(collectionName);
                                 prop.PropertyName = StringUtil.ToCapit(collectionName);
                                 prop.Description = prop.PropertyName;
