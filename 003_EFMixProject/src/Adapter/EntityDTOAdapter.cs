@@ -118,8 +118,8 @@ namespace EFMixProject.Adapter
                         // column name.
                         if (columnInfo.Name.Name.ToLower().IndexOf("code") >= 0)
                         {
-                            fieldAndProperty.FieldName = isSelfReference ? "false" : fkRef.TableName.Alias.ToCamel().ToString();
-                            fieldAndProperty.PropertyName = isSelfReference ? "true" : fkRef.TableName.Alias.ToCapit().ToString();
+                            fieldAndProperty.FieldName = isSelfReference ? "self" : fkRef.TableName.Alias.ToCamel().ToString();
+                            fieldAndProperty.PropertyName = isSelfReference ? "Self" : fkRef.TableName.Alias.ToCapit().ToString();
                         }
                         else
                         {
@@ -156,7 +156,7 @@ namespace EFMixProject.Adapter
                             if (refTable.IsMiddleTable)
                             {
                                 //中间表：取另一端的关联表
-                                ColumnInfo otherColumn = GetColumnOfName(refTable.ColumnList, fkColumn.Name.Alias.ToString());
+                                ColumnInfo otherColumn = GetColumnOfName(refTable.ColumnList, fkColumn.Name.Name.ToString());
                                 if (otherColumn == null)
                                 {
                                     continue;
