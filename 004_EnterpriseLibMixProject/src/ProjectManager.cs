@@ -221,19 +221,18 @@ namespace EnterpriseLibMixProject
 
                 #region 单独生成需要立刻显示生成代码
 
-                // The path is rooted, so Directory.GetFiles resolves it against the root of the
-                // current drive, not the working directory. A missing folder throws
+                // The path is relative, so Directory.GetFiles resolves it against the current
+                // working directory, like Template_Bin below. A missing folder throws
                 // DirectoryNotFoundException, which nothing here catches, so Execute stops at this
                 // point.
-                string searchPath = @"/EnterpriseLibMixProject";
+                string searchPath = @"EnterpriseLibMixProject";
                 string searchPattern = "*Template*";
                 string[] files = Directory.GetFiles(searchPath, searchPattern);
 
                 foreach (var file in files)
                 {
                     // GetFiles returns paths that begin with searchPath, so the name is always
-                    // found. The substring drops the leading separator:
-                    // "/EnterpriseLibMixProject\ATemplate.vm" becomes
+                    // found at the start and the substring keeps the whole path, for example
                     // "EnterpriseLibMixProject\ATemplate.vm", the relative form the adapter takes
                     // as a template name.
                     int position = file.IndexOf("EnterpriseLibMixProject");
