@@ -313,6 +313,7 @@ namespace MELNEMEX.OrderWater.Commons
         {
             //set as NOT dragging
             NativeDragMethods.ImageList_DragLeave(_TreeView.Handle);
+            _scrollTimer.Enabled = false;
 
             System.Windows.Forms.TreeNode targetNode = _TreeView.GetNodeAt(_TreeView.PointToClient(new Point(e.X, e.Y)));
 
@@ -339,7 +340,6 @@ namespace MELNEMEX.OrderWater.Commons
                     targetNode.ExpandAll();
                     _draggedNode = null;
 
-                    // The scroll timer is otherwise stopped only by DragLeave.
                     _scrollTimer.Enabled = false;
                 }
                 else
