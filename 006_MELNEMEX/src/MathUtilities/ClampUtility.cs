@@ -39,9 +39,9 @@ namespace MathUtilities
 		public static int RoundHalfUp(double value)
 		{
 			// Only the first two decimals decide: 2.49 gives 2, 2.5 gives 3.
-			int num = (int)value;
-			int num2 = (int)(value * 100.0);
-			bool flag = num2 % 100 >= 50;
+			int num = (int)Math.Floor(value);
+			int num2 = (int)Math.Floor(value * 100.0);
+			bool flag = num2 - num * 100 >= 50;
 			if (flag)
 			{
 				num++;
