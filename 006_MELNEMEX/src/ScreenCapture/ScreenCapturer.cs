@@ -25,7 +25,9 @@ namespace ScreenCapture
             // the bitmap.
             Bitmap bitmap = new Bitmap(bounds.Width, bounds.Height);
             Graphics graphics = Graphics.FromImage(bitmap);
-            Marshal.QueryInterface(Marshal.GetIUnknownForObject(source), ref ComInterfaces.ViewObjectIid, out intPtr);
+            IntPtr unknown = Marshal.GetIUnknownForObject(source);
+            Marshal.QueryInterface(unknown, ref ComInterfaces.ViewObjectIid, out intPtr);
+            Marshal.Release(unknown);
             try
             {
                 var viewObject = Marshal.GetTypedObjectForIUnknown(intPtr, typeof(ComInterfaces.IViewObject)) as ComInterfaces.IViewObject;
@@ -36,6 +38,13 @@ namespace ScreenCapture
             {
                 Console.WriteLine(ex.Message);
                 throw ex;
+            }
+            finally
+            {
+                if (intPtr != IntPtr.Zero)
+                {
+                    Marshal.Release(intPtr);
+                }
             }
             graphics.Dispose();
             return bitmap;
