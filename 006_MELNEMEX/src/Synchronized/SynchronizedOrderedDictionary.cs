@@ -43,8 +43,8 @@ namespace Synchronized
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {   
-                TValue __temp = this.innerDictionary[key];
-                return __temp;
+                lock (innerDictionary)
+                    return this.innerDictionary[key];
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -63,8 +63,8 @@ namespace Synchronized
             [MethodImpl(MethodImplOptions.NoInlining)]
             get 
             {   
-                TValue __temp = this.innerDictionary[ordered];
-                return __temp;
+                lock (innerDictionary)
+                    return this.innerDictionary[ordered];
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -230,8 +230,8 @@ namespace Synchronized
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool ContainsKey(TKey key)
         {
-            bool __temp = this.innerDictionary.ContainsKey(key);
-            return __temp;
+            lock (innerDictionary)
+                return this.innerDictionary.ContainsKey(key);
         }
 
         /// <returns>True if item is found</returns>

@@ -31,7 +31,10 @@ namespace SynchronizedCollections
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TValue GetItem(TKey key)
 		{
-			return dictionary[key];
+			lock (dictionary)
+			{
+				return dictionary[key];
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -179,7 +182,10 @@ namespace SynchronizedCollections
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool HasKey(TKey key)
 		{
-			return dictionary.ContainsKey(key);
+			lock (dictionary)
+			{
+				return dictionary.ContainsKey(key);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

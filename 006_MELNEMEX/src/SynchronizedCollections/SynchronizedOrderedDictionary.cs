@@ -59,7 +59,10 @@ namespace SynchronizedCollections
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.mFgXvcKPjv[key];
+                lock (this.mFgXvcKPjv)
+                {
+                    return this.mFgXvcKPjv[key];
+                }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -77,7 +80,10 @@ namespace SynchronizedCollections
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.mFgXvcKPjv[index];
+                lock (this.mFgXvcKPjv)
+                {
+                    return this.mFgXvcKPjv[index];
+                }
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -175,7 +181,10 @@ namespace SynchronizedCollections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool ContainsKey(TKey key)
         {
-            return this.mFgXvcKPjv.ContainsKey(key);
+            lock (this.mFgXvcKPjv)
+            {
+                return this.mFgXvcKPjv.ContainsKey(key);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

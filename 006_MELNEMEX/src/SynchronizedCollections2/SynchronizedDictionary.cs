@@ -29,7 +29,12 @@ namespace SynchronizedCollections2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public TValue ReadValue(TKey key)
 		{
-			return this.innerDictionary[key];
+			TValue result;
+			lock (this.innerDictionary)
+			{
+				result = this.innerDictionary[key];
+			}
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -197,7 +202,12 @@ namespace SynchronizedCollections2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool HasKey(TKey key)
 		{
-			return this.innerDictionary.ContainsKey(key);
+			bool result;
+			lock (this.innerDictionary)
+			{
+				result = this.innerDictionary.ContainsKey(key);
+			}
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
