@@ -54,7 +54,7 @@ namespace WebCapture
         public WebPageSnapshot(Uri Url, int Width, int Height, bool ForceScroll)
         {
             browser = new WebBrowser();
-            browser.ScriptErrorsSuppressed = false;
+            browser.ScriptErrorsSuppressed = true;
             browser.ScrollBarsEnabled = false;
             browser.Size = new System.Drawing.Size(1024, 768);
             // Pop-up windows are cancelled so a page cannot open extra browser windows during a
@@ -63,6 +63,7 @@ namespace WebCapture
             this.captureWidth = Width;
             this.captureHeight = Height;
             this.url = Url;
+            this.useDocumentSize = ForceScroll;
         }
         
         public void OnNewWindow(object sender, System.ComponentModel.CancelEventArgs e)
@@ -101,6 +102,10 @@ namespace WebCapture
             
             if (this.useDocumentSize)
             {
+                if (browser.Document == null)
+                {
+                    NavigateAndWait();
+                }
                 WebPageHeight = browser.Document.Body.ScrollRectangle.Height;
                 WebPageWidth = browser.Document.Body.ScrollRectangle.Width;
             }
