@@ -129,9 +129,9 @@ namespace MELNEMEX.Attachment.UI
                 return;
             }
             string error = "";
-            // Holds only the result of the most recent Delete call that returned; exception
-            // messages collect in error.
+            // failed is set by any refused or failed delete; exception messages collect in error.
             bool isOk = false;
+            bool failed = false;
             foreach (System.Windows.Forms.ListViewItem item in lstvFile.CheckedItems)
             {
                 if (item != null && item.Tag != null)
@@ -140,16 +140,18 @@ namespace MELNEMEX.Attachment.UI
                     try
                     {
                         isOk = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<MELNEMEX.Attachment.Facade.IFileUploadService>.Instance.Delete(id);
+                        if (!isOk) failed = true;
                     }
                     catch (Exception ex)
                     {
+                        failed = true;
                         error = error + ex.Message + Resources2.StringLookup.GetString(3002);
                         MELNEMEX.Framework.Commons.LogTextHelper.Error(ex);
                     }
                 }
             }
 
-            MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips(isOk ? Resources2.StringLookup.GetString(3024) : Resources2.StringLookup.GetString(3010) + error);
+            MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips(isOk && !failed ? Resources2.StringLookup.GetString(3024) : Resources2.StringLookup.GetString(3010) + error);
             // btnDelete is passed as the sender, the same as for the context-menu delete.
             ProcessDataSaved(this.btnDelete, new EventArgs());
             RefreshData();
@@ -556,6 +558,7 @@ namespace MELNEMEX.Attachment.UI
         private void tsmenuDelete_Click(object sender, EventArgs e)
         {
             bool isOk = false;
+            bool failed = false;
             string error = "";
             // One try surrounds the whole loop, so the first exception stops the remaining
             // deletes.
@@ -566,17 +569,18 @@ namespace MELNEMEX.Attachment.UI
                     if (item != null && item.Tag != null)
                     {
                         string id = item.Tag.ToString();
-                        // isOk holds only the result of the last successful call.
                         isOk = MELNEMEX.Framework.ControlUtil.Facade.CallerFactory<MELNEMEX.Attachment.Facade.IFileUploadService>.Instance.Delete(id);
+                        if (!isOk) failed = true;
                     }
                 }
             }
             catch (Exception ex)
             {
+                failed = true;
                 error = error + ex.Message + Resources2.StringLookup.GetString(3002);
                 MELNEMEX.Framework.Commons.LogTextHelper.Error(ex);
             }
-            MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips(isOk ? Resources2.StringLookup.GetString(3024) : Resources2.StringLookup.GetString(3010) + error);
+            MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips(isOk && !failed ? Resources2.StringLookup.GetString(3024) : Resources2.StringLookup.GetString(3010) + error);
             // btnDelete is passed as the sender, the same as for the button handler.
             ProcessDataSaved(this.btnDelete, new EventArgs());
             RefreshData();

@@ -136,6 +136,7 @@ namespace MELNEMEX.Attachment.UI
             {
                 string errMsg = "";
                 bool result = false;
+                bool failed = false;
                 foreach (ListViewItem vItem in lvwFile.CheckedItems)
                 {
                     // Items without a Tag, such as the two blank items created in
@@ -147,16 +148,18 @@ namespace MELNEMEX.Attachment.UI
                     try
                     {
                         result = BLLFactory<FileUpload>.Instance.Delete(id);
+                        if (!result) failed = true;
                     }
                     catch (Exception ex)
                     {
+                        failed = true;
                         // Every failed item adds its message here, followed by ";".
                         errMsg += ex.Message + ";";
                         LogTextHelper.Error(ex);
                     }
                 }
 
-                MessageDxUtil.ShowTips(result ? "删除成功" : "删除失败:" + errMsg);
+                MessageDxUtil.ShowTips(result && !failed ? "删除成功" : "删除失败:" + errMsg);
 
                 ProcessDataSaved(btnDelete, new System.EventArgs());
 

@@ -111,6 +111,7 @@ namespace MELNEMEX.Attachment.UI
 
             String errmsg = "";
             bool flag = false;
+            bool failed = false;
             foreach (ListViewItem item in listView1.CheckedItems)
             {
                 if (item != null && item.Tag != null)
@@ -119,16 +120,18 @@ namespace MELNEMEX.Attachment.UI
                     try
                     {
                         flag = BLLFactory<FileUpload>.Instance.Delete(fileId);
+                        if (!flag) failed = true;
                     }
                     catch (Exception ex)
                     {
+                        failed = true;
                         errmsg += ex.Message + ",";
                         LogTextHelper.Error(ex);
                     }
                 }
             }
 
-            MessageUtil.ShowTips(flag ? "删除成功" : "删除失败:" + errmsg);
+            MessageUtil.ShowTips(flag && !failed ? "删除成功" : "删除失败:" + errmsg);
             this.ProcessDataSaved(this.btnDelete, new EventArgs());
             // The list is reloaded after deleting so removed files disappear from it.
             LoadData();
@@ -448,6 +451,7 @@ namespace MELNEMEX.Attachment.UI
         private void tsmiDelete_Click(object sender, EventArgs e)
         {
             bool flag = false;
+            bool failed = false;
             string msg = "";
             try
             {
@@ -459,16 +463,18 @@ namespace MELNEMEX.Attachment.UI
                     {
                         String fileId = item.Tag.ToString();
                         flag = BLLFactory<FileUpload>.Instance.Delete(fileId);
+                        if (!flag) failed = true;
                     }
                 }              
             }
             catch (Exception ex)
             {
+                failed = true;
                 msg += ex.Message+",";
                 LogTextHelper.Error(ex);
             }
 
-            MessageUtil.ShowTips(flag ? "删除成功" : "删除失败:" + msg);
+            MessageUtil.ShowTips(flag && !failed ? "删除成功" : "删除失败:" + msg);
             this.ProcessDataSaved(this.btnDelete, new EventArgs()); 
             LoadData();
         }
