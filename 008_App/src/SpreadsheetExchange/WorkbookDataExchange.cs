@@ -46,9 +46,8 @@ namespace SpreadsheetExchange
             {
                 try
                 {
-                    // Every data row inserts a fresh row at the same index iRow, so each new row
-                    // pushes the previously written ones down. The sheet ends up holding the table
-                    // rows in reverse order below iRow.
+                    // Every data row inserts a fresh row at index iRow, which then advances, so the
+                    // sheet holds the table rows in their original order below the starting row.
                     cells.InsertRow(iRow);
 
                     // Output columns follow the order of the names in byarys, starting at column
@@ -77,6 +76,7 @@ namespace SpreadsheetExchange
                     // method still returns true.
                     error = error + "出错原因：" + ex.Message;
                 }
+                iRow++;
             }
 
             // The template file is overwritten in place.
@@ -477,10 +477,11 @@ namespace SpreadsheetExchange
                 {
                     System.Console.WriteLine(pic.GetType().ToString());
                     MemoryStream img = new MemoryStream();
-                    // The stream position is left at the end after Write. Image.FromStream needs
+                    // The stream is rewound after Write. Image.FromStream needs
                     // the full image data, and the stream must stay open for as long as the image
                     // is used.
                     img.Write(pic.Data, 0, pic.Data.Length);
+                    img.Position = 0;
                     System.Drawing.Image m_image = System.Drawing.Image.FromStream(img);
                     // Assigning an Image only works if the target column's type accepts it.
                     // Otherwise the exception is caught and appended to error.
@@ -530,10 +531,10 @@ namespace SpreadsheetExchange
 
                     i = i + 1;
                 }
-                // Pictures from every sheet are laid onto the first sheet's rows by position.
+                // Pictures from the first sheet are laid onto its rows by position.
                 // Out-of-range positions are skipped, and raw picture bytes replace any value
                 // already in that cell.
-                for (i = 0; i < pictures.Length; i++)
+                for (i = 0; i < Math.Min(pictures.Length, 1); i++)
                 {
                     foreach (Picture pic in pictures[i])
                     {
