@@ -273,9 +273,9 @@ namespace MELNEMEX.HeartPatientMis.DALSQL
 				dictColumnNameAlias.Add("CoolingMethod","控温方式");
 				dictColumnNameAlias.Add("NervousDisease","神经系统疾病");
 				dictColumnNameAlias.Add("Cardiovascular","心血管疾病");
-				// MetabolicDisease carries the same title as Cardiovascular, so a grid or export
-				// that goes by title alone shows two columns with identical headings.
-				dictColumnNameAlias.Add("MetabolicDisease","心血管疾病");
+				// MetabolicDisease has its own title, distinct from Cardiovascular, so a grid or
+				// export that goes by title alone shows each column under its own heading.
+				dictColumnNameAlias.Add("MetabolicDisease","代谢性疾病");
 				dictColumnNameAlias.Add("RespiratoryDisease","呼吸系统疾病");
 				dictColumnNameAlias.Add("LiverDisease","肝脏疾病");
 				dictColumnNameAlias.Add("OutSideStop","骤停场所");
