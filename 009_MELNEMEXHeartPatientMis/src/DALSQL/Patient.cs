@@ -358,17 +358,17 @@ namespace MELNEMEX.HeartPatientMis.DALSQL
             DataTable dataSource = DataTableHelper.CreateTable("AgeInterval,Count");
             if (ageList.Count > 1)
             {
-                for (int i = 0; i < ageList.Count; i++)
+                for (int i = 0; i <= ageList.Count; i++)
                 {
                     if (i == 0)
                     {
                         whereClause = string.Format("({0} Age <= {1})", fieldCondition, ageList[i]);
                         ageInterval = string.Format("{0}岁以下", ageList[i]);
                     }
-                    else if (i == ageList.Count - 1)
+                    else if (i == ageList.Count)
                     {
-                        whereClause = string.Format("({0} Age > {1})", fieldCondition, ageList[i]);
-                        ageInterval = string.Format("{0}岁以上", ageList[i]);
+                        whereClause = string.Format("({0} Age > {1})", fieldCondition, ageList[i - 1]);
+                        ageInterval = string.Format("{0}岁以上", ageList[i - 1]);
                     }
                     else
                     {
