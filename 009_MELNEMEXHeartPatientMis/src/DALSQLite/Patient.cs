@@ -348,10 +348,11 @@ namespace MELNEMEX.HeartPatientMis.DALSQLite
             
                 string sdt = dt.ToString();
 
-                string strSql = string.Format("select * from {0} where surgerydate <= '{1}'",
-                    this.tableName, sdt);
+                string strSql = string.Format("select * from {0} where surgerydate <= @SurgeryDate",
+                    this.tableName);
                 Database db = CreateDatabase();
                 DbCommand cmd = db.GetSqlStringCommand(strSql);
+                db.AddInParameter(cmd, "@SurgeryDate", DbType.DateTime, dt);
                 List<PatientInfo> pis = new List<PatientInfo>();
                 PatientInfo pi = null;
 
