@@ -44,8 +44,8 @@ namespace MELNEMEX.StaffData.DALAccess
             info.Titles = reader.GetString("titles");
             // ObtainDate and AppointDate are kept as strings, not dates. Their format and order
             // are not checked here, and either may be empty.
-            info.ObtainDate = reader.GetString("obtain_date");
-            info.AppointDate = reader.GetString("appoint_date");
+            info.ObtainDate = reader.GetString("ObtainDate");
+            info.AppointDate = reader.GetString("AppointDate");
             info.Seq = reader.GetInt32("seq");
             return info;
         }
@@ -58,8 +58,8 @@ namespace MELNEMEX.StaffData.DALAccess
         {
             StaffTitlesInfo info = obj;
             System.Collections.Hashtable hash = new System.Collections.Hashtable();
-            // Keys are the entity property names, not the column names read above ("ObtainDate" vs
-            // "obtain_date"). Seq stays a boxed int. Hashtable.Add throws on a repeated key, so
+            // Keys are the entity property names, the same column names read above. Seq stays a
+            // boxed int. Hashtable.Add throws on a repeated key, so
             // each key must stay unique. A null property is stored as a null value.
             hash.Add("ID", info.ID);
             hash.Add("Staff_ID", info.Staff_ID);
