@@ -43,11 +43,11 @@ namespace MELNEMEX.StaffData.DALMySql
             info.Staff_ID = reader.GetString("staff_id");
             // StartDate and EndDate are read and written back as plain strings, never parsed as
             // dates. Nothing here checks their format or that the start comes before the end.
-            info.StartDate = reader.GetString("start_date");
-            info.EndDate = reader.GetString("end_date");
-            info.Country = reader.GetString("country");
-            info.ServeUnit = reader.GetString("serve_unit");
-            info.AbroadType = reader.GetString("abroad_type");
+            info.StartDate = reader.GetString("StartDate");
+            info.EndDate = reader.GetString("EndDate");
+            info.Country = reader.GetString("Country");
+            info.ServeUnit = reader.GetString("ServeUnit");
+            info.AbroadType = reader.GetString("AbroadType");
             info.Seq = reader.GetInt32("seq");
             return info;
         }
@@ -60,8 +60,8 @@ namespace MELNEMEX.StaffData.DALMySql
         {
             StaffAbroadInfo info = obj;
             System.Collections.Hashtable hash = new System.Collections.Hashtable();
-            // Keys use the entity property names, not the snake_case columns read above
-            // ("AbroadType" vs "abroad_type"). Seq goes in as a boxed int. Each key is distinct,
+            // Keys use the entity property names, the same column names read above
+            // (e.g. "AbroadType"). Seq goes in as a boxed int. Each key is distinct,
             // because Hashtable.Add throws on a duplicate key. A null property simply becomes a
             // null value.
             hash.Add("ID", info.ID);

@@ -46,9 +46,9 @@ namespace MELNEMEX.StaffData.DALOracle
             info.Sex = reader.GetString("sex");
             // BirthDate is the only field read as a DateTime. Seq is read as Int32, and everything
             // else is read as a string.
-            info.BirthDate = reader.GetDateTime("birth_date");
+            info.BirthDate = reader.GetDateTime("BirthDate");
             info.Political = reader.GetString("political");
-            info.ServeUnit = reader.GetString("serve_unit");
+            info.ServeUnit = reader.GetString("ServeUnit");
             info.Seq = reader.GetInt32("seq");
             return info;
         }
@@ -61,10 +61,9 @@ namespace MELNEMEX.StaffData.DALOracle
         {
             StaffFamilyInfo info = obj;
             System.Collections.Hashtable hash = new System.Collections.Hashtable();
-            // Keys are the entity property names, not the column names read above ("ServeUnit" vs
-            // "serve_unit"). BirthDate stays a boxed DateTime and Seq a boxed int in the hash, not
-            // text. Each key is added once, because Hashtable.Add throws on a duplicate. Null
-            // values are allowed.
+            // Keys are the entity property names, the same column names read above. BirthDate
+            // stays a boxed DateTime and Seq a boxed int in the hash, not text. Each key is added
+            // once, because Hashtable.Add throws on a duplicate. Null values are allowed.
             hash.Add("ID", info.ID);
             hash.Add("Staff_ID", info.Staff_ID);
             hash.Add("Name", info.Name);

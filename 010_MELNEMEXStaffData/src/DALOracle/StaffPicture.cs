@@ -45,7 +45,7 @@ namespace MELNEMEX.StaffData.DALOracle
             info.Staff_ID = reader.GetString("staff_id");
             info.Category = reader.GetString("category");
             info.Note = reader.GetString("note");
-            info.AttachGUID = reader.GetString("attach_guid");
+            info.AttachGUID = reader.GetString("AttachGUID");
             return info;
         }
 
@@ -57,8 +57,8 @@ namespace MELNEMEX.StaffData.DALOracle
         {
             StaffPictureInfo info = obj;
             System.Collections.Hashtable hash = new System.Collections.Hashtable();
-            // Keys follow the entity property names, not the reader's column names ("AttachGUID"
-            // vs "attach_guid"). Each key appears once, since Hashtable.Add throws on a repeated
+            // Keys follow the entity property names, the same column names the reader uses. Each
+            // key appears once, since Hashtable.Add throws on a repeated
             // key. A null property is stored as a null value.
             hash.Add("ID", info.ID);
             hash.Add("Staff_ID", info.Staff_ID);
