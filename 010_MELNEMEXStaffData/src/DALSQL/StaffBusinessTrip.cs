@@ -55,18 +55,18 @@ namespace MELNEMEX.StaffData.DALSQL
         {
             var entity = obj;
             var t = new Hashtable();
-            // Keys are backtick-quoted column names. Hashtable.Add throws on a duplicate key, so
+            // Keys are plain column names. Hashtable.Add throws on a duplicate key, so
             // no column may appear twice.
-            t.Add("`ID`", entity.ID);
-            t.Add("`Staff_ID`", entity.Staff_ID);
-            t.Add("`StartDate`", entity.StartDate);
-            t.Add("`EndDate`", entity.EndDate);
-            t.Add("`Days`", entity.Days);
-            t.Add("`Destination`", entity.Destination);
-            t.Add("`Country`", entity.Country);
-            t.Add("`Reason`", entity.Reason);
-            t.Add("`Note`", entity.Note);
-            t.Add("`Seq`", entity.Seq);
+            t.Add("ID", entity.ID);
+            t.Add("Staff_ID", entity.Staff_ID);
+            t.Add("StartDate", entity.StartDate);
+            t.Add("EndDate", entity.EndDate);
+            t.Add("Days", entity.Days);
+            t.Add("Destination", entity.Destination);
+            t.Add("Country", entity.Country);
+            t.Add("Reason", entity.Reason);
+            t.Add("Note", entity.Note);
+            t.Add("Seq", entity.Seq);
             return t;
         }
 

@@ -53,16 +53,16 @@ namespace MELNEMEX.StaffData.DALSQL
         {
             var entity = obj;
             var t = new Hashtable();
-            // Keys are backtick-quoted column names. Each column may be listed only once, since
+            // Keys are plain column names. Each column may be listed only once, since
             // Hashtable.Add throws on a duplicate key.
-            t.Add("`ID`", entity.ID);
-            t.Add("`Staff_ID`", entity.Staff_ID);
-            t.Add("`StartDate`", entity.StartDate);
-            t.Add("`EndDate`", entity.EndDate);
-            t.Add("`ServeCompany`", entity.ServeCompany);
-            t.Add("`OfficeRank`", entity.OfficeRank);
-            t.Add("`Titles`", entity.Titles);
-            t.Add("`Seq`", entity.Seq);
+            t.Add("ID", entity.ID);
+            t.Add("Staff_ID", entity.Staff_ID);
+            t.Add("StartDate", entity.StartDate);
+            t.Add("EndDate", entity.EndDate);
+            t.Add("ServeCompany", entity.ServeCompany);
+            t.Add("OfficeRank", entity.OfficeRank);
+            t.Add("Titles", entity.Titles);
+            t.Add("Seq", entity.Seq);
             return t;
         }
     }
