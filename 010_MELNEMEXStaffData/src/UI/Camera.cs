@@ -180,6 +180,8 @@ namespace MELNEMEX.StaffData.UI
             graph.DrawImage(img, new Rectangle(Math.Min(0, m_SourceImageX), Math.Min(0, m_SourceImageY), img.Width, img.Height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
 
             graph.Dispose();
+            img.Dispose();
+            File.Delete(filename);
             return bitmap;
         }
 
