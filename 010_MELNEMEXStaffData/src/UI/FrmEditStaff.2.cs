@@ -101,20 +101,21 @@ namespace MELNEMEX.StaffData.UI
                         mergeField.Add("AwardNote", award.Note);
                     }
                     var research = BLLFactory<StaffResearch>.Instance.Find(whereString);
-                    // This groups research records by Category in a Dictionary, so a null Category
-                    // cannot be used as a key.
+                    // This groups research records by Category in a Dictionary; a null Category
+                    // is grouped under the empty key.
                     Dictionary<string, List<StaffResearchInfo>> resList = new Dictionary<string, List<StaffResearchInfo>>();
                     foreach (var item in research)
                     {
                         StaffResearchInfo s = item as StaffResearchInfo;
-                        if (resList.ContainsKey(s.Category))
+                        string category = s.Category ?? string.Empty;
+                        if (resList.ContainsKey(category))
                         {
-                            resList[s.Category].Add(s);
+                            resList[category].Add(s);
                         }
                         else
                         {
-                            resList.Add(s.Category, new List<StaffResearchInfo>());
-                            resList[s.Category].Add(s);
+                            resList.Add(category, new List<StaffResearchInfo>());
+                            resList[category].Add(s);
                         }
                     }
                     // Example: category "Paper" with one item (Seq 1, Title "X", Note "Y") gives
