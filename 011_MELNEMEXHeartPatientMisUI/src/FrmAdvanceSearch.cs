@@ -306,9 +306,8 @@ namespace MELNEMEX.HeartPatientMis.UI {
                 searchTypeTable.Columns.Add("FIELD_VALUE");
                 searchTypeTable.Columns.Add("DISPLAY_TEXT");
 
-                // fieldType is declared outside the loop and only reset by a matching case, so a
-                // FIELD_TYPE string not listed below inherits the type of the previous row (Text
-                // for the first row).
+                // fieldType is declared outside the loop and reset to Text for each row, so a
+                // FIELD_TYPE string not listed below is treated as Text.
                 FieldType fieldType = FieldType.Text;
                 foreach (DataRow dr in FieldTypeTable.Rows) {
                     string colName = dr["FIELD_NAME"].ToString();
@@ -320,6 +319,7 @@ namespace MELNEMEX.HeartPatientMis.UI {
                         caption = columnNameAlias[caption.ToUpper()];
 
                     string dataType = dr["FIELD_TYPE"].ToString();
+                    fieldType = FieldType.Text;
                     switch (dataType) {
                         case "SkipType":
                             continue;
