@@ -122,13 +122,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             _currentInfo.ModifyUserID = CurrentUserID;
             _currentInfo.ModifyTime = DateTime.Now;
             _currentInfo.UserName = CurrentUserName;     //用户名
-            // Unboxing with (DateTime) throws a NullReferenceException when the editor's EditValue
-            // is null. Every date editor from here down must hold a value before this method is
-            // called, or nothing below runs and no field errors are shown.
-            _currentInfo.EnterICUDate = (DateTime)dtEnterICUDate.EditValue; //进入ICU时间
-            _currentInfo.LeaveDate = (DateTime)dtLeaveDate.EditValue;  //离开ICU时间
-            _currentInfo.TransferDate = (DateTime)dtTransferDate.EditValue;//转出时间
-            _currentInfo.DeadDate = (DateTime)dtDeadDate.EditValue;//死亡时间
+            // The DateTime property of a date editor gives its minimum value when EditValue is
+            // null, so an empty date editor does not stop the fields below from being read.
+            _currentInfo.EnterICUDate = dtEnterICUDate.DateTime; //进入ICU时间
+            _currentInfo.LeaveDate = dtLeaveDate.DateTime;  //离开ICU时间
+            _currentInfo.TransferDate = dtTransferDate.DateTime;//转出时间
+            _currentInfo.DeadDate = dtDeadDate.DateTime;//死亡时间
             // A (string) cast of a null EditValue gives null rather than throwing. It throws an
             // InvalidCastException only if the editor holds a non-string value.
             _currentInfo.HeartStopToCPR = (string)dtHeartStopToCPR.EditValue;//心跳停止时间
@@ -162,15 +161,15 @@ namespace MELNEMEX.HeartPatientMis.UI
             _currentInfo.Shock = (string)dtShock.EditValue;//心源性休克
             _currentInfo.Rrt = (string)dtRrt.EditValue;//RRT(CRRT/间歇性透析) 方式
             _currentInfo.OrganFailure = (string)dtOrganFailure.EditValue;//器官功能衰竭类型
-            _currentInfo.IABPStartTime = (DateTime)dtIABPStartTime.EditValue;//IABP开始时间
-            _currentInfo.IABPEndTime = (DateTime)dtIABPEndTime.EditValue;//IABP结束时间
+            _currentInfo.IABPStartTime = dtIABPStartTime.DateTime;//IABP开始时间
+            _currentInfo.IABPEndTime = dtIABPEndTime.DateTime;//IABP结束时间
             _currentInfo.IABPDuration = ((decimal)tctIABPDuration.Value);//IABP持续时长
 
-            _currentInfo.CRRTStartTime = (DateTime)dtCRRTStartTime.EditValue;//CRRT开始时间
-            _currentInfo.CRRTEndTime = (DateTime)dtCRRTEndTime.EditValue;//CRRT结束时间
+            _currentInfo.CRRTStartTime = dtCRRTStartTime.DateTime;//CRRT开始时间
+            _currentInfo.CRRTEndTime = dtCRRTEndTime.DateTime;//CRRT结束时间
             _currentInfo.CRRTDuration = ((decimal)tctCRRTDuration.Value);//CRRT持续时长
-            _currentInfo.VentilatorStartTime = (DateTime)dtVentilatorStartTime.EditValue;//呼吸机开始时间
-            _currentInfo.VentilatorEndTime = (DateTime)dtVentilatorEndTime.EditValue;//呼吸机结束时间
+            _currentInfo.VentilatorStartTime = dtVentilatorStartTime.DateTime;//呼吸机开始时间
+            _currentInfo.VentilatorEndTime = dtVentilatorEndTime.DateTime;//呼吸机结束时间
             _currentInfo.VentilatorDuration = ((decimal)tctVentilatorDuration.Value);//呼吸机持续时长
 
 
@@ -336,10 +335,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             // method does not catch, and that exception also stops every later step of
             // BtnCalc_Click.
             DateTime dd =Convert.ToDateTime( dt.ToShortDateString() + " " + dtCPRToROSC.Text);
-            // This text is parsed on its own. A string holding only a time of day takes the
-            // current date, so both ends match only when the death date is today or the text
-            // carries its own date.
-            DateTime d1 = Convert.ToDateTime(dtHeartStopToCPR.Text);
+            // This text is joined to the same calendar date, so both ends of the interval share
+            // the date of the death-date editor.
+            DateTime d1 = Convert.ToDateTime(dt.ToShortDateString() + " " + dtHeartStopToCPR.Text);
             TimeSpan ts1 = dd - d1;
             // Only the Minutes and Seconds parts of the span are shown, and hours and days are
             // dropped. For example, 10:05:20 to 10:12:45 shows "7分25秒", but a span of 1 h 3 min 10
