@@ -129,7 +129,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
                     // A match at this level is returned before any child is searched, so a parent
                     // folder wins over a deeper one.
-                    if (isNext == true || t.Name.IndexOf(name) > -1)
+                    if (isNext == true || (name != "" && t.Name.IndexOf(name) > -1))
                     {
                         ret = Path.Combine(dir, t.Name);
                         return ret;

@@ -105,7 +105,7 @@ namespace MELNEMEX.ValvaRix.UI
                 // descending into it, so the first match in enumeration order wins.
                 for (int i = 0; i < info.Length; i++)
                 {
-                    if ((info[i].Name.IndexOf(idNumber) >= 0 && idNumber != "") || info[i].Name.IndexOf(name) >= 0)
+                    if ((info[i].Name.IndexOf(idNumber) >= 0 && idNumber != "") || (info[i].Name.IndexOf(name) >= 0 && name != ""))
                     {
                         str = Path.Combine(dir, info[i].Name);
                         return str;
