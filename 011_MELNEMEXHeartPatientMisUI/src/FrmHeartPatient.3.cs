@@ -222,9 +222,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 
         private void OnImportClick(object sender, System.EventArgs e)
         {
-            string _ExcelProperty = string.Format("导入至：", exportFileName);
+            string _ExcelProperty = string.Format("导入至：{0}", exportFileName);
             FrmImportExcelData winEditor = new FrmImportExcelData();
-            winEditor.SetTemplate(_ExcelProperty, System.IO.Path.Combine(Application.StartupPath, _ExcelProperty));
+            winEditor.SetTemplate(_ExcelProperty, System.IO.Path.Combine(Application.StartupPath, exportFileName ?? ""));
             winEditor.OnDataSave += new FrmImportExcelData.SaveDataHandler(ImportHeartPatientRow);
             winEditor.OnRefreshData += new EventHandler(OnImportCompleted);
             winEditor.ShowDialog();
