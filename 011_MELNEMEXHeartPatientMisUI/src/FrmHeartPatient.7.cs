@@ -142,13 +142,13 @@ namespace MELNEMEX.HeartPatientMis.UI
 				oInfo.IdentityCard = dr["IdentityCard"].ToString();  //身份证号
 				oInfo.Address = dr["Address"].ToString();  //现住址
 				oInfo.Telephone = dr["Telephone"].ToString();  //电话
-				// Convert.ToDateTime throws on a DBNull or unparsable cell. That ends the whole
-				// import, and rows saved before it stay saved.
-				oInfo.HeartStop = Convert.ToDateTime( dr["HeartStop"]);  //心脏骤停时间
-				oInfo.EnterICUDate = Convert.ToDateTime( dr["EnterICUDate"]);  //直视下复苏时间
-				oInfo.LeaveDate = Convert.ToDateTime( dr["LeaveDate"]);  //开始CPR时间
-				oInfo.TransferDate = Convert.ToDateTime( dr["TransferDate"]);  //ItemForTransferDate
-				oInfo.DeadDate = Convert.ToDateTime( dr["DeadDate"]);
+				// Empty date cells leave the property at its default. Convert.ToDateTime throws on
+				// an unparsable cell. That ends the whole import, and rows saved before it stay saved.
+				if (!string.IsNullOrEmpty(dr["HeartStop"].ToString().Trim())) oInfo.HeartStop = Convert.ToDateTime( dr["HeartStop"]);  //心脏骤停时间
+				if (!string.IsNullOrEmpty(dr["EnterICUDate"].ToString().Trim())) oInfo.EnterICUDate = Convert.ToDateTime( dr["EnterICUDate"]);  //直视下复苏时间
+				if (!string.IsNullOrEmpty(dr["LeaveDate"].ToString().Trim())) oInfo.LeaveDate = Convert.ToDateTime( dr["LeaveDate"]);  //开始CPR时间
+				if (!string.IsNullOrEmpty(dr["TransferDate"].ToString().Trim())) oInfo.TransferDate = Convert.ToDateTime( dr["TransferDate"]);  //ItemForTransferDate
+				if (!string.IsNullOrEmpty(dr["DeadDate"].ToString().Trim())) oInfo.DeadDate = Convert.ToDateTime( dr["DeadDate"]);
 				oInfo.HeartStopToCPR = dr["HeartStopToCPR"].ToString();
 				oInfo.CPRToROSC = dr["CPRToROSC"].ToString();
 				oInfo.ReachTarget = dr["ReachTarget"].ToString().ToDecimal();  //心脏震颤
