@@ -461,6 +461,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             // 
             this.splitContainerControl2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitContainerControl2.Horizontal = false;
+            this.splitContainerControl2.Panel1.Controls.Add(this.SearchCondition1);
+            this.splitContainerControl2.Panel2.Controls.Add(this.splitContainerControl1);
             this.splitContainerControl2.Location = new System.Drawing.Point(0, 0);
             this.splitContainerControl2.Name = "splitContainerControl2";
             this.splitContainerControl2.Size = new System.Drawing.Size(773, 668);
