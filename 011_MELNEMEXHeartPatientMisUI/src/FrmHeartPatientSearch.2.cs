@@ -30,12 +30,9 @@ namespace  MELNEMEX.HeartPatientMis.UI
 				sc.AddCondition(StringResources.rDSaDvQdkg(17576), AdmissionTypeCombo.Text.Trim(), SqlOperator.Like);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17586), horylTQL52, PatientCodeTo);
 				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17596), VisitDateFrom, VisitDateTo);
-				// This date pair and the one below share Grafle2BxS as their upper bound, and this
-				// one takes FollowUpTo as its lower bound, so the pairs are not symmetric with the
-				// others.
-				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17624), FollowUpTo, Grafle2BxS);
+				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17624), null, Grafle2BxS);
 				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17646), DischargeDateFrom, DischargeDateTo);
-				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17674), FollowUpFrom, Grafle2BxS);
+				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17674), FollowUpFrom, FollowUpTo);
 				// Unlike the other combos, the ward and status text is passed without Trim, so
 				// stray spaces stay in the Like pattern.
 				sc.AddCondition(StringResources.rDSaDvQdkg(17694), WardCombo.Text, SqlOperator.Like);
