@@ -276,43 +276,43 @@ namespace MELNEMEX.HeartPatientMis.UI
                     return;
                 }
                 HeartPatientInfo item;
-                // Each cell is cast straight to string and the dates go through
-                // Convert.ToDateTime. A DBNull or a value that is not text throws here, outside
-                // the try below, and aborts the rest of the import.
+                // Each cell is read as text and the dates go through Convert.ToDateTime, with
+                // blank date cells left as DateTime.MinValue. A date text that cannot be parsed
+                // throws here, outside the try below, and aborts the rest of the import.
                 foreach (DataRow row in dataSource.Rows)
                 {
                     item = new HeartPatientInfo();
-                    item.Hospital = (string)row["医院"];
-                    item.Name = (string)row["姓名"];
-                    item.Sex = (string)row["性别"];
+                    item.Hospital = Convert.ToString(row["医院"]);
+                    item.Name = Convert.ToString(row["姓名"]);
+                    item.Sex = Convert.ToString(row["性别"]);
                     // A numeric text that fails to parse becomes 0 instead of stopping the row.
-                    item.Age = ((string)row["年龄"]).ToDecimal(0);
-                    item.IDNumber = (string)row["身份证号"];
+                    item.Age = Convert.ToString(row["年龄"]).ToDecimal(0);
+                    item.IDNumber = Convert.ToString(row["身份证号"]);
 
-                    item.IdentityCard = (string)row["机身号"];
-                    item.Address = (string)row["家庭住址"];
-                    item.Telephone = (string)row["电话"];
+                    item.IdentityCard = Convert.ToString(row["机身号"]);
+                    item.Address = Convert.ToString(row["家庭住址"]);
+                    item.Telephone = Convert.ToString(row["电话"]);
 
-                    item.HeartStop = Convert.ToDateTime((String)row["心跳骤停时间"]);
-                    item.EnterICUDate = Convert.ToDateTime((String)row["进ICU时间"]);
-                    item.LeaveDate = Convert.ToDateTime((String)row["入室日期"]);
-                    item.TransferDate = Convert.ToDateTime((String)row["出室日期"]);
-                    item.DeadDate = Convert.ToDateTime((String)row["死亡时间"]);
+                    item.HeartStop = ToImportDate(row["心跳骤停时间"]);
+                    item.EnterICUDate = ToImportDate(row["进ICU时间"]);
+                    item.LeaveDate = ToImportDate(row["入室日期"]);
+                    item.TransferDate = ToImportDate(row["出室日期"]);
+                    item.DeadDate = ToImportDate(row["死亡时间"]);
 
-                    item.HeartStopToCPR = (String)row["停跳到CPR"];
-                    item.CPRToROSC = (string)row["CPR到ROSC"];
+                    item.HeartStopToCPR = Convert.ToString(row["停跳到CPR"]);
+                    item.CPRToROSC = Convert.ToString(row["CPR到ROSC"]);
 
-                    item.ReachTarget = ((string)row["达标时间"]).ToDecimal(0);
-                    item.DureTime = ((string)row["停跳持续时间"]).ToDecimal(0);
-                    item.RewarmingTime = ((string)row["复温持续时间"]).ToDecimal(0);
+                    item.ReachTarget = Convert.ToString(row["达标时间"]).ToDecimal(0);
+                    item.DureTime = Convert.ToString(row["停跳持续时间"]).ToDecimal(0);
+                    item.RewarmingTime = Convert.ToString(row["复温持续时间"]).ToDecimal(0);
 
-                    item.CoolingMethod = (string)row["低温法"];
-                    item.NervousDisease = (string)row["神经系统"];
-                    item.Cardiovascular = (string)row["心血管系统"];
-                    item.MetabolicDisease = (string)row["新陈代谢"];
-                    item.RespiratoryDisease = (string)row["呼吸系统"];
-                    item.LiverDisease = (string)row["肝肾系统"];
-                    item.OutSideStop = (string)row["院外停止史"];
+                    item.CoolingMethod = Convert.ToString(row["低温法"]);
+                    item.NervousDisease = Convert.ToString(row["神经系统"]);
+                    item.Cardiovascular = Convert.ToString(row["心血管系统"]);
+                    item.MetabolicDisease = Convert.ToString(row["新陈代谢"]);
+                    item.RespiratoryDisease = Convert.ToString(row["呼吸系统"]);
+                    item.LiverDisease = Convert.ToString(row["肝肾系统"]);
+                    item.OutSideStop = Convert.ToString(row["院外停止史"]);
 
                     try
                     {
@@ -340,6 +340,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             frm.ShowDialog();
             #endregion
             return;
+        }
+
+        private static DateTime ToImportDate(object value)
+        {
+            string text = Convert.ToString(value).Trim();
+            return text == "" ? DateTime.MinValue : Convert.ToDateTime(value);
         }
     }
 }
