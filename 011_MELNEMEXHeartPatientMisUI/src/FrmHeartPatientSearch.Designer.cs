@@ -351,12 +351,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             // 
             // colCoolingMethod
             // 
-            this.colCoolingMethod.Caption = "复温持续时间";
+            this.colCoolingMethod.Caption = "低温降温方法";
             this.colCoolingMethod.Width = 100;
             // 
             // colRewarmingTime
             // 
-            this.colRewarmingTime.Caption = "低温降温方法";
+            this.colRewarmingTime.Caption = "复温持续时间";
             this.colRewarmingTime.Width = 100;
             // 
             // colNervousDisease
