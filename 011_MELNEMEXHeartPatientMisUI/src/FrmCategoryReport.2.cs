@@ -192,11 +192,11 @@ namespace MELNEMEX.HeartPatientMis.UI
             try
             {
                 stream = new MemoryStream();
-                chart = statisticsChart;
                 chart.ExportToImage(stream, ImageFormat.Jpeg);
+                stream.Position = 0;
                 //返回图片
-                Image Img = Image.FromStream(stream);
-                return Img;
+                using (Image Img = Image.FromStream(stream))
+                    return new Bitmap(Img);
             }
             finally
             {

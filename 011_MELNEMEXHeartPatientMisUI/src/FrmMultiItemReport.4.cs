@@ -275,8 +275,11 @@ namespace MELNEMEX.HeartPatientMis.UI
         private System.Drawing.Image RenderChartImage(ChartControl chart)
         {
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            this.PrimaryChart.ExportToImage(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-            System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
+            chart.ExportToImage(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+            ms.Position = 0;
+            System.Drawing.Image image;
+            using (System.Drawing.Image streamImage = System.Drawing.Image.FromStream(ms))
+                image = new System.Drawing.Bitmap(streamImage);
             ms.Close();
             return image;
         }
