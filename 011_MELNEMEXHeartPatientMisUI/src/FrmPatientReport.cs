@@ -358,7 +358,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             node.Tag = "Survey_Redundancy";
             node = new TreeNode("是否联系到部分统计", 0, 0);
             treeView.Nodes.Add(node);
-            node.Tag = "Survey_OnPhone";
+            node.Tag = "Survey_OnPhoneTotal";
         }
         #endregion
 
