@@ -226,6 +226,8 @@ namespace RangeSearchDialogs
                     {
                         // NumericUpDown.Value throws if the parsed number lies outside the
                         // control's Minimum..Maximum range.
+                        m_acvMin.Minimum = Math.Min(m_acvMin.Minimum, startValue);
+                        m_acvMin.Maximum = Math.Max(m_acvMin.Maximum, startValue);
                         m_acvMin.Value = startValue;
                     }
 
@@ -234,6 +236,8 @@ namespace RangeSearchDialogs
                         valid = decimal.TryParse(parts[1].Trim(), out startValue);
                         if (valid)
                         {
+                            m_acvMax.Minimum = Math.Min(m_acvMax.Minimum, startValue);
+                            m_acvMax.Maximum = Math.Max(m_acvMax.Maximum, startValue);
                             m_acvMax.Value = startValue;
                         }
                     }
