@@ -400,12 +400,12 @@ namespace MELNEMEX.Attachment.UI
                     }
 
                     // A repeated file name keeps the index of its first occurrence, and the
-                    // counter only advances for new names. Indexes match image positions only
-                    // while the names on a page are distinct.
+                    // counter advances for every file, so indexes match image positions.
                     if (!m_imageList.ContainsKey(fileName))
                     {
-                        m_imageList.Add(fileName, intImageCount++);
+                        m_imageList.Add(fileName, intImageCount);
                     }
+                    intImageCount++;
                 }
 
                 // Items are added only after all images exist, so every index they take is already
