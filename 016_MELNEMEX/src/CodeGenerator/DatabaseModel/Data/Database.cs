@@ -165,7 +165,7 @@ namespace MELNEMEX.CodeGenerator.DatabaseModel.Data
                         t = new NameElement("String", "LongVarChar");
                         break;
                     case 7:
-                        t = new NameElement("Long", "Double");
+                        t = new NameElement("Double", "Double");
                         break;
                     case 8:
                         t = new NameElement("Boolean", "Bit");
@@ -183,7 +183,7 @@ namespace MELNEMEX.CodeGenerator.DatabaseModel.Data
                         t = new NameElement("String", "Text");
                         break;
                     case 13:
-                        t = new NameElement("Long", "Double");
+                        t = new NameElement("Double", "Double");
                         break;
                     case 14:
                         t = new NameElement("Object", "Image");
