@@ -115,11 +115,12 @@ namespace MELNEMEX.CodeGenerator.DatabaseModel.Schema
 
         /// <summary>
         /// The comparison is made against the wrapped string, so two CString instances holding the
-        /// same text do not compare equal here, while a plain string with the same text does.
+        /// same text compare equal here, as does a plain string with the same text.
         /// </summary>
         public override bool Equals(object obj)
         {
-            return strContent.Equals(obj);
+            CString other = obj as CString;
+            return other != null ? strContent.Equals(other.strContent) : strContent.Equals(obj);
         }
 
         // 确定此实例与指定的字符串值是否表示同一字符串。
@@ -439,18 +440,17 @@ namespace MELNEMEX.CodeGenerator.DatabaseModel.Schema
             strWorking = strContent;
 
             // Strings shorter than three characters come back unchanged, including two-letter
-            // names ending in "s", because the "ses" test below reads the last three characters
-            // and would throw on a shorter string.
+            // names ending in "s".
             if (strWorking.Length < 3)
             {
                 return strWorking;
             }
-            // A trailing "ses" loses all three letters, so "Addresses" becomes "Addres" and
-            // "Classes" becomes "Clas", not "Address" or "Class". The three-letter check must stay
-            // ahead of the single "s" check or every "ses" word would only lose its final "s".
-            if (strWorking.Substring(strWorking.Length - 3, 3).ToLower() == "ses")
+            // A trailing "sses" loses its final "es", so "Addresses" becomes "Address" and
+            // "Classes" becomes "Class". This check must stay ahead of the single "s" check or
+            // every "sses" word would only lose its final "s".
+            if (strWorking.ToLower().EndsWith("sses"))
             {
-                return strWorking.Substring(0, strWorking.Length - 3);
+                return strWorking.Substring(0, strWorking.Length - 2);
             }
             else if (strWorking.Substring(strWorking.Length - 1, 1).ToLower() == "s")
             {
