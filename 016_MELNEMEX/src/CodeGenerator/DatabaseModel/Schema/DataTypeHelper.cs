@@ -42,6 +42,10 @@ namespace MELNEMEX.CodeGenerator.DatabaseModel.Schema
             {
                 return true;
             }
+            if (lowerDataType.Contains("numeric") || lowerDataType.Contains("real") || lowerDataType.Contains("double") || lowerDataType.Contains("single"))
+            {
+                return true;
+            }
             return isNumeric;
         }
 
