@@ -38,10 +38,12 @@ namespace MELNEMEX.CodeGenerator.ListData
                     int iIndex = strTemp.LastIndexOfAny("\\".ToCharArray());
 
                     iLength = strTemp.LastIndexOf(".mdb");
+                    if (iLength < 0)
+                        iLength = strTemp.LastIndexOf(".accdb");
 
-                    // The name is the text between the last backslash and ".mdb", taken from the
+                    // The name is the text between the last backslash and ".mdb" or ".accdb", taken from the
                     // lowercased string, so it comes out lowercased: "data source=c:\db\shop.mdb"
-                    // gives "shop". A path ending in another extension makes the end index -1 and
+                    // gives "shop". A path ending in neither extension makes the end index -1 and
                     // Substring throws.
                     dbName = strTemp.Substring(iIndex + 1, iLength - iIndex - 1);
                 }
@@ -210,9 +212,8 @@ namespace MELNEMEX.CodeGenerator.ListData
             IList<KeyInfo> refeList = new List<KeyInfo>();
             foreach (KeyValuePair<string, ColumnInfo> item in ColumnDictionary)
             {
-                // The whole foreign key schema is fetched and filtered in memory once per column
-                // in the dictionary, so the returned list repeats each referencing row once per
-                // column of this table.
+                // The whole foreign key schema is fetched and filtered in memory; the loop stops
+                // after the first pass, so each referencing row appears once in the list.
                 DataTable foreignKeyTable = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Foreign_Keys, null);
                 // Quotes are doubled because the table name is embedded in a DataTable filter
                 // expression string.
@@ -235,6 +236,7 @@ namespace MELNEMEX.CodeGenerator.ListData
                     }
                     refeList.Add(refrence);
                 }
+                break;
             }
             return refeList;
         }
