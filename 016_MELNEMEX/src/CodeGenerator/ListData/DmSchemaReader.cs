@@ -160,9 +160,9 @@ namespace MELNEMEX.CodeGenerator.ListData
             dbCommand.Connection = connection;
             dbCommand.CommandText =
                 string.Format(
-                    "SELECT *, null as NumericPrecision FROM information_schema.columns WHERE TABLE_SCHEMA='{0}' AND TABLE_NAME='{1}'",
-                    EscapeSqlValue(database),
-                    EscapeSqlValue(tableName));
+                    "SELECT * FROM \"{0}\".\"{1}\"",
+                    database.Replace("\"", "\"\""),
+                    tableName.Replace("\"", "\"\""));
 
             try
             {
@@ -266,9 +266,8 @@ namespace MELNEMEX.CodeGenerator.ListData
             columnInfo.Name = new NameElement(name, alias);
             columnInfo.Ordinal = Convert.ToInt32(row["ColumnOrdinal"]);
             columnInfo.AllowDBNull = Convert.ToBoolean(row["AllowDBNull"]);
-            // The schema query adds "null as NumericPrecision", so this field depends on what the
-            // provider reports in the schema table for that alias. Convert.ToInt32 turns a DBNull
-            // into 0.
+            // This field depends on the NumericPrecision the provider reports in the schema table.
+            // Convert.ToInt32 turns a DBNull into 0.
             columnInfo.DataTypeId = Convert.ToInt32(row["NumericPrecision"]);
             columnInfo.MaxLength = Convert.ToInt32(row["ColumnSize"]);
             columnInfo.AutoIncrement = Convert.ToBoolean(row["IsAutoIncrement"]);
@@ -374,16 +373,16 @@ namespace MELNEMEX.CodeGenerator.ListData
                             string text7 = dataRow["NUMERIC_PRECISION"].ToString();
 
                             // A non-empty character length marks a string type, written as
-                            // type(length,precision). An empty precision gives type(scale); any
-                            // other case gives the bare type name. For example, varchar with
-                            // length 50 and empty precision gives "varchar(50,)".
+                            // type(length). A decimal or numeric type with a precision gives
+                            // type(precision,scale); any other case gives the bare type name. For
+                            // example, varchar with length 50 gives "varchar(50)".
                             if (!string.IsNullOrEmpty(text4))
                             {
-                                columnInfo.DataType = string.Format("{0}({1},{2})", text3, text4, text5);
+                                columnInfo.DataType = string.Format("{0}({1})", text3, text4);
                             }
-                            else if (text7 == "")
+                            else if (text7 != "" && (text3.StartsWith("dec", StringComparison.OrdinalIgnoreCase) || text3.StartsWith("num", StringComparison.OrdinalIgnoreCase)))
                             {
-                                columnInfo.DataType = string.Format("{0}({1})", text3, value);
+                                columnInfo.DataType = string.Format("{0}({1},{2})", text3, text7, value);
                             }
                             else
                             {
@@ -550,8 +549,8 @@ namespace MELNEMEX.CodeGenerator.ListData
                         try
                         {
                             text = string.Format(
-                                "SELECT DB_NAME() AS TABLE_CATALOG,SCHEMA_NAME(SCHEMA_ID) AS TABLE_SCHEMA,o.name AS TABLE_NAME,c.column_id AS ORDINAL_POSITION ,c.name AS COLUMN_NAME ,cast(case when t.name='bit' then '1' else '0' end as bit) AS IS_NULLABLE ,t.name AS DATA_TYPE ,c.max_length AS CHARACTER_MAXIMUM_LENGTH ,ccu.value AS DESCRIPTION FROM sys.objects o INNER JOIN sys.all_columns c ON o.object_id = c.object_id INNER JOIN sys.types t ON c.system_type_id = t.system_type_id LEFT OUTER JOIN sys.extended_properties ccu ON ccu.major_id = c.object_id AND ccu.minor_id = c.column_id WHERE o.type = 'V'AND SCHEMA_NAME(SCHEMA_ID)='{0}' AND o.name = '{1}' ORDER BY o.name ,c.column_id",
-                                EscapeSqlValue(dictionary[text2].Table_Schema), EscapeSqlValue(text2));
+                                "SELECT * FROM \"{0}\".\"{1}\"",
+                                dictionary[text2].Table_Schema.Replace("\"", "\"\""), text2.Replace("\"", "\"\""));
                             dmCommand = new DmCommand(text, dmConnection);
                             // Only the shape of the view query's result is read here; the columns
                             // come from the schema table, not from the view's data.
@@ -671,9 +670,9 @@ namespace MELNEMEX.CodeGenerator.ListData
                     {
                         // The inner Format builds the filter; the outer Format treats that filter
                         // as its format string and the "TABLE_TYPE" argument as unused, so the
-                        // filter only ever contains the TABLE_NAME clause. A brace in the escaped
+                        // filter only ever contains the ROUTINE_NAME clause. A brace in the escaped
                         // name would make the outer Format throw.
-                        text = string.Format(string.Format("TABLE_NAME = '{0}'", EscapeSqlValue(procedureInfo2.Name.ToString())),
+                        text = string.Format(string.Format("ROUTINE_NAME = '{0}'", EscapeSqlValue(procedureInfo2.Name.ToString())),
                             "TABLE_TYPE = 'BASE TABLE'");
 
                         // Select runs against the ROUTINES result just filled, so the filter can
@@ -683,9 +682,9 @@ namespace MELNEMEX.CodeGenerator.ListData
                         {
                             // The row is read by column name, so the query must return a column
                             // with this name, or the indexer throws.
-                            if (procedureInfo2.Name.Name.ToString() == dataRow["ProcName"].ToString())
+                            if (procedureInfo2.Name.Name.ToString() == dataRow["ROUTINE_NAME"].ToString())
                             {
-                                procedureInfo2.Text += dataRow["ViewText"].ToString();
+                                procedureInfo2.Text += dataRow["ROUTINE_DEFINITION"].ToString();
                             }
                         }
                     }
