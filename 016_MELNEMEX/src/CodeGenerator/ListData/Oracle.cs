@@ -93,7 +93,6 @@ namespace MELNEMEX.CodeGenerator.ListData
   select t_parent.table_name from user_tables t_parent inner join user_tables t_children
         on t_parent.partitioning_type =t_children.interval and t_parent.table_name=t_children.parent_table
   )
-  ORDER BY TABLE_NAME
  --    and 
   --   exists (select t.comments from user_tab_comments t where t.owner=x.owner and t.TABLE_NAME=x.table_name)
      order by TABLE_NAME ";
@@ -356,20 +355,20 @@ namespace MELNEMEX.CodeGenerator.ListData
         private void SetColumnDescription(IDictionary<string, ColumnInfo> tablelist, string database,
                                           string tablename,OracleConnection conn)
         {
-            // This query has no filter on table or owner: it reads every column comment in the
-            // current user's schema, and the loop matches on column name only, so columns with the
-            // same name in other tables can overwrite each other; the last row in ORDER BY order
-            // wins.
+            // This query reads the column comments of the given table in the current user's
+            // schema, and the loop matches on column name within that table.
             string sql =@"
-SELECT A.TABLE_NAME ,D.COMMENTS , A.COLUMN_NAME,B.COMMENTS
+SELECT A.TABLE_NAME , A.COLUMN_NAME,B.COMMENTS
 FROM USER_TAB_COLUMNS A,USER_COL_COMMENTS B, USERS  C, USER_TABLES d 
 WHERE A.TABLE_NAME = B.TABLE_NAME 
 AND C.USERNAME = B.OWNER 
 AND B.COLUMN_NAME = A.COLUMN_NAME
 and A.Table_Name=D.Table_Name 
+AND A.TABLE_NAME = :tableName
 ORDER BY A.TABLE_NAME , A.COLUMN_ID";
             log.Debug("获取表列说明信息. SQL=" + sql);
             var da = new OracleDataAdapter(sql, conn);
+            da.SelectCommand.Parameters.AddWithValue("tableName", tablename);
             DataSet ds = new DataSet();
             da.Fill(ds);
             DataTable dt = ds.Tables[0];
@@ -410,15 +409,16 @@ ORDER BY A.TABLE_NAME , A.COLUMN_ID";
         private void SetColumnDefaultValue(IDictionary<string, ColumnInfo> tablelist, string database,
                                            string tablename, OracleConnection conn)
         {
-            // Like the description query, this reads defaults for every table of the current user
-            // and matches on column name alone; a later row with a non-empty default overwrites an
-            // earlier one.
+            // Like the description query, this reads defaults for the given table of the current
+            // user and matches on column name within it; a later row with a non-empty default
+            // overwrites an earlier one.
             string sql =
                     string.Format(                      
-                     @"SELECT A.TABLE_NAME ,D.COMMENTS , A.COLUMN_NAME,A.Data_Default from USER_TAB_COLUMNS A,USER_COL_COMMENTS B,  USERS  C ,user_tables D where    A.TABLE_NAME = B.TABLE_NAME and C.USERNAME = B.OWNER  and B.COLUMN_NAME = A.COLUMN_NAME and A.Table_Name=D.Table_Name ORDER BY A.TABLE_NAME , A.COLUMN_ID");
+                     @"SELECT A.TABLE_NAME , A.COLUMN_NAME,A.Data_Default from USER_TAB_COLUMNS A,USER_COL_COMMENTS B,  USERS  C ,user_tables D where    A.TABLE_NAME = B.TABLE_NAME and C.USERNAME = B.OWNER  and B.COLUMN_NAME = A.COLUMN_NAME and A.Table_Name=D.Table_Name and A.TABLE_NAME = :tableName ORDER BY A.TABLE_NAME , A.COLUMN_ID");
 
             log.Debug("获取表列说明信息. SQL=" + sql);
             var da = new OracleDataAdapter(sql, conn);
+            da.SelectCommand.Parameters.AddWithValue("tableName", tablename);
             DataSet ds = new DataSet();
             da.Fill(ds);
             DataTable dt = ds.Tables[0];
@@ -461,12 +461,11 @@ ORDER BY A.TABLE_NAME , A.COLUMN_ID";
         private void SetKeyInfo(IDictionary<string, ColumnInfo> tablelist, string database, string tablename,
                                 OracleConnection conn)
         {
-            // Only rows from the P/U union branch and the R branch come back; neither branch
-            // selects a constraint_type column, yet the loop below reads dr["constraint_type"], so
-            // the lookup of that column depends on the result carrying it.
+            // Only rows from the P/U union branch and the R branch come back; each branch
+            // selects its constraint_type column, which the loop below reads.
             string sql =
 @"With TABLE_INFO as(
-select UPPER(A.COLUMN_NAME) PK_NAME,A.TABLE_NAME, UPPER(A.COLUMN_NAME) COLUMN_NAME , A.CONSTRAINT_NAME from User_Cons_Columns a
+select UPPER(A.COLUMN_NAME) PK_NAME,A.TABLE_NAME, UPPER(A.COLUMN_NAME) COLUMN_NAME , A.CONSTRAINT_NAME , b.Constraint_Type CONSTRAINT_TYPE from User_Cons_Columns a
   inner join User_Constraints b
    on a.Table_Name = b.Table_Name and a.Constraint_Name = b.Constraint_Name
   where b.Constraint_Type in('P', 'U')
@@ -477,10 +476,11 @@ select UPPER(A.COLUMN_NAME) PK_NAME,A.TABLE_NAME, UPPER(A.COLUMN_NAME) COLUMN_NA
          t.CONSTRAINT_NAME ,
          null R_TABLE_NAME ,
          null R_COLUMN_NAME ,
-         null R_CONSTRAINT_NAME 
+         null R_CONSTRAINT_NAME ,
+         t.CONSTRAINT_TYPE 
          FROM    TABLE_INFO t
          INNER JOIN user_cons_columns d ON t.constraint_name = d.constraint_name
-where    t.TABLE_NAME = :ownerName
+where    t.TABLE_NAME = :tableName
             UNION
          SELECT  UPPER(c.column_name) PK_NAME ,
                  d.TABLE_NAME ,
@@ -488,24 +488,25 @@ where    t.TABLE_NAME = :ownerName
                  c.constraint_name ,
                  a.r_owner R_TABLE_NAME ,
                  UPPER(b.column_name) R_COLUMN_NAME ,
-                 b.constraint_name
+                 b.constraint_name ,
+                 a.constraint_type
          FROM    user_constraints a
                  INNER JOIN user_cons_columns b ON a.r_constraint_name = b.constraint_name
                  INNER JOIN user_cons_columns c ON a.constraint_name = c.constraint_name
                  INNER JOIN user_cons_columns d ON a.constraint_name = d.constraint_name
          WHERE   a.constraint_type IN ( 'R' )
-                 AND a.table_name = :ownerName";
+                 AND a.table_name = :tableName";
             DataSet ds = new DataSet();
             var da = new OracleDataAdapter(sql, conn);
-            da.SelectCommand.Parameters.AddWithValue("ownerName", database);
+            da.SelectCommand.Parameters.AddWithValue("tableName", tablename);
             da.Fill(ds);
 
             if (ds.Tables.Count > 0)
             {
                 DataTable dt = ds.Tables[0];
-                // Rows are filtered on COLUMN_NAME equal to the table name passed in, not to each
-                // column's name; any change to this filter changes which key rows are seen at all.
-                string whereSql = string.Format("COLUMN_NAME='{0}'", tablename);
+                // Rows are filtered on TABLE_NAME equal to the table name passed in; each column
+                // is then matched by its name below.
+                string whereSql = string.Format("TABLE_NAME='{0}'", tablename);
                 DataRow[] rows = dt.Select(whereSql);
                 foreach (KeyValuePair<string, ColumnInfo> column in tablelist)
                 {
@@ -577,7 +578,7 @@ where    t.TABLE_NAME = :ownerName
                 using (var conn = new OracleConnection(ConnectString))
                 {
                     string sql =
-                        "SELECT * FROM USER_VIEWS WHERE VIEW_NAME LIKE :ownerName ORDER BY view_name";
+                        "SELECT * FROM ALL_VIEWS WHERE OWNER = :ownerName ORDER BY view_name";
                     conn.Open();
                     var cmd = new OracleCommand(sql, conn);
                     cmd.Parameters.AddWithValue("ownerName", database);
@@ -588,7 +589,7 @@ where    t.TABLE_NAME = :ownerName
                             ViewInfo vInfo = new ViewInfo();
                             vInfo.Name = new NameElement(dr["View_Name"].ToString());
                             vInfo.Text = dr["Text"].ToString();
-                            vInfo.Table_Schema = dr["Table_Schema"].ToString();
+                            vInfo.Table_Schema = dr["OWNER"].ToString();
 
                             try
                             {
@@ -691,7 +692,7 @@ where    t.TABLE_NAME = :ownerName
                 }
 
                 sql =
-                        "SELECT DBMS_Metadata.Get_DDL('PROCEDURE', ao.object_name , :ownerName) as txt  from dba_procedures  ao where ao.object_type = 'PROCEDURE' and ao.owner = :ownerName  ORDER BY ao.object_name";
+                        "SELECT ao.object_name, DBMS_Metadata.Get_DDL('PROCEDURE', ao.object_name , :ownerName) as txt  from dba_procedures  ao where ao.object_type = 'PROCEDURE' and ao.owner = :ownerName  ORDER BY ao.object_name";
                 var da = new OracleDataAdapter(sql, conn);
                 da.SelectCommand.Parameters.AddWithValue("ownerName", database);
                 DataSet ds = new DataSet();
@@ -701,8 +702,8 @@ where    t.TABLE_NAME = :ownerName
                     foreach (ProcedureInfo proc in procList.Values)
                     {
                         // The outer Format has no placeholder left, so the "name" argument is
-                        // unused and the filter becomes name='<procedure name>'.
-                        string whereSql = string.Format(string.Format("name='{0}'", proc.Name), "name");
+                        // unused and the filter becomes OBJECT_NAME='<procedure name>'.
+                        string whereSql = string.Format(string.Format("OBJECT_NAME='{0}'", proc.Name), "name");
                         DataRow[] rows = ds.Tables[0].Select(whereSql);
                         foreach (DataRow dr in rows)
                         {
@@ -711,7 +712,7 @@ where    t.TABLE_NAME = :ownerName
                                 // Text is appended to, so several matching rows are joined in
                                 // result order.
                                 proc.Text +=
-                                    dr["Text"].ToString();
+                                    dr["TXT"].ToString();
                             }
                         }
                     }
@@ -773,8 +774,8 @@ where    t.TABLE_NAME = :ownerName
                 //获取Package
                 try
                 {
-                    // As with views, the database value serves as a LIKE pattern on package names.
-                    sql = "SELECT OBJECT_NAME FROM USER_PROCEDURES where  OBJECT_TYPE='PACKAGE' and OBJECT_NAME like :ownerName ORDER BY object_name";
+                    // As with views, the database value is matched against the owner.
+                    sql = "SELECT OBJECT_NAME FROM ALL_PROCEDURES where  OBJECT_TYPE='PACKAGE' and OWNER = :ownerName ORDER BY object_name";
                     cmd = new OracleCommand(sql, conn);
                     cmd.Parameters.AddWithValue("ownerName", database);
                     using (IDataReader dr = cmd.ExecuteReader())
@@ -792,7 +793,7 @@ where    t.TABLE_NAME = :ownerName
 
                     // Source lines are ordered by name and line so that appending them rebuilds
                     // the package body in order.
-                    sql = "SELECT NAME,text FROM USER_SOURCE WHERE TYPE='PACKAGE BODY' AND NAME LIKE :ownerName ORDER BY name,line";
+                    sql = "SELECT NAME,text FROM ALL_SOURCE WHERE TYPE='PACKAGE BODY' AND OWNER = :ownerName ORDER BY name,line";
                     var da = new OracleDataAdapter(sql, conn);
                     da.SelectCommand.Parameters.AddWithValue("ownerName", database);
                     DataSet ds = new DataSet();
@@ -805,7 +806,7 @@ where    t.TABLE_NAME = :ownerName
                             DataRow[] rows = ds.Tables[0].Select(whereSql);
                             foreach (DataRow dr in rows)
                             {
-                                if (package.Name.Name.ToString() == dr["OBJECT_NAME"].ToString())
+                                if (package.Name.Name.ToString() == dr["NAME"].ToString())
                                 {
                                     package.Text +=
                                         dr["Text"].ToString();
@@ -857,15 +858,16 @@ where    t.TABLE_NAME = :ownerName
                     //Procedure的参数信息
                     foreach (string procname in procnamelist)
                     {
-                        // The procedure name is bound to PACKAGE_NAME, so this query matches the
-                        // argument rows of a package with that name, not of the procedure itself;
-                        // every returned row is added to this procedure's list.
+                        // The package name and procedure name are both bound, so this query matches
+                        // the argument rows of this procedure within its package; every returned row
+                        // is added to this procedure's list.
                         sql =
-                                "SELECT ARGUMENT_NAME, DATA_TYPE, IN_OUT, OBJECT_NAME , overload , subprogram_id FROM ALL_ARGUMENTS WHERE  OWNER=:ownerName AND PACKAGE_NAME=:procName ORDER BY OBJECT_NAME,overload,subprogram_id";
+                                "SELECT ARGUMENT_NAME, DATA_TYPE, IN_OUT, OBJECT_NAME , overload , subprogram_id FROM ALL_ARGUMENTS WHERE  OWNER=:ownerName AND PACKAGE_NAME=:packageName AND OBJECT_NAME=:procName ORDER BY OBJECT_NAME,overload,subprogram_id";
                         try
                         {
                             cmd = new OracleCommand(sql, conn);
                             cmd.Parameters.AddWithValue("ownerName", database);
+                            cmd.Parameters.AddWithValue("packageName", key);
                             cmd.Parameters.AddWithValue("procName", procname);
                             using (IDataReader dr = cmd.ExecuteReader())
                             {
