@@ -163,7 +163,7 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
                     break;
 
                 case "long":
-                    defaultValue            = "Single.MinValue";
+                    defaultValue            = "long.MinValue";
                     break;
 
                 default:
