@@ -79,6 +79,7 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
                         var debug = string.Format(Wordings.OutputFileImplementationClass, tableInfo.Name.Name);
                         log.Debug(debug);
                         PrepareHeader(tableInfo);
+                        PrepareClass();
                         // Output file name comes from the table alias, so two tables with the same
                         // alias get the same file name.
                         FileNameOfOutput = tableInfo.Name.Alias.ToString();
