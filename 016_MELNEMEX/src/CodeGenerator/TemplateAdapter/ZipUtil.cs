@@ -168,6 +168,9 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
                             }
                             catch
                             {
+                                fs.Dispose();
+                                File.Delete(path);
+                                throw;
                             }
                         }
                         finally
