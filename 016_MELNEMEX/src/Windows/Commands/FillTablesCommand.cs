@@ -105,15 +105,18 @@ namespace MELNEMEX.Windows.Commands
                     }
                 }
 
-                // These two steps are skipped when an exception is thrown, so the wait cursor and
-                // the suspended drawing can stay in place after an error.
-                Cursor.Current = Cursors.Default;
-                treeView.EndUpdate();
             }
             catch (Exception ex)
             {
                 LogTextHelper.Error(ex);
                 MessageUtil.ShowError(ex.Message);
+            }
+            finally
+            {
+                // These two steps also run when an exception is thrown, so the wait cursor and
+                // the suspended drawing do not stay in place after an error.
+                Cursor.Current = Cursors.Default;
+                treeView.EndUpdate();
             }
         }
     }
