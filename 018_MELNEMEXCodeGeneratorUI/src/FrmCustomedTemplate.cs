@@ -68,7 +68,7 @@ namespace MELNEMEX.CodeGenerator.UI
                 DockContent dContent= Portal.gc.MainDialog.FindDocument(e.Node.FullPath) as DockContent;
                 if (dContent != null)
                 {
-                    dContent.BringToFront();
+                    dContent.Activate();
                     return;
                 }
 
