@@ -99,9 +99,9 @@ namespace MELNEMEX.CodeGenerator.UI
                     content = line.Substring(0, remarkIndex).Trim();
                 }
 
-                // Each single space starts a new part, so adjacent spaces add empty parts that
+                // Spaces separate the parts; adjacent spaces add no empty parts and do not
                 // count toward the limit of three.
-                string[] strSplit = content.Replace("REMOVED_TOKEN", "").Split(' ');
+                string[] strSplit = content.Replace("REMOVED_TOKEN", "").Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 // One line with too many parts stops the whole run, and the previous output and
                 // clipboard stay as they were.
                 if (strSplit.Length > 3)
