@@ -634,7 +634,7 @@ namespace MELNEMEX.CodeGenerator.UI
             // left docking happens only when the file is absent; otherwise Load restores positions
             // from it. Changing the name in one place but not the others separates saving from
             // restoring.
-            layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help.chm");
+            layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DockPanel.config");
             if (!File.Exists(layoutFile))
             {
                 //没有布局文件时，默认显示工具窗口
@@ -660,7 +660,7 @@ namespace MELNEMEX.CodeGenerator.UI
 
             //反序列化
             this.m_deserializeDockContent = new DeserializeDockContent(GetContentFromPersistString);
-            layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help.chm");
+            layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DockPanel.config");
             if (File.Exists(layoutFile))
             {
                 dockPanel.LoadFromXml(layoutFile, m_deserializeDockContent);
@@ -690,7 +690,7 @@ namespace MELNEMEX.CodeGenerator.UI
 		private void SaveLayout()
         {
             string configFile;
-            configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "help.chm");
+            configFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DockPanel.config");
 
             // When m_bSaveLayout is false, the file is deleted instead, so the next start falls
             // back to the default left docking.
@@ -1004,7 +1004,7 @@ namespace MELNEMEX.CodeGenerator.UI
             MELNEMEX.CodeGenerator.TemplateAdapter.MainSetting _mainSetting;
             // Tag holds the database type last written to MainSetting, so settings are saved only
             // when the selection has changed. The schema is reloaded on every click.
-            if (tscDatabaseType.Tag.ToString() != tscDatabaseType.Text)
+            if (Convert.ToString(tscDatabaseType.Tag) != tscDatabaseType.Text)
             {
                 _mainSetting = new MELNEMEX.CodeGenerator.TemplateAdapter.MainSetting();
                 _mainSetting.Load();
