@@ -64,7 +64,7 @@ namespace MELNEMEX.CodeGenerator.UI
             btnCancel.Click += new EventHandler(btnCancel_Click);
 
             resources.ApplyResources(btnOK, rXM6C4VQVIaPk2TEmM.AiZE9TQ9HKC2YkTBTh.yqN8LplsP8(80));
-            btnOK.DialogResult = DialogResult.OK;
+            btnOK.DialogResult = DialogResult.None;
             btnOK.Name = rXM6C4VQVIaPk2TEmM.AiZE9TQ9HKC2YkTBTh.yqN8LplsP8(80);
             btnOK.UseVisualStyleBackColor = true;
             btnOK.Click += new EventHandler(btnOK_Click);
@@ -214,6 +214,7 @@ namespace MELNEMEX.CodeGenerator.UI
                 }
 
                 MessageUtil.ShowTips(rXM6C4VQVIaPk2TEmM.AiZE9TQ9HKC2YkTBTh.yqN8LplsP8(776));
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception ex)

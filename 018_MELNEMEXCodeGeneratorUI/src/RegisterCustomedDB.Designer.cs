@@ -49,7 +49,7 @@ namespace MELNEMEX.CodeGenerator.UI
             // btnOK
             // 
             resources.ApplyResources(this.btnOK, "YS1rke4qCD");
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOK.Name = "YS1rke4qCD";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);

@@ -110,6 +110,7 @@ namespace MELNEMEX.CodeGenerator.UI
                     DatabaseConfig.Modify(item);
                 }
                 MessageUtil.ShowTips(Resources.RegisterCustomedDBSuccess);
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (Exception ex)

@@ -100,7 +100,7 @@ namespace MELNEMEX.CodeGenerator.UI
             // btnOK
             // 
             resources.ApplyResources(this.btnOK, "SmVrKMnkRi");
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOK.Name = "SmVrKMnkRi";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.ConfirmDb_Click);

@@ -65,6 +65,7 @@ namespace MELNEMEX.CodeGenerator.UI
                 else
                     DatabaseConfig.Modify(dbConfig);
                 MessageUtil.ShowTips("配置保存成功");
+                DialogResult = DialogResult.OK;
                 Close();
             }
             catch (Exception exception)
