@@ -15,6 +15,7 @@ namespace MELNEMEX.CodeGenerator.UI.Views
         private CheckBox chkOpenDirectory;
         private TextBox txtLog;
         private Label lblLog;
+        private volatile Exception generationError;
 
         #region Dispose
 
@@ -159,9 +160,14 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                 var info = new DbBarInfo(databaseInfo, progress, Controller.SelectedTableNames);
                 // Generation runs on a pool thread while ShowDialog blocks this method until the
                 // progress window closes, so the tip and folder opening below run only after that.
-                // The catch here covers this thread only.
+                // An error on the pool thread is rethrown here once the dialog has closed.
+                generationError = null;
                 ThreadPool.QueueUserWorkItem(ExecuteDirectApiController, info);
                 progress.ShowDialog();
+                if (generationError != null)
+                {
+                    throw generationError;
+                }
                 MessageUtil.ShowTips(@"成功：生成相关文件.");
                 if (chkOpenDirectory.Checked)
                 {
@@ -193,6 +199,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                 {
                     WebUIGenerator.WebUIManager.ExecuteApiController(info.DatabaseInfo, info.SelectedTableNames, info.Progress);
                 }
+            }
+            catch (Exception ex)
+            {
+                generationError = ex;
             }
             finally
             {
