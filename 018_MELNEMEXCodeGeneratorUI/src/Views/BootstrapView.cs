@@ -125,6 +125,8 @@ namespace MELNEMEX.CodeGenerator.UI.Views
 
         #region Methods
 
+        private volatile Exception generateError;
+
         SimpleController Controller
         {
             // Throws InvalidCastException if the view is bound to a controller that is not a
@@ -147,16 +149,21 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             mainSetting.Load();
             
 
-            // This catch covers only the UI thread. An exception thrown inside AppendGenerateCodes
-            // stays on the pool thread and does not arrive here.
+            // An exception thrown inside AppendGenerateCodes is kept on the pool thread and
+            // rethrown here after the dialog returns.
             try
             {
                 DbBarInfo info = new DbBarInfo(dbInfo, progress, Controller.SelectedTableNames);
+                generateError = null;
                 ThreadPool.QueueUserWorkItem(new WaitCallback(AppendGenerateCodes), info);
                 // The work item is queued before the modal dialog opens, so generation runs on a
                 // pool thread while ShowDialog blocks here. The tip and the folder opening wait
                 // until the dialog returns.
                 progress.ShowDialog();
+                if (generateError != null)
+                {
+                    throw generateError;
+                }
 
                 MessageUtil.ShowTips(Framework.Resource.AppText.BoostrapCompatAgenetSetup);
 
@@ -195,6 +202,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                     //生成
                     WebUIManager.ExecuteBoostrap(info.DatabaseInfo, info.SelectedTableNames, info.Progress);
                 }
+            }
+            catch (Exception ex)
+            {
+                generateError = ex;
             }
             finally
             {
