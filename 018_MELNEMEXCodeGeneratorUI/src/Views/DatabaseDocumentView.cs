@@ -121,8 +121,9 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                     tableBarInfo.ViewList = Portal.gc.DbInstance.DatabaseList[dbName].ViewList;
                 }
 
-                // The outer catch covers only the setup above; exceptions thrown inside this work
-                // item never reach it.
+                // Exceptions thrown inside this work item are kept and rethrown on the UI thread
+                // once the dialog closes, so the outer catch reports them.
+                Exception workerError = null;
                 ThreadPool.QueueUserWorkItem(new WaitCallback(a =>
                 {
                     try
@@ -137,6 +138,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                         if (tableBarInfo != null)
                             tbManager.CreateDatabaseDocument(outputDir, outExcel);
                     }
+                    catch (Exception workEx)
+                    {
+                        workerError = workEx;
+                    }
                     finally
                     {
                         // End runs even if document creation throws.
@@ -146,6 +151,8 @@ namespace MELNEMEX.CodeGenerator.UI.Views
 
                 // Blocks the UI thread while the work item runs in the background.
                 progressWindow.ShowDialog();
+                if (workerError != null)
+                    throw workerError;
 
 
                 // Shown once ShowDialog returns.
