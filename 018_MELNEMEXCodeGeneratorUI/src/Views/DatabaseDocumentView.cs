@@ -124,6 +124,7 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                 // Exceptions thrown inside this work item are kept and rethrown on the UI thread
                 // once the dialog closes, so the outer catch reports them.
                 Exception workerError = null;
+                bool outExcel = cbExcel.Checked;
                 ThreadPool.QueueUserWorkItem(new WaitCallback(a =>
                 {
                     try
@@ -134,7 +135,6 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                         List<string> patchList = this.Controller.State[MELNEMEX.CodeGenerator.Setting.AppSetting.PatchFile] as List<string>;
                         DatabaseDocument.TableManager tbManager = new DatabaseDocument.TableManager(tableBarInfo, patchList);
                         string outputDir = (string)Controller.OutputDirectory;
-                        bool outExcel = cbExcel.Checked;
                         if (tableBarInfo != null)
                             tbManager.CreateDatabaseDocument(outputDir, outExcel);
                     }

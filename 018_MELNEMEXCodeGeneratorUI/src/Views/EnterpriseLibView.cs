@@ -20,6 +20,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
     public class EnterpriseLibView : WindowsFormView, IWizardViewTransition
     {
         private MainSetting m_Setting;
+        private bool m_AllChecked;
+        private bool m_MarkedChecked;
+        private string m_ServiceName;
+        private Exception m_RunError;
         /// <summary>
         /// 必需的设计器变量。
         /// </summary>
@@ -162,6 +166,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             // generated folder and solution afterwards.
             m_Setting = new MainSetting();
             m_Setting.Load();
+            m_AllChecked = chkIsAllCheck.Checked;
+            m_MarkedChecked = chkIsMarked.Checked;
+            m_ServiceName = m_OutputDir.Text;
+            m_RunError = null;
 
             try
             {
@@ -172,6 +180,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                 // ShowDialog blocks until the worker calls Progress.End, so the steps after it run
                 // only once generation has finished.
                 dlg.ShowDialog();
+                if (m_RunError != null)
+                {
+                    throw m_RunError;
+                }
                 MessageUtil.ShowTips("代码生成成功！");
                 if (this.chkSystemCS.Checked)
                 {
@@ -205,11 +217,11 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                 {
                     // Precedence is ALL, then COMMON, then WEB. Checking "all" also forces
                     // chkIsMarked on, so ALL always includes the marked option.
-                    if (chkIsAllCheck.Checked)
+                    if (m_AllChecked)
                     {
                         type = ProjectType.ALL;
                     }
-                    else if (chkIsMarked.Checked)
+                    else if (m_MarkedChecked)
                     {
                         type = ProjectType.COMMON;
                     }
@@ -221,8 +233,12 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                     // The text in m_OutputDir is passed as the service name. It starts as the
                     // stored WCF service name and the user may edit it.
                     ProjectManager.Execute(bar.DatabaseInfo, bar.SelectedTableNames, bar.Progress,
-                                           Portal.gc.AssemblyTypeShortName, type, m_OutputDir.Text);
+                                           Portal.gc.AssemblyTypeShortName, type, m_ServiceName);
                 }
+            }
+            catch (Exception error)
+            {
+                m_RunError = error;
             }
             finally
             {

@@ -21,6 +21,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
     public partial class EntityFrameworkView : WindowsFormView, IWizardViewTransition
     {
         private MainSetting mainSetting;
+        private bool webMvc;
+        private bool webService;
+        private string nameSpace;
+        private volatile Exception createError;
 
         public EntityFrameworkView()
         {
@@ -96,8 +100,9 @@ namespace MELNEMEX.CodeGenerator.UI.Views
         }
 
         /// <summary>
-        /// Runs on the UI thread. The selected options are read on a thread-pool thread while
-        /// ShowDialog blocks here, so the folders are opened only after progressWin is closed.
+        /// Runs on the UI thread. The selected options are read here and used on a thread-pool
+        /// thread while ShowDialog blocks here, so the folders are opened only after progressWin
+        /// is closed.
         /// </summary>
         private void BeginCreate()
         {
@@ -108,12 +113,20 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             // OutputDir and RootNameSpace.
             mainSetting = new MainSetting();
             mainSetting.Load();
+            webMvc = this.ckbWebMvc.Checked;
+            webService = this.ckbWebService.Checked;
+            nameSpace = this.txtNameSpace.Text;
+            createError = null;
             try
             {
                 DbBarInfo bar = new DbBarInfo(databaseInfo, progressWin, this.Controller.SelectedTableNames);
                 ThreadPool.QueueUserWorkItem(new WaitCallback(CreateCode), bar);
 
                 progressWin.ShowDialog();
+                if (createError != null)
+                {
+                    throw createError;
+                }
                 MessageUtil.ShowTips("");
 
                 if (this.ckbWcfService.Checked)
@@ -152,11 +165,11 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                     // WebMvc takes precedence over WebService; with neither checked the output is
                     // plain code.
                     ProjectType projKind = ProjectType.PureCode;
-                    if (this.ckbWebMvc.Checked)
+                    if (webMvc)
                     {
                         projKind = ProjectType.WebMvc;
                     }
-                    else if (this.ckbWebService.Checked)
+                    else if (webService)
                     {
                         projKind = ProjectType.WebImplment;
                     }
@@ -165,8 +178,12 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                         projKind = ProjectType.PureCode;
                     }
 
-                    ProjectManager.Execute(bar.DatabaseInfo, bar.SelectedTableNames, bar.Progress, Portal.gc.AssemblyTypeShortName, projKind, this.txtNameSpace.Text);
+                    ProjectManager.Execute(bar.DatabaseInfo, bar.SelectedTableNames, bar.Progress, Portal.gc.AssemblyTypeShortName, projKind, nameSpace);
                 }
+            }
+            catch (Exception ex)
+            {
+                createError = ex;
             }
             finally
             {
