@@ -72,6 +72,7 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             // Throws InvalidCastException if the base controller is not a SimpleController.
             get { return (SimpleController)base.Controller; }
         }
+        private volatile Exception generateError;
         private void GenerateAll()
         {
                     string dbName = (string)this.Controller.SelectedDatabaseName;
@@ -82,13 +83,16 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                     try
                     {
                               DbBarInfo dbBarInfo = new DbBarInfo(database, progressWindow, this.Controller.SelectedTableNames);
-                              // Generation runs on a thread-pool thread. Exceptions it throws do
-                              // not reach the catch below, but the finally block in
-                              // Thread_CreateCode still ends the progress.
+                              // Generation runs on a thread-pool thread. Exceptions it throws are
+                              // kept there and rethrown here once the progress is ended, so the
+                              // catch below reports them.
+                              generateError = null;
                               ThreadPool.QueueUserWorkItem(new WaitCallback(this.Thread_CreateCode), dbBarInfo);
                               // ShowDialog blocks until the progress window closes, so the
                               // completion tip and opening the folder both wait for it.
                               progressWindow.ShowDialog();
+                              if (generateError != null)
+                                        throw generateError;
                               Framework.Commons.MessageUtil.ShowTips("代码生成完成！");
                               if (this.cb_AutoOpen.Checked)
                               {
@@ -121,6 +125,10 @@ namespace MELNEMEX.CodeGenerator.UI.Views
                               {
                                         WebUIGenerator.WebUIManager.Execute(dbBarInfo.DatabaseInfo, dbBarInfo.SelectedTableNames, dbBarInfo.Progress);
                               }
+                    }
+                    catch (Exception exp)
+                    {
+                              generateError = exp;
                     }
                     finally
                     {
