@@ -233,6 +233,11 @@ namespace MELNEMEX.CodeGenerator.UI
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MELNEMEX.Framework.ControlUtil.MessageDialog.ShowErrorMessage(e.Error.Message);
+                return;
+            }
             List<FileNameAndCode> result = e.Result as List<FileNameAndCode>;
             // Nothing is opened or written when no list is returned.
             if (result == null)
