@@ -55,7 +55,11 @@ namespace MELNEMEX.CodeGenerator.UI
         {
             // A null result skips all output, but the progress indicator is still hidden below.
             List<MELNEMEX.CodeGenerator.TemplateAdapter.FileNameAndCode> files
-                = e.Result as List<MELNEMEX.CodeGenerator.TemplateAdapter.FileNameAndCode>;
+                = (e.Error == null && !e.Cancelled) ? e.Result as List<MELNEMEX.CodeGenerator.TemplateAdapter.FileNameAndCode> : null;
+            if (e.Error != null)
+            {
+                ControlHelper.ShowMessage(e.Error.Message);
+            }
             if (files != null)
             {
                 foreach (MELNEMEX.CodeGenerator.TemplateAdapter.FileNameAndCode file in files)
