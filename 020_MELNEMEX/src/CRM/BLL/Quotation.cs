@@ -99,7 +99,12 @@ namespace MELNEMEX.CRM.BLL
                 {
                     detailList =CreateDetailList(sellInfo, orderNo, trans);
                 }
-                // The order is inserted even when no quotation matched and sellInfo is null; the
+                else
+                {
+                    trans.Rollback();
+                    return result;
+                }
+                // The order is inserted only when a quotation matched; the
                 // lines are only inserted when this insert reports success.
                 b = BLLFactory<Sell>.Instance.Insert(sellInfo,trans);
                 if (b)
@@ -110,6 +115,11 @@ namespace MELNEMEX.CRM.BLL
                         // order, its lines and the status change together.
                         BLLFactory<OrderDetail>.Instance.Insert(q,trans);
                     }
+                }
+                else
+                {
+                    trans.Rollback();
+                    return result;
                 }
                 // Only the commit is guarded; an exception thrown by an insert above leaves this
                 // method without a rollback here.
