@@ -153,7 +153,7 @@ namespace MELNEMEX.CRM.DALSQL
             List<string> returnlist = new List<string>();
             // Distinct years are formatted from OperateDate, so the list holds only years in which
             // a ticket was handled. Creation and edit times play no part in it.
-            string strSql = string.Format("SELECT DISTINCT(TO_CHAR(OperateDate,'YYYY')) FROM {0}", tableName);
+            string strSql = string.Format("SELECT DISTINCT(CONVERT(VARCHAR(4),OperateDate,120)) FROM {0}", tableName);
             Database db = this.CreateDatabase();
 
             DbCommand dbCommand = db.GetSqlStringCommand(strSql);
