@@ -147,10 +147,10 @@ namespace MELNEMEX.CRM.DALSQL
         {
             List<string> list = new List<string>();
 
-            // Takes the first four characters of CONTRACTTIME in each row and keeps distinct
-            // values, so "2015-03-08" yields "2015". This relies on the stored text starting with
-            // the year. The table name comes from the base class.
-            string sql = string.Format(@"SELECT DISTINCT SUBSTRING(CONTRACTTIME, 1,4) FROM {0}", tableName);
+            // Takes the first four characters of SaleTime, written as yyyy-mm-dd, in each row and
+            // keeps distinct values, so "2015-03-08" yields "2015". This relies on that format
+            // starting with the year. The table name comes from the base class.
+            string sql = string.Format(@"SELECT DISTINCT SUBSTRING(CONVERT(VARCHAR(10), SaleTime, 120), 1,4) FROM {0}", tableName);
             // The database comes from the base class, which decides the connection used for this
             // query.
             Microsoft.Practices.EnterpriseLibrary.Data.Database db = base.CreateDatabase();
