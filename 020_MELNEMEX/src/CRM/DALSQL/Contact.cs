@@ -323,8 +323,8 @@ namespace MELNEMEX.CRM.DALSQL
         public bool SetDeletedFlag(string id, bool deleted = true, DbTransaction trans = null)
         {
             int delFlag = deleted ? 1 : 0;
-            // Rows are matched on ID, while the row mapping above reads the key from Contact_ID.
-            string sql = string.Format("update {0} set deleted={1} where ID='{2}'", tableName, delFlag, EscapeSqlValue(id));
+            // Rows are matched on Contact_ID, the same key the row mapping above reads.
+            string sql = string.Format("update {0} set deleted={1} where Contact_ID='{2}'", tableName, delFlag, EscapeSqlValue(id));
             // Returns true only when at least one row was updated; an unknown id yields false
             // rather than an exception. A null trans runs the update outside any transaction.
             return SqlExecute(sql, trans) > 0;
