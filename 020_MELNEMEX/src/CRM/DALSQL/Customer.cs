@@ -347,6 +347,8 @@ where {1} and
             if (trans != null)
             {                
                 Database db = this.CreateDatabase();
+                try
+                {
                 // All existing group links are deleted first, so groupIdList replaces the
                 // customer's groups rather than adding to them. An empty list leaves the customer
                 // in no group.
@@ -365,10 +367,8 @@ values({0}CustomerID, {0}GroupID)", parameterPrefix);
                     db.AddInParameter(cmd, "@GroupID", System.Data.DbType.String, gId ?? string.Empty);
                     db.ExecuteNonQuery(cmd, trans);
                 }
-                // Only the commit is guarded. If the commit fails it is rolled back and the
+                // If any statement or the commit fails, the transaction is rolled back and the
                 // exception is rethrown to the caller.
-                try
-                {
                     trans.Commit();                  
                     result = true;
                 }
@@ -376,6 +376,10 @@ values({0}CustomerID, {0}GroupID)", parameterPrefix);
                 {
                     trans.Rollback();
                     throw;
+                }
+                finally
+                {
+                    trans.Dispose();
                 }
             }
             return result;
@@ -425,10 +429,10 @@ values({0}CustomerID, {0}GroupID)", parameterPrefix);
                 db.ExecuteNonQuery(cmd, trans);
             }
 
-            // TransactionFirstDay is set to orderDate on every call, the same as
-            // TransactionLastDay below. The name FisrtDate must be spelled identically in the SQL
+            // TransactionFirstDay is set to orderDate only when it is empty or later than orderDate.
+            // The name FisrtDate must be spelled identically in the SQL
             // and in AddInParameter, or the parameter will not bind.
-            sql = string.Format(@" UPDATE {0} SET  TransactionFirstDay={1}FisrtDate  where ID={1}ID", tableName, parameterPrefix);
+            sql = string.Format(@" UPDATE {0} SET  TransactionFirstDay={1}FisrtDate  where ID={1}ID and (TransactionFirstDay is null or TransactionFirstDay>{1}FisrtDate)", tableName, parameterPrefix);
             cmd = db.GetSqlStringCommand(sql);
             db.AddInParameter(cmd, "@ID", System.Data.DbType.String, id ?? string.Empty);
             db.AddInParameter(cmd, "@FisrtDate", System.Data.DbType.DateTime, orderDate);

@@ -385,6 +385,8 @@ namespace MELNEMEX.CRM.DALSQLite
             DbTransaction trans = CreateTransaction();
             if (trans != null)
             {
+                try
+                {
                 string delCmd = string.Format("delete from CRM_CustomerGroupDetail where CustomerID='{0}'", EscapeSql(customerId));
                 this.SqlExecute(delCmd, trans);
                 // An empty list leaves the customer in no group. A repeated group id is inserted
@@ -395,10 +397,8 @@ namespace MELNEMEX.CRM.DALSQLite
                     this.SqlExecute(delCmd, trans);
                 }
 
-                // Only the commit is wrapped. A failed commit rolls back and rethrows, so the
+                // A failed statement or commit rolls back and rethrows, so the
                 // caller sees the exception rather than false.
-                try
-                {
                     trans.Commit();
                     result = true;
                 }
