@@ -130,7 +130,7 @@ namespace MELNEMEX.CRM.DALSQL
             // DISTINCT leaves one row per year, and with no ORDER BY the list follows whatever
             // order the database returns. The table name comes from the base class, not from user
             // input.
-            string sqlCmd = String.Format("SELECT DISTINCT year([AttDate]) as [AttDate] from {0} ", this.tableName);
+            string sqlCmd = String.Format("SELECT DISTINCT year([CreateTime]) as [CreateTime] from {0} ", this.tableName);
             Database database = CreateDatabase();
             DbCommand dbCommand = database.GetSqlStringCommand(sqlCmd);
             // The using block disposes the reader even if reading throws part way.
@@ -139,7 +139,7 @@ namespace MELNEMEX.CRM.DALSQL
                 while (reader.Read())
                 {
                     // A NULL year comes back as DBNull, whose ToString gives an empty string, so
-                    // the check below drops years from rows with no AttDate.
+                    // the check below drops years from rows with no CreateTime.
                     string year=reader[0].ToString();
                     if(!string.IsNullOrEmpty(year))
                     {
