@@ -36,13 +36,13 @@ namespace MELNEMEX.CRM.DALSQL
             if (!string.IsNullOrEmpty(condition))
             {
                 //解析查询条件，因为SQL SERVER中等值判定使用的是=而不是==
-                condition = condition.ToLower().Replace("==", "=");
+                condition = condition.Replace("==", "=");
                 where = string.Format(" WHERE {0}", condition);
             }
             string sql = string.Format("SELECT * FROM [" + tableName + "]{0}", where);
 
             //增加排序
-            sql = string.Format("SELECT ROW_NUMBER() OVER (ORDER BY InStockDate DESC) AS RowNumber, * FROM({1}) as t Order By {0}", fieldName, sql);
+            sql = string.Format("SELECT ROW_NUMBER() OVER (ORDER BY OrderDate DESC) AS RowNumber, * FROM({1}) as t Order By {0}", fieldName, sql);
             
             return SqlTable(sql);
         }
