@@ -162,28 +162,28 @@ namespace MELNEMEX.CRM.DALSQLite
         public override Dictionary<string, string> GetColumnNameAlias()
         {
             Dictionary<string, string> map = new Dictionary<string, string>();
-            // The key is the display caption and the value is the column name; Dictionary.Add
-            // throws on a repeated caption, so every caption must stay unique.
-            map.Add("订单日期", "OrderDate");
+            // The key is the column name and the value is the display caption; Dictionary.Add
+            // throws on a repeated column name, so every column name must stay unique.
+            map.Add("OrderDate", "订单日期");
             // Columns ending in "_Ext" are not set by DataReaderToEntity or GetHashByEntity, so
             // their values must come from elsewhere when the captions are used.
-            map.Add("客户名称", "Customer_ID_Ext");
-            map.Add("联系人", "Conatct_ID_Ext");
-            map.Add("手机号", "HandNo");
-            map.Add("订单数量", "Quantity");
-            map.Add("订单金额", "Amount");
-            map.Add("优惠金额", "DiscountAmount");
-            map.Add("收款金额", "ReceivedMoney");
-            map.Add("订单状态", "OrderStatus");
-            map.Add("订单编号", "ID");
-            map.Add("联系电话", "Contact");
-            map.Add("固定电话", "ContactPhone");
-            map.Add("部门名称", "Dept_ID_Ext");
-            map.Add("公司名称", "Company_ID_Ext");
-            map.Add("经办人", "Creator");
-            map.Add("登记日期", "CreateTime");
-            map.Add("备注说明", "Note");
-            map.Add("优惠原因", "DiscountNote");
+            map.Add("Customer_ID_Ext", "客户名称");
+            map.Add("Conatct_ID_Ext", "联系人");
+            map.Add("HandNo", "手机号");
+            map.Add("Quantity", "订单数量");
+            map.Add("Amount", "订单金额");
+            map.Add("DiscountAmount", "优惠金额");
+            map.Add("ReceivedMoney", "收款金额");
+            map.Add("OrderStatus", "订单状态");
+            map.Add("ID", "订单编号");
+            map.Add("Contact", "联系电话");
+            map.Add("ContactPhone", "固定电话");
+            map.Add("Dept_ID_Ext", "部门名称");
+            map.Add("Company_ID_Ext", "公司名称");
+            map.Add("Creator", "经办人");
+            map.Add("CreateTime", "登记日期");
+            map.Add("Note", "备注说明");
+            map.Add("DiscountNote", "优惠原因");
             return map;
         }
 
