@@ -186,7 +186,7 @@ namespace MELNEMEX.CRM.DALSQLite
             }
             else
             {
-                condition = condition.ToLower().Replace("strftime(", " STRFTIME(");
+                condition = condition.Replace("strftime(", " STRFTIME(");
                 sqlWhere = string.Format(" {0} ", condition);
                 sqlWhere = string.Format(" WHERE {0} ", sqlWhere);
             }
