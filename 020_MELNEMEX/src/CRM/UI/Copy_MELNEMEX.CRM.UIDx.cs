@@ -130,9 +130,10 @@ public partial class FrmQuotation : BaseDock
                  DataRow newRow = dt.NewRow();
                  // The sequence number starts at 1 and follows the list order.
                  newRow["序号"] = i++;//序号
-                 // The customer name is written here although the import looks the cell up as a
+                 // The customer code is written here, as the import looks the cell up as a
                  // customer code.
-                 newRow["所属客户*"] = BLLFactory<Customer>.Instance.GetCustomerName(list[j].CustomerID);
+                 CustomerInfo exportCustomer = (CustomerInfo)BLLFactory<Customer>.Instance.FindByID(list[j].CustomerID);
+                 newRow["所属客户*"] = exportCustomer != null ? exportCustomer.Code : "";
                  newRow["编号*"] = list[j].Code;
                  newRow["报价标题*"] = list[j].Title;
                  newRow["交货方式"] = list[j].DeliveryMode;
