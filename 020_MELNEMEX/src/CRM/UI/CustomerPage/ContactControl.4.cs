@@ -274,9 +274,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             this.customerName = "";
             this.CustomerID = customerID;
             this.IsMarketer = isMarketer;
-            // The customer is looked up with FindByName using the ID value. When nothing is found,
+            // The customer is looked up by its ID. When nothing is found,
             // only the title is cleared and no customer data is loaded.
-            MELNEMEX.CRM.Entity.CustomerInfo customerInfo = BLLFactory<Customer>.Instance.FindByName(customerID);
+            MELNEMEX.CRM.Entity.CustomerInfo customerInfo = BLLFactory<Customer>.Instance.GetModel(customerID);
             if (customerInfo != null)
             {
                 this.customerName = customerInfo.CustomerName;
