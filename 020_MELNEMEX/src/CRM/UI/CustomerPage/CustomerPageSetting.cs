@@ -117,9 +117,13 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             {
                 ProcessDataSaved(null, null);
                 MessageDxUtil.ShowTips("保存成功");
+                this.Close();
             }
-            // The form closes even when the save fails, and then no tip is shown.
-            this.Close();
+            else
+            {
+                // The form stays open when the save fails, so the chosen settings are kept.
+                MessageDxUtil.ShowTips("保存失败");
+            }
         }
 
         /// <summary>
