@@ -58,13 +58,13 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 pager1.OnDeleteSelected += new EventHandler(btnDelete_Click);
             }
 
-            // Toolbar buttons are enabled by their own function names, separate from the names
-            // that hook up the pager's add, edit and delete events.
-            barAddNew.Enabled=this.HasFunction("AdvancedSearch");
+            // Toolbar add, edit and delete buttons are enabled by the same function names that
+            // hook up the pager's add, edit and delete events.
+            barAddNew.Enabled=this.HasFunction("AddFollow");
 
-            barDelete.Enabled=this.HasFunction("ExportFollowExcel");
+            barDelete.Enabled=this.HasFunction("DeleteFollow");
 
-            barEdit.Enabled=this.HasFunction("AddNewFollow");
+            barEdit.Enabled=this.HasFunction("EditFollow") || this.HasFunction("ViewFollow");
 
             barImport.Enabled = this.HasFunction("ImportFollowExcel");
 
