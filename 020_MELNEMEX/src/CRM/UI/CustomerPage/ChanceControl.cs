@@ -40,7 +40,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private System.Windows.Forms.ContextMenuStrip rightMenu;
 
         SearchCondition CurrSearchCondition = null;
-        string moduleName;
+        string moduleName = "商机信息";
 
         FrmAdvanceSearch frmAdvanceSearch = null;
 

@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// <summary>
         /// 模块名称
         /// </summary>
-        private string moduleName;
+        private string moduleName = "客户发票信息";
         /// <summary>
         /// 搜索窗口
         /// </summary>

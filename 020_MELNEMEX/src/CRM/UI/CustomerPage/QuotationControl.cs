@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private System.Windows.Forms.ToolStripMenuItem menuConvertToOrder;
 
         private SearchCondition advanceCondition;
-        private string moduleName;
+        private string moduleName = "报价单信息";
         private FrmAdvanceSearch advanceSearchDlg;
 
         protected override void Dispose(bool disposing)
