@@ -500,17 +500,18 @@ namespace MELNEMEX.CRM.UI.CustomerPage
 
         private string GetConditionSql()
         {
-            // An advanced-search condition replaces the default filter rather than adding to it,
-            // so the CustomerID clause below applies only when no advanced condition is set.
-            SearchCondition condition = advanceCondition;
-            if (condition == null)
-            {
-                condition = new SearchCondition();
-                condition.AddCondition(CRM.UI.Resources.Language.EBIEx4iDA6a(316796), CustomerID, SqlOperator.Equal);
-            }
+            // The CustomerID clause always applies; an advanced-search condition is added to it
+            // rather than replacing it.
+            SearchCondition condition = new SearchCondition();
+            condition.AddCondition(CRM.UI.Resources.Language.EBIEx4iDA6a(316796), CustomerID, SqlOperator.Equal);
             // A fixed fragment is stripped from the generated SQL text before it is passed on;
             // FindWithPager, FindToDataTable and Find all receive this same string.
             string where = condition.BuildConditionSql().Replace(CRM.UI.Resources.Language.EBIEx4iDA6a(316822), "");
+            if (advanceCondition != null)
+            {
+                string advanceWhere = advanceCondition.BuildConditionSql().Replace(CRM.UI.Resources.Language.EBIEx4iDA6a(316822), "");
+                where = string.Format("({0}) AND ({1})", where, advanceWhere);
+            }
             return where;
         }
 
