@@ -298,7 +298,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 // Only the two matched columns are coloured, and the colour depends on the status
                 // column of the same row. Statuses other than the two compared values keep the
                 // default appearance.
-                string status = this.winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, CRM.UI.Resources.Language.EBIEx4iDA6a(316354)).ToString();
+                string status = Convert.ToString(this.winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, CRM.UI.Resources.Language.EBIEx4iDA6a(316354)));
 
                 if (status == CRM.UI.Resources.Language.EBIEx4iDA6a(316380))
                 {

@@ -167,11 +167,11 @@ namespace MELNEMEX.CRM.UI.CustomerPage
                 return;
             }
 
-            // ToString is called straight on the cell value, so a row whose stage code cell is
-            // null throws here.
-            string saleStageCode = this.winGridViewPager1.gridView1.GetRowCellValue(
+            // The cell value is converted with Convert.ToString, so a row whose stage code cell
+            // is null reads as an empty string.
+            string saleStageCode = Convert.ToString(this.winGridViewPager1.gridView1.GetRowCellValue(
                              e.RowHandle,
-                             "SaleStageCode").ToString();
+                             "SaleStageCode"));
 
             // Each stage gets its own base colour fading to white through BackColor2. A code
             // matching none of the four keeps the default appearance.
