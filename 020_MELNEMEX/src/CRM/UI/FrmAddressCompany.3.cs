@@ -74,7 +74,7 @@ namespace MELNEMEX.CRM.UI
             strResult = objSearch.ToString();
             if (!string.IsNullOrEmpty(this.strSortColumns))
             {
-                strResult = this.strSortColumns;
+                strResult += " " + this.strSortColumns;
             }
             return strResult;
         }
