@@ -30,17 +30,17 @@ namespace MELNEMEX.CRM.UI
             string where = AJsE5fs59rH();
             List<AddressInfo> list = new List<AddressInfo>();
             TreeNode selectedNode = this.HrBEPcPOhLl.SelectedNode;
-            // The "con" node sets the flag and matches neither branch, so the list stays empty and
-            // only the header row is written; the "org" root clears the flag.
+            // The "org" root clears the flag; the "con" node sets it and is looked up with a null
+            // group name, as when it is selected.
             if (!WiiEPRHUw5r || selectedNode == null)
             {
                 // Without a group selection the export uses the same where clause as the list, so
                 // it matches the current search.
                 list = BLLFactory<Address>.Instance.Find(where, (DbTransaction)null);
             }
-            else if (selectedNode.Name != "org" && selectedNode.Name != "con")
+            else
             {
-                string groupName = this.HrBEPcPOhLl.SelectedNode.Text;
+                string groupName = selectedNode.Name == "con" ? null : this.HrBEPcPOhLl.SelectedNode.Text;
                 // Groups are looked up by name for the current user, so two groups with the same
                 // name are exported together.
                 list = BLLFactory<Address>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, null);

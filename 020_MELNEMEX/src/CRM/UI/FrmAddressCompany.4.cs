@@ -47,15 +47,14 @@ namespace MELNEMEX.CRM.UI
             // When the group filter flag is off or nothing is selected, the export uses the full
             // search condition including advanced search; otherwise it exports only the selected
             // group's contacts.
-            if (!UmsnIVyA7E || tn == null)
+            if (!UmsnIVyA7E || tn == null || tn.Text == Resources.AllContacts)
             {
                 currentAddresses = BLLFactory<Address>.Instance.Find(condition);//获得全部检索的联系人(带高级查询)
             }
-            else if (tn.Text != Resources.AllContacts && tn.Text != Resources.OurCompany)
+            else
             {
-                // The "All contacts" and "Our company" nodes fall through both branches, so with
-                // the flag on they export an empty sheet with headers only.
-                string groupName = this.qN6nOuj1mF.SelectedNode.Text;
+                // The "Our company" node is looked up with a null group name, as when it is selected.
+                string groupName = tn.Text == Resources.OurCompany ? null : this.qN6nOuj1mF.SelectedNode.Text;
                 // The group lookup ignores the advanced search condition built above and is scoped
                 // to the logged-in user's ID.
                 currentAddresses = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID.ToString(), groupName, null);//按分组获得联系人
