@@ -137,8 +137,8 @@ namespace MELNEMEX.CRM.UI
             // Qualifies the date column with the tbSale table name, so a condition built by the
             // filter bar or the advanced search names that table's CreateTime column rather than a
             // bare column name.
-            mConditonSql = mConditonSql.Replace("CreateTime", "tbSale.CreateTime");
-            winGridViewPager1.InitDataTableGrid(mDisplayColumns, mConditonSql, false);
+            string conditionSql = mConditonSql.Replace("CreateTime", "tbSale.CreateTime");
+            winGridViewPager1.InitDataTableGrid(mDisplayColumns, conditionSql, false);
         }
 
         #region 导入Excel相关方法
@@ -163,6 +163,8 @@ namespace MELNEMEX.CRM.UI
         {
             // The save and refresh handlers are attached to the importer here. OnClosed detaches
             // them again when the form closes.
+            imtExcel.OnDataSave -= imtExcel_OnDataSave;
+            imtExcel.OnRefreshData -= imtExcel_OnRefreshData;
             imtExcel.OnDataSave += new FrmImportExcelData.SaveDataHandler(imtExcel_OnDataSave);//数据保存
             imtExcel.OnRefreshData += new EventHandler(imtExcel_OnRefreshData);//数据刷新
         }
