@@ -156,7 +156,8 @@ namespace MELNEMEX.CRM.UI
 
             this.pagerControl1.PagerInfo.PrimaryKey = "ID";
             this.pagerControl1.PagerInfo.Fields = fields;
-            this.pagerControl1.PagerInfo.WhereCondition = whereBase;
+            string filter = Convert.ToString(this.QB.FilterData);
+            this.pagerControl1.PagerInfo.WhereCondition = string.IsNullOrEmpty(filter) ? whereBase : whereBase + " and (" + filter + ")";
             this.pagerControl1.PagerInfo.TableName = tableName;
             // A sort order the user already chose on the pager is kept; CREATETIME DESC applies
             // only when none is set.
