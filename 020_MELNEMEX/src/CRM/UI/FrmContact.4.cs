@@ -25,17 +25,18 @@ namespace MELNEMEX.CRM.UI
             List<ContactInfo> infoList = new List<ContactInfo>();
             string condition = GetConditionSql();
             TreeNode selectedNode = qLxuffR1it.SelectedNode;
-	        // The group export runs only when oFGuK2u5EZ is set and a tree node is selected;
+	        // The group export runs only when oFGuK2u5EZ is set and a node other than 所有联系人 is selected;
 	        // otherwise the current search condition decides the rows.
-	        if (!oFGuK2u5EZ || selectedNode == null)
+	        if (!oFGuK2u5EZ || selectedNode == null || selectedNode.Text == "所有联系人")
 	        {
 	            infoList = BLLFactory<Contact>.Instance.Find(condition);
 	        }
-	        else if (selectedNode.Text != "我的联系人" && selectedNode.Text != "所有联系人")
+	        else
 	        {
 	            // Groups are looked up by the node's display text for the logged-in user, so two
-	            // groups with the same name under that user cannot be told apart here.
-	            infoList = BLLFactory<Contact>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), selectedNode.Text);
+	            // groups with the same name under that user cannot be told apart here; "我的联系人"
+	            // is looked up with a null group name, as when it is selected.
+	            infoList = BLLFactory<Contact>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), selectedNode.Text == "我的联系人" ? null : selectedNode.Text);
 	        }
 	        DataTable dt = new DataTable("data");
                 dt.Columns.Add("t_FullName");
