@@ -56,7 +56,8 @@ namespace MELNEMEX.CRM.UI
             foreach (ContactInfo item in lst)
             {
                 drNew = dt.NewRow();
-                drNew["ContactID"] = item.Customer_ID;
+                drNew["ContactID"] = item.ContactID;
+                drNew["Customer_ID"] = item.Customer_ID;
                 drNew["HandNo"] = item.HandNo;
                 drNew["Name"] = item.Name;
                 drNew["IDCarNo"] = item.IDCarNo;
