@@ -36,7 +36,7 @@ namespace MELNEMEX.CRM.UI
                 // up.
                 if (PuKkdv5s6R.ContainsKey(dicState[key]) || colorIndex++ >= Khdk0FH0e8.Count)
                     continue;
-                PuKkdv5s6R.Add(dicState[key], Khdk0FH0e8[colorIndex]);
+                PuKkdv5s6R.Add(dicState[key], Khdk0FH0e8[colorIndex - 1]);
             }
         }
         #endregion
