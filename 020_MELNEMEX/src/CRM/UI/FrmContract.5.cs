@@ -30,7 +30,7 @@ namespace MELNEMEX.CRM.UI
 			var dt0 = new TreeNode("全部合同", 0, 0); this.PRBkaPbEdk.Nodes.Add(dt0);
 			var dt1 = new TreeNode("合同类型", 1, 1); this.PRBkaPbEdk.Nodes.Add(dt1);
 			RefreshSubNode(dt1, 0, "ContractType");
-			var dt2 = new TreeNode("合同", 2, 2); this.PRBkaPbEdk.Nodes.Add(dt2);
+			var dt2 = new TreeNode("合同状态", 2, 2); this.PRBkaPbEdk.Nodes.Add(dt2);
 			RefreshSubNode(dt2, 0, "Status");
 			var dt3 = new TreeNode("付款方式", 3, 3); this.PRBkaPbEdk.Nodes.Add(dt3);
 			RefreshSubNode(dt3, 0, "PayType");
