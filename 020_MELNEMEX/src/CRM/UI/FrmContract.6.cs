@@ -119,6 +119,7 @@ namespace MELNEMEX.CRM.UI
                 string currentID = this.WinGridViewPager1.GridView1.GetRowCellDisplayText(iRow, "ID");
                 bll.Delete(currentID, null);
             }
+            this.WinGridViewPager1.ShowFirstPage();
 		}
         private void btnExport_Click(object sender, EventArgs e)
         {
