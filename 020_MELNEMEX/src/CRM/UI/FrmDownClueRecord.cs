@@ -171,7 +171,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             // The filter is taken from comCompany, although the guard checks comGuider.
-            if (comGuider.EditValue != null)
+            if (comGuider.EditValue != null && comCompany.EditValue != null)
             {
                 searchcondition.AddCondition("Company_ID", comCompany.EditValue.ToString(), SqlOperator.Equal);
             }
@@ -225,7 +225,7 @@ namespace MELNEMEX.CRM.UI
             this.txtSearch.Text = this.txtSearch.Text.Trim('%');
             this.txtSearch.Text = this.txtSearch.Text.Replace("'", "");
 
-            FrmAdvanceSearch frm = new FrmAdvanceSearch(this.ColumnInfoList, this.SelectFieldNames) { LoginUserInfo = this.LoginUserInfo, TopLevel = false, FormBorderStyle = System.Windows.Forms.FormBorderStyle.None, Dock = System.Windows.Forms.DockStyle.Fill, FieldTypeTable = DataCache.DictTypeTable };//创建用户编辑窗口的实例
+            FrmAdvanceSearch frm = new FrmAdvanceSearch(this.ColumnInfoList, this.SelectFieldNames) { LoginUserInfo = this.LoginUserInfo, TopLevel = true, FormBorderStyle = System.Windows.Forms.FormBorderStyle.None, Dock = System.Windows.Forms.DockStyle.Fill, FieldTypeTable = DataCache.DictTypeTable };//创建用户编辑窗口的实例
             SearchCondition con = null;
 
             if (!string.IsNullOrEmpty(this.txtSearch.Text))
@@ -391,9 +391,9 @@ namespace MELNEMEX.CRM.UI
                             default:
                                 break;
                         }
-                        // EditValue must be set here; a null source would have passed the earlier
+                        // A null source is stored as an empty string; it would have passed the earlier
                         // check only as an empty Like.
-                        downCustomerInfo.Source = this.comSource.EditValue.ToString();
+                        downCustomerInfo.Source = Convert.ToString(this.comSource.EditValue);
                         downCustomerInfo.Title = name;
                         downCustomerInfo.Personnel_ID = user.PersonnelId;
                         downCustomerInfo.Creator = user.RealName;
@@ -411,25 +411,29 @@ namespace MELNEMEX.CRM.UI
                         {
                             downCustomerInfo.DownNum = (Int32.Parse(this.txtBinDay.Text)) * 5;
                         }
+                        //下载线索记录前的操作
+                        if (!string.IsNullOrEmpty(strCompanyID))
+                        {
+                        // The company's HeadCount goes down by DownNum, the same amount
+                        // returned on termination.
+                        string SQL = "update Company set HeadCount=HeadCount-@1 where ID=@2";
+                        int result = EntityManager.DbHelper.ExecuteNonQuery(SQL, Convert.ToDouble(downCustomerInfo.DownNum.ToString()), strCompanyID.Split(new char[] { ',' })[0]);
+                        // A shortage is reported before the record is added, so no record
+                        // is kept.
+                        if (result < 1)
+                        {
+                            MessageDxUtil.ShowError("剩余的可用客户数不足！");
+                            return;
+                        }
+                        }
                         if (EntityManager.NewEntity<DownCustomer_RecordInfo>().Add(downCustomerInfo))//添加到数据库
                         {
                             MessageDxUtil.ShowTips("线索下载成功!");
                             gridViewPager1.RefreshData();
                         }
-
-                        //下载线索记录成功后的操作
-                        if (!string.IsNullOrEmpty(strCompanyID))
+                        else if (!string.IsNullOrEmpty(strCompanyID))
                         {
-                        // The company's HeadCount goes down by the bin number, not by DownNum,
-                        // even when days × 5 was stored.
-                        string SQL = "update Company set HeadCount=HeadCount-@1 where ID=@2";
-                        int result = EntityManager.DbHelper.ExecuteNonQuery(SQL, Convert.ToDouble(this.txtBinNumber.Text.ToString()), strCompanyID.Split(new char[] { ',' })[0]);
-                        // A shortage is reported only after the record has been added, so the
-                        // record stays in place.
-                        if (result < 1)
-                        {
-                            MessageDxUtil.ShowError("剩余的可用客户数不足！");
-                        }
+                            EntityManager.DbHelper.ExecuteNonQuery("update Company set HeadCount=HeadCount+@1 where ID=@2", Convert.ToDouble(downCustomerInfo.DownNum.ToString()), strCompanyID.Split(new char[] { ',' })[0]);
                         }
                         
                         gridViewPager1.RefreshData();//刷新客户信息
@@ -440,8 +444,15 @@ namespace MELNEMEX.CRM.UI
 
         private bool ValidateSubmitData()
         {
-            // Both boxes must hold integers; blank or non-numeric text throws here.
-            if (Int32.Parse(this.txtBinNumber.Text) < Int32.Parse(this.txtBinDay.Text))
+            // Both boxes must hold integers; blank or non-numeric text is rejected here.
+            int binNumber, binDay;
+            if (!Int32.TryParse(this.txtBinNumber.Text, out binNumber) || !Int32.TryParse(this.txtBinDay.Text, out binDay))
+            {
+                MessageDxUtil.ShowTips("客户组合数和天数必须为整数!");
+                this.txtBinNumber.Focus();
+                return false;
+            }
+            if (binNumber < binDay)
             {
                 MessageDxUtil.ShowTips("客户组合天数大于了客户组合数!");
                 this.txtBinNumber.Focus();
@@ -517,7 +528,8 @@ namespace MELNEMEX.CRM.UI
                         string SQLStr = "select * from Personnel where ID = @1";
                         // Unedited is read for the person in CustomerLog_ID, but the value is not
                         // used below.
-                        int residue1 = Convert.ToInt32(EntityManager.DbHelper.ExecuteDataTable(SQLStr, Personnel_ID1).Rows[0]["Unedited"].ToString()); //剩余客户数
+                        var dtLog = EntityManager.DbHelper.ExecuteDataTable(SQLStr, Personnel_ID1);
+                        int residue1 = dtLog.Rows.Count > 0 ? Convert.ToInt32(dtLog.Rows[0]["Unedited"].ToString()) : 0; //剩余客户数
                         // Termination goes ahead only when remaining ≥ DownNum, for example
                         // remaining 20 and DownNum 15 leaves 5.
                         if (result(Convert.ToInt32(editRecord.DownNum.ToString()), Convert.ToInt32(residue.ToString())) >= 0)
