@@ -26,7 +26,7 @@ namespace MELNEMEX.CRM.UI
         protected override void AddNewModel()
         {
             base.AddNewModel();
-            this.cbxAllAddress.Items.Clear();
+            this.BinGrop(null);
         }
 
         //验证数据
