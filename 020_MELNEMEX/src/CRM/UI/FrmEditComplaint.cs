@@ -256,7 +256,7 @@ namespace MELNEMEX.CRM.UI
             // form opens.
             e.EditTime = DateTime.Now; //取的当前系统时间
             e.Editor = LoginUserInfo.ID.ToString();
-            e.Creator = LoginUserInfo.ID.ToString();
+            if (string.IsNullOrEmpty(e.Creator)) e.Creator = LoginUserInfo.ID.ToString();
         }
     }
 }
