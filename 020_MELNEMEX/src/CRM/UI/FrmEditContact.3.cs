@@ -165,7 +165,15 @@ namespace MELNEMEX.CRM.UI
 
             // The bare number is handed to the shell, so what opens depends on how the system
             // handles that string.
-            Process.Start(string.Format("{0}", strContact));
+            try
+            {
+                Process.Start(string.Format("{0}", strContact));
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.HandleException(ex);
+                MessageDxUtil.ShowError(ex.Message);
+            }
         }
 
         private void btnEmail_Click(object sender, EventArgs e)

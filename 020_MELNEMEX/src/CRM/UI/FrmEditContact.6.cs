@@ -76,7 +76,14 @@ namespace MELNEMEX.CRM.UI
             {
                 return;
             }
-            System.Diagnostics.Process.Start(teQq.Text);
+            try
+            {
+                System.Diagnostics.Process.Start(teQq.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageDxUtil.ShowError(ex.Message);
+            }
         }
 
         /// <summary>
