@@ -86,7 +86,7 @@ namespace MELNEMEX.CRM.UI
             ContactInfo info = this.CurrentEntity as ContactInfo;
             if (info == null) return;
             //绑定所属人
-            Customer_ID.Text = LoginUserInfo.FullName;
+            Customer_ID.Text = info.Customer_ID;
             HandNo.Text = info.HandNo;  
             Name.Text = info.Name;
             IDCarNo.Text = info.IDCarNo;
