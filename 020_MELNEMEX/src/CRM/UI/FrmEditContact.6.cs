@@ -241,13 +241,16 @@ namespace MELNEMEX.CRM.UI
             this.CurrentEntity.Weight = dWeight.Text;
             this.CurrentEntity.Vision = dVision.Text;
             this.CurrentEntity.Introduce = meHetroduce.Text;
-            // Create and edit time are both set to now on every save, and Creator is set to the
-            // current user, for edits as well as new records.
+            // Edit time and Editor are set on every save; Creator and create time are set only
+            // for new records.
             this.CurrentEntity.EditTime = DateTime.Now;
             this.CurrentEntity.Editor = CurrentLoginUserId;
             this.CurrentEntity.CurrentLoginUserId = CurrentLoginUserId;
-            this.CurrentEntity.Creator = CurrentLoginUserId;
-            this.CurrentEntity.CreateTime = DateTime.Now;
+            if (PrimaryKeyId == Guid.Empty.ToString())
+            {
+                this.CurrentEntity.Creator = CurrentLoginUserId;
+                this.CurrentEntity.CreateTime = DateTime.Now;
+            }
             this.CurrentEntity.Dept_ID = CurrentUserInfo.DeptId;
             this.CurrentEntity.Company_ID = CurrentUserInfo.CompanyId;
             //检验联系人手机号码、固定电话唯一性
