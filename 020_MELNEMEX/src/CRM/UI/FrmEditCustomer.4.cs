@@ -205,9 +205,11 @@ namespace MELNEMEX.CRM.UI
 
 
                 e.Country_ID = 1;
-                e.Province_ID = ((MELNEMEX.Dictionary.Entity.DistrictInfo)cmbProvince.SelectedItem).ID;
+                if (this.cmbProvince.SelectedItem != null)
+                    e.Province_ID = ((MELNEMEX.Dictionary.Entity.DistrictInfo)cmbProvince.SelectedItem).ID;
 
-                e.City_ID = ((MELNEMEX.Dictionary.Entity.CityInfo)cmbCity.SelectedItem).ID;
+                if (this.cmbCity.SelectedItem != null)
+                    e.City_ID = ((MELNEMEX.Dictionary.Entity.CityInfo)cmbCity.SelectedItem).ID;
             }
             catch (Exception exp)
             {
@@ -462,6 +464,8 @@ namespace MELNEMEX.CRM.UI
 
             cmbDistrict.Properties.Items.Clear();
 
+            if (cmbCity.SelectedItem == null)
+                return;
 
             var order_id = Convert.ToInt32(((MELNEMEX.Dictionary.Entity.CityInfo)cmbCity.SelectedItem).ID);
             var list2 = BLLFactory<DistrictBLL>.Instance.GetDistrictListByCity_ID(order_id.ToString());
@@ -498,6 +502,8 @@ namespace MELNEMEX.CRM.UI
 
             cmbBusinessDistrict.Properties.Items.Clear();
 
+            if (cmbBusinessCity.SelectedItem == null)
+                return;
 
             var order_id = Convert.ToInt32(((MELNEMEX.Dictionary.Entity.CityInfo)cmbBusinessCity.SelectedItem).ID);
             var list2 = BLLFactory<DistrictBLL>.Instance.GetDistrictListByCity_ID(order_id.ToString());
