@@ -245,7 +245,7 @@ namespace MELNEMEX.CRM.UI
             // Loads the company picture only when the record has a picture id and the picture box
             // does not already hold one, so a repeated populate does not fetch the same picture
             // again.
-            if (!customerInfo.CompanyPictureGUID.IsNature() && !this.picBoxFace.PictureID.IsNature()/*防止重复调用*/)
+            if (!customerInfo.CompanyPictureGUID.IsNature() && this.picBoxFace.PictureID.IsNature()/*防止重复调用*/)
                 InitPic(customerInfo.CompanyPictureGUID);
         }
         #endregion
