@@ -136,8 +136,8 @@ namespace Enterprise.Tests.CRM
                 Assert.Equal("最后修改时间", Field<DevExpress.XtraLayout.LayoutControlItem>(dialog, "layoutItemEditTime").Text);
                 // the category and status boxes list the seeded dictionary values
                 Assert.All(new[] { "txtCategory", "txtStatus" }, box => Assert.NotEqual(0, Field<ComboBoxEdit>(dialog, box).Properties.Items.Count));
-                // the pick shows the customer; the new number made after it reads hidden strings and fails
-                Assert.ThrowsAny<Exception>(() => Click(dialog, "btnSelectCustomer_Click"));
+                // the pick shows the customer and keeps the other fields (it makes no new number)
+                Click(dialog, "btnSelectCustomer_Click");
                 Assert.Equal(customer.Name, Field<TextEdit>(dialog, "txtCustomer").Text);
                 Field<TextEdit>(dialog, "txtHandNo").Text = "WX-pick";
                 Field<TextEdit>(dialog, "txtTitle").Text = title;

@@ -321,10 +321,11 @@ namespace MELNEMEX.CRM.UI
             }
 
             this.CustomerID = selectCustForm.CustomerID;
-            // The whole form is redisplayed so that the contact list, the customer name and the
-            // attachment folder all follow the newly chosen customer. When ID is empty, the editor
-            // and edit time are reset to the current user and now.
-            DisplayData();
+            // The contact list, the customer name and the attachment folder follow the newly
+            // chosen customer; the other fields keep what the user has entered.
+            contactUserControl1.InitData(this.CustomerID);
+            txtCustomerName.Text = BLLFactory<Customer>.Instance.GetCustomerName(this.CustomerID, null);
+            SetAttachInfo(tempInfo);
         }
 
         #endregion

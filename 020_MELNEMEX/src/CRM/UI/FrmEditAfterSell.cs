@@ -245,7 +245,11 @@ namespace MELNEMEX.CRM.UI
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 CustomerID = dialog.CustomerID;
-                this.DisplayData();
+                // Only the contact list, the customer name and the attachment folder follow the
+                // new customer; the other fields keep what the user has entered.
+                this.txtContact.InitData(CustomerID);
+                this.txtCustomerName.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID, null);
+                SetAttachInfo(tempInfo);
             }
         }
         #endregion

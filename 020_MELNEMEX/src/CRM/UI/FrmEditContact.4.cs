@@ -83,8 +83,10 @@ namespace MELNEMEX.CRM.UI
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 this.CustomerID = dlg.CustomerID;
-                // DisplayData runs only on OK; cancelling keeps the current customer and fields.
-                this.DisplayData();
+                // Only on OK the customer name and the attachment folder follow the new customer;
+                // the other fields keep what the user has entered.
+                kQqyLxHqUW.Text = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(CustomerID);
+                DisplayAttachment(_Info);
             }
         }
 

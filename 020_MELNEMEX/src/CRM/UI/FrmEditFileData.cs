@@ -258,8 +258,10 @@ namespace MELNEMEX.CRM.UI
             if (sc.ShowDialog() == DialogResult.OK)
             {
                 CustomerID = sc.CustomerID;
-                // Redisplays so the customer name and attachment folder follow the new CustomerID.
-                DisplayData();
+                // Only the customer name and attachment folder follow the new CustomerID; the other
+                // fields keep what the user has entered.
+                txtCustomerName.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
+                SetAttachInfo(mTable);
             }
         }
 

@@ -611,7 +611,7 @@ namespace MELNEMEX.CRM.UI
             if (string.IsNullOrEmpty(customerName))
             {
                 // Without a customer name the attachment control keeps only the GUID and user, and
-                // Init is skipped; it runs once a customer is chosen and the form redisplays.
+                // Init is skipped; it runs once a customer is chosen.
                 return;
             }
             // The permission key is "@R" followed by the customer name, e.g. customer "Acme" gives
@@ -727,10 +727,10 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
             this.CustomerID = selectForm.CustomerID;
-            // DisplayData runs again to refresh the customer name and the attachment binding; it
-            // also rebinds the dictionaries and, for an existing record, reloads the stored
-            // fields, so unsaved edits in those fields are replaced.
-            this.DisplayData();
+            // Refresh only the customer name and the attachment binding; the other fields keep
+            // what the user has entered.
+            this.txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
+            FrmEdit_Show(tempInfo);
         }
 
 

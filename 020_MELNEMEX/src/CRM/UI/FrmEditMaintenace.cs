@@ -196,7 +196,7 @@ namespace MELNEMEX.CRM.UI
 
             string customerName = this.txtCustomer.Text;
             // With no customer chosen, the control gets its GUID and user but no folder. Choosing
-            // a customer reruns DisplayData, which then completes the setup.
+            // a customer runs this again, which then completes the setup.
             if (string.IsNullOrEmpty(customerName))
             {
                 return;
@@ -328,10 +328,11 @@ namespace MELNEMEX.CRM.UI
             if (dr == DialogResult.OK)
             {
                 CustomerID = frm.CustomerID;
-                // DisplayData is rerun to load the customer name, contact list and attachment
-                // folder. In add mode it also generates the ticket number again and resets the
-                // operator and editor fields.
-                this.DisplayData();
+                // Only the customer name, contact list and attachment folder follow the new
+                // customer; the number, operator and other fields keep what the user has entered.
+                this.txtContact.InitData(CustomerID);
+                this.txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
+                SetAttachInfo(tempInfo);
             }
 
         }
