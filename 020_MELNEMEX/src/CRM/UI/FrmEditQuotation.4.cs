@@ -102,7 +102,7 @@ namespace MELNEMEX.CRM.UI
         {
             base.CollectData();
             QuotationInfo entity = (QuotationInfo)this.mDataInfo;
-            entity.QuotationName = cboQuotationName.EditValue.ToString();
+            entity.QuotationName = Convert.ToString(cboQuotationName.EditValue);
             entity.Contactor = txtContactor.EditValue.ToString();
             // The customer ID is held in txtContactor.Tag, not in txtCustomer. InitForm and
             // DisplayData both set it there, so all three places must stay in step.
@@ -116,7 +116,7 @@ namespace MELNEMEX.CRM.UI
             entity.EndTime = (DateTime)dtpEndTime.EditValue;
             entity.Note = Convert.ToString(txtNote.EditValue);
             entity.QuotationNo = Convert.ToString(txtQuotationNo.EditValue);
-            entity.Status = cboStatus.EditValue.ToString();
+            entity.Status = Convert.ToString(cboStatus.EditValue);
             entity.Amount = Convert.ToDecimal(numAmount.EditValue);
             entity.TaxAmount = Convert.ToDecimal(numTaxAmount.EditValue);
             entity.DiscountAmount = Convert.ToDecimal(numDiscountAmount.EditValue);
@@ -323,7 +323,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Only the exact text of the first list entry selects the per-ten-thousand rule. Any
             // other or retyped text uses the whole amount.
-            string quotationName = cboQuotationName.EditValue.ToString();//报价单类
+            string quotationName = Convert.ToString(cboQuotationName.EditValue);//报价单类
             decimal amount = Convert.ToDecimal(numAmount.Value);//项目金额
             if (quotationName == "档期价格表")
             {
@@ -367,7 +367,7 @@ namespace MELNEMEX.CRM.UI
             // This reads numAmount.Value, so the rate is worked out against whatever project
             // amount is shown at this moment.
             amount = Convert.ToDecimal(numAmount.Value);//金额
-            string quotationName = cboQuotationName.EditValue.ToString();//报价单类
+            string quotationName = Convert.ToString(cboQuotationName.EditValue);//报价单类
             if (quotationName == "档期价格表")
             {
                 // For the first quotation type the discount rate is the gap between the summed
