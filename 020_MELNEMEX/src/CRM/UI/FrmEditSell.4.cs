@@ -257,7 +257,10 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void OnDelete()
         {            
-            DataRow row = gridViewGoods.GetDataRow(gridViewGoods.GetSelectedRows()[0]);
+            int[] selectedRows = gridViewGoods.GetSelectedRows();
+            if (selectedRows == null || selectedRows.Length == 0)
+                return;
+            DataRow row = gridViewGoods.GetDataRow(selectedRows[0]);
             if (row == null)
                 return;
             // Only the first selected row is acted on; the ID is read as text so an empty value
