@@ -321,6 +321,7 @@ namespace MELNEMEX.CRM.UI
                 true;
             this.groupControl2.AppearanceCaption.TextOptions.HAlignment =
                 DevExpress.Utils.HorzAlignment.Center;
+            this.groupControl2.Controls.Add(this.WinGridViewPagerFileDataSearch);
             this.groupControl2.Controls.Add(this.layoutControl1);
             this.groupControl2.Dock =
                 System.Windows.Forms.DockStyle.Fill;
