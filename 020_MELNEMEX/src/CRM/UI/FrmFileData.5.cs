@@ -121,9 +121,20 @@ namespace MELNEMEX.CRM.UI
         {
             if (isBinding) return;
             isBinding = true;
-            bindingBase = this.BindingContext[WinGridViewPagerFileDataSearch.GridView1.GridControl.DataSource];
-            bindingBase.CurrentChanged += new EventHandler(bindingBase_CurrentChanged);
-            BindingNavigatorMoveFirstItem_Click(sender, e);
+            try
+            {
+                if (bindingBase != null)
+                {
+                    bindingBase.CurrentChanged -= new EventHandler(bindingBase_CurrentChanged);
+                }
+                bindingBase = this.BindingContext[WinGridViewPagerFileDataSearch.GridView1.GridControl.DataSource];
+                bindingBase.CurrentChanged += new EventHandler(bindingBase_CurrentChanged);
+                BindingNavigatorMoveFirstItem_Click(sender, e);
+            }
+            finally
+            {
+                isBinding = false;
+            }
         }
 
         private void bindingBase_CurrentChanged(object sender, EventArgs e)
