@@ -125,7 +125,7 @@ namespace MELNEMEX.CRM.UI
             string[] CNColumns = new string[] { "客户名称", "归档号", "资料分类", "摘要", 
                                                 "备注", "经办人" };
             
-            DataTable dt = DataTableHelper.CreateTable("Sys_FileData");
+            DataTable dt = DataTableHelper.CreateTable(string.Join(",", Columns));
 
             //创建一个空行
             DataRow drow = dt.NewRow();
