@@ -86,8 +86,9 @@ namespace MELNEMEX.CRM.UI
 
                 frmAdvanceSearch.DisplayColumns = _displayColumns;
                 frmAdvanceSearch.FieldTypeTable = bllField.GetFieldTypeList();
-                // A handler is added on every selection, so after n selections one condition
-                // change runs Search n times.
+                // The handler from an earlier selection is removed first, so one condition
+                // change runs Search once.
+                frmAdvanceSearch.ConditionChanged -= new FrmAdvanceSearch.ConditionChangedEventHandler(Search);
                 frmAdvanceSearch.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(Search);
                 frmAdvanceSearch.CreateConditions(this.gridView2);
 
