@@ -145,9 +145,18 @@ namespace MELNEMEX.CRM.UI
             //清空原有文件
             if (Directory.Exists(sFilePath))
             {
-                // The temp folder is wiped each time, so only the currently selected record's
-                // files end up in it.
-                Directory.Delete(sFilePath, true);
+                // The temp folder is wiped each time when possible; files still held open by a
+                // viewer are left in place.
+                try
+                {
+                    Directory.Delete(sFilePath, true);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
             }
             //创建文件夹
             Directory.CreateDirectory(sFilePath);
