@@ -87,7 +87,7 @@ namespace MELNEMEX.CRM.UI
             foreach (var entity in entities)
             {
                 TreeNode tn = new TreeNode(entity.Name, imageIndex, imageIndex);
-                tn.Tag = string.Format("{0}='{1}'", tag, entity.ID);
+                tn.Tag = string.Format("{0}='{1}'", tag, entity.Value);
                 node.Nodes.Add(tn);
             }
         }
