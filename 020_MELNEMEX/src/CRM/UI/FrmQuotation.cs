@@ -86,9 +86,9 @@ namespace MELNEMEX.CRM.UI
         {
             if (e.Column.FieldName == In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(348480) || e.Column.FieldName == In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(348506))
             {
-                // ToString() is called on the status value directly, so a row whose status cell is
-                // null throws here.
-                string status = this.nDXEZUBk3Ln.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(348522)).ToString();
+                // A row whose status cell is null is read as an empty status and keeps the default
+                // appearance.
+                string status = Convert.ToString(this.nDXEZUBk3Ln.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(348522)));
                 if (status == In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(348548))
                 {
                     //改变颜色
