@@ -1,5 +1,7 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraTab;
+using DevExpress.XtraTab.ViewInfo;
 using MELNEMEX.Framework.BaseUI;
 
 namespace MELNEMEX.CRM.UI
@@ -55,7 +57,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void tabMessage_CloseButtonClick(object sender, System.EventArgs e)
         {
-            DevExpress.XtraTab.XtraTabPage tabPage = tabMessage.SelectedTabPage;
+            DevExpress.XtraTab.XtraTabPage tabPage = ((ClosePageButtonEventArgs)e).Page as DevExpress.XtraTab.XtraTabPage;
             // Controls[0] is the sub-form added by tabSetTie; if it is not a BaseForm, the page is
             // still removed.
             BaseForm form = tabPage.Controls[0] as BaseForm;
@@ -64,7 +66,7 @@ namespace MELNEMEX.CRM.UI
                 form.Close();
                 form.Dispose();
             }
-            tabMessage.TabPages.RemoveAt(tabMessage.SelectedTabPageIndex);
+            tabMessage.TabPages.Remove(tabPage);
         }
         private void FrmMessageManage_Load(object sender, System.EventArgs e)
         {

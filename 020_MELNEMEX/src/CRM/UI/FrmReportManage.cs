@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
+using DevExpress.XtraTab.ViewInfo;
 using MELNEMEX.Framework.BaseUI;
 using MELNEMEX.Framework.Commons;
 
@@ -94,8 +95,9 @@ namespace MELNEMEX.CRM.UI
 
         private void splitContainerControl1_CloseButtonClick(object sender, EventArgs e)
         {
-            // The page to close is taken from the current selection.
-            XtraTabPage page = this.splitContainerControl1.SelectedTabPage;
+            // The page to close is the one whose close button was clicked.
+            ClosePageButtonEventArgs arg = e as ClosePageButtonEventArgs;
+            XtraTabPage page = (arg != null ? arg.Page as XtraTabPage : null) ?? this.splitContainerControl1.SelectedTabPage;
             BaseForm form = page.Controls[0] as BaseForm;
             if (form != null)
             {
@@ -104,7 +106,7 @@ namespace MELNEMEX.CRM.UI
                 form.Close();
                 form.Dispose();
             }
-            this.splitContainerControl1.TabPages.RemoveAt(this.splitContainerControl1.SelectedTabPageIndex);
+            this.splitContainerControl1.TabPages.Remove(page);
         }
 
         /// <summary>
