@@ -138,7 +138,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            if (MessageBoxHelper.ShowQuestionYesNoCancel("确定要删除选中记录吗？") == DialogResult.No)
+            if (MessageBoxHelper.ShowQuestionYesNoCancel("确定要删除选中记录吗？") != DialogResult.Yes)
             {
                 return;
             }
