@@ -79,9 +79,9 @@ namespace MELNEMEX.CRM.UI
 
                 row["OrderStatus"] = dtData.Rows[i]["OrderStatus"].ToString();
                 row["IsShipped"] = dtData.Rows[i]["IsShipped"].ToString();
-                // RequiredDate is parsed the same way, so a missing date on any order fails the
-                // whole load.
-                row["RequiredDate"] = Convert.ToDateTime(dtData.Rows[i]["RequiredDate"].ToString()).ToString("yyyy-MM-dd");
+                // RequiredDate is parsed the same way, except that a missing date is kept as an
+                // empty string.
+                row["RequiredDate"] = string.IsNullOrEmpty(dtData.Rows[i]["RequiredDate"].ToString()) ? "" : Convert.ToDateTime(dtData.Rows[i]["RequiredDate"].ToString()).ToString("yyyy-MM-dd");
                 row["ShipAddress"] = dtData.Rows[i]["ShipAddress"].ToString();
                 row["ShipTelephone"] = dtData.Rows[i]["ShipTelephone"].ToString();
                 row["ReceiveMan"] = dtData.Rows[i]["ReceiveMan"].ToString();
