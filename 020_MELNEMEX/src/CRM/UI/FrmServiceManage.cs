@@ -364,16 +364,26 @@ namespace MELNEMEX.CRM.UI
         #endregion
 
         /// <summary>
-        /// Rebuilds only the two top-level nodes with no children, so after a reload none of the
-        /// leaf nodes that open forms are present.
+        /// Rebuilds the three top-level nodes and the leaf nodes that open forms, as laid out in
+        /// the designer.
         /// </summary>
         private void BindTree()
         {
             tvwmenu.BeginUpdate();
             tvwmenu.Nodes.Clear();
             TreeNode roottn = new TreeNode("我的服务", 0, 0);
+            roottn.Nodes.Add(new TreeNode("工作联系函", 1, 1));
             tvwmenu.Nodes.Add(roottn);
-            tvwmenu.Nodes.Add(new TreeNode("服务单生成", 2, 2));
+            TreeNode billtn = new TreeNode("服务单生成", 2, 2);
+            billtn.Nodes.Add(new TreeNode("服务备忘", 3, 3));
+            billtn.Nodes.Add(new TreeNode("咨询", 4, 4));
+            billtn.Nodes.Add(new TreeNode("维修服务送货单", 5, 5));
+            tvwmenu.Nodes.Add(billtn);
+            TreeNode typetn = new TreeNode("服务分类", 6, 6);
+            typetn.Nodes.Add(new TreeNode("报修换机", 7, 7));
+            typetn.Nodes.Add(new TreeNode("上门维护", 8, 8));
+            typetn.Nodes.Add(new TreeNode("外出检修", 9, 9));
+            tvwmenu.Nodes.Add(typetn);
             tvwmenu.ExpandAll();
             tvwmenu.EndUpdate();
         }
