@@ -34,8 +34,9 @@ namespace MELNEMEX.CRM.UI
             // Any change of department text rebuilds the filter and reloads the personnel grid.
             this.comDept.TextChanged += (t, e) => { PreparingStyle(); };
             // This first call runs inside the constructor, before a caller can assign
-            // LoginUserInfo through the property initializer, so it sees that property unset.
+            // LoginUserInfo through the property initializer, so the load runs it again with it set.
             PreparingStyle();
+            this.Load += (t, e) => { PreparingStyle(); };
 
         }
         /// <summary>
@@ -88,7 +89,7 @@ namespace MELNEMEX.CRM.UI
                 condition.AddCondition("DeptName", "", SqlOperator.Like);
             }
 
-            if (this.LoginUserInfo.DataPermissionsList != null && this.LoginUserInfo.DataPermissionsList.Count > 0)
+            if (this.LoginUserInfo != null && this.LoginUserInfo.DataPermissionsList != null && this.LoginUserInfo.DataPermissionsList.Count > 0)
             {
                 // Holding the "新增客户" permission, for a customer with a Sponsor, limits the list to
                 // staff of the operator's own company.
@@ -108,8 +109,8 @@ namespace MELNEMEX.CRM.UI
                     else if (LoginUserInfo.UserDataPermission != null && list.Count == 2)//可以查看本公司
                     {
                         // Sponsor is read as '|'-separated text with the company ID in the second
-                        // field; this runs only when Sponsor is non-null.
-                        condition.AddCondition("Company_ID", customerInfo.Sponsor.Split('|')[1], SqlOperator.Equal);
+                        // field; with no Sponsor the operator's own company is used.
+                        condition.AddCondition("Company_ID", customerInfo.Sponsor != null ? customerInfo.Sponsor.Split('|')[1] : this.LoginUserInfo.CompanyId, SqlOperator.Equal);
                     }
                     else//可以查看全部
                     {
@@ -195,6 +196,10 @@ namespace MELNEMEX.CRM.UI
             }
 
             ReturnDataRow = gvp.GridView.GetDataRow(gvp.GridView.FocusedRowHandle);
+            if (ReturnDataRow == null)
+            {
+                return;
+            }
             // For a temporary release the same customer may not go back to anyone listed as an
             // earlier Transfer_ID in its log history.
             if (MoveType == "2")//暂时释放客户
