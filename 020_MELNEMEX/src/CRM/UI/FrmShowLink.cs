@@ -122,7 +122,7 @@ namespace MELNEMEX.CRM.UI
             FrmCustomerLinks frm = new FrmCustomerLinks(ID)
             {
                 LoginUserInfo = this.LoginUserInfo,
-                TopLevel = false,
+                TopLevel = true,
                 FormBorderStyle = System.Windows.Forms.FormBorderStyle.None,
                 Dock = System.Windows.Forms.DockStyle.Fill
             };
