@@ -96,9 +96,8 @@ namespace MELNEMEX.CRM.UI
 
             if (e.Column.FieldName == In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282948))
             {
-                // ToString is called on the cell value without a null check, so a row whose
-                // category value is null throws here.
-                string strType = MvFEcC9f7te.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282968)).ToString();
+                // A null category value becomes an empty string, which has no colour mapping.
+                string strType = Convert.ToString(MvFEcC9f7te.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282968)));
 
                 Color color = Color.White;
                 if (mHXEc23bqxT.ContainsKey(strType))
