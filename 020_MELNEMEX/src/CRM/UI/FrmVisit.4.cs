@@ -131,7 +131,7 @@ namespace MELNEMEX.CRM.UI
             {
                 // A value that trims to empty falls back to the raw value, so the node is never
                 // given trimmed text from a blank entry.
-                string display = Convert.ToString(value).Trim();
+                string display = (value ?? string.Empty).Trim();
                 if (string.IsNullOrEmpty(display))
                 {
                     display = value;
