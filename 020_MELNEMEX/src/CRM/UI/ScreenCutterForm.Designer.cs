@@ -209,7 +209,7 @@ namespace MELNEMEX.CRM.UI
             //创建图像
             Graphics g = Graphics.FromImage(bmp);
             //在屏幕上 copy一张和指定尺寸相同的图片
-            g.CopyFromScreen(Point.Empty, Point.Empty, rectangle.Size, CopyPixelOperation.SourceCopy);
+            g.CopyFromScreen(rectangle.Location, Point.Empty, rectangle.Size, CopyPixelOperation.SourceCopy);
             this.screenImage = bmp;
             return bmp;
         }
