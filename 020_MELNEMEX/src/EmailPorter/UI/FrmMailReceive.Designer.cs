@@ -104,6 +104,8 @@ namespace MELNEMEX.EmailPorter.UI
 
             //加入工具栏
             Tool_Button.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { btn_SendRecvEmail});
+            Tool_Button.Dock = System.Windows.Forms.DockStyle.Top;
+            this.Controls.Add(Tool_Button);
             #endregion
             #region 布局
             //
