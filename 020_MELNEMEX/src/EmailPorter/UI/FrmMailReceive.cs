@@ -80,7 +80,7 @@ namespace MELNEMEX.EmailPorter.UI
         /// </summary>
         private void SelectFirstFolder()
         {
-            TreeNode firstNode = this.treeFolder.TopNode.FirstNode;
+            TreeNode firstNode = this.treeFolder.Nodes.Count > 0 ? this.treeFolder.Nodes[0].FirstNode : null;
             if (firstNode != null)
             {
                 this.treeFolder.SelectedNode = firstNode;
@@ -251,18 +251,18 @@ namespace MELNEMEX.EmailPorter.UI
                 {
                     if (condition.Length == 0)
                     {
-                        condition += " flag = case " + status + " when '是' then 1 else 0 ";
+                        condition += " flag = case '" + status.Replace("'", "''") + "' when '是' then 1 else 0 end ";
                     }
                     else
                     {
-                        condition += " And flag = " + status + " ";
+                        condition += " And flag = '" + status.Replace("'", "''") + "' ";
                     }
                 }
                 else
                 {
                     if (condition.Length == 0)
                     {
-                        condition += " flag = case '" + status.Replace("'", "''") + "' when '已读' then 1 else 0 ";
+                        condition += " flag = case '" + status.Replace("'", "''") + "' when '已读' then 1 else 0 end ";
                     }
                     else
                     {
@@ -294,7 +294,7 @@ namespace MELNEMEX.EmailPorter.UI
             if (ds21 != null)
             {
                 this.winGridViewPager1.Pager.DataSource = ds21;
-                this.winGridViewPager1.Pager.RecordCount = 10000;
+                this.winGridViewPager1.Pager.RecordCount = recordCount;
                 this.winGridViewPager1.Pager.CurrentPagerSet = ps;
                 this.winGridViewPager1.Pager.RefreshPager();
             }
