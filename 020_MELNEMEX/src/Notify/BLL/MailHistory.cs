@@ -57,6 +57,7 @@ namespace MELNEMEX.Notify.BLL
             : base()
         {
             this.send = null;
+            base.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, Resources.default_lang_log);
             this.SetInterface(send);
 
         }

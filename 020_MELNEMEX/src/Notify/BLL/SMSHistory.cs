@@ -83,8 +83,10 @@ namespace MELNEMEX.Notify.BLL
 
         public SMSHistory(ISmsSend send)
         {
-            // This constructor only sets the sender; it neither calls Init nor attaches the
-            // operation log handler.
+            // This constructor runs Init and attaches the operation log handler, then sets the
+            // given sender instead of reading the "SMSSend" setting.
+            this.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name, "2037001a-0dd2-491a-ad31-bdde51e723ce");
+            baseDal.OnOperationLog += new OperationLogEventHandler(MELNEMEX.Security.BLL.OperationLog.OnOperationLog);
             SetInterface(send);
         }
 
