@@ -10,10 +10,11 @@ namespace MELNEMEX.Notify.Entity
    /// </summary>
    [Serializable]
    [DataContractAttribute]
+   [KnownType(typeof(MemoryStream))]
    public class LinkedAttachementInfo 
    {
        /// <summary>
-       /// Values are fixed at construction because no property has a setter.
+       /// Values are fixed at construction because no property has a public setter.
        /// </summary>
        public LinkedAttachementInfo(Stream stream, string mimeType, string contentId)
        {
@@ -29,6 +30,7 @@ namespace MELNEMEX.Notify.Entity
        public  Stream Stream
        {
            get { return stream; }          
+           private set { stream = value; }
        }
 
        private string mimeType;
@@ -36,6 +38,7 @@ namespace MELNEMEX.Notify.Entity
        public string MimeType
        {
            get { return mimeType; }      
+           private set { mimeType = value; }
        }
 
        private string contentId;   
@@ -43,6 +46,7 @@ namespace MELNEMEX.Notify.Entity
        public string ContentId
        {
            get { return contentId; }         
+           private set { contentId = value; }
        }
     }
 }
