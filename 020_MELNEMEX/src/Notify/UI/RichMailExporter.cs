@@ -56,7 +56,7 @@ namespace MELNEMEX.Notify.UI
 
         public string CreateImageUri(string rootUri, OfficeImage image, string relativeUri)
         {
-            string cid = string.Format("cid:{0}", uriIndex);
+            string cid = uriIndex.ToString();
             // Exif and MemoryBmp are re-encoded as PNG, and the media type is taken from the
             // converted format so bytes and type match.
             OfficeImageFormat imageFormat = GetActualImageFormat(image.RawFormat);
