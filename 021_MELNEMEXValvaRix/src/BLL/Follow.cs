@@ -9,8 +9,7 @@ namespace MELNEMEX.ValvaRix.BLL
     {
         public Follow()
         {
-            if (EnableLog)
-                Init(this.GetType().FullName, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,  GroupName);
+            Init(this.GetType().FullName, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,  GroupName);
         }
 
         /// <summary>

@@ -14,8 +14,7 @@ namespace MELNEMEX.ValvaRix.BLL
     {
         public Review()
         {
-            if (EnableLog)
-                Init(this.GetType().FullName, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,  GroupName);
+            Init(this.GetType().FullName, System.Reflection.Assembly.GetExecutingAssembly().GetName().Name,  GroupName);
         }
 
         public List<string> GetParts()
