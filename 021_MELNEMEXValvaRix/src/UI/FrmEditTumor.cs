@@ -722,8 +722,8 @@ namespace MELNEMEX.ValvaRix.UI {
             // the admission number for duplicates again.
             ID = null;
             AxControlUtil.ClearControlValue(this);
-            btnAdd.Enabled = false;
-            btnUpdate.Enabled = true;
+            btnAdd.Enabled = true;
+            btnUpdate.Enabled = false;
             EnableControl();
         }
         /// <summary>
