@@ -146,11 +146,10 @@ namespace MELNEMEX.ValvaRix.UI
                 Rectangle r = dataGridView.GetCellDisplayRectangle(0, i, true);
 
                 // A zero X or Y from GetCellDisplayRectangle means the cell is not currently
-                // displayed; the loop stops for all remaining rows rather than skipping just this
-                // one.
+                // displayed; only this row is skipped and the loop goes on with the rest.
                 if (r.X == 0 || r.Y == 0)
                 {
-                    return;
+                    continue;
                 }
 
                 // The red marker sits in the row header area: half the header width and half the
