@@ -24,9 +24,9 @@ namespace MELNEMEX.ValvaRix.UI
         private void EditSelectedTumors(object sender, EventArgs e)
         {
             DataGridView view = sender as DataGridView;
-            // Every selected row opens its own modal edit dialog in turn. After each OK the grid
-            // is rebound, but the loop keeps walking the SelectedRows collection it took at the
-            // start.
+            // Every selected row opens its own modal edit dialog in turn. If any dialog ends with
+            // OK, the grid is rebound once after the loop, so the rows being walked stay attached.
+            bool changed = false;
             foreach (DataGridViewRow row in view.SelectedRows)
             {
                 FrmEditTumor frmEdit = new FrmEditTumor();
@@ -34,9 +34,13 @@ namespace MELNEMEX.ValvaRix.UI
                 frmEdit.ID = row.Cells[PatientCaseInfo.FieldID].Value.ToString();
                 if (DialogResult.OK == frmEdit.ShowDialog())
                 {
-                    BindData();
+                    changed = true;
                     // 如果允许编辑并且修改成功了，则重新显示。
                 }
+            }
+            if (changed)
+            {
+                BindData();
             }
         }
 
