@@ -135,7 +135,7 @@ namespace MELNEMEX.Framework.Starter
                 // shows. FillUserInfo must use the same pairing, or a save writes values into the
                 // wrong properties.
                 nameEdit.Text = entity.HandNo;
-                // Name, Title, SortCode and the two OU names are shown here but FillUserInfo does
+                // Title, SortCode and the two OU names are shown here but FillUserInfo does
                 // not write them back, so edits to those controls are not saved.
                 loginNameEdit.Text = entity.Name;
                 emailEdit.Text = entity.FullName;
@@ -184,6 +184,7 @@ namespace MELNEMEX.Framework.Starter
         private void FillUserInfo(UserInfo entity) 
         {
             entity.HandNo = nameEdit.Text;
+            entity.Name = loginNameEdit.Text;
             entity.FullName = emailEdit.Text;
             entity.Nickname = passwordEdit.Text;
             entity.IdentityCard = confirmPasswordEdit.Text;
