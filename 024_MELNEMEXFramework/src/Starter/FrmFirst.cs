@@ -699,12 +699,11 @@ namespace MELNEMEX.Framework.Starter
         {
             if (arg2)
             {
-                // InitSystem runs on a worker task, so the switch handler returns at once and the
-                // connection checks, device calls and settings reads all run off the calling
-                // thread.
+                // The switch handler returns at once; the worker task hands InitSystem back to the
+                // UI thread, because it updates the switch, lamps, log list and tips.
                 Task.Factory.StartNew(new Action(()=> {
 
-                    InitSystem();
+                    this.Invoke(new Action(InitSystem));
                 }));
                 
             }
