@@ -65,7 +65,7 @@ namespace MELNEMEX.Hotel.UI.SplashScreen
 		{
 			set
 			{
-				if (Splasher.m_ssfrm != null && Splasher.m_SplashForm != null)
+				if (Splasher.m_ssfrm != null && Splasher.m_SplashForm != null && Splasher.m_SplashForm.IsHandleCreated)
 				{
 					// Invoke marshals the update onto the splash thread that owns the form's
 					// handle.
@@ -83,6 +83,11 @@ namespace MELNEMEX.Hotel.UI.SplashScreen
 
 		public static void Close()
 		{
+			// The form may still be in the making on its thread; wait a little for its handle.
+			for (int i = 0; i < 50 && Splasher.thSplash != null && (Splasher.m_SplashForm == null || !Splasher.m_SplashForm.IsHandleCreated); i++)
+			{
+				Thread.Sleep(20);
+			}
 			if (Splasher.thSplash != null && Splasher.m_SplashForm != null)
 			{
 				try

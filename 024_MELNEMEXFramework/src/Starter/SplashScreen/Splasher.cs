@@ -39,6 +39,11 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
         //状态信息文本
         private static string _statusInfo = string.Empty;
 
+        // Set once the splash form has loaded and can accept Invoke calls.
+        private static readonly ManualResetEvent _splashReady = new ManualResetEvent(false);
+
+        private static readonly object _statusLock = new object();
+
         #endregion
 
         #region 静态成员方法
@@ -71,7 +76,12 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
         /// </summary>
         public static void Close()
         {
-            if (_splashThread == null || _splashForm == null)
+            if (_splashThread == null)
+                return;
+
+            // Waits until the splash thread has loaded the form, so it can be closed.
+            _splashReady.WaitOne();
+            if (_splashForm == null)
                 return;
 
             //由于界面为模态窗口,因此只能采用线程调用
@@ -85,6 +95,7 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
             }
 
             // Cleared even when Invoke failed, so a later Show can start a new splash.
+            _splashReady.Reset();
             _splashThread = null;
 
             _splashForm = null;
@@ -99,15 +110,20 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
         /// </summary>
         public static String Status
         {
-            // Once the form exists, Invoke blocks the caller until the splash thread has applied
+            // Once the form has loaded, Invoke blocks the caller until the splash thread has applied
             // the text.
             set
             {
-                //模态Splash已经启动
-                if (_splashFormImpl != null && _splashForm != null)
-                    _splashForm.Invoke(new StatusUpdateHandler(SetSplashStatusInfo), value);
-                else
-                    _statusInfo = value;
+                Form form;
+                lock (_statusLock)
+                {
+                    //模态Splash已经启动
+                    form = _splashReady.WaitOne(0) ? _splashForm : null;
+                    if (form == null)
+                        _statusInfo = value;
+                }
+                if (form != null)
+                    form.Invoke(new StatusUpdateHandler(SetSplashStatusInfo), value);
             }
         }
 
@@ -143,10 +159,17 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
             if (_splashFormImpl == null)
                 throw new Exception("Splash窗体未实现ISplashForm接口");
 
-            // A status set before the form existed was kept in _statusInfo and is shown here; an
+            // A status set before the form loaded was kept in _statusInfo and is shown on load; an
             // empty one is skipped.
-            if (string.IsNullOrEmpty(_statusInfo) == false)
-                _splashFormImpl.SetStatusInfo(_statusInfo);
+            _splashForm.Load += delegate
+            {
+                lock (_statusLock)
+                {
+                    if (string.IsNullOrEmpty(_statusInfo) == false)
+                        _splashFormImpl.SetStatusInfo(_statusInfo);
+                    _splashReady.Set();
+                }
+            };
         }
 
         #endregion
