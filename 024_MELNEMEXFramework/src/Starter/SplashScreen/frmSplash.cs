@@ -51,6 +51,7 @@ namespace MELNEMEX.Framework.Starter.SplashScreen
             if (this.BackgroundImage.Size.Width > 800)
             {
                 size = new Size(this.BackgroundImage.Size.Width / 2, this.BackgroundImage.Size.Height / 2);
+                this.BackgroundImageLayout = ImageLayout.Stretch;
             }
             this.Size = size;
             this.Invalidate();
