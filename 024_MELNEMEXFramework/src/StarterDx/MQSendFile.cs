@@ -68,7 +68,7 @@ namespace MELNEMEX.Framework.StarterDx
             // The path is joined by plain concatenation here, so it must end with a directory
             // separator. CheckFileName throws on names containing path separators, so a header
             // name cannot point outside the target folder.
-            string name = path + CheckFileName(ms.HeadInfo.FileName);      
+            string name = ms.HeadInfo.Version.ToUpper().Contains("SZC.MSG.VER") ? path + CheckFileName(ms.HeadInfo.FileName) : path;
             // Only headers whose version contains "SZC.MSG.VER", in any case, keep the header file
             // name. All other messages get a generated name.
             if (!ms.HeadInfo.Version.ToUpper().Contains("SZC.MSG.VER"))
@@ -91,7 +91,7 @@ namespace MELNEMEX.Framework.StarterDx
             // The body goes to a .tmp file first and gets its final name only after the report row
             // is inserted.
             string tempName = name + ".tmp";
-            using (FileStream fs = System.IO.File.OpenWrite(tempName)
+            using (FileStream fs = System.IO.File.Create(tempName)
 
 )
             {
@@ -166,12 +166,14 @@ namespace MELNEMEX.Framework.StarterDx
         /// <param name="mQSender"></param>
         public void Send(MQSender mQSender)
         {
-            // Processes batch after batch. It returns only when the folder is empty or signing
-            // yields null. Files left in place are listed again on the next pass.
+            // Processes batch after batch. It returns when no untried files remain or signing
+            // yields null. Files left in place are tried again on the next call.
+            HashSet<string> tried = new HashSet<string>();
             while (true)
             {
                 // Includes files in subfolders, as full paths.
                 ArrayList list = GetFileName(mQSender.LocalPath);
+                list = new ArrayList(list.Cast<string>().Where(f => !tried.Contains(f)).ToList());
                 if (list.Count == 0) return;
 
                 MQHeadInfo head = new MQHeadInfo();
@@ -188,6 +190,7 @@ namespace MELNEMEX.Framework.StarterDx
                 for (int i = 0; i < iNum; i++)
                 {
                     string fileName = list[i].ToString();
+                    tried.Add(fileName);
 
                     try
                     {
@@ -195,7 +198,7 @@ namespace MELNEMEX.Framework.StarterDx
                         if (IsFileInUse(fileName))
                         {
                             // A locked file stays in the folder and is tried again on a later
-                            // pass.
+                            // call.
                             continue;
                         }
                         string xmlString;
@@ -287,7 +290,7 @@ namespace MELNEMEX.Framework.StarterDx
                         starttime = DateTime.Now;
                         LogNetDateTimeUtils.Info(certFile.Count.ToString() + "个加签报文开始发送，发送时间为：" + starttime.ToString());
                         // Files are backed up or deleted only after a successful send. After a
-                        // failed send they stay and are sent again on the next pass.
+                        // failed send they stay and are sent again on the next call.
                         if (mainout.Send(byteToList))
                         {
                             endtime = DateTime.Now;
