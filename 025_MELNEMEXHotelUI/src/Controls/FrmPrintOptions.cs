@@ -197,6 +197,8 @@ namespace MELNEMEX.Hotel.UI.Controls
 
         private void radHorizontal_CheckedChanged(object sender, System.EventArgs e)
         {
+            if (listView == null) return;
+
             listView.PrintDoc.DefaultPageSettings.Landscape = radHorizontal.Checked;
             MELNEMEX.Hotel.BLL.SystemConfig.Default.ReportPrinterLandscape = radHorizontal.Checked;
             MELNEMEX.Hotel.BLL.SystemConfig.Default.Save();
@@ -238,6 +240,8 @@ namespace MELNEMEX.Hotel.UI.Controls
 
         private void radVertical_CheckedChanged(object sender, System.EventArgs e)
         {
+            if (listView == null) return;
+
             // Both radio handlers run on every switch, one for the button that unchecks and one
             // for the button that checks. Each reads radHorizontal.Checked, so both write the same
             // orientation and the settings are saved twice.
@@ -248,6 +252,8 @@ namespace MELNEMEX.Hotel.UI.Controls
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            if (listView == null) return;
+
             listView.Title = txtTitle.Text;
             listView.FitToPage = chkFitToPageWidth.Checked;
             listView.BottomTitle = txtBottom.Text;
