@@ -115,8 +115,8 @@ namespace MELNEMEX.Hotel.UI
             // negative quantities are not rejected here.
             int num = int.Parse(this.txtQuantity.Text);
             ConsumerListInfo info = new ConsumerListInfo();
-            // The new row is inserted with a zero amount and no discount.
-            info.Amount = new decimal(0);
+            // The new row is inserted with the amount of price times quantity and no discount.
+            info.Amount = Convert.ToDecimal(goods.Price) * num;
             info.ConsumeDate = DateTimeHelper.GetServerTimeNow();
             info.Operator = Portal.gc.LoginInfo.Name;
             info.Discount = 0.0;
