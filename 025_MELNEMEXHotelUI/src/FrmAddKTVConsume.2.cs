@@ -11,9 +11,8 @@ namespace MELNEMEX.Hotel.UI
         private void AddToHot(KTVGoodsInfo info)
         {
             int quantity;
-            // Convert.ToInt32 throws on empty or non-numeric text, and nothing here catches it, so
-            // the event handler fails before any insert or stock change.
-            quantity = Convert.ToInt32(txtQuantity.Text);
+            // Empty or non-numeric text adds nothing: no insert and no stock change.
+            if (!int.TryParse(txtQuantity.Text, out quantity)) return;
             KTVConsumerListInfo rhinfo = new KTVConsumerListInfo();
             rhinfo.BeginTime = DateTime.Now;
             rhinfo.Creator = Portal.gc.LoginInfo.FullName;

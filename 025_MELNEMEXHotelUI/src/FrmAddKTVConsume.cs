@@ -190,7 +190,11 @@ namespace MELNEMEX.Hotel.UI
             // highlighted.
             ListViewItem lvi = (ListViewItem)this.KUGHUiC3jX.Items[0];
             KTVGoodsInfo goods = lvi.Tag as KTVGoodsInfo;
-            int quantity = int.Parse(this.txtQuantity.Text);
+            int quantity;
+            if (!int.TryParse(this.txtQuantity.Text, out quantity))
+            {
+                return;
+            }
             if (goods != null)
             {
                 this.AddToHot(goods);
