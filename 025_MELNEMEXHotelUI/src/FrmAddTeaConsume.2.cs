@@ -178,11 +178,11 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
             ListViewItem item = this.j9WCss2Eb1.SelectedItems[0];
-            // Only the first selected item is used; the typed quantity is parsed here, so
-            // non-numeric or empty text throws before anything is added, yet the parsed value is
-            // not passed on.
+            // Only the first selected item is used; non-numeric or empty quantity text adds
+            // nothing. The parsed value is not passed on.
             TeaGoodsInfo info = item.Tag as TeaGoodsInfo;
-            int quantity = Convert.ToInt32(this.txtQuantity.Text);
+            int quantity;
+            if (!int.TryParse(this.txtQuantity.Text, out quantity)) return;
             if (info != null)
             {
                 AddGoods(info);

@@ -15,9 +15,10 @@ namespace MELNEMEX.Hotel.UI
 
         private void AddGoods(MELNEMEX.Hotel.Entity.TeaGoodsInfo info)
         {
-            // Throws FormatException on non-numeric text; nothing here checks for zero or negative
+            // Non-numeric or empty text adds nothing; nothing here checks for zero or negative
             // input, so whatever parses is recorded and taken off stock as is.
-            int qty = Convert.ToInt32(txtQuantity.Text);
+            int qty;
+            if (!int.TryParse(txtQuantity.Text, out qty)) return;
             MELNEMEX.Hotel.Entity.TeaConsumerListInfo list = new MELNEMEX.Hotel.Entity.TeaConsumerListInfo();
             list.ItemNo = info.ID.ToString();
             list.ItemName = info.Name;

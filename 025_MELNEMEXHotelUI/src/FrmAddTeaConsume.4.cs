@@ -50,13 +50,12 @@ namespace MELNEMEX.Hotel.UI
                     {
 
 
-                        // UpdateOpenOrder returns true on success, yet the true branch shows a
-                        // message saying the charge could not be moved; both branches then reload
-                        // the room through OverBLL.
+                        // UpdateOpenOrder returns true on success, and the true branch reports the
+                        // move as done; both branches then reload the room through OverBLL.
                         bool t = BLLFactory<Room>.Instance.UpdateOpenOrder(frmTransfer.txtTargetRoom.Text, this.RoomInfo.RoomNo, accinfo);
                         if (t)
                         {
-                            MELNEMEX.Pager.Control.MessageBoxEx.ShowInformation("开单人不为房开单不能把帐单转移到新房间！");
+                            MELNEMEX.Pager.Control.MessageBoxEx.ShowInformation("为其它房开单成功！");
                         }
                         else
                         {
@@ -181,10 +180,15 @@ namespace MELNEMEX.Hotel.UI
 
             ListViewItem Item = j9WCss2Eb1.SelectedItems[0];
             TeaGoodsInfo iteminfo = Item.Tag as TeaGoodsInfo;
-            // int.Parse throws on empty or non-numeric text, so this check fails before any order
-            // is added; the parsed value is not used here, because AddConsume parses the box again
+            // Empty or non-numeric text is rejected with a message before any order is added;
+            // the parsed value is not used here, because AddConsume parses the box again
             // itself.
-            int quantity = int.Parse(txtQuantity.Text);
+            int quantity;
+            if (!int.TryParse(txtQuantity.Text, out quantity))
+            {
+                MessageBoxEx.ShowInformation("请输入正确的数量！");
+                return;
+            }
 
             if (iteminfo != null)
             {
