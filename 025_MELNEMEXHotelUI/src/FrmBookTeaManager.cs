@@ -326,10 +326,9 @@ namespace MELNEMEX.Hotel.UI
                 // The ID cell has to parse as an Int32. Any other value throws before UpdateBookIn
                 // is called.
                 Int32 id = Convert.ToInt32(dataGridViewRow.Cells["ID"].Value.ToString());
-                // BookIn is flipped, not set. Running this on a guest who is already checked in
-                // marks them as not checked in.
-                bool bookIn = Convert.ToBoolean(dataGridViewRow.Cells["BookIn"].Value);
-                BLLFactory<TeaBook>.Instance.UpdateBookIn(id, !bookIn);
+                // BookIn is set, not flipped. Running this on a guest who is already checked in
+                // leaves them checked in.
+                BLLFactory<TeaBook>.Instance.UpdateBookIn(id, true);
                 this.InitData();
                 break;
             }
