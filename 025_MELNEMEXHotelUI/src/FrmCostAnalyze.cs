@@ -65,6 +65,14 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void InitData()
         {
+            // Formatting now with a pattern and parsing it back keeps only the fields that pattern
+            // writes, so each picker opens on a boundary derived from today rather than the
+            // current instant.
+            this.dtpCostStart.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23042)));
+            this.dtpCostEnd.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23084)));
+            this.dtpStart.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23126)));
+            this.dtpEnd.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23168)));
+
             this.cmbCostWareHouse.Items.Clear();
             this.cmbCostWareHouse.Items.AddRange(DictItemUtil.GetWareHouse(true));
             // Setting SelectedIndex raises SelectedIndexChanged, which reloads the goods types and
@@ -79,14 +87,6 @@ namespace MELNEMEX.Hotel.UI
             // before the Load handler attaches DataBindingComplete and RowEnter, so the first
             // binding gets no column widths or colouring from those handlers.
             this.cmbWareHouse.SelectedIndex = 0;
-
-            // Formatting now with a pattern and parsing it back keeps only the fields that pattern
-            // writes, so each picker opens on a boundary derived from today rather than the
-            // current instant.
-            this.dtpCostStart.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23042)));
-            this.dtpCostEnd.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23084)));
-            this.dtpStart.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23126)));
-            this.dtpEnd.Value = Convert.ToDateTime(DateTime.Now.ToString(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23168)));
         }
 
         private void FrmCostAnalyze_Load(object sender, EventArgs e)
@@ -126,7 +126,7 @@ namespace MELNEMEX.Hotel.UI
             SearchCondition condition = new SearchCondition();
             condition.AddCondition(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23652), this.dtpCostStart.Value.ToString(), SqlOperator.GreaterThanOrEqual);
             condition.AddCondition(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23674), this.dtpCostEnd.Value.ToString(), SqlOperator.LessThanOrEqual);
-            condition.AddCondition(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23696), this.cmbGoodsType.Text, SqlOperator.Equal);
+            condition.AddCondition(goIfjPbfgepeJyftwR.nuYXasqxlwTvoJtuI2.VT3Vkhe86xP(23696), this.cmbGoodsType.SelectedIndex == 0 ? "" : this.cmbGoodsType.Text, SqlOperator.Equal, true);
             string Where = condition.BuildConditionSql(DatabaseType.SqlServer);
 
             DataTable newdt = new DataTable();
@@ -267,7 +267,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void dataGridView1_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
-            BindDetailData();
+            this.BeginInvoke(new MethodInvoker(BindDetailData));
         }
 
         /// <summary>
