@@ -41,6 +41,7 @@ namespace MELNEMEX.Hotel.UI
         private System.Windows.Forms.Label label1_5;
         public string ID;
         public string RoomType;
+        private bool syncingPrices;
 
         // Methods
         protected override void Dispose(bool disposing)
@@ -314,10 +315,9 @@ namespace MELNEMEX.Hotel.UI
                 {
                     return;
                 }
-                GetData(model);
-
                 try
                 {
+                    GetData(model);
                     bool ok = BLLFactory<InitConsumer>.Instance.Update(model, model.ID.ToString());
                     // When Update returns false, no message is shown and the dialog stays open.
                     if (ok)
@@ -342,10 +342,10 @@ namespace MELNEMEX.Hotel.UI
             else
             {
                 InitConsumerInfo model = new InitConsumerInfo();
-                GetData(model);
 
                 try
                 {
+                    GetData(model);
                     bool ok = BLLFactory<InitConsumer>.Instance.Insert(model);
                     if (ok)
                     {
@@ -370,7 +370,7 @@ namespace MELNEMEX.Hotel.UI
         
         /// <summary>
         /// Item type, name and number are copied from the goods record, not from the combo text.
-        /// Any field that is empty or not numeric makes Convert throw here, outside the try blocks
+        /// Any field that is empty or not numeric makes Convert throw here, inside the try blocks
         /// in btnOK_Click.
         /// </summary>
         private void GetData(InitConsumerInfo model)
@@ -415,6 +415,7 @@ namespace MELNEMEX.Hotel.UI
             if (model != null)
             {
                 txtPrice.Text = model.Price.ToString("F2");
+                txtDiscountRate_TextChanged(sender, e);
             }
         }
 
@@ -425,7 +426,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void txtDiscountPrice_TextChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(txtDiscountPrice.Text) || !ValidateUtil.IsNumeric(txtDiscountPrice.Text))
+            if (syncingPrices || string.IsNullOrEmpty(txtDiscountPrice.Text) || !ValidateUtil.IsNumeric(txtDiscountPrice.Text))
             {
                 return;
             }
@@ -434,6 +435,7 @@ namespace MELNEMEX.Hotel.UI
             decimal DiscountPrice = Convert.ToDecimal(txtDiscountPrice.Text);
 
             // With a zero price there is no ratio to compute, so the rate falls back to 0.
+            syncingPrices = true;
             if (Price > 0 && DiscountPrice > 0)
             {
                 txtDiscountRate.Text = ((DiscountPrice / Price).ToString("F2"));
@@ -442,11 +444,13 @@ namespace MELNEMEX.Hotel.UI
             {
                 txtDiscountRate.Text = ("0.00");
             }
+            syncingPrices = false;
+            txtQuantity_TextChanged(sender, e);
         }
 
         private void txtDiscountRate_TextChanged(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(txtDiscountRate.Text) || !ValidateUtil.IsNumeric(txtDiscountRate.Text))
+            if (syncingPrices || string.IsNullOrEmpty(txtDiscountRate.Text) || !ValidateUtil.IsNumeric(txtDiscountRate.Text))
             {
                 return;
             }
@@ -455,6 +459,7 @@ namespace MELNEMEX.Hotel.UI
             decimal DiscountRate = Convert.ToDecimal(txtDiscountRate.Text);
 
             // Example: rate 0.8 and price 120.00 give a discounted price of 96.00.
+            syncingPrices = true;
             if (Price > 0 && DiscountRate > 0)
             {
                 txtDiscountPrice.Text = (DiscountRate * Price).ToString("F2");
@@ -463,6 +468,8 @@ namespace MELNEMEX.Hotel.UI
             {
                 txtDiscountPrice.Text = (("0.000"));
             }
+            syncingPrices = false;
+            txtQuantity_TextChanged(sender, e);
         }
 
         private void txtQuantity_TextChanged(object sender, EventArgs e)
