@@ -162,20 +162,19 @@ List<KTVSuiteTypeInfo> ret = BLLFactory<KTVSuiteType>.Instance.GetAll();
         #endregion
          
         /// <summary>
-        /// Reads the registry key "IsSuperUser" to set the stay-open checkbox, while
-        /// chkHaveTv_CheckedChanged writes "KTVroomEditFlg", so a saved choice is not the value
-        /// read back here. Setting Checked raises CheckedChanged, which writes the registry again
+        /// Reads the registry key "KTVroomEditFlg", which chkHaveTv_CheckedChanged writes, to set
+        /// the stay-open checkbox. Setting Checked raises CheckedChanged, which writes the registry again
         /// during load.
         /// </summary>
         private void FrmKtvUnit_Load(object sender, EventArgs e) {
             GetKTVSuiteType();
 
-            string flag = RegistryHelper.GetValue("IsSuperUser");
+            string flag = RegistryHelper.GetValue("KTVroomEditFlg");
             if (!string.IsNullOrEmpty(flag)) {
-                // A stored "1" leaves the dialog closing after save; any other non-empty value
-                // keeps it open. An empty or missing value leaves the checkbox at its designer
+                // A stored "true" keeps the dialog open after save; any other non-empty value
+                // leaves it closing. An empty or missing value leaves the checkbox at its designer
                 // default.
-                chkHaveTv.Checked = (flag == "1" ? false : true);
+                chkHaveTv.Checked = (flag == "true");
             }
 
             if (!string.IsNullOrEmpty(ID)) {
