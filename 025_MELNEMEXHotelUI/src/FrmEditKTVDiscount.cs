@@ -14,6 +14,8 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     public partial class FrmEditKTVDiscount : BaseForm
     {
+        private bool isSyncing;
+
         public FrmEditKTVDiscount()
         {
             InitializeComponent();
@@ -28,7 +30,7 @@ namespace MELNEMEX.Hotel.UI
         {
 
             ///折扣金额=商品价格*商品折扣率
-            if (string.IsNullOrEmpty(txtDiscountRate.Text) || !ValidateUtil.IsNumeric(txtDiscountRate.Text))
+            if (isSyncing || string.IsNullOrEmpty(txtDiscountRate.Text) || !ValidateUtil.IsNumeric(txtDiscountRate.Text))
             {
                 return;
             }
@@ -38,12 +40,13 @@ namespace MELNEMEX.Hotel.UI
             // this conversion is not guarded and throws on empty or non-numeric text.
             price = Convert.ToDecimal(txtPrice.Text);
             discountRate = Convert.ToDecimal(txtDiscountRate.Text);
+            isSyncing = true;
             if (price > 0 && discountRate > 0)
             {
                 // For example, price 200 and rate 0.85 give 170.0000.
                 discountPrice = discountRate * price;
-                // Writing the amount raises its TextChanged, which recomputes the rate, so the two
-                // handlers feed each other.
+                // Writing the amount raises its TextChanged, which returns at once while
+                // isSyncing is set.
                 txtDiscountPrice.Text = discountPrice.ToString("f4");
             }
             else
@@ -51,12 +54,13 @@ namespace MELNEMEX.Hotel.UI
                 // A zero or negative price or rate shows an amount of zero.
                 txtDiscountPrice.Text = "0.0000";
             }
+            isSyncing = false;
         }
 
         private void txtDiscountPrice_TextChanged(object sender, EventArgs e)
         {
             ///商品折扣率=折扣金额/商品价格
-            if (string.IsNullOrEmpty(txtDiscountPrice.Text) || !ValidateUtil.IsNumeric(txtDiscountPrice.Text))
+            if (isSyncing || string.IsNullOrEmpty(txtDiscountPrice.Text) || !ValidateUtil.IsNumeric(txtDiscountPrice.Text))
             {
                 return;
             }
@@ -64,6 +68,7 @@ namespace MELNEMEX.Hotel.UI
             decimal discountPrice, discountRate, price;
             price = Convert.ToDecimal(txtPrice.Text);
             discountPrice = Convert.ToDecimal(txtDiscountPrice.Text);
+            isSyncing = true;
             if (price > 0 && discountPrice > 0)
             {
                 // For example, amount 170 over price 200 gives 0.8500.
@@ -75,6 +80,7 @@ namespace MELNEMEX.Hotel.UI
                 // A zero or negative amount or price resets the rate to 1, not to 0.
                 txtDiscountRate.Text = "1.0000";
             }
+            isSyncing = false;
         }
 
         #endregion
