@@ -619,6 +619,7 @@ namespace MELNEMEX.Hotel.UI
             this.Controls.Add(this.lbl_roomType);
             this.Controls.Add(this.chk_vip);
             this.Controls.Add(this.lbl_deposit);
+            this.Controls.Add(this.lbl_payType);
             this.Controls.Add(this.lbl_discountedPrice);
             this.Controls.Add(this.lbl_discount);
             this.Controls.Add(this.lbl_roomNo);
