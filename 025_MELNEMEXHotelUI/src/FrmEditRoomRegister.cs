@@ -92,8 +92,8 @@ namespace MELNEMEX.Hotel.UI
             // The VIP box mirrors the order's IsPartTime flag.
             chk_vip.Checked = m_order.IsPartTime;
 
-            // Unlike setCustomerInfo, the customer returned here is used without a null check.
-            CustomerInfo custo = BLLFactory<Customer>.Instance.FindByID(m_order.Customer_ID);
+            // A missing customer record leaves the customer fields empty while the order fields still load.
+            CustomerInfo custo = BLLFactory<Customer>.Instance.FindByID(m_order.Customer_ID) ?? new CustomerInfo();
             txt_address.Text = custo.Address;
             cbx_idCardType.Text = custo.IDCarType;
             txt_companyName.Text = custo.CompanyName;

@@ -109,7 +109,7 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
 
-            CustomerInfo customer = BLLFactory<Customer>.Instance.FindByID(orderInfo.Customer_ID);
+            CustomerInfo customer = BLLFactory<Customer>.Instance.FindByID(orderInfo.Customer_ID) ?? new CustomerInfo();
             labName.Text = orderInfo.CustomerName;
             txtName.Text = orderInfo.CustomerName;
             labCustometName.Text = customer.Name;
