@@ -112,7 +112,6 @@ namespace MELNEMEX.Hotel.UI
 				// decimal conversions are caught below and shown as a save error.
 				model.Persons = Convert.ToInt16(NPereson.Text);
 				model.Waiter = "";
-				model.Note = "";
 				model.IsBuyOut = CIsBuyOut.Checked;
 
 				BLLFactory<TeaOrder>.Instance.Insert2(model);
