@@ -416,6 +416,7 @@ namespace MELNEMEX.Hotel.UI
             this.EditGoodsToolStripMenuItem.Name = "EditGoodsToolStripMenuItem";
             this.EditGoodsToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.EditGoodsToolStripMenuItem.Text = "编辑商品";
+            this.EditGoodsToolStripMenuItem.Click += new System.EventHandler(this.editGTsButton_Click);
             // 
             // DeleteGoodsToolStripMenuItem
             // 
