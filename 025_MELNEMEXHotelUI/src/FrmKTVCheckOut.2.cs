@@ -26,12 +26,12 @@ namespace MELNEMEX.Hotel.UI
             decimal room = 0M, pay = 0M, coupon;
             string strPay = "0";
             // A field holding only minus signs (or nothing) counts as zero payment, so typing "-"
-            // does not throw. Any other non-numeric text still makes decimal.Parse throw.
+            // does not throw. Any other non-numeric text also counts as zero payment.
             if (txtPay.Text.Trim('-').Length > 0)
             {
                 strPay = (string)txtPay.Text;
             }
-            pay = decimal.Parse(strPay);
+            decimal.TryParse(strPay, out pay);
             room = decimal.Parse(txtAmount.Text);
             coupon = this.GetCouponAmount();
             // Example: pay 250, coupon 50, room 280 shows 20.00. A negative result means the
