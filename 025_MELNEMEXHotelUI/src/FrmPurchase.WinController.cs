@@ -55,18 +55,18 @@ namespace MELNEMEX.Hotel.UI
             DataTable vDetail = (DataTable)BLLFactory<MELNEMEX.Hotel.BLL.PurchaseDetail>.Instance.GetList(Convert.ToInt32(strID));
             decimal temp = 0;
 
-            // Sums Qty over the loaded lines only, before the spacer and total rows are added; a
-            // null or non-numeric Qty makes decimal.Parse throw.
+            // Sums Amount over the loaded lines only, before the spacer and total rows are added; a
+            // null or non-numeric Amount makes decimal.Parse throw.
             foreach (DataRow vRow in vDetail.Rows)
             {
-                temp += decimal.Parse(vRow["Qty"].ToString());
+                temp += decimal.Parse(vRow["Amount"].ToString());
             }
             // Two blank rows separate the detail lines from the total row, so the grid shows a gap
             // before the sum.
             vDetail.Rows.Add(vDetail.NewRow());
             vDetail.Rows.Add(vDetail.NewRow());
             DataRow vTotal = vDetail.NewRow();
-            // The sum of Qty is written into the Amount column, so the total sits under the
+            // The sum of Amount is written into the Amount column, so the total sits under the
             // quantity shown as 申请数量.
             vTotal["Amount"] = temp.ToString();
             vDetail.Rows.Add(vTotal);
