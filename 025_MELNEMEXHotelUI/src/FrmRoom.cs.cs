@@ -129,7 +129,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (this.dgVew.SelectedRows.Count > 0)
+            if (this.dgVew.SelectedRows.Count > 0 && !this.dgVew.SelectedRows[0].IsNewRow)
             {
                 DataGridViewRow row = this.dgVew.SelectedRows[0];
                 FrmEditRoomType type = new FrmEditRoomType {
@@ -534,10 +534,11 @@ namespace MELNEMEX.Hotel.UI
             foreach (DataGridViewRow row in this.dgVew.SelectedRows)
             {
                 // Each selected type is deleted by the ID in cell 0, and the view is reloaded
-                // after each one.
+                // once all of them are deleted. The empty new-row placeholder is passed over.
+                if (row.IsNewRow) continue;
                 BLLFactory<RoomType>.Instance.Delete(row.Cells[0].Value.ToString());
-                this.InitData();
             }
+            this.InitData();
         }
 
         /// <summary>
@@ -546,7 +547,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void btnConfig_Click(object sender, EventArgs e)
         {
-            if (this.dgRoom.SelectedRows.Count > 0)
+            if (this.dgRoom.SelectedRows.Count > 0 && !this.dgRoom.SelectedRows[0].IsNewRow)
             {
                 DataGridViewRow row = this.dgRoom.SelectedRows[0];
                 FrmEditRoom room = new FrmEditRoom {
@@ -583,9 +584,10 @@ namespace MELNEMEX.Hotel.UI
             }
             foreach (DataGridViewRow row in this.dgRoom.SelectedRows)
             {
+                if (row.IsNewRow) continue;
                 BLLFactory<Room>.Instance.Delete(row.Cells[0].Value.ToString());
-                this.InitData();
             }
+            this.InitData();
         }
 
         private void dgRoom_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
