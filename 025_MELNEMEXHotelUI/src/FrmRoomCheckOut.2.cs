@@ -18,10 +18,10 @@ namespace MELNEMEX.Hotel.UI
         {
             string pay = "0";
             // Stripping '-' keeps an empty box or a lone "-" at "0" while typing, so the
-            // conversion gets a number. Other non-numeric text still throws, and nothing here
-            // catches it.
+            // conversion gets a number. Other non-numeric text is treated as 0.
             if (txtPay.Text.Trim('-').Length > 0) pay = txtPay.Text;
-            decimal dPay = Convert.ToDecimal(pay);
+            decimal dPay;
+            if (!decimal.TryParse(pay, out dPay)) dPay = 0;
             decimal dAmount = Convert.ToDecimal(txtAmount.Text);
             decimal dBalance = GetConsumptionTypeRate();
             // Change due is payment plus the balance from GetConsumptionTypeRate minus the amount.
