@@ -121,7 +121,7 @@ namespace MELNEMEX.Hotel.UI
             // The placeholders are numbered out of argument order, so reorder the arguments only
             // together with their indices.
             frm.txtBottom.Text =
-                string.Format("押 金：{0,12:#,###.00} 付 款：{2,12:#,###.00}\r\n欠 款：{1,12:#,###.00} 优 惠：{3,12:#,###.00}", ohqX1IGOWy.Text, amount.ToString("#,###.00"), OurStringSplitter.ToCapitalization(amount), Utils.stringToDecimal(txtPay.Text).ToString("#,###.00"), Utils.stringToDecimal(t1dXAMENXb.Text).ToString("#,###.00"));
+                string.Format("押 金：{0,12:#,###.00} 付 款：{3,12:#,###.00}\r\n欠 款：{1,12:#,###.00} 优 惠：{4,12:#,###.00}", ohqX1IGOWy.Text, amount.ToString("#,###.00"), OurStringSplitter.ToCapitalization(amount), Utils.stringToDecimal(txtPay.Text).ToString("#,###.00"), Utils.stringToDecimal(t1dXAMENXb.Text).ToString("#,###.00"));
             frm.txtBottom.Text += string.Format("");
 			frm.listView = H3oXg6FwUa;
 			frm.ShowDialog();
