@@ -1,6 +1,7 @@
 namespace MELNEMEX.Hotel.UI
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.CompilerServices;
@@ -208,10 +209,9 @@ namespace MELNEMEX.Hotel.UI
                 RoomTypeInfo info = BLLFactory<RoomType>.Instance.FindByID(this.ID);
                 if (info != null)
                 {
-                    // Stored discounts for this room type are deleted before any row is inserted,
-                    // so if a row fails to convert or insert, the earlier rows are already saved
-                    // and the rest are lost.
-                    BLLFactory<RoomDiscount>.Instance.DeleteAll(info.Name);
+                    // Every row is converted before stored discounts for this room type are deleted,
+                    // so a row that fails to convert leaves the stored discounts untouched.
+                    List<RoomDiscountInfo> models = new List<RoomDiscountInfo>();
                     foreach (DataGridViewRow row in this.dataGridView1.Rows)
                     {
                         RoomDiscountInfo model = new RoomDiscountInfo();
@@ -222,6 +222,11 @@ namespace MELNEMEX.Hotel.UI
                         model.CustomerGrade = row.Cells[0].Value.ToString();
                         model.DiscountRate = Convert.ToDouble(row.Cells[1].Value.ToString());
                         model.DiscountPrice = Convert.ToDecimal(row.Cells[2].Value);
+                        models.Add(model);
+                    }
+                    BLLFactory<RoomDiscount>.Instance.DeleteAll(info.Name);
+                    foreach (RoomDiscountInfo model in models)
+                    {
                         BLLFactory<RoomDiscount>.Instance.Insert(model);
                     }
                     this.isChanged = false;

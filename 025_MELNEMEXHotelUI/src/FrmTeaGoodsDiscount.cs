@@ -252,10 +252,9 @@ namespace MELNEMEX.Hotel.UI
 				return;
 			}
 			#region 保存
-			// All stored discounts for the item are removed first and every grid row is
-			// re-inserted, so the grid becomes the full set. If an insert throws partway, only the
-			// rows before it remain stored.
-			BLLFactory<TeaGoodsDiscount>.Instance.DeleteAll(info.ID);
+			// Every grid row is converted before the stored discounts for the item are removed and
+			// the rows re-inserted, so a row that fails to convert leaves the stored set untouched.
+			System.Collections.Generic.List<TeaGoodsDiscountInfo> infos = new System.Collections.Generic.List<TeaGoodsDiscountInfo>();
 			foreach (DataGridViewRow row in DataGridViewX1.Rows)
 			{
 				TeaGoodsDiscountInfo infoNew = new TeaGoodsDiscountInfo();
@@ -265,6 +264,11 @@ namespace MELNEMEX.Hotel.UI
 				infoNew.CustomerGrade = row.Cells[0].Value.ToString();
 				infoNew.DiscountRate = Convert.ToDouble(row.Cells[1].Value.ToString());
 				infoNew.DiscountPrice = Convert.ToDecimal(row.Cells[2].Value);
+				infos.Add(infoNew);
+			}
+			BLLFactory<TeaGoodsDiscount>.Instance.DeleteAll(info.ID);
+			foreach (TeaGoodsDiscountInfo infoNew in infos)
+			{
 				BLLFactory<TeaGoodsDiscount>.Instance.Insert(infoNew);
 			}
 			mblnIsChanged = false;
