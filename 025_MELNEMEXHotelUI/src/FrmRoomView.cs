@@ -872,7 +872,7 @@ namespace MELNEMEX.Hotel.UI
             SetViewStatusMenu(sender);
 
             //显示对应状态的方法
-            ChangeRoomStatus("");
+            ChangeRoomStatus(RoomStatus.BookIn.ToString());
         }
 
         /// <summary>
