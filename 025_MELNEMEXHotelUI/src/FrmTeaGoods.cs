@@ -477,6 +477,7 @@ namespace MELNEMEX.Hotel.UI
             this.menuEditGoods.Name = "menuEditGoods";
             this.menuEditGoods.Size = new Size(136, 22);
             this.menuEditGoods.Text = "编辑茶水";
+            this.menuEditGoods.Click += new EventHandler(this.btnEditGoods_Click);
             // 
             // menuDeleteGoods
             // 
@@ -532,9 +533,8 @@ namespace MELNEMEX.Hotel.UI
         private void cbType_SelectedIndexChanged(object sender, EventArgs e)
         {
             CListItem item = this.cbType.SelectedItem as CListItem;
-            // The placeholder item inserted by BindData is still a CListItem with an empty Value,
-            // so choosing it does not return here and filters on an empty type instead of showing
-            // all items.
+            // The placeholder item inserted by BindData is still a CListItem with an empty Value;
+            // AddCondition below leaves empty values out, so choosing it shows all items.
             if (item == null)
             {
                 return;
@@ -630,7 +630,11 @@ namespace MELNEMEX.Hotel.UI
             {
                 FrmEditTeaGoodsType dlg = new FrmEditTeaGoodsType();
                 // Column 0 holds the ID. The new-record row of the grid has a null Value here, so
-                // selecting it throws on ToString.
+                // it is skipped.
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
                 dlg.ID = row.Cells[0].Value.ToString();
                 if (DialogResult.OK == dlg.ShowDialog())
                 {
@@ -655,6 +659,10 @@ namespace MELNEMEX.Hotel.UI
             // after the loop.
             foreach (DataGridViewRow row in this.dgvTeaGoodsType.SelectedRows)
             {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
                 BLLFactory<TeaGoodsType>.Instance.Delete(row.Cells[0].Value.ToString());
             }
             this.BindData();
@@ -698,6 +706,10 @@ namespace MELNEMEX.Hotel.UI
         {
             foreach (DataGridViewRow row in this.dgvTeaGoods.SelectedRows)
             {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
                 FrmEditTeaGoods dlg = new FrmEditTeaGoods();
                 dlg.ID = row.Cells[0].Value.ToString();
                 if (DialogResult.OK == dlg.ShowDialog())
@@ -720,6 +732,10 @@ namespace MELNEMEX.Hotel.UI
 
             foreach (DataGridViewRow row in this.dgvTeaGoods.SelectedRows)
             {
+                if (row.IsNewRow)
+                {
+                    continue;
+                }
                 BLLFactory<TeaGoods>.Instance.Delete(row.Cells[0].Value.ToString());
             }
             this.BindData();
