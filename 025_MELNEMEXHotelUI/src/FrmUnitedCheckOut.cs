@@ -788,21 +788,25 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Sums all five payment boxes whether or not their checkbox is ticked. Unticked boxes are
-        /// held at "0" by the checkbox handlers. Each box must hold parseable text, or
-        /// Convert.ToDecimal throws.
+        /// Sums the payment boxes whose checkbox is ticked; unticked boxes count as 0. An empty
+        /// box counts as 0; any other text must be parseable, or Convert.ToDecimal throws.
         /// </summary>
         private decimal GetPaidAmount()
         {
             decimal cashPay, daijinTicket, nationalCredit, interCredit, card, total;
             //累计实收
-            cashPay = Convert.ToDecimal(txtCashPay.Text);
-            daijinTicket = Convert.ToDecimal(txtDaijinTicket.Text);
-            nationalCredit = Convert.ToDecimal(txtNationalCredit.Text);
-            interCredit = Convert.ToDecimal(txtInterCredit.Text);
-            card = Convert.ToDecimal(txtCard.Text);
+            cashPay = chkCash.Checked ? ParseAmount(txtCashPay.Text) : 0;
+            daijinTicket = chkDaijin.Checked ? ParseAmount(txtDaijinTicket.Text) : 0;
+            nationalCredit = chkNational.Checked ? ParseAmount(txtNationalCredit.Text) : 0;
+            interCredit = chkInterCredit.Checked ? ParseAmount(txtInterCredit.Text) : 0;
+            card = chkCard.Checked ? ParseAmount(txtCard.Text) : 0;
             total = cashPay + daijinTicket + nationalCredit + interCredit + card;
             return total;
+        }
+
+        private static decimal ParseAmount(string text)
+        {
+            return String.IsNullOrWhiteSpace(text) ? 0 : Convert.ToDecimal(text);
         }
 
         #endregion
