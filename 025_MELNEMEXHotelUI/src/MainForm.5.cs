@@ -438,6 +438,10 @@ namespace MELNEMEX.Hotel.UI
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             CloseForm(false);
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
