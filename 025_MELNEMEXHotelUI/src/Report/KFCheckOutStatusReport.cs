@@ -208,7 +208,7 @@ namespace MELNEMEX.Hotel.UI.Report
         {
             // Every row change reloads the detail from the data layer, including when the bill
             // grid is rebound.
-            Query1();
+            this.BeginInvoke(new MethodInvoker(Query1));
         }
 
         /// <summary>
@@ -278,6 +278,7 @@ namespace MELNEMEX.Hotel.UI.Report
         private void MenuEdit_Click(object sender, EventArgs e)
         {
             int i = 0;
+            bool saved = false;
             for (i = 0; i < this.gridViewBillInfo.dataGridView1.SelectedRows.Count; i++)
             {
                 System.Windows.Forms.DataGridViewRow item = this.gridViewBillInfo.dataGridView1.SelectedRows[i];
@@ -316,8 +317,12 @@ namespace MELNEMEX.Hotel.UI.Report
                 // not, Convert throws before Update runs and nothing is saved for this bill.
                 m_Info.Paid = Convert.ToDecimal(m_Edit.txtAmount.Text);
                 BLLFactory<RoomBill>.Instance.Update(m_Info, m_Info.ID.ToString());
-                // The list is queried again after each save so the grid shows the stored status,
-                // amount and invoice flag.
+                saved = true;
+            }
+            // The list is queried again after the saves so the grid shows the stored status,
+            // amount and invoice flag.
+            if (saved)
+            {
                 Query();
             }
         }

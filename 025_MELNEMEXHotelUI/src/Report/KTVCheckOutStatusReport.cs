@@ -159,11 +159,11 @@ namespace MELNEMEX.Hotel.UI.Report
             DataGridViewRow v_Row;
             string _BillNumber;
 
-            // Only the first selected row drives the detail grid, even when several rows are
-            // selected.
+            // The row being entered drives the detail grid; RowEnter comes before the selection
+            // moves to it.
             if (winGridView2.dataGridView1.SelectedRows.Count > 0)
             {
-                v_Row = winGridView2.dataGridView1.SelectedRows[0];
+                v_Row = winGridView2.dataGridView1.Rows[e.RowIndex];
                 // Value.ToString throws if the cell is null; the added spacer and totals rows hold
                 // DBNull, whose ToString gives an empty string, so they pass through to the empty
                 // check.
@@ -349,11 +349,10 @@ namespace MELNEMEX.Hotel.UI.Report
                 // rest of the selection unsaved.
                 v_KTVSuiteBillInfo.PayMoney = Convert.ToDecimal(v_EditCheckStatus.txtAmount.Text);
                 ((MELNEMEX.Hotel.BLL.BaseBLL<MELNEMEX.Hotel.Entity.KTVSuiteBillInfo>)MELNEMEX.Hotel.BLL.BLLFactory<MELNEMEX.Hotel.BLL.KTVSuiteBill>.Instance).Update(v_KTVSuiteBillInfo, v_KTVSuiteBillInfo.ID.ToString());
-                // Query rebinds the list grid inside the loop; later iterations still read from
-                // SelectedRows, which now reflects the rebound grid rather than the original
-                // selection.
-                Query();
             }
+            // The list grid is rebound once, after the loop, so every iteration reads the
+            // original selection.
+            Query();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

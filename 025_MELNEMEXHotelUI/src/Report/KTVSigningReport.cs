@@ -105,7 +105,7 @@ namespace MELNEMEX.Hotel.UI.Report
         {
             if (this.winGridViewResult.dataGridView1.SelectedRows.Count > 0)
             {
-                DataGridViewRow row = this.winGridViewResult.dataGridView1.SelectedRows[0];
+                DataGridViewRow row = this.winGridViewResult.dataGridView1.Rows[e.RowIndex];
                 string billNumber = row.Cells["BillNumber"].Value.ToString();
                 if (!string.IsNullOrEmpty(billNumber))
                 {
@@ -243,9 +243,9 @@ namespace MELNEMEX.Hotel.UI.Report
                     info.PayMoney = Convert.ToDecimal(dlg.txtAmount.Text);
                     info.ReceivedMoney = Convert.ToDecimal(dlg.txtReceivedMoney.Text);
                     BLLFactory<KTVSuiteBill>.Instance.Update(info, info.ID.ToString());
-                    this.LoadReport();
                 }
             }
+            this.LoadReport();
         }
 
         private void txtName_KeyDown(object sender, KeyEventArgs e)

@@ -140,7 +140,7 @@ namespace MELNEMEX.Hotel.UI.Report
         {
             if (winGridViewBill.dataGridView1.SelectedRows.Count > 0)
             {
-                DataGridViewRow selectRow = winGridViewBill.dataGridView1.SelectedRows[0];
+                DataGridViewRow selectRow = winGridViewBill.dataGridView1.Rows[e.RowIndex];
                 // A DBNull cell turns into an empty string here. This is how the blank and totals
                 // rows reach the early return below.
                 string billNumber = selectRow.Cells["BillNumber"].Value.ToString();
@@ -309,10 +309,10 @@ namespace MELNEMEX.Hotel.UI.Report
                     t.PayMoney = Convert.ToDecimal(f.txtAmount.Text);
                     // The record is updated by its ID, not by its bill number.
                     BLLFactory<TeaSuiteBill>.Instance.Update(t, t.ID.ToString());
-                    // Re-querying after each save lets the list show the edited values.
-                    Query();
                 }
             }
+            // Re-querying once after the saves lets the list show the edited values.
+            Query();
         }
 
         /// <summary>
