@@ -144,6 +144,20 @@ namespace MELNEMEX.Hotel.UI.Report
             LoadConsumeReport();
         }
 
+        private bool TryGetTopCount(out int top)
+        {
+            decimal value;
+            if (!decimal.TryParse(txtTopCount.Text, out value))
+            {
+                top = 0;
+                MessageBox.Show("请输入有效的排行数量");
+                txtTopCount.Focus();
+                return false;
+            }
+            top = (int)decimal.Truncate(value);
+            return true;
+        }
+
         /// <summary>
         /// 商品销售排行报表
         /// </summary>
@@ -158,14 +172,18 @@ namespace MELNEMEX.Hotel.UI.Report
             SearchCondition sc = new SearchCondition();
             sc.AddCondition("GoodsName", cmbGoodsName.Text, SqlOperator.Equal);
             sc.AddCondition("submitDate", dtpStart1.Value.ToString(), SqlOperator.GreaterThanOrEqual);
-            sc.AddCondition("submitDate", dtpEnd1.Value.ToString(), SqlOperator.LessThanOrEqual);
+            sc.AddCondition("submitDate", dtpEnd1.Value.Date.AddDays(1).AddSeconds(-1).ToString(), SqlOperator.LessThanOrEqual);
 
             // Empty combo text still adds an equality condition unless SearchCondition drops empty
             // values.
             string condition = sc.BuildConditionSql(DatabaseType.SqlServer);
-            // The top count text must parse as a whole number. Decimal input such as "20.5" makes
-            // Convert.ToInt32 throw.
-            int top = Convert.ToInt32(txtTopCount.Text);
+            // The top count text must parse as a number. Decimal input such as "20.5" is truncated,
+            // and text that is not a number stops the search.
+            int top;
+            if (!TryGetTopCount(out top))
+            {
+                return;
+            }
             DataTable dt = BLLFactory<ConsumerList>.Instance.GetTopTradeReport(top, condition);
 
             // Ranks start at 1 in the order the query returns rows. This runs before the blank and
@@ -222,13 +240,13 @@ namespace MELNEMEX.Hotel.UI.Report
             SearchCondition sc = new SearchCondition();
             sc.AddCondition("JFTypeName", cmbConsumeType.Text, SqlOperator.Equal);//消费类型
             sc.AddCondition("submitDate", dtpStart2.Value.ToString(), SqlOperator.GreaterThanOrEqual);
-            sc.AddCondition("submitDate", dtpEnd2.Value.ToString(), SqlOperator.LessThanOrEqual);
+            sc.AddCondition("submitDate", dtpEnd2.Value.Date.AddDays(1).AddSeconds(-1).ToString(), SqlOperator.LessThanOrEqual);
 
             //选中的商品
             string strCondition = "";
             // Builds the IN list from the picked goods, doubling single quotes. For example, ["A",
             // "B'C"] becomes "'A','B''C',". Finding "all" discards the list and stops.
-            foreach (string s in selectedGoods)
+            foreach (string s in selectedGoods ?? new List<string>())
             {
                 if (s == "all")
                 {
@@ -247,7 +265,11 @@ namespace MELNEMEX.Hotel.UI.Report
             }
 
             string condition = sc.BuildConditionSql(DatabaseType.SqlServer);
-            int top = Convert.ToInt32(txtTopCount.Text);
+            int top;
+            if (!TryGetTopCount(out top))
+            {
+                return;
+            }
             DataTable dt = BLLFactory<ConsumerList>.Instance.GetTopTradeReport(top, condition);
 
             // As in the sales report, ranking must come before the blank and total rows are

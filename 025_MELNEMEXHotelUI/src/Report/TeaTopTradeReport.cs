@@ -551,9 +551,15 @@ namespace MELNEMEX.Hotel.UI.Report
                 .AddCondition("T.BalDate", DTPEndTime.Value.ToString(), SqlOperator.LessThanOrEqual)
                 .BuildConditionSql(DatabaseType.SqlServer);
 
-            // txtTopCount only takes positive integers, but an empty box makes Convert.ToInt32
-            // throw.
-            DataTable dt = BLLFactory<TeaConsumerList>.Instance.GetTopTradeReport(Convert.ToInt32(txtTopCount.Text), sqlWhere);
+            // txtTopCount only takes positive integers; an empty box stops the search with a
+            // message.
+            int top;
+            if (!int.TryParse(txtTopCount.Text, out top))
+            {
+                MessageUtil.ShowTips("请输入有效的排行数量");
+                return;
+            }
+            DataTable dt = BLLFactory<TeaConsumerList>.Instance.GetTopTradeReport(top, sqlWhere);
 
             int number = 1;
             foreach (DataRow row in dt.Rows)
@@ -647,7 +653,13 @@ namespace MELNEMEX.Hotel.UI.Report
 
             // Uses the same row limit as the top-trade tab, so the count set on the first tab also
             // caps this result.
-            DataTable dt = BLLFactory<TeaConsumerList>.Instance.GetTopTradeReport(Convert.ToInt32(txtTopCount.Text), sqlWhere);
+            int top;
+            if (!int.TryParse(txtTopCount.Text, out top))
+            {
+                MessageUtil.ShowTips("请输入有效的排行数量");
+                return;
+            }
+            DataTable dt = BLLFactory<TeaConsumerList>.Instance.GetTopTradeReport(top, sqlWhere);
 
             int number = 1;
             foreach (DataRow row in dt.Rows)
