@@ -181,6 +181,20 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void FloatingColumnsAreNumericAndDoubleInJava()
+        {
+            Execute("Data Source=" + Path.Combine(workDir, "sample.db"), "CREATE TABLE Account (ID INTEGER PRIMARY KEY, Rate DOUBLE, Ratio REAL);");
+
+            TableInfo account = Sample().TableList["Account"];
+
+            foreach (string column in new[] { "Rate", "Ratio" })
+            {
+                Assert.True(account.ColumnList[column].IsNumeric, column);
+                Assert.Equal("Double", account.ColumnList[column].JavaType.Name.ToString());
+            }
+        }
+
+        [Fact]
         public void TableAndColumnAliasesNameTheGeneratedCode()
         {
             Assert.True(gc.SaveAlias("Customer", null, "Client"));
