@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.Linq;
 using MELNEMEX.CRM.BLL;
 using MELNEMEX.CRM.Entity;
 using MELNEMEX.Framework.ControlUtil;
@@ -72,6 +74,11 @@ namespace Enterprise.Tests.CRM
             Assert.True(BLLFactory<Sell>.Instance.FindByID(order.ID).IsShipped);
             Assert.True(BLLFactory<Sell>.Instance.OrderCancel(order.ID));
             Assert.False(BLLFactory<Sell>.Instance.FindByID(order.ID).IsShipped);
+
+            Assert.False(BLLFactory<Quotation>.Instance.ConvertToOrder("Q" + Guid.NewGuid().ToString("N"), 1));
+            Assert.Single(BLLFactory<Sell>.Instance.Find(string.Format("Customer_ID='{0}'", customer.ID)));
+            DataTable stat = BLLFactory<Sell>.Instance.GetDetailStatData("Customer_ID", string.Format("OrderNo='{0}'", order.OrderNo));
+            Assert.Equal(customer.ID, Assert.Single(stat.Rows.Cast<DataRow>())["Customer_ID"]);
         }
 
         [Fact]

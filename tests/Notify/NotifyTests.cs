@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Notify.BLL;
@@ -41,6 +42,9 @@ namespace Enterprise.Tests.Notify
                 string sent = File.ReadAllText(gateway.LogFile);
                 Assert.Contains("13800138000\t复诊提醒", sent);
                 Assert.DoesNotContain("123\t", sent);
+                SMSHistoryInfo viaSender = new SMSHistoryInfo { Mobiles = "13800138000", Content = "y" };
+                Assert.True(new SMSHistory(new MySmsSend()).SendSMS(viaSender));
+                Assert.Equal(0, BLLFactory<SMSHistory>.Instance.FindByID(viaSender.ID).IntStatus);
 
                 gateway.Stop();
                 gateway = new SmsGatewayStandIn("http://127.0.0.1:18091/", "smsuser", "another password");
@@ -52,6 +56,20 @@ namespace Enterprise.Tests.Notify
             {
                 gateway.Stop();
             }
+        }
+
+        [Fact]
+        public void AMailWithAnInlineImageSerializesAndReadsBack()
+        {
+            MailInfo mail = new MailInfo { Subject = "Notice" };
+            mail.EmbedObjects.Add(new LinkedAttachementInfo(new MemoryStream(new byte[] { 1, 2, 3 }), "image/png", "0"));
+            DataContractSerializer serializer = new DataContractSerializer(typeof(MailInfo));
+            MemoryStream buffer = new MemoryStream();
+            serializer.WriteObject(buffer, mail);
+            buffer.Position = 0;
+            LinkedAttachementInfo image = ((MailInfo)serializer.ReadObject(buffer)).EmbedObjects.Single();
+            Assert.Equal("0", image.ContentId);
+            Assert.Equal(3, image.Stream.Length);
         }
 
         [Fact]
