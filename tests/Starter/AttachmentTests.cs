@@ -1,5 +1,9 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using MELNEMEX.Attachment.UI;
 using MELNEMEX.Attachment.BLL;
 using MELNEMEX.Attachment.Entity;
 using MELNEMEX.Attachment.Facade;
@@ -38,6 +42,24 @@ namespace Enterprise.Tests.Starter
             Assert.True(files.Delete(info.ID));
             Assert.False(File.Exists(saved));
             Assert.Empty(files.GetByOwner("7"));
+        }
+
+        [Fact]
+        public void AFileListedAfterTwoOfTheSameNameShowsItsOwnImage()
+        {
+            StarterDatabase.Reset();
+            FileUpload files = BLLFactory<FileUpload>.Instance;
+            // listed newest first: a.txt, a.txt, b.txt
+            foreach (var file in new[] { Tuple.Create("b.txt", 1), Tuple.Create("a.txt", 2), Tuple.Create("a.txt", 3) })
+                Assert.True(files.Upload(new FileUploadInfo { FileName = file.Item1, FileData = new byte[] { 1 }, AttachmentGUID = "group-2", Category = "Tests", AddTime = new DateTime(2020, 1, file.Item2) }).Success);
+
+            using (BizAttachment control = new BizAttachment { AttachmentGUID = "group-2" })
+            {
+                control.BindData();
+                ListView list = Privates.Field<ListView>(control, "lvwAttachment");
+                Assert.Equal(new[] { "a.txt", "a.txt", "b.txt" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(new[] { 0, 0, 2 }, list.Items.Cast<ListViewItem>().Select(i => i.ImageIndex));
+            }
         }
     }
 }
