@@ -39,5 +39,25 @@ namespace Enterprise.Tests.Starter
             Assert.Equal("成功", report.Start);
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void AMessageWithoutTheVersionMarkerOrAFileNameIsSavedUnderAGeneratedName()
+        {
+            StarterDatabase.Reset();
+            string folder = Path.Combine(Path.GetTempPath(), "starter-recv-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            MQMessage message = new MQMessage
+            {
+                HeadInfo = new MQHeadInfo { Version = "1.0", FileName = "" },
+                MessageBytes = Encoding.UTF8.GetBytes("<DxpMsg/>")
+            };
+
+            MQSendFile.Save("N", "MyMQConfig", folder + Path.DirectorySeparatorChar, message);
+
+            string saved = Assert.Single(Directory.GetFiles(folder));
+            Assert.StartsWith("MyMQConfig_", Path.GetFileName(saved));
+            Assert.Equal("<DxpMsg/>", File.ReadAllText(saved));
+            Directory.Delete(folder, true);
+        }
     }
 }
