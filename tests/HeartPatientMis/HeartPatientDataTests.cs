@@ -81,6 +81,17 @@ namespace Enterprise.Tests.HeartPatientMis
         }
 
         [Fact]
+        public void TheReviewReminderListsPatientsOperatedBeforeTheReviewDays()
+        {
+            FreshTables();
+            Patient bll = BLLFactory<Patient>.Instance;
+            Assert.True(bll.Insert(new PatientInfo { HandNo = 1, Name = "due", IDNumber = "140", SurgeryDate = DateTime.Now.AddDays(-30) }));
+            Assert.True(bll.Insert(new PatientInfo { HandNo = 2, Name = "recent", IDNumber = "150", SurgeryDate = DateTime.Now.AddDays(-1) }));
+
+            Assert.Equal("due", Assert.Single(bll.GetRemindingPatient(7)).Name);
+        }
+
+        [Fact]
         public void ADeletedPatientIsKeptInTheBackupTable()
         {
             FreshTables();
