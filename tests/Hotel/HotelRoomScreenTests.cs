@@ -243,5 +243,36 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal("房间ID", rooms.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "ID").HeaderText);
             }
         }
+
+        [Fact]
+        public void DeletingSeveralSelectedRoomsRemovesEachOfThem()
+        {
+            using (FrmRoom form = new FrmRoom())
+            {
+                form.Show();
+                Application.DoEvents();
+                DataGridView rooms = Field<DataGridView>(form, "dgRoom");
+                rooms.CurrentCell = rooms.Rows[1].Cells[1];
+                rooms.Rows[0].Selected = true;
+                AnswerDialogs(() => Click(form, "btnQuery_Click"), null);
+            }
+            Assert.Equal(4, BLLFactory<Room>.Instance.GetAll().Count);
+        }
+
+        [Fact]
+        public void GiftEntryIsSavedWithThePriceOfTheChosenItemTimesTheQuantity()
+        {
+            using (FrmEditInitConsumer form = new FrmEditInitConsumer())
+            {
+                form.RoomType = "标准间";
+                Click(form, "FrmEditInitConsumer_Load");
+                Field<ComboBox>(form, "cmbItemType").SelectedIndex = 0;
+                form.txtQuantity.Text = "2";
+                AnswerDialogs(() => Click(form, "btnOK_Click"), null);
+            }
+            InitConsumerInfo saved = Assert.Single(BLLFactory<InitConsumer>.Instance.GetAll());
+            Assert.NotEqual(0m, saved.Price);
+            Assert.Equal(saved.Price * 2, saved.Amount);
+        }
     }
 }

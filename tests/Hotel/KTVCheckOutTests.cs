@@ -109,6 +109,35 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void MixedPaymentTakesARetypedCashAmount()
+        {
+            using (FrmUnitedCheckOut form = new FrmUnitedCheckOut())
+            {
+                form.lblAmount.Text = "100";
+                form.lblDeposit.Text = "0";
+                form.chkCash.Checked = true;
+                form.txtCashPay.Text = "";
+                form.txtCashPay.Text = "100";
+                AnswerDialogs(() => Click(form, "btnOK_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("现金:100;", form.txtNote.Text);
+            }
+        }
+
+        [Fact]
+        public void TeaOrderKeepsTheNoteTypedOnIt()
+        {
+            using (FrmEditTeaOrder form = new FrmEditTeaOrder())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Click(form, "FrmAddTea_Load");
+                Field<TextBox>(form, "txtNote").Text = "window seat";
+                AnswerDialogs(() => Click(form, "btnOK_Click"), null);
+            }
+            Assert.Equal("window seat", BLLFactory<TeaOrder>.Instance.GetCurrentOrder("T01").Note);
+        }
+
+        [Fact]
         public void TeaConsumptionGoesOnTheTablesOpenOrderTakesStockAndTotalsTheList()
         {
             BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
