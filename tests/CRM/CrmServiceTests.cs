@@ -332,9 +332,13 @@ namespace Enterprise.Tests.CRM
                 Assert.StartsWith("ZB0001" + DateTime.Now.ToString("yyyyMMdd"), added.HandNo);
                 Assert.Equal(1, pager.gridView1.RowCount);
 
+                // another user's complaint keeps its creator when edited
+                added.Creator = "7";
+                BLLFactory<Complaint>.Instance.Update(added, added.ID);
                 Focus(pager, added.ID);
                 Click(form, "btnEdit_Click");
                 Assert.Equal(title + " edited", BLLFactory<Complaint>.Instance.FindByID(added.ID).Title);
+                Assert.Equal("7", BLLFactory<Complaint>.Instance.FindByID(added.ID).Creator);
 
                 Field<TextEdit>(form, "txtTitle").Text = title;
                 Click(form, "btnInti_Click");
