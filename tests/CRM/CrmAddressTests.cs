@@ -57,13 +57,6 @@ namespace Enterprise.Tests.CRM
             }
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-                foreach (Control control in new[] { child }.Concat(All(child)))
-                    yield return control;
-        }
-
         [Fact]
         public void ThePersonalGroupTreeShowsTheUsersGroupsAndAGroupListsItsMembers()
         {
@@ -91,28 +84,7 @@ namespace Enterprise.Tests.CRM
                 Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes[0]));
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
                 tree.SelectedNode = tree.Nodes[0];
-                string file = System.IO.Path.GetFullPath("Address通讯录.xls");
-                System.IO.File.Delete(file);
-                using (Timer save = new Timer { Interval = 200 })
-                {
-                    // the save dialog gets the file's full path (it opens in the folder that a file dialog last used); the question to open the file is answered No
-                    save.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
-                        {
-                            if (open.Text == "保存Excel")
-                            {
-                                All(open).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                                All(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                            }
-                            else
-                                open.DialogResult = DialogResult.No;
-                        }
-                    };
-                    save.Start();
-                    Click(form, "btnExport_Click");
-                }
-                Assert.Equal(2, AsposeExcelTools.ExcelToDataTable(file).Rows.Count);
+                Assert.Equal(2, CrmScreen.ExportThroughSaveDialog(form, "btnExport_Click", System.IO.Path.GetFullPath("Address通讯录.xls")));
             }
         }
 

@@ -76,29 +76,7 @@ namespace Enterprise.Tests.CRM
                 Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine));
                 Assert.Equal(2, pager.gridView1.RowCount);
                 tree.SelectedNode = mine;
-                string file = System.IO.Path.GetFullPath("联系人mine.xls");
-                System.IO.File.Delete(file);
-                IEnumerable<Control> All(Control parent) => parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-                using (Timer save = new Timer { Interval = 200 })
-                {
-                    // the save dialog gets the file's full path; the question to open the file is answered No
-                    save.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
-                        {
-                            if (open.Text == "保存Excel")
-                            {
-                                All(open).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                                All(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
-                            }
-                            else
-                                open.DialogResult = DialogResult.No;
-                        }
-                    };
-                    save.Start();
-                    Click(form, "ExportData");
-                }
-                Assert.Equal(2, AsposeExcelTools.ExcelToDataTable(file).Rows.Count);
+                Assert.Equal(2, CrmScreen.ExportThroughSaveDialog(form, "ExportData", System.IO.Path.GetFullPath("联系人mine.xls")));
             }
         }
 

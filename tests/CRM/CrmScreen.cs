@@ -110,6 +110,38 @@ namespace Enterprise.Tests.CRM
             return timer;
         }
 
+        /// <summary>The screen's export handler run with its save dialog given <paramref name="file"/>'s full path (the
+        /// dialog opens in the folder that a file dialog last used); the question to open the file is answered No.
+        /// Returns the rows written.</summary>
+        public static int ExportThroughSaveDialog(Form screen, string export, string file)
+        {
+            System.IO.File.Delete(file);
+            using (Timer save = new Timer { Interval = 200 })
+            {
+                save.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != screen && f.Visible).ToList())
+                    {
+                        if (open.Text == "保存Excel")
+                        {
+                            All(open).OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                            All(open).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                        }
+                        else
+                            open.DialogResult = DialogResult.No;
+                    }
+                };
+                save.Start();
+                Click(screen, export);
+            }
+            return AsposeExcelTools.ExcelToDataTable(file).Rows.Count;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
         /// <summary>While the screen runs a handler: a new record's dialog gets <paramref name="fillNew"/> and the title,
         /// a chosen record's dialog the title with " edited".</summary>
         public static Timer AnswerEditDialog(Form screen, string title, Action<BaseEditForm> fillNew)
