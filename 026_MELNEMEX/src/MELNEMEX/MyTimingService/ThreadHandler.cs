@@ -87,9 +87,10 @@ namespace MELNEMEX.MyTimingService
                 return;
             }
 
-            // One work item per queued data item. Count is read on every pass, so items appended
-            // during the loop are covered. Items appended after Start get no work item.
-            for (int i = 0; i < _dataList.Count; i++)
+            // One work item per queued data item. Count is read once before the loop, since workers
+            // pop items while it runs. Items appended after that read get no work item.
+            int count = _dataList.Count;
+            for (int i = 0; i < count; i++)
             {
                 _handleGroup.QueueWorkItem(
                     new Action<string>(DataThreadHandle), "", WorkItemPriority.BelowNormal);
