@@ -62,7 +62,7 @@ namespace MELNEMEX.Security.UI
         /// </summary>
         public  void Init()
         {
-            DataTable dataSource = DataTableHelper.CreateTable("ID,PID,Name,FunctionId,SystemType_ID,Seq,");
+            DataTable dataSource = DataTableHelper.CreateTable("ID,PID,Name,FunctionId,SystemType_ID,Seq,State,");
             List<MenuInfo> details = BLLFactory<MELNEMEX.Security.BLL.Menu>.Instance.GetAll(null);
             DataRow dataRow = null;
             foreach (MenuInfo item in details)
