@@ -388,7 +388,7 @@ namespace MELNEMEX.StaffData.UI
             String tStrInfo = String.Format("请选择{0}数据模板文件", mTemplateName);
 
             FrmImportStaffData fms = new FrmImportStaffData();
-            String file = Path.Combine(Application.StartupPath, tStrInfo);
+            String file = Path.Combine(Application.StartupPath, mTemplateName);
             fms.SetTemplate(tStrInfo, file);
             fms.OnRefreshData += new EventHandler(RefreshDataToGrid);
             fms.ShowDialog();
