@@ -53,12 +53,12 @@ namespace MELNEMEX.StaffData.BLL
         public bool UpdateSeq(StaffStudyInfo info, bool isUp)
         {
             bool bl = false;
-            // isUp looks for the nearest larger Seq, otherwise a smaller one. Because sorting is
-            // always ascending, the smaller case picks the lowest Seq rather than the nearest one.
+            // isUp looks for the nearest larger Seq, otherwise the nearest smaller one; the sort
+            // direction follows, so the first match is the adjacent record.
             string upDown = isUp ? ">" : "<";
             // Staff_ID and Seq are put in unquoted, so this filter assumes Staff_ID is numeric.
             string strWhere = string.Format("Staff_ID={0} and Seq{1}{2}", info.Staff_ID, upDown, info.Seq);
-            string sortExpression = " Seq Asc";
+            string sortExpression = isUp ? " Seq Asc" : " Seq Desc";
             StaffStudyInfo currentData = this.baseDal.FindSingle(strWhere, sortExpression);
             // No neighbour in that direction, for example moving the top record further up, leaves
             // everything unchanged and returns false.
