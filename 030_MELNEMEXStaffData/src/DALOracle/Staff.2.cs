@@ -94,11 +94,10 @@ namespace MELNEMEX.StaffData.DALOracle
             string type = UserImageTypeToString(imagetype);
 
             var db = CreateDatabase();
-            // The image value uses a positional "?" marker while ID uses a named one, so the image
-            // parameter must be added first, as on the next two lines, to match the order of the
-            // markers.
-            string sql = string.Format("UPDATE {0} SET {1}=? WHERE ID = {2} AND DELETED=0"
-                , tableName,type, db.BuildParameterName("ID"));
+            // The image value and ID both use named markers; the image parameter is added first,
+            // as on the next two lines, to match the order of the markers.
+            string sql = string.Format("UPDATE {0} SET {1}={3} WHERE ID = {2} AND DELETED=0"
+                , tableName,type, db.BuildParameterName("ID"), db.BuildParameterName("Param1"));
 
             var cmd = db.GetSqlStringCommand(sql);
 
