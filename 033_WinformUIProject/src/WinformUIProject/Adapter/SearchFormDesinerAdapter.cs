@@ -41,7 +41,7 @@ namespace WinformUIProject.Adapter
             this.listDataType = "grid";
             // FileExtension is appended to FileNameOfOutput, which already ends in ".designer", so
             // output files end in ".designer.cs".
-            this.FileExtension = ".designer.cs";
+            this.FileExtension = ".cs";
             this.searchDisplay = searchDisplay;
             this.searchFields = searchFields;
             this.uiThremeType = uiThremeType;
