@@ -258,6 +258,7 @@ namespace Enterprise.Tests.CodeGenerator
                 fields, new List<string> { "ID", "Name" }, "xml", fields, new List<string> { "Name" }, "", null);
 
             Assert.Equal(4, files.Count);
+            Assert.Contains(files, f => f.FileName == "FrmSearchCustomer.designer.cs");
             FileNameAndCode edit = files.Single(f => f.FileName == "EditCustomer.cs");
             Assert.Contains("class EditCustomer : Form", edit.Code);
             Assert.Contains("txtName.Text", edit.Code);

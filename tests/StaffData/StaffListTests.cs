@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Framework.ControlUtil.Facade;
@@ -11,7 +12,7 @@ using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.StaffData
 {
-    /// <summary>The staff list (员工信息): the columns it names show under their aliases.</summary>
+    /// <summary>The staff list (员工信息): the columns it names show under their aliases, and its import offers the template.</summary>
     [Collection("Starter database")]
     public class StaffListTests
     {
@@ -32,6 +33,16 @@ namespace Enterprise.Tests.StaffData
                 Assert.True(column("NativePlace").Visible);
                 Assert.True(column("Email").Visible);
                 Assert.False(column("ID").Visible);
+
+                // 导入 offers the template file that ships beside the program (员工基本信息.xls).
+                string template = null;
+                using (Timer timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) => { FrmImportStaffData open = Application.OpenForms.OfType<FrmImportStaffData>().FirstOrDefault(); if (open != null) { template = Field<string>(open, "templateFile"); open.Close(); } };
+                    timer.Start();
+                    Click(form, "simpleButton4_Click");
+                }
+                Assert.Equal(Path.Combine(Application.StartupPath, "员工基本信息.xls"), template);
             }
         }
     }
