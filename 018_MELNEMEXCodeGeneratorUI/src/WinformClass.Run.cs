@@ -136,10 +136,10 @@ namespace MELNEMEX.CodeGenerator.UI
             data.MasterSearchFields = this.fieldSelect5.CheckedFields;
             data.MasterSearchDisplay = this.fieldSelect6.CheckedFields;
             data.SlaveTableView = slave;
-            data.ChildListFields = this.fieldSelect7.CheckedFields;
-            data.ChildEditFields = this.fieldSelect8.CheckedFields;
-            data.ShowChildTable = this.checkBox3.Checked;
-            data.ChildSortField = this.comboBox2.Text;
+            data.SlaveSearchDisplay = this.fieldSelect7.CheckedFields;
+            data.EditFields = this.fieldSelect8.CheckedFields;
+            data.ShowEdit = this.checkBox3.Checked;
+            data.SlaveForeignKeyField = this.comboBox2.Text;
             data.IsShowSummary = this.checkBox2.Checked;
             data.DuplicateCheckField = this.comboBox3.Text;
             data.Save(this.curDb, master);

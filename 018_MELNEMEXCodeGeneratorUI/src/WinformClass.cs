@@ -338,13 +338,13 @@ namespace MELNEMEX.CodeGenerator.UI
             }
 
             // Saved detail settings are applied after the CheckAll defaults, so they replace them.
-            this.fieldSelect7.CheckedFields = this.curMData.ChildListFields;
-            this.checkBox3.Checked = this.curMData.ShowChildTable;
-            this.fieldSelect8.CheckedFields = this.curMData.ChildEditFields;
-            // An empty saved sort field leaves comboBox2's text unchanged.
-            if (!string.IsNullOrEmpty(this.curMData.ChildSortField))
+            this.fieldSelect7.CheckedFields = this.curMData.SlaveSearchDisplay;
+            this.checkBox3.Checked = this.curMData.ShowEdit;
+            this.fieldSelect8.CheckedFields = this.curMData.EditFields;
+            // An empty saved foreign key field leaves comboBox2's text unchanged.
+            if (!string.IsNullOrEmpty(this.curMData.SlaveForeignKeyField))
             {
-                this.comboBox2.Text = this.curMData.ChildSortField;
+                this.comboBox2.Text = this.curMData.SlaveForeignKeyField;
             }
         }
 
