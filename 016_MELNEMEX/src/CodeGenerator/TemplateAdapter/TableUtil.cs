@@ -31,8 +31,7 @@ namespace MELNEMEX.CodeGenerator.TemplateAdapter
             {
                 if (!t.IsForeignKey)
                 {
-                    bool result2 = false;
-                    return result2;
+                    return false;
                 }
             }
             TableUtil.log.Debug(string.Format("IsMiddleTable,tableInfo={0}", tableInfo.Name));

@@ -67,7 +67,7 @@ namespace WinformUIProject.Adapter
         {
             List<ColumnInfo> serachCols = new List<ColumnInfo>();
             List<ColumnInfo> displayCols = new List<ColumnInfo>();
-            string vssss = "";
+            string colNamesCode = "";
             foreach (ColumnInfo col in o.ColumnList.Values)
             {
                 if (searchFields.Contains(col.Name.Name.ToString()))
@@ -85,16 +85,16 @@ namespace WinformUIProject.Adapter
                 {
                     // Each entry ends in ';' with no separator, so Trim(',') below leaves the
                     // string unchanged. With no display columns it stays empty.
-                    vssss += string.Format("colNames.Add({0});", col.Name.Alias);
+                    colNamesCode += string.Format("colNames.Add({0});", col.Name.Alias);
                 }
                 else
                 {
-                    vssss += string.Format("colNames.Add({0});", col.Name.Name);
+                    colNamesCode += string.Format("colNames.Add({0});", col.Name.Name);
                 }
             }
             context.Put("SerachColumns", serachCols);
             context.Put("DisplaySerachColumns", displayCols);
-            context.Put("SerachColumnsType2", vssss.Trim(','));
+            context.Put("SerachColumnsType2", colNamesCode.Trim(','));
         }
 
         public override List<FileNameAndCode> ExecuteString()
