@@ -31,13 +31,13 @@ namespace MELNEMEX.CodeGenerator.ListData
                 {
                     DatabaseInfo databaseInfo = new DatabaseInfo();
                     databaseInfo.Name = new NameElement(dataReader["DatabaseName"].ToString());
-                    string text2 = databaseInfo.Name.Name.ToString();
+                    string schemaName = databaseInfo.Name.Name.ToString();
 
                     // Schema names become dictionary keys, so only the first row for a repeated
                     // name is kept.
-                    if (!dictionary.ContainsKey(text2))
+                    if (!dictionary.ContainsKey(schemaName))
                     {
-                        dictionary.Add(text2, databaseInfo);
+                        dictionary.Add(schemaName, databaseInfo);
                     }
                 }
 
@@ -75,16 +75,16 @@ namespace MELNEMEX.CodeGenerator.ListData
                         // rest of the list.
                         try
                         {
-                            string text2 = dataReader["tablename"].ToString();
+                            string tableName = dataReader["tablename"].ToString();
                             TableInfo tableInfo = new TableInfo();
-                            tableInfo.Name = new NameElement(text2, StringUtil.ToCapit(text2.ToLower()));
-                            tableInfo.Name.Alias = GetTableAlias(text2, NoSuffixOfTableName);
+                            tableInfo.Name = new NameElement(tableName, StringUtil.ToCapit(tableName.ToLower()));
+                            tableInfo.Name.Alias = GetTableAlias(tableName, NoSuffixOfTableName);
                             tableInfo.Description = dataReader["tableDescription"].ToString();
-                            string text3 = tableInfo.Name.Name.ToString();
+                            string tableKey = tableInfo.Name.Name.ToString();
 
-                            if (!dictionary.ContainsKey(text3))
+                            if (!dictionary.ContainsKey(tableKey))
                             {
-                                dictionary.Add(text3, tableInfo);
+                                dictionary.Add(tableKey, tableInfo);
                             }
                         }
                         catch (Exception ex)
@@ -214,10 +214,10 @@ namespace MELNEMEX.CodeGenerator.ListData
                 {
                     ColumnInfo columnInfo = CreateColumnInfo(dataRow);
 
-                    string text2 = columnInfo.Name.Name.ToString();
-                    if (!dictionary.ContainsKey(text2))
+                    string columnName = columnInfo.Name.Name.ToString();
+                    if (!dictionary.ContainsKey(columnName))
                     {
-                        dictionary.Add(text2, columnInfo);
+                        dictionary.Add(columnName, columnInfo);
                     }
                 }
 
@@ -358,40 +358,40 @@ namespace MELNEMEX.CodeGenerator.ListData
                         {
                             // ToString on DBNull gives an empty string, so a column with no
                             // default keeps its previous DefaultValue.
-                            string text2 = dataRow["COLUMN_DEFAULT"].ToString();
-                            if (!string.IsNullOrEmpty(text2))
+                            string defaultValue = dataRow["COLUMN_DEFAULT"].ToString();
+                            if (!string.IsNullOrEmpty(defaultValue))
                             {
-                                columnInfo.DefaultValue = text2;
+                                columnInfo.DefaultValue = defaultValue;
                                 Logger.Debug(string.Format("列名：{0} 的默认值为 {1}", columnInfo.Name.Name,
                                     columnInfo.DefaultValue));
                             }
 
-                            string text3 = dataRow["TYPE_NAME"].ToString();
-                            string text4 = dataRow["CHARACTER_MAXIMUM_LENGTH"].ToString();
-                            string text5 = dataRow["NUMERIC_PRECISION"].ToString();
-                            string value = dataRow["NUMERIC_SCALE"].ToString();
-                            string text7 = dataRow["NUMERIC_PRECISION"].ToString();
+                            string typeName = dataRow["TYPE_NAME"].ToString();
+                            string maxLength = dataRow["CHARACTER_MAXIMUM_LENGTH"].ToString();
+                            string fieldPrecise = dataRow["NUMERIC_PRECISION"].ToString();
+                            string scale = dataRow["NUMERIC_SCALE"].ToString();
+                            string precision = dataRow["NUMERIC_PRECISION"].ToString();
 
                             // A non-empty character length marks a string type, written as
                             // type(length). A decimal or numeric type with a precision gives
                             // type(precision,scale); any other case gives the bare type name. For
                             // example, varchar with length 50 gives "varchar(50)".
-                            if (!string.IsNullOrEmpty(text4))
+                            if (!string.IsNullOrEmpty(maxLength))
                             {
-                                columnInfo.DataType = string.Format("{0}({1})", text3, text4);
+                                columnInfo.DataType = string.Format("{0}({1})", typeName, maxLength);
                             }
-                            else if (text7 != "" && (text3.StartsWith("dec", StringComparison.OrdinalIgnoreCase) || text3.StartsWith("num", StringComparison.OrdinalIgnoreCase)))
+                            else if (precision != "" && (typeName.StartsWith("dec", StringComparison.OrdinalIgnoreCase) || typeName.StartsWith("num", StringComparison.OrdinalIgnoreCase)))
                             {
-                                columnInfo.DataType = string.Format("{0}({1},{2})", text3, text7, value);
+                                columnInfo.DataType = string.Format("{0}({1},{2})", typeName, precision, scale);
                             }
                             else
                             {
-                                columnInfo.DataType = string.Format("{0}", text3);
+                                columnInfo.DataType = string.Format("{0}", typeName);
                             }
 
                             // ToInt32(0) falls back to 0 when the precision is empty, so
                             // non-numeric columns get a FieldPrecise of 0.
-                            columnInfo.FieldPrecise = text5.ToInt32(0);
+                            columnInfo.FieldPrecise = fieldPrecise.ToInt32(0);
                         }
                     }
                 }
@@ -420,19 +420,19 @@ namespace MELNEMEX.CodeGenerator.ListData
 
                 // The same escaping works for DataTable.Select filters, which also quote string
                 // literals with single quotes and double them inside.
-                string text2 = string.Format("[table] = '{0}'", EscapeSqlValue(tablename));
+                string tableFilter = string.Format("[table] = '{0}'", EscapeSqlValue(tablename));
 
                 // The key query covers the whole schema; narrowing it to one table here saves a
                 // round trip per table. The match is on the bare table name, so tables with the
                 // same name in other schemas cannot appear, because the SQL already filtered by
                 // schema.
-                DataRow[] array = dataTable.Select(text2);
+                DataRow[] tableRows = dataTable.Select(tableFilter);
 
                 // The outer loop runs over the dictionary, so a column missing from the schema
                 // table never gets key information, even when a constraint row names it.
                 foreach (KeyValuePair<string, ColumnInfo> keyValuePair in columns)
                 {
-                    foreach (DataRow dataRow in array)
+                    foreach (DataRow dataRow in tableRows)
                     {
                         if (keyValuePair.Value.Name.Name.ToString() == dataRow["column"].ToString())
                         {
@@ -447,20 +447,20 @@ namespace MELNEMEX.CodeGenerator.ListData
 
                                 // Gathers every row of the same constraint, so a multi-column key
                                 // yields one KeyInfo per column pair.
-                                string text3 = string.Format("FK_NAME = '{0}'", EscapeSqlValue(dataRow["FK_NAME"].ToString()));
+                                string keyFilter = string.Format("FK_NAME = '{0}'", EscapeSqlValue(dataRow["FK_NAME"].ToString()));
 
-                                DataRow[] array3 = dataTable.Select(text3);
+                                DataRow[] keyRows = dataTable.Select(keyFilter);
 
-                                foreach (DataRow dataRow2 in array3)
+                                foreach (DataRow keyRow in keyRows)
                                 {
-                                    string text4 = dataRow2["referenced_table"].ToString();
-                                    string text5 = dataRow2["referenced_column"].ToString();
+                                    string referencedTable = keyRow["referenced_table"].ToString();
+                                    string referencedColumn = keyRow["referenced_column"].ToString();
 
                                     KeyInfo keyInfo = new KeyInfo();
-                                    keyInfo.TableName = new NameElement(text4);
-                                    keyInfo.ColumnName = new NameElement(text5);
+                                    keyInfo.TableName = new NameElement(referencedTable);
+                                    keyInfo.ColumnName = new NameElement(referencedColumn);
 
-                                    keyInfo.TableName.Alias = GetTableAlias(text4, NoSuffixOfTableName);
+                                    keyInfo.TableName.Alias = GetTableAlias(referencedTable, NoSuffixOfTableName);
 
                                     Logger.Debug("主键信息：" + keyInfo.ToString());
 
@@ -474,18 +474,18 @@ namespace MELNEMEX.CodeGenerator.ListData
                             {
                                 keyValuePair.Value.IsForeignKey = true;
 
-                                string text6 = string.Format("FK_NAME = '{0}'", EscapeSqlValue(dataRow["FK_NAME"].ToString()));
+                                string keyFilter = string.Format("FK_NAME = '{0}'", EscapeSqlValue(dataRow["FK_NAME"].ToString()));
 
-                                DataRow[] array4 = dataTable.Select(text6);
+                                DataRow[] keyRows = dataTable.Select(keyFilter);
 
-                                foreach (DataRow dataRow3 in array4)
+                                foreach (DataRow keyRow in keyRows)
                                 {
                                     KeyInfo targetKeyInfo = new KeyInfo();
 
-                                    string referencedTable = dataRow3["referenced_table"].ToString();
+                                    string referencedTable = keyRow["referenced_table"].ToString();
 
-                                    targetKeyInfo.TableName = new NameElement(dataRow3["referenced_table"].ToString());
-                                    targetKeyInfo.ColumnName = new NameElement(dataRow3["referenced_column"].ToString());
+                                    targetKeyInfo.TableName = new NameElement(keyRow["referenced_table"].ToString());
+                                    targetKeyInfo.ColumnName = new NameElement(keyRow["referenced_column"].ToString());
 
                                     targetKeyInfo.TableName.Alias = GetTableAlias(referencedTable, NoSuffixOfTableName);
 
@@ -543,14 +543,14 @@ namespace MELNEMEX.CodeGenerator.ListData
                     DataTable schemaTable = null;
                     // Each view is handled in its own try, so one view that fails leaves that view
                     // without ColumnList while the rest carry on.
-                    foreach (string text2 in dictionary.Keys)
+                    foreach (string viewName in dictionary.Keys)
                     {
-                        IDictionary<string, ColumnInfo> dictionary2 = new Dictionary<string, ColumnInfo>();
+                        IDictionary<string, ColumnInfo> viewColumns = new Dictionary<string, ColumnInfo>();
                         try
                         {
                             text = string.Format(
                                 "SELECT * FROM \"{0}\".\"{1}\"",
-                                dictionary[text2].Table_Schema.Replace("\"", "\"\""), text2.Replace("\"", "\"\""));
+                                dictionary[viewName].Table_Schema.Replace("\"", "\"\""), viewName.Replace("\"", "\"\""));
                             dmCommand = new DmCommand(text, dmConnection);
                             // Only the shape of the view query's result is read here; the columns
                             // come from the schema table, not from the view's data.
@@ -563,17 +563,17 @@ namespace MELNEMEX.CodeGenerator.ListData
                             {
                                 ColumnInfo columnInfo = CreateColumnInfo(dataRow);
 
-                                if (!dictionary2.ContainsKey(columnInfo.Name.Name.ToString()))
+                                if (!viewColumns.ContainsKey(columnInfo.Name.Name.ToString()))
                                 {
-                                    dictionary2.Add(columnInfo.Name.Name.ToString(), columnInfo);
+                                    viewColumns.Add(columnInfo.Name.Name.ToString(), columnInfo);
                                 }
                             }
 
-                            dictionary[text2].ColumnList = dictionary2;
+                            dictionary[viewName].ColumnList = viewColumns;
 
                             // Types are looked up again with a separate connection;
                             // FillViewColumnTypes opens its own connection through ConnectString.
-                            FillViewColumnTypes(dictionary2, database, text2);
+                            FillViewColumnTypes(viewColumns, database, viewName);
                         }
 
                         catch (Exception ex)
@@ -602,13 +602,13 @@ namespace MELNEMEX.CodeGenerator.ListData
             DmDataAdapter dmDataAdapter = new DmDataAdapter(text, ConnectString);
             DataSet dataSet = new DataSet();
             dmDataAdapter.Fill(dataSet);
-            DataTable dataTable2 = dataSet.Tables[0];
+            DataTable viewTable = dataSet.Tables[0];
 
             using (DmConnection dmConnection = new DmConnection(ConnectString))
             {
                 dmConnection.Open();
 
-                foreach (DataRow dataRow in dataTable2.Rows)
+                foreach (DataRow dataRow in viewTable.Rows)
                 {
                     string viewSchema = dataRow["TABLE_SCHEMA"].ToString();
                     string viewName = dataRow["TABLE_NAME"].ToString();
@@ -666,13 +666,13 @@ namespace MELNEMEX.CodeGenerator.ListData
                 dmDataAdapter.Fill(dataSet);
                 if (dataSet.Tables.Count > 0)
                 {
-                    foreach (ProcedureInfo procedureInfo2 in dictionary.Values)
+                    foreach (ProcedureInfo procedure in dictionary.Values)
                     {
                         // The inner Format builds the filter; the outer Format treats that filter
                         // as its format string and the "TABLE_TYPE" argument as unused, so the
                         // filter only ever contains the ROUTINE_NAME clause. A brace in the escaped
                         // name would make the outer Format throw.
-                        text = string.Format(string.Format("ROUTINE_NAME = '{0}'", EscapeSqlValue(procedureInfo2.Name.ToString())),
+                        text = string.Format(string.Format("ROUTINE_NAME = '{0}'", EscapeSqlValue(procedure.Name.ToString())),
                             "TABLE_TYPE = 'BASE TABLE'");
 
                         // Select runs against the ROUTINES result just filled, so the filter can
@@ -682,9 +682,9 @@ namespace MELNEMEX.CodeGenerator.ListData
                         {
                             // The row is read by column name, so the query must return a column
                             // with this name, or the indexer throws.
-                            if (procedureInfo2.Name.Name.ToString() == dataRow["ROUTINE_NAME"].ToString())
+                            if (procedure.Name.Name.ToString() == dataRow["ROUTINE_NAME"].ToString())
                             {
-                                procedureInfo2.Text += dataRow["ROUTINE_DEFINITION"].ToString();
+                                procedure.Text += dataRow["ROUTINE_DEFINITION"].ToString();
                             }
                         }
                     }
