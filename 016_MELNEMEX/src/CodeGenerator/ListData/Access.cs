@@ -149,10 +149,10 @@ namespace MELNEMEX.CodeGenerator.ListData
                 column.IsPrimaryKey = (bool)dataRow["IsKey"];//是否主键
                 column.Unique = (bool)dataRow["IsUnique"];//唯一性
                 column.IsReadOnly = (bool)dataRow["IsReadOnly"];//只读
-                String a1 = dataRow["DataType"].ToString();
-                String a2 = GetSimplyNetType(dataRow["DataType"].ToString());
-                column.NetType = new NameElement(a1, a2);//将数据库类型转换为net类型
-                column.JavaType = GetJavaType(a1);
+                String netType = dataRow["DataType"].ToString();
+                String simpleNetType = GetSimplyNetType(dataRow["DataType"].ToString());
+                column.NetType = new NameElement(netType, simpleNetType);//将数据库类型转换为net类型
+                column.JavaType = GetJavaType(netType);
 
                 string key = column.Name.Name.ToString();
                 // Duplicate column names keep the first occurrence and later ones are dropped.
