@@ -131,9 +131,9 @@ namespace MELNEMEX.CodeGenerator.UI.Views
             MELNEMEX.CodeGenerator.DatabaseModel.Schema.DbInstanceInfo dbInstance = Portal.gc.DbInstance;
             // Clearing keeps repeated activations of this step from listing each database twice.
             cbSelectDb.Items.Clear();
-            foreach (DatabaseInfo info2 in dbInstance.DatabaseList.Values)
+            foreach (DatabaseInfo database in dbInstance.DatabaseList.Values)
             {
-                cbSelectDb.Items.Add(info2.Name.Name);
+                cbSelectDb.Items.Add(database.Name.Name);
             }
             // Setting index 0 on an empty list would throw, so the first entry is preselected only
             // when one exists.

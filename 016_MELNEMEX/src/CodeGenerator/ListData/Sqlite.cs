@@ -469,9 +469,9 @@ namespace MELNEMEX.CodeGenerator.ListData
 
                         if (NoSuffixOfTableName != null)
                         {
-                            var text = refTableName.RemovePrefix(NoSuffixOfTableName);
-                            log.Debug("引用名" + text);
-                            key.TableName.Alias = new CString(text);
+                            var refTableAlias = refTableName.RemovePrefix(NoSuffixOfTableName);
+                            log.Debug("引用名" + refTableAlias);
+                            key.TableName.Alias = new CString(refTableAlias);
                         }
 
                         column.Value.FKReference = key;
