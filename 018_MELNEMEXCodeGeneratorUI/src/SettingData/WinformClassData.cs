@@ -62,7 +62,7 @@ namespace MELNEMEX.CodeGenerator.UI.SettingData
         /// <returns></returns>
         public bool Save(string database, string table)
         {
-            bool flag = false;
+            bool saved = false;
             try
             {
                 string filepath = GetFilePath(database, table);
@@ -71,12 +71,12 @@ namespace MELNEMEX.CodeGenerator.UI.SettingData
                 if (!Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
                 XmlHelper.XmlSerialize(filepath, this, typeof(WinformClassData));
-                flag = true;
+                saved = true;
             }
             catch (Exception ex)
             { }
             // False if any step above threw.
-            return flag;
+            return saved;
         }
     }
 }
