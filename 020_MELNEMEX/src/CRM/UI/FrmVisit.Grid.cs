@@ -28,14 +28,14 @@ namespace MELNEMEX.CRM.UI
     {
         public FrmVisit()
         {
-            mHXEc23bqxT = new System.Collections.Generic.Dictionary<string, Color>();
-            zksEch5Dicy = new List<Color>()
+            categoryColors = new System.Collections.Generic.Dictionary<string, Color>();
+            colorList = new List<Color>()
             {
                 Color.Red, Color.Blue, Color.Green, Color.YellowGreen, Color.Brown, Color.Orange,
                 Color.SkyBlue, Color.Gray, Color.Purple, Color.Cyan, Color.Pink
             };
-            OqbEcIX8D5o = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282756);
-            St6EctbkbRP = "";
+            moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282756);
+            treeConditionSql = "";
 
             InitializeComponent();
 
@@ -45,47 +45,47 @@ namespace MELNEMEX.CRM.UI
 
             #region 
 
-            MvFEcC9f7te.OnPageChanged += new EventHandler(pager_OnPageChanged);
-            MvFEcC9f7te.OnStartExport += new EventHandler(pager_OnStartExport);
+            winGridViewPager1.OnPageChanged += new EventHandler(pager_OnPageChanged);
+            winGridViewPager1.OnStartExport += new EventHandler(pager_OnStartExport);
             // Edit is wired if either of two rights is held; handlers are attached only for rights
             // the user has, so the pager offers no action the user lacks.
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282772))
                 || HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282796)))
             {
-                MvFEcC9f7te.OnEditSelected += new EventHandler(pager_OnEditSelected);
+                winGridViewPager1.OnEditSelected += new EventHandler(pager_OnEditSelected);
             }
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282820)))
             {
-                MvFEcC9f7te.OnAddNew += new EventHandler(pager_OnAddNew);
+                winGridViewPager1.OnAddNew += new EventHandler(pager_OnAddNew);
             }
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282842)))
             {
-                MvFEcC9f7te.OnDeleteSelected += new EventHandler(pager_OnDeleteSelected);
+                winGridViewPager1.OnDeleteSelected += new EventHandler(pager_OnDeleteSelected);
             }
-            MvFEcC9f7te.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
-            MvFEcC9f7te.AppendedMenu = qe1EcwmO7Bd;
-            MvFEcC9f7te.ShowLineNumber = true;
+            winGridViewPager1.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+            winGridViewPager1.AppendedMenu = contextMenuStrip1;
+            winGridViewPager1.ShowLineNumber = true;
             // Automatic best-fit is turned off because column widths are set by hand in
             // gridView1_DataSourceChanged.
-            MvFEcC9f7te.BestFitColumnWith = false;
-            MvFEcC9f7te.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            MvFEcC9f7te.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            MvFEcC9f7te.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
+            winGridViewPager1.BestFitColumnWith = false;
+            winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            winGridViewPager1.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            winGridViewPager1.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
 
             // Only the direct child controls get the key handler; controls nested deeper are not
             // covered.
-            foreach (Control control in UdZEcW68fqQ.Controls)
+            foreach (Control control in layoutControl1.Controls)
             {
                 control.KeyUp += new KeyEventHandler(txtSearch_KeyUp);
             }
 
-            U4JEcus4vTy.Visible = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282870));
-            LDCEcLNS0SG.Visible = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282892));
+            btnAddNew.Visible = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282870));
+            btnImport.Visible = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282892));
             bool hasExport = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282920));
-            UxPEc6bbupa.Visible = hasExport;
+            btnExport.Visible = hasExport;
             // One export right controls both this form's export control and the pager's export
             // button.
-            MvFEcC9f7te.ShowExportButton = hasExport;
+            winGridViewPager1.ShowExportButton = hasExport;
 
             #endregion
         }
@@ -97,12 +97,12 @@ namespace MELNEMEX.CRM.UI
             if (e.Column.FieldName == In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282948))
             {
                 // A null category value becomes an empty string, which has no colour mapping.
-                string strType = Convert.ToString(MvFEcC9f7te.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282968)));
+                string strType = Convert.ToString(winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(282968)));
 
                 Color color = Color.White;
-                if (mHXEc23bqxT.ContainsKey(strType))
+                if (categoryColors.ContainsKey(strType))
                 {
-                    color = mHXEc23bqxT[strType];
+                    color = categoryColors[strType];
                 }
                 // White stands for "no mapping", so an unmapped category keeps the grid's normal
                 // appearance instead of being overwritten.
@@ -165,9 +165,9 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are set only when columns and rows both exist; an empty result keeps the
             // previous widths.
-            if (MvFEcC9f7te.gridView1.Columns.Count > 0 && MvFEcC9f7te.gridView1.RowCount > 0)
+            if (winGridViewPager1.gridView1.Columns.Count > 0 && winGridViewPager1.gridView1.RowCount > 0)
             {
-                foreach (GridColumn item in MvFEcC9f7te.gridView1.Columns)
+                foreach (GridColumn item in winGridViewPager1.gridView1.Columns)
                 {
                     // Every column is first reset to a uniform width of 100, then the named
                     // columns are widened to 200.
@@ -186,7 +186,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void GridColumnBestFitWithConfig(string strColName,int width)
         {
-            GridColumn gridColumn = MvFEcC9f7te.gridView1.Columns[strColName];
+            GridColumn gridColumn = winGridViewPager1.gridView1.Columns[strColName];
             // A name that matches no column is skipped, so a field missing from the data source
             // does not throw.
             if (gridColumn != null)
@@ -205,7 +205,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void InitDictItem()
         {
-            CYFEcj468vC.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(283194));
+            txtCategory.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(283194));
 
             var dicEmployType = BLLFactory<DictData>.Instance.GetDictByDictType(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(283210));
 
@@ -215,9 +215,9 @@ namespace MELNEMEX.CRM.UI
                 // Because i is pre-incremented before indexing, the first colour in the palette is
                 // never assigned; with 11 colours at most 10 distinct category values get one, and
                 // later values keep the default white.
-                if (!mHXEc23bqxT.ContainsKey(dicEmployType[item]) && ++i < zksEch5Dicy.Count)
+                if (!categoryColors.ContainsKey(dicEmployType[item]) && ++i < colorList.Count)
                 {
-                    mHXEc23bqxT.Add(dicEmployType[item], zksEch5Dicy[i]);
+                    categoryColors.Add(dicEmployType[item], colorList[i]);
                 }
             }
         }

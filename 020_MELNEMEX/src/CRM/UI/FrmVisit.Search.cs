@@ -17,7 +17,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The user cancelling the save dialog returns here, before any query runs or any file
             // is written.
-            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", OqbEcIX8D5o));
+            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
             if (string.IsNullOrEmpty(file))
             {
                 return;
@@ -82,20 +82,20 @@ namespace MELNEMEX.CRM.UI
         {
             // The search form is built once and reused, so the ConditionChanged handler is
             // attached only once and repeated clicks don't stack handlers.
-            if (JsOEc9ujL1b == null)
+            if (advanceSearchDlg == null)
             {
-                JsOEc9ujL1b = new FrmAdvanceSearch();
-                JsOEc9ujL1b.FieldTypeTable = BLLFactory<Visit>.Instance.GetFieldTypeList();
-                JsOEc9ujL1b.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
-                JsOEc9ujL1b.DisplayColumns = "HandNo,Customer_ID,Title,StartTime,Contact,Content";
-                JsOEc9ujL1b.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(FrmSearch_ConditionChanged);
+                advanceSearchDlg = new FrmAdvanceSearch();
+                advanceSearchDlg.FieldTypeTable = BLLFactory<Visit>.Instance.GetFieldTypeList();
+                advanceSearchDlg.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
+                advanceSearchDlg.DisplayColumns = "HandNo,Customer_ID,Title,StartTime,Contact,Content";
+                advanceSearchDlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(FrmSearch_ConditionChanged);
             }
-            JsOEc9ujL1b.Show();
+            advanceSearchDlg.Show();
         }
 
         void FrmSearch_ConditionChanged(SearchCondition condition)
         {
-            this.DjXEcS6ASL1 = condition;
+            this.advanceCondition = condition;
             BindData();
         }
 
@@ -105,17 +105,17 @@ namespace MELNEMEX.CRM.UI
 
             // BeginUpdate/EndUpdate suppress redrawing while the tree is rebuilt; Clear runs first
             // so a refresh doesn't duplicate nodes.
-            SIiEcOCUhEJ.BeginUpdate();
-            SIiEcOCUhEJ.Nodes.Clear();
+            treeView1.BeginUpdate();
+            treeView1.Nodes.Clear();
             TreeNode defaultNode = new TreeNode("所有表单登记", 0, 0);
-            SIiEcOCUhEJ.Nodes.Add(defaultNode);
+            treeView1.Nodes.Add(defaultNode);
 
             TreeNode dictNode = new TreeNode("客户类型", 2, 2);
-            SIiEcOCUhEJ.Nodes.Add(dictNode);
+            treeView1.Nodes.Add(dictNode);
             AddDictItems(dictNode, 0, "Category");
 
             TreeNode otherNode = new TreeNode("按年份查询", 8, 8);
-            SIiEcOCUhEJ.Nodes.Add(otherNode);
+            treeView1.Nodes.Add(otherNode);
             List<string> years = BLLFactory<Visit>.Instance.GetYearList();
             foreach (var year in years)
             {
@@ -125,7 +125,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode fieldNode = new TreeNode("按客户查询", 10, 10);
-            SIiEcOCUhEJ.Nodes.Add(fieldNode);
+            treeView1.Nodes.Add(fieldNode);
             List<string> fieldValues = BLLFactory<Visit>.Instance.GetFieldList("Customer_ID");
             foreach (string value in fieldValues)
             {
@@ -143,8 +143,8 @@ namespace MELNEMEX.CRM.UI
                 fieldNode.Nodes.Add(listBoxItem);
             }
 
-            SIiEcOCUhEJ.ExpandAll();
-            SIiEcOCUhEJ.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         private void AddDictItems(TreeNode parentNode, int imageIndex, string fieldName)
@@ -167,7 +167,7 @@ namespace MELNEMEX.CRM.UI
             // records.
             if (e.Node == null || e.Node.Tag == null)
             {
-                St6EctbkbRP = "";
+                treeConditionSql = "";
                 BindData();
                 return;
             }
@@ -183,24 +183,24 @@ namespace MELNEMEX.CRM.UI
                 condition.Add("StartTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The leading "Where" is stripped so this fragment has the same form as the other
                 // node Tags.
-                St6EctbkbRP = condition.BuildConditionSql().Replace("Where", "");
+                treeConditionSql = condition.BuildConditionSql().Replace("Where", "");
                 BindData();
             }
             else
             {
-                St6EctbkbRP = e.Node.Tag.ToString();
+                treeConditionSql = e.Node.Tag.ToString();
                 BindData();
             }
         }
 
         private void menu_ExpandAll_Click(object sender, EventArgs e)
         {
-            SIiEcOCUhEJ.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menu_CollapseAll_Click(object sender, EventArgs e)
         {
-            SIiEcOCUhEJ.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menu_Refresh_Click(object sender, EventArgs e)

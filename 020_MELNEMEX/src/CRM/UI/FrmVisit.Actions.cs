@@ -37,8 +37,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Both overrides are cleared first so that GetConditionSql falls back to the values
             // typed into the filter boxes.
-            St6EctbkbRP = "";
-            DjXEcS6ASL1 = null;
+            treeConditionSql = "";
+            advanceCondition = null;
             BindData();
         }
 
@@ -57,7 +57,7 @@ namespace MELNEMEX.CRM.UI
             // Export uses the same condition as the grid but fetches every matching row, not just
             // the current page.
             string searchCondition = GetConditionSql();
-            MvFEcC9f7te.AllToExport = BLLFactory<Visit>.Instance.FindToDataTable(searchCondition);
+            winGridViewPager1.AllToExport = BLLFactory<Visit>.Instance.FindToDataTable(searchCondition);
         }
 
         #endregion
@@ -73,30 +73,29 @@ namespace MELNEMEX.CRM.UI
         {
             //构造搜索条件
             string strWhere = "";
-            // When DjXEcS6ASL1 is set, the filter boxes are ignored and that condition is used as
+            // When advanceCondition is set, the filter boxes are ignored and that condition is used as
             // is.
-            SearchCondition sc = DjXEcS6ASL1;
+            SearchCondition sc = advanceCondition;
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.AddCondition("Category", CYFEcj468vC.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Contact", gGgEcZ5tmuI.Text.Trim(), SqlOperator.Like);
-                sc.AddDateCondition("StartTime", zSkEcUmxvPF, jT4EcfBQJJm);
-                sc.AddCondition("Operator", uiIEcGkfuR6.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Category", txtCategory.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Contact", txtContact.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("StartTime", txtStartTime1, txtStartTime2);
+                sc.AddCondition("Operator", txtOperator.Text.Trim(), SqlOperator.Like);
             }
             // CreateSearchCondition output carries a leading "Where" keyword; it is stripped
             // because the pager and export calls take a bare condition. Only the first "Where"
             // spelled with this casing is matched, and every occurrence of it is removed.
             strWhere = sc.BuildConditionSql().Replace("Where", "");
 
-            // A non-empty St6EctbkbRP replaces the condition built from the filter boxes or from
-            // DjXEcS6ASL1 outright, so it takes priority over both.
-            if (!string.IsNullOrEmpty(St6EctbkbRP))
+            // A non-empty treeConditionSql replaces the condition built from the filter boxes or from
+            // advanceCondition outright, so it takes priority over both.
+            if (!string.IsNullOrEmpty(treeConditionSql))
             {
-                strWhere = St6EctbkbRP;
+                strWhere = treeConditionSql;
             }
-            string ret = strWhere;
-            return ret;
+            return strWhere;
         }
 
         private void txtSearch_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -113,16 +112,16 @@ namespace MELNEMEX.CRM.UI
         {
             // DisplayColumns names the columns shown, relabelled by the alias map (the date columns stay
             // out: their display text compares with a hidden string).
-            MvFEcC9f7te.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Address,Operator";
+            winGridViewPager1.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Address,Operator";
             //为分页控件的列动态匹配中文列名
-            MvFEcC9f7te.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Visit>.Instance.GetColumnNameAlias();
 
             //构造搜索条件
             string searchCondition = GetConditionSql();
-            List<VisitInfo> list = BLLFactory<Visit>.Instance.FindWithPager(searchCondition, MvFEcC9f7te.PagerInfo);
+            List<VisitInfo> list = BLLFactory<Visit>.Instance.FindWithPager(searchCondition, winGridViewPager1.PagerInfo);
             //将数据集合传入分页控件数据源
-            MvFEcC9f7te.DataSource = new SortableBindingList<VisitInfo>(list);
-            MvFEcC9f7te.PrintTitle = "拜访记录";
+            winGridViewPager1.DataSource = new SortableBindingList<VisitInfo>(list);
+            winGridViewPager1.PrintTitle = "拜访记录";
         }
 
         /// <summary>
@@ -154,11 +153,11 @@ namespace MELNEMEX.CRM.UI
             // The focused row's ID is read before the list is built, but the list holds every row
             // currently in the grid, in grid order, so the edit form can step through the whole
             // page.
-            string id = (string)MvFEcC9f7te.gridView1.GetFocusedRowCellValue("ID");
+            string id = (string)winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             List<string> idList = new List<string>();
-            for (int i = 0; i < MvFEcC9f7te.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = (string)MvFEcC9f7te.gridView1.GetRowCellValue(i, "ID");
+                string rowId = (string)winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 idList.Add(rowId);
             }
 
@@ -195,11 +194,11 @@ namespace MELNEMEX.CRM.UI
 
             // Each selected row is deleted one at a time; a failure partway leaves earlier rows
             // already deleted. The grid is rebound only after the loop finishes.
-            int[] selectedRowHandle = MvFEcC9f7te.gridView1.GetSelectedRows();
+            int[] selectedRowHandle = winGridViewPager1.gridView1.GetSelectedRows();
             foreach (int rowIndex in selectedRowHandle)
             {
 
-                string id = (string)MvFEcC9f7te.gridView1.GetRowCellValue(rowIndex, "ID");
+                string id = (string)winGridViewPager1.gridView1.GetRowCellValue(rowIndex, "ID");
 
                 BLLFactory<Visit>.Instance.Delete(id);
             }
@@ -213,7 +212,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void btnImport_Click(object sender, EventArgs e)
         {
-            string templateFile = "导入模板-" + OqbEcIX8D5o;
+            string templateFile = "导入模板-" + moduleName;
             FrmImportExcelData frmIEDFromFile = new FrmImportExcelData();
             frmIEDFromFile.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
             frmIEDFromFile.OnDataSave += new FrmImportExcelData.SaveDataHandler(GetVisitInfo);

@@ -31,29 +31,16 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton btnExport;
         private ContextMenuStrip contextMenuStrip1;
 
-        private WinGridViewPager MvFEcC9f7te { get { return winGridViewPager1; } }
-        private TreeView SIiEcOCUhEJ { get { return treeView1; } }
-        private LayoutControl UdZEcW68fqQ { get { return layoutControl1; } }
-        private ComboBoxEdit CYFEcj468vC { get { return txtCategory; } }
-        private TextEdit gGgEcZ5tmuI { get { return txtContact; } }
-        private DateEdit zSkEcUmxvPF { get { return txtStartTime1; } }
-        private DateEdit jT4EcfBQJJm { get { return txtStartTime2; } }
-        private TextEdit uiIEcGkfuR6 { get { return txtOperator; } }
-        private SimpleButton U4JEcus4vTy { get { return btnAddNew; } }
-        private SimpleButton LDCEcLNS0SG { get { return btnImport; } }
-        private SimpleButton UxPEc6bbupa { get { return btnExport; } }
-        private ContextMenuStrip qe1EcwmO7Bd { get { return contextMenuStrip1; } }
-
         /// <summary>类别的颜色</summary>
-        private Dictionary<string, Color> mHXEc23bqxT;
-        private List<Color> zksEch5Dicy;
+        private Dictionary<string, Color> categoryColors;
+        private List<Color> colorList;
         /// <summary>模块名称 (the import template and the export file are named after it)</summary>
-        private string OqbEcIX8D5o;
+        private string moduleName;
         /// <summary>树节点的条件</summary>
-        private string St6EctbkbRP;
+        private string treeConditionSql;
         /// <summary>高级查询的条件</summary>
-        private SearchCondition DjXEcS6ASL1;
-        private FrmAdvanceSearch JsOEc9ujL1b;
+        private SearchCondition advanceCondition;
+        private FrmAdvanceSearch advanceSearchDlg;
 
         private void BtnCancle_Click(object sender, EventArgs e)
         {
