@@ -24,44 +24,44 @@ namespace MELNEMEX.CRM.UI
             // gridView1_RowCellStyle already has it.
             StateList();
 
-            this.OQXEiUTdMFp.OnPageChanged += new EventHandler(winGridViewPager1_OnRefresh);
-            this.OQXEiUTdMFp.OnStartExport += new EventHandler(winGridViewPager1_OnFindSQL);
+            this.winGridViewPager1.OnPageChanged += new EventHandler(winGridViewPager1_OnRefresh);
+            this.winGridViewPager1.OnStartExport += new EventHandler(winGridViewPager1_OnFindSQL);
             // Either of the two rights wires up editing. Without a right, the handler is never
             // attached, so that pager action does nothing.
             if (HasFunction("") || HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnEditSelected += new EventHandler(tsmiEdit_Click);
+                this.winGridViewPager1.OnEditSelected += new EventHandler(tsmiEdit_Click);
             }
             if (HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
+                this.winGridViewPager1.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
             }
             if (HasFunction(""))
             {
-                this.OQXEiUTdMFp.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
+                this.winGridViewPager1.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
             }
-            this.OQXEiUTdMFp.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
-            this.OQXEiUTdMFp.AppendedMenu = this.u1AEiZDExCB;
-            this.OQXEiUTdMFp.ShowLineNumber = true;
-            this.OQXEiUTdMFp.BestFitColumnWith = false;
-            this.OQXEiUTdMFp.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.winGridViewPager1.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+            this.winGridViewPager1.AppendedMenu = this.contextMenuStrip1;
+            this.winGridViewPager1.ShowLineNumber = true;
+            this.winGridViewPager1.BestFitColumnWith = false;
+            this.winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
             #region 定义绑定的下拉菜单
-            this.OQXEiUTdMFp.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            this.OQXEiUTdMFp.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
+            this.winGridViewPager1.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            this.winGridViewPager1.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
             #endregion
 
-            foreach (Control control in this.APDEifkTqP8.Controls)
+            foreach (Control control in this.layoutControl1.Controls)
             {
                 // Controls holds only direct children, so nested controls get no KeyUp handler.
                 control.KeyUp += new KeyEventHandler(editor_KeyDown);
             }
 
-            this.jwpEiCkeeG8.Enabled = HasFunction("");
-            this.MspEiWCGofF.Enabled = HasFunction("");
+            this.btnAddNew.Enabled = HasFunction("");
+            this.btnImport.Enabled = HasFunction("");
             // One right controls both export entry points.
             bool haveExport = HasFunction("");
-            this.uZfEiRw4W5j.Enabled = haveExport;
-            this.OQXEiUTdMFp.ShowExportButton = haveExport;
+            this.btnExport.Enabled = haveExport;
+            this.winGridViewPager1.ShowExportButton = haveExport;
         }
 
         /// <summary>
@@ -78,22 +78,22 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void StateList()
         {
-            this.AmPEivdVjcG.BindDictItems("");
-            this.DkEEinhJw7m.BindDictItems("");
+            this.txtStatus.BindDictItems("");
+            this.txtCategory.BindDictItems("");
 
             Dictionary<string, string> dict = BLLFactory<DictData>.Instance.GetDictByDictType("");
             int index = 0;
             foreach (string key in dict.Keys)
             {
                 // ++index runs only when the value is not yet a key, so a duplicate value uses no
-                // colour. Because index is pre-incremented, NHyEiqv0emX[0] is never used. With a
+                // colour. Because index is pre-incremented, colorList[0] is never used. With a
                 // Count of 4, at most three values get colours, [1] to [3], and later values get
                 // none.
-                if (zmMEiBj6dyF.ContainsKey(dict[key]) || ++index >= NHyEiqv0emX.Count)
+                if (statusColors.ContainsKey(dict[key]) || ++index >= colorList.Count)
                 {
                     continue;
                 }
-                zmMEiBj6dyF.Add(dict[key], NHyEiqv0emX[index]);
+                statusColors.Add(dict[key], colorList[index]);
             }
         }
 
@@ -102,11 +102,11 @@ namespace MELNEMEX.CRM.UI
         {
             // Only these two columns are coloured. Other cells return before the lookup.
             if (e.Column.FieldName != "" && e.Column.FieldName != "") return;
-            string status = this.OQXEiUTdMFp.gridView1.GetRowCellValue(e.RowHandle, "").ToString();
+            string status = this.winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, "").ToString();
             Color color = Color.Empty;
-            if (zmMEiBj6dyF.ContainsKey(status))
+            if (statusColors.ContainsKey(status))
             {
-                color = zmMEiBj6dyF[status];
+                color = statusColors[status];
             }
 
             // Color.Empty means the status has no mapped colour, so the cell keeps its default
@@ -152,9 +152,9 @@ namespace MELNEMEX.CRM.UI
         private void gridView1_DataSourceChanged(object sender, EventArgs e)
         {
             // An empty result skips this, so columns keep their previous widths.
-            if (this.OQXEiUTdMFp.gridView1.Columns.Count > 0 && this.OQXEiUTdMFp.gridView1.RowCount > 0)
+            if (this.winGridViewPager1.gridView1.Columns.Count > 0 && this.winGridViewPager1.gridView1.RowCount > 0)
             {
-                foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.OQXEiUTdMFp.gridView1.Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.winGridViewPager1.gridView1.Columns)
                 {
                     // Every column is reset to 100 first so the four 200 widths below are not
                     // overwritten. The order matters.
@@ -170,7 +170,7 @@ namespace MELNEMEX.CRM.UI
 
         private void SetGridColumWidth(string columnName, int width)
         {
-            DevExpress.XtraGrid.Columns.GridColumn column = this.OQXEiUTdMFp.gridView1.Columns.ColumnByFieldName(columnName);
+            DevExpress.XtraGrid.Columns.GridColumn column = this.winGridViewPager1.gridView1.Columns.ColumnByFieldName(columnName);
             // An unknown field name is ignored.
             if (column != null)
             {

@@ -33,33 +33,16 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton btnExport;
         private ContextMenuStrip contextMenuStrip1;
 
-        private WinGridViewPager OQXEiUTdMFp { get { return winGridViewPager1; } }
-        private TreeView hKJEi2tSV6H { get { return treeView1; } }
-        private LayoutControl APDEifkTqP8 { get { return layoutControl1; } }
-        private TextEdit OiHEi11NYw5 { get { return txtHandNo; } }
-        private TextEdit KaOEiM1XT2l { get { return txtTitle; } }
-        private ComboBoxEdit DkEEinhJw7m { get { return txtCategory; } }
-        private TextEdit XmWEiggloDC { get { return txtOperator; } }
-        private ComboBoxEdit AmPEivdVjcG { get { return txtStatus; } }
-        private TextEdit fkREia7Vjut { get { return txtContact; } }
-        private DateEdit yKrEijb9CRb { get { return txtOperateDate1; } }
-        private DateEdit xLdEikL9upU { get { return txtOperateDate2; } }
-        private SimpleButton jwpEiCkeeG8 { get { return btnAddNew; } }
-        private SimpleButton MspEiWCGofF { get { return btnImport; } }
-        private SimpleButton uZfEiRw4W5j { get { return btnExport; } }
-        private ContextMenuStrip u1AEiZDExCB { get { return contextMenuStrip1; } }
-
         /// <summary>状态的颜色</summary>
-        private Dictionary<string, Color> zmMEiBj6dyF = new Dictionary<string, Color>();
-        private List<Color> NHyEiqv0emX = new List<Color>() { Color.LightBlue, Color.LightGreen, Color.Tan, Color.LightSeaGreen };
+        private Dictionary<string, Color> statusColors = new Dictionary<string, Color>();
+        private List<Color> colorList = new List<Color>() { Color.LightBlue, Color.LightGreen, Color.Tan, Color.LightSeaGreen };
         /// <summary>树节点的条件</summary>
-        private string rh7EiV9GVr4 = "";
+        private string treeConditionSql = "";
         /// <summary>高级查询的条件</summary>
-        private SearchCondition cAYEi4cvW3E;
-        private SearchCondition m_SearchCondition { get { return cAYEi4cvW3E; } set { cAYEi4cvW3E = value; } }
+        private SearchCondition m_SearchCondition;
         private FrmAdvanceSearch m_FrmAdvanceSearch;
         /// <summary>模块名称 (the import template and the export file are named after it)</summary>
-        private string jdCEiyQYMJ6 = "客户维护需求";
+        private string moduleName = "客户维护需求";
 
         private void InitializeComponent()
         {

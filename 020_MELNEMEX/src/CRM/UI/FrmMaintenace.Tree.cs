@@ -25,22 +25,22 @@ namespace MELNEMEX.CRM.UI
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
 
             // BeginUpdate/EndUpdate wrap the rebuild so the tree repaints once.
-            this.hKJEi2tSV6H.BeginUpdate();
-            this.hKJEi2tSV6H.Nodes.Clear();
+            this.treeView1.BeginUpdate();
+            this.treeView1.Nodes.Clear();
 
             TreeNode rootNode = new TreeNode("设备保养项目", 0, 0);
-            this.hKJEi2tSV6H.Nodes.Add(rootNode);
+            this.treeView1.Nodes.Add(rootNode);
 
             TreeNode categoryNode = new TreeNode("保养类别", 1, 1);
-            this.hKJEi2tSV6H.Nodes.Add(categoryNode);
+            this.treeView1.Nodes.Add(categoryNode);
             AddSubDictType(categoryNode, 0, "Category");
 
             TreeNode levelNode = new TreeNode("保养级别", 2, 2);
-            this.hKJEi2tSV6H.Nodes.Add(levelNode);
+            this.treeView1.Nodes.Add(levelNode);
             AddSubDictType(levelNode, 0, "Status");
 
             TreeNode bNode = new TreeNode("保养年列表", 8, 8);
-            this.hKJEi2tSV6H.Nodes.Add(bNode);
+            this.treeView1.Nodes.Add(bNode);
 
             List<string> listYear = BLLFactory<Maintenace>.Instance.GetYearList();
             foreach (String item in listYear)
@@ -51,7 +51,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode aNode = new TreeNode("计划类型", 10, 10);
-            this.hKJEi2tSV6H.Nodes.Add(aNode);
+            this.treeView1.Nodes.Add(aNode);
 
             foreach (string id in BLLFactory<Maintenace>.Instance.GetFieldList("Category"))
             {
@@ -70,8 +70,8 @@ namespace MELNEMEX.CRM.UI
                 aNode.Nodes.Add(node);
             }
 
-            this.hKJEi2tSV6H.ExpandAll();
-            this.hKJEi2tSV6H.EndUpdate();
+            this.treeView1.ExpandAll();
+            this.treeView1.EndUpdate();
         }
 
         private void AddSubDictType(TreeNode node, int i, string idValue)
@@ -95,7 +95,7 @@ namespace MELNEMEX.CRM.UI
             // shows every plan.
             if (e.Node == null || e.Node.Tag == null)
             {
-                rh7EiV9GVr4 = "";
+                treeConditionSql = "";
                 SearchData();
                 return;
             }
@@ -112,23 +112,23 @@ namespace MELNEMEX.CRM.UI
                 condition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", code + 1)), SqlOperator.LessThan);
                 // Only the predicate is kept so it can be used as the grid filter; this removes
                 // every occurrence of "Where", not just the leading keyword.
-                rh7EiV9GVr4 = condition.BuildConditionSql().Replace("Where", "");
+                treeConditionSql = condition.BuildConditionSql().Replace("Where", "");
                 SearchData();
                 return;
             }
 
-            rh7EiV9GVr4 = e.Node.Tag.ToString();
+            treeConditionSql = e.Node.Tag.ToString();
             SearchData();
         }
 
         private void expandMenu_Click(object sender, EventArgs e)
         {
-            this.hKJEi2tSV6H.ExpandAll();
+            this.treeView1.ExpandAll();
         }
 
         private void collapseMenu_Click(object sender, EventArgs e)
         {
-            this.hKJEi2tSV6H.CollapseAll();
+            this.treeView1.CollapseAll();
         }
 
         private void refreshMenu_Click(object sender, EventArgs e)

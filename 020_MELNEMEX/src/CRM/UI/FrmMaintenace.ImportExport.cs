@@ -112,7 +112,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string fullPath = FileDialogHelper.SaveExcel(string.Concat("客户维护需求", jdCEiyQYMJ6));
+            string fullPath = FileDialogHelper.SaveExcel(string.Concat("客户维护需求", moduleName));
             if (string.IsNullOrEmpty(fullPath))
                 return;
 
@@ -148,14 +148,14 @@ namespace MELNEMEX.CRM.UI
 
             try
             {
-                string dnExists = "";
-                AsposeExcelTools.DataTableToExcel2(dt, fullPath, out dnExists);
+                string error = "";
+                AsposeExcelTools.DataTableToExcel2(dt, fullPath, out error);
 
                 // A non-empty message from the export means the file was not written, so the file
                 // is only offered for opening when it is empty.
-                if (!string.IsNullOrEmpty(dnExists))
+                if (!string.IsNullOrEmpty(error))
                 {
-                    MessageDxUtil.ShowError("导出Excel出现错误：" + dnExists);
+                    MessageDxUtil.ShowError("导出Excel出现错误：" + error);
                 }
                 else if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
                 {

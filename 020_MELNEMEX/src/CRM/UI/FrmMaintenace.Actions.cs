@@ -28,12 +28,12 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            int[] rowSelected = this.OQXEiUTdMFp.GridView1.GetSelectedRows();
+            int[] rowSelected = this.winGridViewPager1.GridView1.GetSelectedRows();
             foreach (int iRow in rowSelected)
             {
                 // Each row's ID is read as display text from the "ID" column, so that column must
                 // exist in the grid's data even though DisplayColumns does not list it.
-                string id = this.OQXEiUTdMFp.GridView1.GetRowCellDisplayText(iRow, "ID");
+                string id = this.winGridViewPager1.GridView1.GetRowCellDisplayText(iRow, "ID");
                 BLLFactory<Maintenace>.Instance.Delete(id);
             }
             // The list is reloaded once after all deletions rather than after each one.
@@ -46,13 +46,13 @@ namespace MELNEMEX.CRM.UI
         {
             // Nothing opens when no row is focused; the ID list is still built first but is simply
             // discarded in that case.
-            string command = this.OQXEiUTdMFp.gridView1.GetFocusedRowCellDisplayText("ID");
+            string command = this.winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> idList = new List<string>();
             // Every row ID in the current grid is collected in row order and passed along with the
             // focused ID as IDList.
-            for (int i = 0; i < this.OQXEiUTdMFp.gridView1.RowCount; i++)
+            for (int i = 0; i < this.winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = this.OQXEiUTdMFp.GridView1.GetRowCellDisplayText(i, "ID");
+                string rowId = this.winGridViewPager1.GridView1.GetRowCellDisplayText(i, "ID");
                 idList.Add(rowId);
             }
 
@@ -94,7 +94,7 @@ namespace MELNEMEX.CRM.UI
             // Export uses the same condition as the visible list but fetches all matching records,
             // not only the current page.
             string strSql = this.GetStrWhere();
-            this.OQXEiUTdMFp.AllToExport = BLLFactory<Maintenace>.Instance.FindAllByExportDT(strSql);
+            this.winGridViewPager1.AllToExport = BLLFactory<Maintenace>.Instance.FindAllByExportDT(strSql);
         }
         /// <summary>
         /// 根据条件查找
@@ -110,30 +110,30 @@ namespace MELNEMEX.CRM.UI
         private string GetStrWhere()
         {
             SearchCondition sc = null;
-            // A stored cAYEi4cvW3E takes precedence over the search fields, so typed criteria are
+            // A stored m_SearchCondition takes precedence over the search fields, so typed criteria are
             // ignored until btnFreeRefresh_Click clears it.
-            if (this.cAYEi4cvW3E != null)
+            if (this.m_SearchCondition != null)
             {
-                sc = this.cAYEi4cvW3E;
+                sc = this.m_SearchCondition;
             }
             else
             {
                 sc = new SearchCondition();
-                sc.AddCondition("HandNo", this.OiHEi11NYw5.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Title", this.KaOEiM1XT2l.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Category", this.DkEEinhJw7m.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Operator", this.XmWEiggloDC.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Status", this.AmPEivdVjcG.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Contact", this.fkREia7Vjut.Text.Trim(), SqlOperator.Like);
-                sc.AddDateCondition("OperateDate", this.yKrEijb9CRb, this.xLdEikL9upU);
+                sc.AddCondition("HandNo", this.txtHandNo.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Title", this.txtTitle.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Category", this.txtCategory.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Operator", this.txtOperator.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Status", this.txtStatus.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Contact", this.txtContact.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("OperateDate", this.txtOperateDate1, this.txtOperateDate2);
             }
             // The builder's output is stripped of "Where" so the fragment can be passed to the BLL
-            // finders; a non-empty rh7EiV9GVr4 then replaces the built condition entirely,
-            // overriding both cAYEi4cvW3E and the text boxes.
+            // finders; a non-empty treeConditionSql then replaces the built condition entirely,
+            // overriding both m_SearchCondition and the text boxes.
             string strWhere = sc.BuildConditionSql().Replace("Where", "");
-            if (!string.IsNullOrEmpty(this.rh7EiV9GVr4))
+            if (!string.IsNullOrEmpty(this.treeConditionSql))
             {
-                strWhere = this.rh7EiV9GVr4;
+                strWhere = this.treeConditionSql;
             }
             return strWhere;
         }
@@ -142,14 +142,14 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void SearchData()
         {
-            this.OQXEiUTdMFp.DisplayColumns = "HandNo,Title,Customer_ID,Category,Contact,ContactPhone,Status,Operator";
-            this.OQXEiUTdMFp.ColumnNameAlias = BLLFactory<Maintenace>.Instance.GetColumnNameAlias();//定制特殊列的显示名称
+            this.winGridViewPager1.DisplayColumns = "HandNo,Title,Customer_ID,Category,Contact,ContactPhone,Status,Operator";
+            this.winGridViewPager1.ColumnNameAlias = BLLFactory<Maintenace>.Instance.GetColumnNameAlias();//定制特殊列的显示名称
             //检索数据列表！
             string strWhere = "";
             strWhere = this.GetStrWhere();
             // PagerInfo carries the current page position for the query.
-            List<MaintenaceInfo> listMaintenaceInfo = BLLFactory<Maintenace>.Instance.FindWithPager(strWhere, this.OQXEiUTdMFp.PagerInfo);
-            this.OQXEiUTdMFp.DataSource = new SortableBindingList<MaintenaceInfo>(listMaintenaceInfo);
+            List<MaintenaceInfo> listMaintenaceInfo = BLLFactory<Maintenace>.Instance.FindWithPager(strWhere, this.winGridViewPager1.PagerInfo);
+            this.winGridViewPager1.DataSource = new SortableBindingList<MaintenaceInfo>(listMaintenaceInfo);
             // The saved layout is applied after DataSource is set, so it is restored on every
             // search.
 
@@ -158,8 +158,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Both stored conditions must be cleared before searching, otherwise GetStrWhere would
             // keep returning them instead of reading the search fields.
-            this.rh7EiV9GVr4 = "";
-            this.cAYEi4cvW3E = null;
+            this.treeConditionSql = "";
+            this.m_SearchCondition = null;
             this.SearchData();
         }
         /// <summary>
@@ -190,13 +190,13 @@ namespace MELNEMEX.CRM.UI
 
         private void ImportMaintenace_Click(object sender, EventArgs e)
         {
-            // The template name is built from jdCEiyQYMJ6 plus a fixed suffix and is looked for
+            // The template name is built from moduleName plus a fixed suffix and is looked for
             // under the application's startup folder.
-            string strPackagePath = string.Format("{0}-模板.xls", this.jdCEiyQYMJ6);
+            string strPackagePath = string.Format("{0}-模板.xls", this.moduleName);
             FrmImportExcelData excelDataLoader = new FrmImportExcelData();
             excelDataLoader.SetTemplate(strPackagePath, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, strPackagePath));
             excelDataLoader.SaveData += new FrmImportExcelData.SaveDataHandler(SaveItem);
-            // Rows are saved by JyLEiXfl9Wi; the grid is refreshed only when the import dialog
+            // Rows are saved by SaveItem; the grid is refreshed only when the import dialog
             // raises OnRefreshData.
             excelDataLoader.OnRefreshData += new EventHandler(ExcelDataLoader_SaveData);
             excelDataLoader.ShowDialog();
