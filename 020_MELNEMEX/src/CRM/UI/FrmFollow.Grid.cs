@@ -19,8 +19,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Maps a FollowStatus display value to its row colour. InitDictItem fills it from the
             // palette below, so both must exist before InitDictItem runs.
-            kelEXUggfNw = new Dictionary<string, Color>();
-            uLjEXfW9orH = new List<Color>()
+            colorDict = new Dictionary<string, Color>();
+            iconList = new List<Color>()
             {
                 Color.LightCyan,
                 Color.LightGreen,
@@ -34,50 +34,50 @@ namespace MELNEMEX.CRM.UI
                 Color.LightCoral,
                 Color.LightSteelBlue,
             };
-            ViMEX1s5MJ9 = "Follow";
-            fOJEXgGIlfN = "";
+            moduleName = "Follow";
+            queryString = "";
 
-            YnQEEMhQkwn();
+            InitializeComponent();
             InitDictItem();
 
-            this.Qq2EErFjGL1.OnPageChanged += new EventHandler(SqPEEvTUQ9p);
-            this.Qq2EErFjGL1.OnStartExport += new EventHandler(xMiEEno5dII);
+            this.winGridViewPager1.OnPageChanged += new EventHandler(pager_OnPageChanged);
+            this.winGridViewPager1.OnStartExport += new EventHandler(miExport_Click);
             // Handlers are attached only for the actions the user's functions allow. With AllowEdit and
             // AllowView both off, selecting a row to edit does nothing. Read-only viewing shares
             // this same handler.
             if (this.HasFunction("AllowEdit") || this.HasFunction("AllowView"))
             {
-                this.Qq2EErFjGL1.OnEditSelected += new EventHandler(WQfEExDbUnw);
+                this.winGridViewPager1.OnEditSelected += new EventHandler(miEdit_Click);
             }
             if (this.HasFunction("AllowAdd"))
             {
-                this.Qq2EErFjGL1.OnAddNew += new EventHandler(BbREEJNXkOI);
+                this.winGridViewPager1.OnAddNew += new EventHandler(miAdd_Click);
             }
             if (this.HasFunction("AllowDelete"))
             {
-                this.Qq2EErFjGL1.OnDeleteSelected += new EventHandler(v52EEsFm0Zo);
+                this.winGridViewPager1.OnDeleteSelected += new EventHandler(miDelete_Click);
             }
-            this.Qq2EErFjGL1.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
-            this.Qq2EErFjGL1.AppendedMenu = YTbEE8FJ7dw;
-            this.Qq2EErFjGL1.ShowLineNumber = true;
-            this.Qq2EErFjGL1.BestFitColumnWith = false;
-            Qq2EErFjGL1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            Qq2EErFjGL1.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
-            Qq2EErFjGL1.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
+            this.winGridViewPager1.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+            this.winGridViewPager1.AppendedMenu = contextMenuStrip1;
+            this.winGridViewPager1.ShowLineNumber = true;
+            this.winGridViewPager1.BestFitColumnWith = false;
+            winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            winGridViewPager1.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            winGridViewPager1.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
 
             // Every control in this panel sends its KeyUp to one shared handler.
-            foreach (Control control in L2qEEzWnYKN.Controls)
+            foreach (Control control in layoutControl1.Controls)
             {
-                control.KeyUp += new KeyEventHandler(hvNEESCsJbb);
+                control.KeyUp += new KeyEventHandler(txtValue_KeyDown);
             }
 
-            PWmEEduAFFf.Visible = this.HasFunction("LinkRec");
-            PIrEE0gZqpd.Visible = this.HasFunction("UpdateDescript");
+            btnLinkRec.Visible = this.HasFunction("LinkRec");
+            btnUpdateDescript.Visible = this.HasFunction("UpdateDescript");
             // The row checkboxes and the batch-delete control appear together, since batch delete
             // works on the checked rows.
             bool allowBatchDelete = this.HasFunction("AllowBatchDelete");
-            lCnEE7neWbj.Visible = allowBatchDelete;
-            Qq2EErFjGL1.ShowCheckBox = allowBatchDelete;
+            btnBatchDelete.Visible = allowBatchDelete;
+            winGridViewPager1.ShowCheckBox = allowBatchDelete;
         }
         #endregion
 
@@ -92,11 +92,11 @@ namespace MELNEMEX.CRM.UI
             // Colours are chosen by the row's FollowStatus value and applied only to the
             // FollowType and FollowStatus cells, so the status shows on two columns while the rest
             // of the row stays plain. A null FollowStatus cell would throw here.
-            string status = Qq2EErFjGL1.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
+            string status = winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
             Color color = Color.Empty;
-            if (kelEXUggfNw.ContainsKey(status))
+            if (colorDict.ContainsKey(status))
             {
-                color = kelEXUggfNw[status];
+                color = colorDict[status];
             }
 
             if (color != Color.Empty)
@@ -151,7 +151,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are reset only when there are both columns and rows. An empty page keeps the
             // previous layout.
-            if (Qq2EErFjGL1.gridView1.Columns.Count <= 0 || Qq2EErFjGL1.gridView1.RowCount <= 0)
+            if (winGridViewPager1.gridView1.Columns.Count <= 0 || winGridViewPager1.gridView1.RowCount <= 0)
             {
                 return;
             }
@@ -159,7 +159,7 @@ namespace MELNEMEX.CRM.UI
             // Every column gets a fixed width of 100 first, then the long text fields are widened
             // to 200. Automatic best-fit is turned off in the constructor, so these widths are
             // final.
-            foreach (GridColumn column in Qq2EErFjGL1.gridView1.Columns)
+            foreach (GridColumn column in winGridViewPager1.gridView1.Columns)
             {
                 column.Width = 100;
             }
@@ -175,7 +175,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Columns that are not in the current data source are skipped, so the list of names
             // can include fields that a given query does not return.
-            GridColumn column = Qq2EErFjGL1.gridView1.Columns[columnName];
+            GridColumn column = winGridViewPager1.gridView1.Columns[columnName];
             if (column == null)
             {
                 return;
@@ -188,16 +188,16 @@ namespace MELNEMEX.CRM.UI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void FormOnLoad()
         {
-            MgIEE3twp50();
-            zfsEEbFKsGE();
+            RefreshMenu();
+            FindWithPager();
         }
         #endregion
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitDictItem()
         {
-            lqnEXik7agY.BindDictItems("FollowType");
-            uV3EXFdlpVo.BindDictItems("FollowStage");
+            txtFollowType.BindDictItems("FollowType");
+            txtFollowStage.BindDictItems("FollowStage");
 
             Dictionary<string, string> dict = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.Dictionary.BLL.DictData>.Instance.GetDictByDictType("FollowStatus");
             int count = 0;
@@ -206,15 +206,15 @@ namespace MELNEMEX.CRM.UI
             // remaining statuses stay uncoloured.
             foreach (string vale in dict.Keys)
             {
-                if (kelEXUggfNw.ContainsKey(dict[vale]))
+                if (colorDict.ContainsKey(dict[vale]))
                 {
                     continue;
                 }
-                if (count >= uLjEXfW9orH.Count)
+                if (count >= iconList.Count)
                 {
                     continue;
                 }
-                kelEXUggfNw.Add(dict[vale], uLjEXfW9orH[count]);
+                colorDict.Add(dict[vale], iconList[count]);
                 count++;
             }
         }
@@ -222,7 +222,7 @@ namespace MELNEMEX.CRM.UI
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void winGridViewPager1_OnRefresh(object sender, System.EventArgs e)
         {
-            this.zfsEEbFKsGE();
+            this.FindWithPager();
         }
     }
 }

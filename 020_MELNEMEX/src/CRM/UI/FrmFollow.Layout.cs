@@ -12,40 +12,19 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 客户跟进: the names the split files use for the designer's controls and state (FrmFollow.cs), the
-    /// controls and handlers that only those names stand for, and the designer code, which was not recovered.
+    /// 客户跟进: the controls and the page handler that only the split files name, and the designer code, which
+    /// was not recovered.
     /// </summary>
     public partial class FrmFollow
     {
-        private WinGridViewPager Qq2EErFjGL1 { get { return winGridViewPager1; } }
-        private ContextMenuStrip YTbEE8FJ7dw { get { return contextMenuStrip1; } }
-        private LayoutControl L2qEEzWnYKN { get { return layoutControl1; } }
-        private TreeView MdnEXPTnuom { get { return treeView1; } }
-        private TextEdit qsgEXEy06Tm { get { return txtTitle; } }
-        private ComboBoxEdit lqnEXik7agY { get { return txtFollowType; } }
-        private ComboBoxEdit uV3EXFdlpVo { get { return txtFollowStage; } }
-        private OperatorSelectControl QMgEXRbNg3c { get { return txtOperator; } }
-        private Dictionary<string, Color> kelEXUggfNw { get { return colorDict; } set { colorDict = value; } }
-        private List<Color> uLjEXfW9orH { get { return iconList; } set { iconList = value; } }
-        private SearchCondition hROEXTtM7Pi { get { return sc; } set { sc = value; } }
-        private FrmAdvanceSearch h4REXMXDwAO { get { return frmAdvanceSearch; } set { frmAdvanceSearch = value; } }
-        private string fOJEXgGIlfN { get { return queryString; } set { queryString = value; } }
         /// <summary>模块名称 (the export file and import template are named after it)</summary>
-        private string ViMEX1s5MJ9;
+        private string moduleName;
         /// <summary>the buttons that the functions LinkRec, UpdateDescript and AllowBatchDelete show</summary>
-        private SimpleButton PWmEEduAFFf;
-        private SimpleButton PIrEE0gZqpd;
-        private SimpleButton lCnEE7neWbj;
+        private SimpleButton btnLinkRec;
+        private SimpleButton btnUpdateDescript;
+        private SimpleButton btnBatchDelete;
 
-        private void YnQEEMhQkwn() { InitializeComponent(); }
-        private void MgIEE3twp50() { RefreshMenu(); }
-        private void zfsEEbFKsGE() { FindWithPager(); }
-        private void SqPEEvTUQ9p(object sender, EventArgs e) { FindWithPager(); }
-        private void xMiEEno5dII(object sender, EventArgs e) { miExport_Click(sender, e); }
-        private void WQfEExDbUnw(object sender, EventArgs e) { miEdit_Click(sender, e); }
-        private void BbREEJNXkOI(object sender, EventArgs e) { miAdd_Click(sender, e); }
-        private void v52EEsFm0Zo(object sender, EventArgs e) { miDelete_Click(sender, e); }
-        private void hvNEESCsJbb(object sender, KeyEventArgs e) { txtValue_KeyDown(sender, e); }
+        private void pager_OnPageChanged(object sender, EventArgs e) { FindWithPager(); }
 
         private void InitializeComponent()
         {
@@ -74,9 +53,9 @@ namespace MELNEMEX.CRM.UI
             this.btnAdvanceSearch = new DevExpress.XtraEditors.SimpleButton();
             this.btnAddNew = new DevExpress.XtraEditors.SimpleButton();
             this.btnExport = new DevExpress.XtraEditors.SimpleButton();
-            this.PWmEEduAFFf = new SimpleButton();
-            this.PIrEE0gZqpd = new SimpleButton();
-            this.lCnEE7neWbj = new SimpleButton();
+            this.btnLinkRec = new SimpleButton();
+            this.btnUpdateDescript = new SimpleButton();
+            this.btnBatchDelete = new SimpleButton();
             this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             ToolStripMenuItem menuImport = new ToolStripMenuItem();
             this.winGridViewPager1 = new WinGridViewPager();
@@ -124,7 +103,7 @@ namespace MELNEMEX.CRM.UI
                 x += 90;
             }
             // shown by the constructor only for the functions that allow them, so kept out of the layout's items
-            foreach (SimpleButton button in new SimpleButton[] { PWmEEduAFFf, PIrEE0gZqpd, lCnEE7neWbj })
+            foreach (SimpleButton button in new SimpleButton[] { btnLinkRec, btnUpdateDescript, btnBatchDelete })
             {
                 button.Location = new Point(x + 4, 34);
                 button.Size = new Size(84, 24);
@@ -139,10 +118,10 @@ namespace MELNEMEX.CRM.UI
             this.btnAddNew.Click += new EventHandler(this.miNew_Click);
             this.btnExport.Text = "导出";
             this.btnExport.Click += new EventHandler(this.ExportButton_Click);
-            this.PWmEEduAFFf.Text = "关联记录";
-            this.PIrEE0gZqpd.Text = "更新描述";
-            this.lCnEE7neWbj.Text = "批量删除";
-            this.lCnEE7neWbj.Click += new EventHandler(this.miDelete_Click);
+            this.btnLinkRec.Text = "关联记录";
+            this.btnUpdateDescript.Text = "更新描述";
+            this.btnBatchDelete.Text = "批量删除";
+            this.btnBatchDelete.Click += new EventHandler(this.miDelete_Click);
 
             // the list and the screen's own items of its right-click menu
             menuImport.Text = "导入数据";

@@ -19,12 +19,12 @@ namespace MELNEMEX.CRM.UI
         /// <summary>
         /// 怓潰
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="o"></param>
-        private void ExportButton_Click(object e, EventArgs o)
+        private void ExportButton_Click(object sender, EventArgs e)
         {
             // An empty path means the save dialog was cancelled, so nothing is queried or written.
-            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", ViMEX1s5MJ9));
+            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
             if (string.IsNullOrEmpty(file))
             {
                 return;
@@ -80,21 +80,21 @@ namespace MELNEMEX.CRM.UI
         /// <summary>
         /// 堮蕱賏咝肞梑趼蹈
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="o"></param>
-        private void SearchButton_Click(object e, EventArgs o)
+        private void SearchButton_Click(object sender, EventArgs e)
         {
             // The dialog is built once and reused. The OnSearch handler is attached only once, and
             // earlier field settings stay between openings.
-            if (h4REXMXDwAO == null)
+            if (frmAdvanceSearch == null)
             {
-                h4REXMXDwAO = new FrmAdvanceSearch();
-                h4REXMXDwAO.FieldTypeTable = BLLFactory<Follow>.Instance.GetFieldTypeList();
-                h4REXMXDwAO.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
-                h4REXMXDwAO.DisplayColumns = "Customer_ID,Category,Content,EditTime,Creator,CreateTime";
-                h4REXMXDwAO.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchCore);
+                frmAdvanceSearch = new FrmAdvanceSearch();
+                frmAdvanceSearch.FieldTypeTable = BLLFactory<Follow>.Instance.GetFieldTypeList();
+                frmAdvanceSearch.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
+                frmAdvanceSearch.DisplayColumns = "Customer_ID,Category,Content,EditTime,Creator,CreateTime";
+                frmAdvanceSearch.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchCore);
             }
-            h4REXMXDwAO.ShowDialog();
+            frmAdvanceSearch.ShowDialog();
         }
 
         /// <summary>
@@ -104,27 +104,27 @@ namespace MELNEMEX.CRM.UI
         private void SearchCore(SearchCondition condition)
         {
             // Stores the advanced condition for the grid query before refreshing.
-            hROEXTtM7Pi = condition;
+            sc = condition;
             FindWithPager();
         }
 
         #region 趼躪賏咜頌炵廸褆
-        private void BtnRefresh_Click(object e, EventArgs o)
+        private void BtnRefresh_Click(object sender, EventArgs e)
         {
             RefreshMenu();
         }
 
-        private void ExpandAllMenu_Click(object e, EventArgs o)
+        private void ExpandAllMenu_Click(object sender, EventArgs e)
         {
-            MdnEXPTnuom.ExpandAll();
+            treeView1.ExpandAll();
         }
 
-        private void CollapseAllMenu_Click(object e, EventArgs o)
+        private void CollapseAllMenu_Click(object sender, EventArgs e)
         {
-            MdnEXPTnuom.CollapseAll();
+            treeView1.CollapseAll();
         }
 
-        private void RefreshMenuItem_Click(object e, EventArgs o)
+        private void RefreshMenuItem_Click(object sender, EventArgs e)
         {
             btnSearch_Click(null, null);
         }
@@ -138,24 +138,24 @@ namespace MELNEMEX.CRM.UI
 
             // The tree is cleared so repeated refreshes don't duplicate nodes.
             // BeginUpdate/EndUpdate avoids a redraw per added node.
-            MdnEXPTnuom.BeginUpdate();
-            MdnEXPTnuom.Nodes.Clear();
+            treeView1.BeginUpdate();
+            treeView1.Nodes.Clear();
 
             footNode = new TreeNode("踱汯╪", 0, 0);
-            MdnEXPTnuom.Nodes.Add(footNode);
+            treeView1.Nodes.Add(footNode);
 
             TreeNode typeNode = new TreeNode("FollowType", 1, 1);
-            MdnEXPTnuom.Nodes.Add(typeNode);
+            treeView1.Nodes.Add(typeNode);
             // The parent node's text is the dictionary type to load, and dictKey is the column
             // name written into each child's filter.
             BuildMenu(typeNode, 0, "Category");
 
             TreeNode stageNode = new TreeNode("FollowStage", 2, 2);
-            MdnEXPTnuom.Nodes.Add(stageNode);
+            treeView1.Nodes.Add(stageNode);
             BuildMenu(stageNode, 0, "Status");
 
             TreeNode yearNode = new TreeNode("祥", 8, 8);
-            MdnEXPTnuom.Nodes.Add(yearNode);
+            treeView1.Nodes.Add(yearNode);
             List<string> ls = BLLFactory<Follow>.Instance.GetYearList();
             TreeNode menu;
             foreach (string sValue in ls)
@@ -167,7 +167,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode fieldNode = new TreeNode("祥", 10, 10);
-            MdnEXPTnuom.Nodes.Add(fieldNode);
+            treeView1.Nodes.Add(fieldNode);
             List<string> lsMM = BLLFactory<Follow>.Instance.GetFieldList("EditTime", null);
             TreeNode menu2;
             foreach (string val in lsMM)
@@ -186,8 +186,8 @@ namespace MELNEMEX.CRM.UI
                 fieldNode.Nodes.Add(menu2);
             }
 
-            MdnEXPTnuom.ExpandAll();
-            MdnEXPTnuom.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         #endregion
@@ -211,22 +211,22 @@ namespace MELNEMEX.CRM.UI
         /// <summary>
         /// 堩腣趼躪
         /// </summary>
+        /// <param name="sender"></param>
         /// <param name="e"></param>
-        /// <param name="o"></param>
-        private void catalogMenu_AfterSelect(object e, TreeViewEventArgs o)
+        private void catalogMenu_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // Nodes without a tag, such as the group roots, clear the tree filter and show all
             // records.
-            if (o.Node == null || o.Node.Tag == null)
+            if (e.Node == null || e.Node.Tag == null)
             {
-                fOJEXgGIlfN = "";
+                queryString = "";
                 FindWithPager();
                 return;
             }
 
-            if (o.Node.Parent != null && o.Node.Parent.Text == "祥" && !o.Node.Tag.ToString().Contains("="))
+            if (e.Node.Parent != null && e.Node.Parent.Text == "祥" && !e.Node.Tag.ToString().Contains("="))
             {
-                int year = Convert.ToInt32(o.Node.Tag.ToString());
+                int year = Convert.ToInt32(e.Node.Tag.ToString());
                 SearchCondition condition = new SearchCondition();
                 // Half-open year range: 2023 gives >= 2023-01-01 and < 2024-01-01, so times late
                 // on 31 December are included.
@@ -234,13 +234,13 @@ namespace MELNEMEX.CRM.UI
                 condition.AddCondition("EditTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The leading " Where" is stripped so the fragment can be combined with other
                 // conditions.
-                fOJEXgGIlfN = condition.BuildConditionSql().Replace(" Where", "");
+                queryString = condition.BuildConditionSql().Replace(" Where", "");
             }
             else
             {
                 // Other tags are already SQL condition fragments built in RefreshMenu and
                 // BuildMenu.
-                fOJEXgGIlfN = o.Node.Tag.ToString();
+                queryString = e.Node.Tag.ToString();
             }
             FindWithPager();
         }

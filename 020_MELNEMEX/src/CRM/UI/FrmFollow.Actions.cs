@@ -28,8 +28,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Both overrides are cleared first so that a manual search always filters by the text
             // boxes rather than by a stored condition or raw SQL.
-            fOJEXgGIlfN = "";
-            hROEXTtM7Pi = null;
+            queryString = "";
+            sc = null;
             FindWithPager();
         }
 
@@ -38,12 +38,12 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void FindWithPager()
         {
-            Qq2EErFjGL1.DisplayColumns = "Title,Category,Status,Operator,Customer_ID,Content,EditTime";
-            Qq2EErFjGL1.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
+            winGridViewPager1.DisplayColumns = "Title,Category,Status,Operator,Customer_ID,Content,EditTime";
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Follow>.Instance.GetColumnNameAlias();
             String search = GetSearchSQL();
-            List<FollowInfo> list = BLLFactory<Follow>.Instance.FindWithPager(search, Qq2EErFjGL1.PagerInfo, null);
-            Qq2EErFjGL1.DataSource = new SortableBindingList<FollowInfo>(list);
-            Qq2EErFjGL1.PrintTitle = "客户跟踪信息";
+            List<FollowInfo> list = BLLFactory<Follow>.Instance.FindWithPager(search, winGridViewPager1.PagerInfo, null);
+            winGridViewPager1.DataSource = new SortableBindingList<FollowInfo>(list);
+            winGridViewPager1.PrintTitle = "客户跟踪信息";
         }
 
         /// <summary>
@@ -92,13 +92,13 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void miEdit_Click(object sender, EventArgs e)
         {
-            string id = (string)Qq2EErFjGL1.gridView1.GetFocusedRowCellValue("ID");
+            string id = (string)winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             List<string> idList = new List<string>();
             // The IDs of every row in the current grid view, in display order, are passed to the
             // edit form so it can step between records; only the loaded page is included.
-            for (int i = 0; i < Qq2EErFjGL1.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = (string)Qq2EErFjGL1.gridView1.GetRowCellValue(i, "ID");
+                string rowId = (string)winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 idList.Add(rowId);
             }
             // The list is built before this check, but nothing opens when no row has focus or the
@@ -130,10 +130,10 @@ namespace MELNEMEX.CRM.UI
             // Each selected row is deleted by its own call, with no transaction, so a failure
             // partway leaves the earlier rows deleted; the grid is reloaded only after every row
             // succeeds.
-            int[] selectedRows = Qq2EErFjGL1.gridView1.GetSelectedRows();
+            int[] selectedRows = winGridViewPager1.gridView1.GetSelectedRows();
             foreach (int selectRow in selectedRows)
             {
-                string id = (string)Qq2EErFjGL1.gridView1.GetRowCellValue(selectRow, "ID");
+                string id = (string)winGridViewPager1.gridView1.GetRowCellValue(selectRow, "ID");
                 BLLFactory<Follow>.Instance.Delete(id, null);
             }
             FindWithPager();
@@ -155,26 +155,26 @@ namespace MELNEMEX.CRM.UI
         /// <returns></returns>
         private String GetSearchSQL()
         {
-            // When hROEXTtM7Pi holds a prepared condition it is used as is and the four filter
+            // When sc holds a prepared condition it is used as is and the four filter
             // boxes are ignored; only when it is null is a condition built from the boxes.
-            SearchCondition search = hROEXTtM7Pi;
+            SearchCondition search = sc;
             if (search == null)
             {
                 search = new SearchCondition();
-                search.AddCondition("Category", lqnEXik7agY.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Title", qsgEXEy06Tm.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Status", uV3EXFdlpVo.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Operator", QMgEXRbNg3c.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Category", txtFollowType.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Title", txtTitle.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Status", txtFollowStage.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Operator", txtOperator.Text.Trim(), SqlOperator.Like);
             }
             // The BLL paging and export calls take a bare condition, so the leading "Where"
             // keyword is stripped; any other "Where" text inside the built condition is removed
             // too.
             String searchSQL = search.BuildConditionSql().Replace("Where", "");
-            // A non-empty fOJEXgGIlfN replaces the whole built condition, so it outranks both
-            // hROEXTtM7Pi and the filter boxes.
-            if (!String.IsNullOrEmpty(fOJEXgGIlfN))
+            // A non-empty queryString replaces the whole built condition, so it outranks both
+            // sc and the filter boxes.
+            if (!String.IsNullOrEmpty(queryString))
             {
-                searchSQL = fOJEXgGIlfN;
+                searchSQL = queryString;
             }
             return searchSQL;
         }
@@ -190,7 +190,7 @@ namespace MELNEMEX.CRM.UI
             String SQL = GetSearchSQL();
             // Export uses the same condition as the grid, so it matches the current filter but is
             // not limited to the current page.
-            Qq2EErFjGL1.AllToExport = BLLFactory<Follow>.Instance.FindToDataTable(SQL, null);
+            winGridViewPager1.AllToExport = BLLFactory<Follow>.Instance.FindToDataTable(SQL, null);
         }
 
         /// <summary>
@@ -247,9 +247,9 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void miImport_Click(object sender, EventArgs e)
         {
-            // The template name is built from ViMEX1s5MJ9, for example "X" gives "X-模板.xls", and
+            // The template name is built from moduleName, for example "X" gives "X-模板.xls", and
             // it is looked for in the application start-up folder.
-            string templetFile = String.Format("{0}-模板.xls", ViMEX1s5MJ9);
+            string templetFile = String.Format("{0}-模板.xls", moduleName);
             FrmImportExcelData frm = new FrmImportExcelData();
             frm.SetTemplate(templetFile, Path.Combine(Application.StartupPath, templetFile));
             frm.OnDataSave += new FrmImportExcelData.SaveDataHandler(SaveFollowData);
