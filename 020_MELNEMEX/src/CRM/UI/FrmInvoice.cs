@@ -65,83 +65,83 @@ namespace MELNEMEX.CRM.UI
                 // colorDict starts empty, so rows get no highlight until entries are added to it.
                 colorDict = new Dictionary<string, Color>();
                 colorList = new List<Color>();
-                colorList.Add(GKQ55NfnrphhPBZ61J6i());
-                colorList.Add(XOHPO3fn3BA57fnw3J6k());
-                colorList.Add(vg9H6EfngK1s0dcIiJGd());
-                colorList.Add(kk8jMZfnFYIRifSjq8k4());
-                colorList.Add(a7wfNQfnhuuiwMQDlUyY());
-                colorList.Add(VSsncKfnPBPdrJwALRuV());
-                colorList.Add(jb3pOHfndWsA4AKl8QfL());
-                colorList.Add(yZmL7SfnQ0lOZGeaVctw());
-                colorList.Add(sPGPEtfn7TAvl0NGwjrL());
-                colorList.Add(K3AOt7fnYx4aGXJR6xqw());
-                colorList.Add(j75y56fnWfa8YnSx2VS8());
+                colorList.Add(ColorGreen());
+                colorList.Add(ColorOrange());
+                colorList.Add(ColorGray());
+                colorList.Add(ColorPink());
+                colorList.Add(ColorPurple());
+                colorList.Add(ColorRed());
+                colorList.Add(ColorSilver());
+                colorList.Add(ColorTeal());
+                colorList.Add(ColorTomato());
+                colorList.Add(ColorYellow());
+                colorList.Add(ColorWhite());
                 moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364848);
                 // An empty tree condition means no category filter applies until a tree node
                 // supplies one.
                 treeConditionSql = "";
                 components = null;
 
-                FvQFHpfnigOw07UXtAyr(this);
-                qAxEThPOJOf();
-                ryCET6rDpyo();
+                CallBaseConstructor(this);
+                InitializeComponent();
+                InitDictItem();
             }
 
-            QkbOjTfnNP0cTn4jOYZP(winGridViewPager1, new System.EventHandler(HbXETfpAwdH));
-            qfNT56fnEefACDfUnHFa(winGridViewPager1, new System.EventHandler(yk4ETUjmSwG));
+            AddPageChangedHandler(winGridViewPager1, new System.EventHandler(winGridViewPager1_OnPageChanged));
+            AddStartExportHandler(winGridViewPager1, new System.EventHandler(winGridViewPager1_OnStartExport));
 
             // This handler is attached when either of the two permissions is held. Without both
             // denied, the grid action stays available.
-            if (WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364864))
-                || WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364892)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364864))
+                || FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364892)))
             {
-                YogJRkfnoqlPKSCfP25i(winGridViewPager1, new System.EventHandler(dUaETWAPAaD));
+                AddEditSelectedHandler(winGridViewPager1, new System.EventHandler(BtnEdit_ItemClick));
             }
 
             // Each grid handler below is attached only when its permission is held. If it is not
             // attached, the action does nothing.
-            if (WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364920)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364920)))
             {
-                w4mfXIfnLMsrMIlgvvMW(winGridViewPager1, new System.EventHandler(X76ETZMWiq3));
+                AddAddNewHandler(winGridViewPager1, new System.EventHandler(winGridViewPager1_OnAddNew));
             }
 
-            if (WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364946)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364946)))
             {
-                H0pxWUfnlIlYff3Dc3I5(winGridViewPager1, new System.EventHandler(iBvETCuuc4M));
+                AddDeleteSelectedHandler(winGridViewPager1, new System.EventHandler(BtnDelete_ItemClick));
             }
 
             // This handler and the context menu are wired for every user, whatever their
             // permissions.
-            Y63jFHfnc5gvCjwOilBp(winGridViewPager1, new System.EventHandler(vHAETw8FSPv));
+            AddRefreshHandler(winGridViewPager1, new System.EventHandler(winGridViewPager1_OnRefresh));
 
-            c47rHpfn5BRqckyCDB0d(winGridViewPager1, contextMenuStrip1);//右键菜单
+            SetAppendedMenu(winGridViewPager1, contextMenuStrip1);//右键菜单
 
             // Column widths are set explicitly on data load, so automatic best-fit is turned off
             // here to avoid overriding them.
             winGridViewPager1.ShowLineNumber = true;
             winGridViewPager1.BestFitColumnWith = false;
 
-            R3qH1mfn9IpHf5oY6cfN(winGridViewPager1.gridView1, new System.EventHandler(gridView1_DataSourceChanged));
-            scHuUTfnTatZHp6iJRlN(winGridViewPager1.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
-            lR1IY6fnXFr3gk0a359a(winGridViewPager1.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
+            AddDataSourceChangedHandler(winGridViewPager1.gridView1, new System.EventHandler(gridView1_DataSourceChanged));
+            AddCustomColumnDisplayTextHandler(winGridViewPager1.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
+            AddRowCellStyleHandler(winGridViewPager1.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
 
             // Every control in the search layout shares one key handler, so keyboard behaviour is
             // the same across all search fields.
             foreach (Control control in layoutControl1.Controls)
             {
-                h8W6oUfnkbTTddGKQ6yi(control, new KeyEventHandler(d6AETjXod6E));
+                AddKeyUpHandler(control, new KeyEventHandler(ForceToSearch_Event));
             }
 
             // Export and search buttons are enabled or disabled by permission rather than hidden.
-            EaLCd7fnZ8j0U9YX7CWV(btnExport, WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364978)));
+            SetEnabled(btnExport, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364978)));
 
-            EaLCd7fnZ8j0U9YX7CWV(btnSearch, WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365004)));
+            SetEnabled(btnSearch, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365004)));
 
             // One permission governs both the reset button and the pager setting below, so the two
             // always change together.
-            bool enabled = WmkqPEfnKXGtSPT0YniL(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365036));
-            EaLCd7fnZ8j0U9YX7CWV(btnReset, enabled);
-            zSvNWHfnpoCwiGnUsd2U(winGridViewPager1, enabled);
+            bool enabled = FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365036));
+            SetEnabled(btnReset, enabled);
+            SetShowExportButton(winGridViewPager1, enabled);
         }
 
         /// <summary>
@@ -150,8 +150,8 @@ namespace MELNEMEX.CRM.UI
         public override void FormOnLoad()
         {
             // These run on every form load, after the constructor has wired the handlers.
-            NkRETKGRPHc();
-            uvsET1NZsxb();
+            BindTreeList();
+            DisplayData();
         }
 
         #region 自定义事件
@@ -170,8 +170,8 @@ namespace MELNEMEX.CRM.UI
 
             // Widths are reset only when both values read from the grid view are positive. An
             // empty grid keeps its current widths.
-            if (cBeAQJfS8UWs9wDiBGDa(yiRkFmfSjAiAZHdYqBEr(winGridViewPager1.gridView1)) > 0
-                && q54oSDfSHda4SjDwWfbC(winGridViewPager1.gridView1) > 0)
+            if (GetColumnCount(GetColumns(winGridViewPager1.gridView1)) > 0
+                && GetRowCount(winGridViewPager1.gridView1) > 0)
             {
                 foreach (GridColumn column in this.winGridViewPager1.gridView1.Columns)
                 {
@@ -194,10 +194,10 @@ namespace MELNEMEX.CRM.UI
         private void SetGridColumWidth(string colName, int width)
         {
             // A column name not present in the grid yields null and is skipped without error.
-            GridColumn column = (GridColumn)W6EYnxfSVdmD7lvbBi7O(yiRkFmfSjAiAZHdYqBEr(winGridViewPager1.gridView1), colName);
+            GridColumn column = (GridColumn)ColumnByFieldName(GetColumns(winGridViewPager1.gridView1), colName);
             if (column != null)
             {
-                PWrpmffSB4RRvDX0X2XH(column, width);
+                SetColumnWidth(column, width);
             }
         }
 
@@ -214,18 +214,18 @@ namespace MELNEMEX.CRM.UI
             }
 
             // Only the two named columns are styled. All other cells keep the grid default.
-            if (!MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(ctAUC5fn0W7KHIF8Lo66(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365068))
-                && !MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(ctAUC5fn0W7KHIF8Lo66(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365084)))
+            if (!StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365068))
+                && !StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365084)))
             {
                 return;
             }
 
             // The colour key is the row's value in the named field, so all rows sharing that value
             // share one colour.
-            string colorName = PB4RSbfn6u6gGHik2cKb(winGridViewPager1.gridView1, it9ZO7fnMQtm4nW2Bjl4(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365100)).ToString();
+            string colorName = GetRowCellValue(winGridViewPager1.gridView1, GetRowHandle(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365100)).ToString();
             // The colour starts at a default value and stays there when the key is not in
             // colorDict.
-            Color color = ayf9NmfnqVQ28kBvMrW2();
+            Color color = ColorEmpty();
             if (colorDict.ContainsKey(colorName))
             {
                 color = colorDict[colorName];
@@ -233,10 +233,10 @@ namespace MELNEMEX.CRM.UI
 
             // The cell is restyled only when the looked-up colour differs from the default, which
             // means a dictionary miss leaves the cell untouched.
-            if (DpgTdyfnvXnNXjbgQxYA(ayf9NmfnqVQ28kBvMrW2(), color))
+            if (ColorsDiffer(ColorEmpty(), color))
             {
-                tCxZhHfSCnUcSp6WAkMw(zblgGlfnzqsRaNASfVav(e), color);
-                oW4p8TfSRvwww2MtCLEF(zblgGlfnzqsRaNASfVav(e), NdFJNpfSGSkZtIrNJmQG());
+                SetBackColor(GetAppearance(e), color);
+                SetBackColor2(GetAppearance(e), ColorLightCyan());
             }
         }
 
@@ -249,48 +249,48 @@ namespace MELNEMEX.CRM.UI
 
             // The first branch selects columns by data type. The later branches select by column
             // name.
-            if (wyIQmCfSDgPW3FVeuG3d(T7letEfSSur90IhOfAnb(EVkjevfSn7wAOQwBeNWn(e)), y695TrfSmkdSeXfMg6ut(hb5Yv8fSfganm0jRMFAU(16777284))))
+            if (TypeEquals(GetColumnType(GetColumn(e)), TypeFromHandle(TypeHandleFromToken(16777284))))
             {
-                if (jhxZDafSOrpBquEXqXYt(e) != null)
+                if (GetValue(e) != null)
                 {
                     // A value equal to this parsed constant is shown blank instead of formatted.
-                    if (jjcBygfSwCCGZ7ANxuyY(pN7lu4fSa1wPcRXfcGyO(jhxZDafSOrpBquEXqXYt(e)), gts59KfSsSKKXuyPIjDZ(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365116))))
+                    if (IsOnOrBefore(ToDateTime(GetValue(e)), ToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365116))))
                     {
-                        G3j4tifSUmhZLNZElyWm(e, "");
+                        SetDisplayText(e, "");
                     }
                     else
                     {
                         // Any other value of this type is shown using the format string.
-                        G3j4tifSUmhZLNZElyWm(e, pN7lu4fSa1wPcRXfcGyO(jhxZDafSOrpBquEXqXYt(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365136)));
+                        SetDisplayText(e, ToDateTime(GetValue(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365136)));
                     }
                 }
             }
-            else if (MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(EVkjevfSn7wAOQwBeNWn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365172)))
+            else if (StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365172)))
             {
-                if (jhxZDafSOrpBquEXqXYt(e) != null)
+                if (GetValue(e) != null)
                 {
                     // This does one customer-name lookup per displayed cell. A null cell value is
                     // skipped and keeps its raw text.
-                    G3j4tifSUmhZLNZElyWm(e, BLLFactory<Customer>.Instance.GetCustomerName(jhxZDafSOrpBquEXqXYt(e).ToString(), null));
+                    SetDisplayText(e, BLLFactory<Customer>.Instance.GetCustomerName(GetValue(e).ToString(), null));
                 }
             }
-            else if (MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(EVkjevfSn7wAOQwBeNWn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365198))
-                || MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(EVkjevfSn7wAOQwBeNWn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365218))
-                || MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(EVkjevfSn7wAOQwBeNWn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365234)))
+            else if (StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365198))
+                || StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365218))
+                || StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365234)))
             {
-                if (jhxZDafSOrpBquEXqXYt(e) != null)
+                if (GetValue(e) != null)
                 {
                     // The three named columns share one conversion of the value's text.
-                    G3j4tifSUmhZLNZElyWm(e, fiPKsEfSAPrenyeuN1xQ(jhxZDafSOrpBquEXqXYt(e).ToString()));
+                    SetDisplayText(e, GetUserFullName(GetValue(e).ToString()));
                 }
             }
-            else if (MoasALfnucVv8mThpKRF(PWSK7Qfn4MyYRifgd5jC(EVkjevfSn7wAOQwBeNWn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365252)))
+            else if (StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365252)))
             {
-                if (jhxZDafSOrpBquEXqXYt(e) != null)
+                if (GetValue(e) != null)
                 {
                     // Text that cannot be read as a decimal falls back to 0 and is then formatted.
                     // For example, a non-numeric value displays as 0 in the given format.
-                    G3j4tifSUmhZLNZElyWm(e, qEJFatfSyTX8ls9PBCV3(jhxZDafSOrpBquEXqXYt(e).ToString(), new decimal(0)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365276)));
+                    SetDisplayText(e, ToDecimal(GetValue(e).ToString(), new decimal(0)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365276)));
                 }
             }
         }

@@ -22,24 +22,24 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         void InitDictItem()
         {
-            EDSE1LdMcDQ.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365320));
-            wuDE1EZRncI.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365332));
+            cmbSearch1.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365320));
+            cmbSearch2.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365332));
             Dictionary<string, string> objDict = BLLFactory<DictData>.Instance.GetDictByDictType(Strings.nmETyQFwYq("WnYETbFQb6A"));
             int objIndex = 0;
             foreach (string objKey in objDict.Keys)
             {
-                if (xivETSLdnBN.ContainsKey(objDict[objKey]))
+                if (colorDict.ContainsKey(objDict[objKey]))
                 {
                     continue;
                 }
                 // Pre-increment skips the first colour entry, and types beyond the list's end are
                 // skipped, not wrapped; values already present are skipped too, so duplicate
                 // dictionary values map only once.
-                if (++objIndex >= GIaETIUMApZ.Count)
+                if (++objIndex >= colorList.Count)
                 {
                     continue;
                 }
-                xivETSLdnBN.Add(objDict[objKey], GIaETIUMApZ[objIndex]);
+                colorDict.Add(objDict[objKey], colorList[objIndex]);
             }
         }
         void winGridViewPager1_OnRefresh(object sender, EventArgs e)
@@ -56,10 +56,10 @@ namespace MELNEMEX.CRM.UI
             }
             // Each selected row is deleted by its ID one call at a time; the grid is reloaded only
             // after the loop, so a failing delete leaves earlier rows already removed.
-            int[] objSelRow = wnOETlHIuqq.gridView1.GetSelectedRows();
+            int[] objSelRow = winGridViewPager1.gridView1.GetSelectedRows();
             for (int i = 0; i < objSelRow.Length; i++)
             {
-                string objID = (string)wnOETlHIuqq.gridView1.GetRowCellValue(objSelRow[i], Strings.xiqETysMAmA("ChLETEXCY7H"));//找到当前需要删除对象的ID
+                string objID = (string)winGridViewPager1.gridView1.GetRowCellValue(objSelRow[i], Strings.xiqETysMAmA("ChLETEXCY7H"));//找到当前需要删除对象的ID
                 BLLFactory<Invoice>.Instance.Delete(objID);
             }
             DisplayData();
@@ -67,14 +67,14 @@ namespace MELNEMEX.CRM.UI
         void BtnEdit_ItemClick(object sender, EventArgs e)
         {
             //按列的ID进行指定修改
-            string objID = (string)wnOETlHIuqq.gridView1.GetFocusedRowCellValue(Strings.xiqETysMAmA("ChLETEXCY7H"));
+            string objID = (string)winGridViewPager1.gridView1.GetFocusedRowCellValue(Strings.xiqETysMAmA("ChLETEXCY7H"));
 
             List<string> objList = new List<string>();//在传id的list里加一个将id放到一个List中操作
             // Collects the IDs of every visible row, in grid order, so the edit form can step
             // through them; this runs even when no row is selected.
-            for (int i = 0; i < wnOETlHIuqq.gridView1.RowCount; i++)//遍历表
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)//遍历表
             {
-                string objRowID = (string)wnOETlHIuqq.gridView1.GetRowCellValue(i, Strings.xiqETysMAmA("ChLETEXCY7H"));
+                string objRowID = (string)winGridViewPager1.gridView1.GetRowCellValue(i, Strings.xiqETysMAmA("ChLETEXCY7H"));
                 objList.Add(objRowID);
             }
             // No selected row or an empty ID means there is nothing to edit.
@@ -108,7 +108,7 @@ namespace MELNEMEX.CRM.UI
             string objWhere = getSearchWhere();//指定条件查找谁
             // Export fetches all matching rows without paging, using the same condition as the
             // screen.
-            wnOETlHIuqq.AllToExport = BLLFactory<Invoice>.Instance.FindAll(objWhere, null);//导出Excel
+            winGridViewPager1.AllToExport = BLLFactory<Invoice>.Instance.FindAll(objWhere, null);//导出Excel
         }
         void FrmUpdateInvoice_OnSaveSuccess(object sender, EventArgs e)
         {
@@ -118,44 +118,44 @@ namespace MELNEMEX.CRM.UI
         {
             // A stored condition, when set, is used as is and the text boxes are ignored; a new
             // one is built from the fields only when none is stored.
-            SearchCondition where = MitET9yKFAK;
+            SearchCondition where = advanceCondition;
             if (where == null)
             {
                 where = new SearchCondition();
-                where.Add(Strings.xiqETysMAmA("C73ETEXCY7H"), CXTETNJirQ3.Text.Trim(), SqlOperator.Like);
-                where.Add(Strings.sqETalmUhH("WXtETZIiQIP"), vX4ETd37slW.Text.Trim(), SqlOperator.Like);
-                where.Add(Strings.xiqETysMAmA("CatETEXCY7H"), SHpET0Cj4Z4.Text.Trim(), SqlOperator.Like);
-                where.Add(Strings.nmETyQFwYq("WnzETbFQb6A"), EDSE1LdMcDQ.Text.Trim(), SqlOperator.Like);
-                where.Add(Strings.nmETyQFwYq("Wn0ETbFQb6A"), wuDE1EZRncI.Text.Trim(), SqlOperator.Like);
+                where.Add(Strings.xiqETysMAmA("C73ETEXCY7H"), txtSearch1.Text.Trim(), SqlOperator.Like);
+                where.Add(Strings.sqETalmUhH("WXtETZIiQIP"), txtSearch2.Text.Trim(), SqlOperator.Like);
+                where.Add(Strings.xiqETysMAmA("CatETEXCY7H"), txtSearch3.Text.Trim(), SqlOperator.Like);
+                where.Add(Strings.nmETyQFwYq("WnzETbFQb6A"), cmbSearch1.Text.Trim(), SqlOperator.Like);
+                where.Add(Strings.nmETyQFwYq("Wn0ETbFQb6A"), cmbSearch2.Text.Trim(), SqlOperator.Like);
             }
             // The replaced fragment is stripped from the built condition text so the rest can be
             // used directly as a WHERE string.
             string objWhere = where.BuildConditionSql().Replace(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365510), "");
             // A non-empty saved advanced query overrides every field condition built above,
             // including a saved SearchCondition.
-            if (!string.IsNullOrEmpty(v7aETQsRiH8))
+            if (!string.IsNullOrEmpty(treeConditionSql))
             {
-                objWhere = v7aETQsRiH8;
+                objWhere = treeConditionSql;
             }
             return objWhere;
         }
         void DisplayData()
         {
-            wnOETlHIuqq.DisplayColumns = Strings.xiqETysMAmA("Ci7ETEXCY7H");
-            wnOETlHIuqq.ColumnNameAlias = BLLFactory<Invoice>.Instance.GetColumnNameAlias();
+            winGridViewPager1.DisplayColumns = Strings.xiqETysMAmA("Ci7ETEXCY7H");
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Invoice>.Instance.GetColumnNameAlias();
             string objWhere = getSearchWhere();
             // Paging state comes from the pager control, so the current page and size carry over
             // between refreshes.
-            List<InvoiceInfo> list = BLLFactory<Invoice>.Instance.FindWithPager(objWhere, wnOETlHIuqq.PagerInfo, null);
-            wnOETlHIuqq.DataSource = new SortableBindingList<InvoiceInfo>(list);
-            wnOETlHIuqq.PrintTitle = Strings.sqETalmUhH("itZETz26Fqu");
+            List<InvoiceInfo> list = BLLFactory<Invoice>.Instance.FindWithPager(objWhere, winGridViewPager1.PagerInfo, null);
+            winGridViewPager1.DataSource = new SortableBindingList<InvoiceInfo>(list);
+            winGridViewPager1.PrintTitle = Strings.sqETalmUhH("itZETz26Fqu");
         }
         void btnSearch_Click(object sender, EventArgs e)
         {
             // Clearing both stored queries first makes a plain search use the text fields rather
             // than an earlier advanced query.
-            v7aETQsRiH8 = "";
-            MitET9yKFAK = null;
+            treeConditionSql = "";
+            advanceCondition = null;
             DisplayData();
         }
         void BtnAdd_ItemClick(object sender, EventArgs e)
@@ -180,7 +180,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The template file name is formatted from a field value and looked up under the
             // application start folder.
-            string url = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365940), wxkETteYsgw);
+            string url = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365940), moduleName);
             FrmImportExcelData frm = new FrmImportExcelData();
             frm.SetTemplate(url, Path.Combine(Application.StartupPath, url));
             frm.OnDataSave += new FrmImportExcelData.SaveDataHandler(frmInvImport_OnSaveData);

@@ -20,12 +20,12 @@ namespace MELNEMEX.CRM.UI
 
         private void menuExpandAll_Click(object sender, EventArgs e)
         {
-            FS8E1cau6tZ.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menuCollapseAll_Click(object sender, EventArgs e)
         {
-            FS8E1cau6tZ.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menuRefreshTree_Click(object sender, EventArgs e)
@@ -36,7 +36,7 @@ namespace MELNEMEX.CRM.UI
         private void menuRefreshData_Click(object sender, EventArgs e)
         {
             // Passing null for both arguments runs the data reload without a real event source.
-            AeUETgUibDk(null, null);
+            btnSearch_Click(null, null);
         }
 
         #endregion
@@ -50,21 +50,21 @@ namespace MELNEMEX.CRM.UI
 
             // The tree is rebuilt between BeginUpdate and EndUpdate so it repaints once rather
             // than once per added node.
-            FS8E1cau6tZ.BeginUpdate();
-            this.FS8E1cau6tZ.Nodes.Clear();
+            treeView1.BeginUpdate();
+            this.treeView1.Nodes.Clear();
             TreeNode root = new TreeNode("All", 0, 0);
-            this.FS8E1cau6tZ.Nodes.Add(root);
+            this.treeView1.Nodes.Add(root);
 
             TreeNode typeNode = new TreeNode("发票类型", 1, 1);
-            this.FS8E1cau6tZ.Nodes.Add(typeNode);
+            this.treeView1.Nodes.Add(typeNode);
             AddDictTreenode(typeNode, 0, "InvoiceType");
 
             TreeNode statusNode = new TreeNode("发票状态", 2, 2);
-            this.FS8E1cau6tZ.Nodes.Add(statusNode);
+            this.treeView1.Nodes.Add(statusNode);
             AddDictTreenode(statusNode, 0, "Status");
 
             TreeNode yearNode = new TreeNode("按年份", 8, 8);
-            this.FS8E1cau6tZ.Nodes.Add(yearNode);
+            this.treeView1.Nodes.Add(yearNode);
             List<string> yearList = BLLFactory<Invoice>.Instance.GetYearList();
             foreach (string year in yearList)
             {
@@ -74,7 +74,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode fieldNode = new TreeNode("按发票编号", 10, 10);
-            this.FS8E1cau6tZ.Nodes.Add(fieldNode);
+            this.treeView1.Nodes.Add(fieldNode);
             List<string> fieldList = BLLFactory<Invoice>.Instance.GetFieldList("InvoiceNo");
             foreach (string field in fieldList)
             {
@@ -83,8 +83,8 @@ namespace MELNEMEX.CRM.UI
                 fieldNode.Nodes.Add(fieldTreeNode);
             }
 
-            FS8E1cau6tZ.ExpandAll();
-            FS8E1cau6tZ.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
         #endregion
 
@@ -115,13 +115,13 @@ namespace MELNEMEX.CRM.UI
             // list is shown.
             if (e.Node == null || e.Node.Tag == null)
             { //点击了没有条件的节点
-                v7aETQsRiH8 = "";
-                uvsET1NZsxb();
+                treeConditionSql = "";
+                DisplayData();
             }
             else if (!e.Node.FullPath.StartsWith("按年份"))
             { //点击了带条件的节点
-                v7aETQsRiH8 = e.Node.Tag.ToString();
-                uvsET1NZsxb();
+                treeConditionSql = e.Node.Tag.ToString();
+                DisplayData();
             }
             else
             { //选择年份
@@ -135,8 +135,8 @@ namespace MELNEMEX.CRM.UI
                 sc.AddCondition("InvoiceDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The generated condition starts with "Where", and it is removed so the text can
                 // be used as a bare filter like the other node tags.
-                v7aETQsRiH8 = sc.BuildConditionSql().Replace("Where", "");
-                uvsET1NZsxb();
+                treeConditionSql = sc.BuildConditionSql().Replace("Where", "");
+                DisplayData();
             }
         }
         #endregion
@@ -147,9 +147,9 @@ namespace MELNEMEX.CRM.UI
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (l3BETawJlnh != null))
+            if (disposing && (components != null))
             {
-                l3BETawJlnh.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

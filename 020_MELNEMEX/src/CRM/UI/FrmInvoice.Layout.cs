@@ -18,7 +18,7 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 发票管理: the names the split files use for the screen's controls and state (FrmInvoice.cs), the one-line
+    /// 发票管理: the buttons that only the designer code declares, the one-line
     /// helpers that FrmInvoice.cs calls, and the designer code, none of which was recovered. FrmInvoice.3 (another
     /// product's invoice fields) and FrmInvoice.5 (another framework's tool-bar overrides) stay out.
     /// </summary>
@@ -27,20 +27,6 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton btnAdd;
         private SimpleButton btnEdit;
         private SimpleButton btnImport;
-
-        private SearchCondition MitET9yKFAK { get { return advanceCondition; } set { advanceCondition = value; } }
-        private string v7aETQsRiH8 { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private string wxkETteYsgw { get { return moduleName; } }
-        private System.Collections.Generic.Dictionary<string, Color> xivETSLdnBN { get { return colorDict; } }
-        private System.Collections.Generic.List<Color> GIaETIUMApZ { get { return colorList; } }
-        private System.ComponentModel.IContainer l3BETawJlnh { get { return components; } }
-        private WinGridViewPager wnOETlHIuqq { get { return winGridViewPager1; } }
-        private TreeView FS8E1cau6tZ { get { return treeView1; } }
-        private ComboBoxEdit EDSE1LdMcDQ { get { return cmbSearch1; } }
-        private ComboBoxEdit wuDE1EZRncI { get { return cmbSearch2; } }
-        private TextEdit CXTETNJirQ3 { get { return txtSearch1; } }
-        private TextEdit vX4ETd37slW { get { return txtSearch2; } }
-        private TextEdit SHpET0Cj4Z4 { get { return txtSearch3; } }
 
         /// <summary>Stand-in for the screen's other hidden-string class: returns a placeholder naming the key, never the hidden text.</summary>
         private static class Strings
@@ -54,78 +40,67 @@ namespace MELNEMEX.CRM.UI
         /// <summary>The obfuscator's start-up call: nothing to do here.</summary>
         private static void lhjmrofnxnRvAebMeauW() { }
         /// <summary>The base constructor call, which C# has already made.</summary>
-        private static void FvQFHpfnigOw07UXtAyr(object form) { }
-        private void qAxEThPOJOf() { InitializeComponent(); }
-        private void ryCET6rDpyo() { InitDictItem(); }
-        private void NkRETKGRPHc() { BindTreeList(); }
-        private void uvsET1NZsxb() { DisplayData(); }
-        private void AeUETgUibDk(object sender, EventArgs e) { btnSearch_Click(sender, e); }
+        private static void CallBaseConstructor(object form) { }
 
         // the list's handlers
-        private void HbXETfpAwdH(object sender, EventArgs e) { DisplayData(); }
-        private void yk4ETUjmSwG(object sender, EventArgs e) { winGridViewPager1_OnStartExport(sender, e); }
-        private void dUaETWAPAaD(object sender, EventArgs e) { BtnEdit_ItemClick(sender, e); }
-        private void X76ETZMWiq3(object sender, EventArgs e) { winGridViewPager1_OnAddNew(sender, e); }
-        private void iBvETCuuc4M(object sender, EventArgs e) { BtnDelete_ItemClick(sender, e); }
-        private void vHAETw8FSPv(object sender, EventArgs e) { winGridViewPager1_OnRefresh(sender, e); }
-        private void d6AETjXod6E(object sender, KeyEventArgs e) { ForceToSearch_Event(sender, e); }
+        private void winGridViewPager1_OnPageChanged(object sender, EventArgs e) { DisplayData(); }
 
         // one-line helpers of FrmInvoice.cs
         // the row colours of the sibling contract list (FrmContract's constructor)
-        private static Color GKQ55NfnrphhPBZ61J6i() { return Color.Green; }
-        private static Color XOHPO3fn3BA57fnw3J6k() { return Color.Orange; }
-        private static Color vg9H6EfngK1s0dcIiJGd() { return Color.Gray; }
-        private static Color kk8jMZfnFYIRifSjq8k4() { return Color.Pink; }
-        private static Color a7wfNQfnhuuiwMQDlUyY() { return Color.Purple; }
-        private static Color VSsncKfnPBPdrJwALRuV() { return Color.Red; }
-        private static Color jb3pOHfndWsA4AKl8QfL() { return Color.Silver; }
-        private static Color yZmL7SfnQ0lOZGeaVctw() { return Color.Teal; }
-        private static Color sPGPEtfn7TAvl0NGwjrL() { return Color.Tomato; }
-        private static Color K3AOt7fnYx4aGXJR6xqw() { return Color.Yellow; }
-        private static Color j75y56fnWfa8YnSx2VS8() { return Color.White; }
-        private static Color ayf9NmfnqVQ28kBvMrW2() { return Color.Empty; }
-        private static Color NdFJNpfSGSkZtIrNJmQG() { return Color.LightCyan; }
-        private static void QkbOjTfnNP0cTn4jOYZP(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
-        private static void qfNT56fnEefACDfUnHFa(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
-        private static void YogJRkfnoqlPKSCfP25i(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
-        private static void w4mfXIfnLMsrMIlgvvMW(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
-        private static void H0pxWUfnlIlYff3Dc3I5(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
-        private static void Y63jFHfnc5gvCjwOilBp(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
-        private static void c47rHpfn5BRqckyCDB0d(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
-        private static void zSvNWHfnpoCwiGnUsd2U(WinGridViewPager pager, bool show) { pager.ShowExportButton = show; }
-        private static bool WmkqPEfnKXGtSPT0YniL(BaseDock form, string controlId) { return form.HasFunction(controlId); }
-        private static void R3qH1mfn9IpHf5oY6cfN(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
-        private static void scHuUTfnTatZHp6iJRlN(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
-        private static void lR1IY6fnXFr3gk0a359a(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
-        private static void h8W6oUfnkbTTddGKQ6yi(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
-        private static void EaLCd7fnZ8j0U9YX7CWV(Control control, bool enabled) { control.Enabled = enabled; }
-        private static GridColumnCollection yiRkFmfSjAiAZHdYqBEr(GridView view) { return view.Columns; }
-        private static int cBeAQJfS8UWs9wDiBGDa(GridColumnCollection columns) { return columns.Count; }
-        private static int q54oSDfSHda4SjDwWfbC(GridView view) { return view.RowCount; }
-        private static object W6EYnxfSVdmD7lvbBi7O(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
-        private static void PWrpmffSB4RRvDX0X2XH(GridColumn column, int width) { column.Width = width; }
-        private static bool MoasALfnucVv8mThpKRF(string a, string b) { return a == b; }
-        private static string PWSK7Qfn4MyYRifgd5jC(GridColumn column) { return column.FieldName; }
-        private static GridColumn ctAUC5fn0W7KHIF8Lo66(RowCellStyleEventArgs e) { return e.Column; }
-        private static int it9ZO7fnMQtm4nW2Bjl4(RowCellStyleEventArgs e) { return e.RowHandle; }
-        private static object PB4RSbfn6u6gGHik2cKb(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
-        private static bool DpgTdyfnvXnNXjbgQxYA(Color a, Color b) { return a != b; }
-        private static AppearanceObject zblgGlfnzqsRaNASfVav(RowCellStyleEventArgs e) { return e.Appearance; }
-        private static void tCxZhHfSCnUcSp6WAkMw(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
-        private static void oW4p8TfSRvwww2MtCLEF(AppearanceObject appearance, Color color) { appearance.BackColor2 = color; }
-        private static GridColumn EVkjevfSn7wAOQwBeNWn(CustomColumnDisplayTextEventArgs e) { return e.Column; }
-        private static object jhxZDafSOrpBquEXqXYt(CustomColumnDisplayTextEventArgs e) { return e.Value; }
-        private static void G3j4tifSUmhZLNZElyWm(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
-        private static bool wyIQmCfSDgPW3FVeuG3d(Type a, Type b) { return a == b; }
-        private static Type T7letEfSSur90IhOfAnb(GridColumn column) { return column.ColumnType; }
-        private static Type y695TrfSmkdSeXfMg6ut(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
+        private static Color ColorGreen() { return Color.Green; }
+        private static Color ColorOrange() { return Color.Orange; }
+        private static Color ColorGray() { return Color.Gray; }
+        private static Color ColorPink() { return Color.Pink; }
+        private static Color ColorPurple() { return Color.Purple; }
+        private static Color ColorRed() { return Color.Red; }
+        private static Color ColorSilver() { return Color.Silver; }
+        private static Color ColorTeal() { return Color.Teal; }
+        private static Color ColorTomato() { return Color.Tomato; }
+        private static Color ColorYellow() { return Color.Yellow; }
+        private static Color ColorWhite() { return Color.White; }
+        private static Color ColorEmpty() { return Color.Empty; }
+        private static Color ColorLightCyan() { return Color.LightCyan; }
+        private static void AddPageChangedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
+        private static void AddStartExportHandler(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
+        private static void AddEditSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
+        private static void AddAddNewHandler(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
+        private static void AddDeleteSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
+        private static void AddRefreshHandler(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
+        private static void SetAppendedMenu(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
+        private static void SetShowExportButton(WinGridViewPager pager, bool show) { pager.ShowExportButton = show; }
+        private static bool FormHasFunction(BaseDock form, string controlId) { return form.HasFunction(controlId); }
+        private static void AddDataSourceChangedHandler(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
+        private static void AddCustomColumnDisplayTextHandler(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
+        private static void AddRowCellStyleHandler(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
+        private static void AddKeyUpHandler(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
+        private static void SetEnabled(Control control, bool enabled) { control.Enabled = enabled; }
+        private static GridColumnCollection GetColumns(GridView view) { return view.Columns; }
+        private static int GetColumnCount(GridColumnCollection columns) { return columns.Count; }
+        private static int GetRowCount(GridView view) { return view.RowCount; }
+        private static object ColumnByFieldName(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
+        private static void SetColumnWidth(GridColumn column, int width) { column.Width = width; }
+        private static bool StringEquals(string a, string b) { return a == b; }
+        private static string GetFieldName(GridColumn column) { return column.FieldName; }
+        private static GridColumn GetColumn(RowCellStyleEventArgs e) { return e.Column; }
+        private static int GetRowHandle(RowCellStyleEventArgs e) { return e.RowHandle; }
+        private static object GetRowCellValue(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
+        private static bool ColorsDiffer(Color a, Color b) { return a != b; }
+        private static AppearanceObject GetAppearance(RowCellStyleEventArgs e) { return e.Appearance; }
+        private static void SetBackColor(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
+        private static void SetBackColor2(AppearanceObject appearance, Color color) { appearance.BackColor2 = color; }
+        private static GridColumn GetColumn(CustomColumnDisplayTextEventArgs e) { return e.Column; }
+        private static object GetValue(CustomColumnDisplayTextEventArgs e) { return e.Value; }
+        private static void SetDisplayText(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
+        private static bool TypeEquals(Type a, Type b) { return a == b; }
+        private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
+        private static Type TypeFromHandle(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
         /// <summary>The token names a type in the original build's metadata; it is not resolved, so no column matches it.</summary>
-        private static RuntimeTypeHandle hb5Yv8fSfganm0jRMFAU(int token) { return default(RuntimeTypeHandle); }
-        private static bool jjcBygfSwCCGZ7ANxuyY(DateTime a, DateTime b) { return a <= b; }
-        private static DateTime pN7lu4fSa1wPcRXfcGyO(object value) { return Convert.ToDateTime(value); }
-        private static DateTime gts59KfSsSKKXuyPIjDZ(string value) { return Convert.ToDateTime(value); }
-        private static string fiPKsEfSAPrenyeuN1xQ(string userId) { return SecurityHelper.GetUserFullName(userId); }
-        private static decimal qEJFatfSyTX8ls9PBCV3(string value, decimal defaultValue) { return ConvertHelper.ToDecimal(value, defaultValue); }
+        private static RuntimeTypeHandle TypeHandleFromToken(int token) { return default(RuntimeTypeHandle); }
+        private static bool IsOnOrBefore(DateTime a, DateTime b) { return a <= b; }
+        private static DateTime ToDateTime(object value) { return Convert.ToDateTime(value); }
+        private static DateTime ToDateTime(string value) { return Convert.ToDateTime(value); }
+        private static string GetUserFullName(string userId) { return SecurityHelper.GetUserFullName(userId); }
+        private static decimal ToDecimal(string value, decimal defaultValue) { return ConvertHelper.ToDecimal(value, defaultValue); }
 
         /// <summary>导入一行: a row of the import sheet (the columns of the list's export) becomes an invoice.</summary>
         private bool frmInvImport_OnSaveData(DataRow row)
