@@ -16,15 +16,15 @@ namespace MELNEMEX.CRM.UI
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
             // Suspends redraw while the tree is rebuilt; it must stay paired with EndUpdate at the
             // end.
-            a7OZEGMNZA.BeginUpdate();
-            a7OZEGMNZA.Nodes.Clear();
+            treeViewData.BeginUpdate();
+            treeViewData.Nodes.Clear();
             TreeNode root = new TreeNode("所有资料", 0, 0);
-            a7OZEGMNZA.Nodes.Add(root);
+            treeViewData.Nodes.Add(root);
 
             //按部门类别，读取字典信息
             TreeNode rootDept = new TreeNode("员工部门", 2, 2);
             //添加一个部门根节点
-            a7OZEGMNZA.Nodes.Add(rootDept);
+            treeViewData.Nodes.Add(rootDept);
             // The dictionary is looked up by this node's text, so the caption must stay equal to
             // the dictionary type name.
             subInfo(rootDept, 0, "Dept_ID");
@@ -32,7 +32,7 @@ namespace MELNEMEX.CRM.UI
             //按年份汇总
             TreeNode rootYear = new TreeNode("按年分类", 8, 8);
             //添加一个根节点
-            a7OZEGMNZA.Nodes.Add(rootYear);
+            treeViewData.Nodes.Add(rootYear);
             List<string> years = BLLFactory<MELNEMEX.CRM.BLL.FileData>.Instance.GetYearList();
             foreach (string year in years)
             {
@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode rootField = new TreeNode("其他", 10, 10);
-            a7OZEGMNZA.Nodes.Add(rootField);
+            treeViewData.Nodes.Add(rootField);
             List<string> fields = BLLFactory<MELNEMEX.CRM.BLL.FileData>.Instance.GetFieldList("Category", null);
             foreach (string field in fields)
             {
@@ -61,8 +61,8 @@ namespace MELNEMEX.CRM.UI
                 rootField.Nodes.Add(child);
             }
 
-            a7OZEGMNZA.ExpandAll();
-            a7OZEGMNZA.EndUpdate();
+            treeViewData.ExpandAll();
+            treeViewData.EndUpdate();
         }
 
 
@@ -87,8 +87,8 @@ namespace MELNEMEX.CRM.UI
             // Root nodes carry no tag. Selecting one clears the condition and lists all records.
             if (e.Node == null || e.Node.Tag == null)
             {
-                this.IkWZwQ66aa = "";
-                TdZRmSTPWo();
+                this.treeConditionSql = "";
+                reSearcher();
                 return;
             }
 
@@ -97,8 +97,8 @@ namespace MELNEMEX.CRM.UI
             // instead.
             if (!e.Node.Parent.Text.Equals("按年分类"))
             {
-                this.IkWZwQ66aa = e.Node.Tag.ToString();
-                TdZRmSTPWo();
+                this.treeConditionSql = e.Node.Tag.ToString();
+                reSearcher();
             }
             else
             {
@@ -108,20 +108,20 @@ namespace MELNEMEX.CRM.UI
                 s.AddCondition("CreateTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
                 // The keyword is stripped so this string has the same bare-condition form as the
                 // other node tags.
-                this.IkWZwQ66aa = s.BuildConditionSql().Replace("Where", "");
-                TdZRmSTPWo();
+                this.treeConditionSql = s.BuildConditionSql().Replace("Where", "");
+                reSearcher();
             }
         }
 
 
         private void menu_ExpandAll_Click(object sender, EventArgs e)
         {
-            a7OZEGMNZA.ExpandAll();
+            treeViewData.ExpandAll();
         }
 
         private void menu_CollapseAll_Click(object sender, EventArgs e)
         {
-            a7OZEGMNZA.CollapseAll();
+            treeViewData.CollapseAll();
         }
 
         private void menu_RefreshTree_Click(object sender, EventArgs e)
@@ -131,7 +131,7 @@ namespace MELNEMEX.CRM.UI
 
         private void menu_RefreshData_Click(object sender, EventArgs e)
         {
-            rr0ReXUUiv(null, null);
+            RefreshList(null, null);
         }
 	}
 }

@@ -11,36 +11,23 @@ using MELNEMEX.Framework.Commons;
 using MELNEMEX.Framework.ControlUtil;
 using MELNEMEX.Pager.WinControl;
 
-// Namespaces that FrmFileData.3.cs imports and no file declares; nothing of them is used.
+// Namespaces that FrmFileData.List.cs imports and no file declares; nothing of them is used.
 namespace MELNEMEX.CRM.Model { }
 namespace MELNEMEX.Dictionary.IBLL { }
 
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 客户档案: the names the split files (FrmFileData.3.cs, .4.cs) use for the controls and state declared in
-    /// FrmFileData.cs, the import and export buttons that only those names stand for, the designer code, which was
-    /// not recovered, and the search the split files call.
+    /// 客户档案: the buttons that FrmFileData.cs does not declare, the designer code, which was not recovered, and
+    /// the search, add, import and export that the list and tree files call.
     /// </summary>
     public partial class FrmFileData
     {
-        private WinGridViewPager Pf3R4Luga2 { get { return pager; } }
-        private ContextMenuStrip YDCRqbPU59 { get { return contextMenuStripUltraGrid; } }
-        private LayoutControl ev0Ry5GKYg { get { return layoutControl_Content; } }
-        private SimpleButton QT4RaF0Fj8 { get { return btnAdd; } }
-        private ComboBoxEdit YCDRrOJwQa { get { return cbStat; } }
-        private TreeView a7OZEGMNZA { get { return treeViewData; } }
-        private string IkWZwQ66aa { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private SimpleButton hoLR3b7lP3;
-        private SimpleButton VvyRB5aH48;
+        private SimpleButton btnImport;
+        private SimpleButton btnExport;
         private SimpleButton btnSearch;
 
-        private void TdZRmSTPWo()
-        {
-            reSearcher();
-        }
-
-        private void rr0ReXUUiv(object sender, EventArgs e)
+        private void RefreshList(object sender, EventArgs e)
         {
             reSearcher();
         }
@@ -178,8 +165,8 @@ namespace MELNEMEX.CRM.UI
             this.btnAdd = new SimpleButton();
             this.btnModify = new SimpleButton();
             this.btnDelete = new SimpleButton();
-            this.hoLR3b7lP3 = new SimpleButton();
-            this.VvyRB5aH48 = new SimpleButton();
+            this.btnImport = new SimpleButton();
+            this.btnExport = new SimpleButton();
             this.btnPrint = new SimpleButton();
             this.contextMenuStripUltraGrid = new ContextMenuStrip(this.components);
             this.pager = new WinGridViewPager();
@@ -220,7 +207,7 @@ namespace MELNEMEX.CRM.UI
             AddItem(this.layoutControl_Content_Group_StartTime, this.dateEditStartTime, "创建时间", 540, 0, 170);
             AddItem(this.layoutControl_Content_Group_EndTime, this.dateEditEndTime, "至", 710, 0, 140);
             int x = 0;
-            foreach (SimpleButton button in new SimpleButton[] { btnSearch, btnAdd, btnModify, btnDelete, hoLR3b7lP3, VvyRB5aH48 })
+            foreach (SimpleButton button in new SimpleButton[] { btnSearch, btnAdd, btnModify, btnDelete, btnImport, btnExport })
             {
                 LayoutControlItem item = new LayoutControlItem();
                 item.TextVisible = false;
@@ -235,10 +222,10 @@ namespace MELNEMEX.CRM.UI
             this.btnModify.Click += new EventHandler(this.btnEdit_Click);
             this.btnDelete.Text = "删除";
             this.btnDelete.Click += new EventHandler(this.btnRemove_Click);
-            this.hoLR3b7lP3.Text = "导入";
-            this.hoLR3b7lP3.Click += new EventHandler(this.btnImport_Click);
-            this.VvyRB5aH48.Text = "导出";
-            this.VvyRB5aH48.Click += new EventHandler(this.btnExport_Click);
+            this.btnImport.Text = "导入";
+            this.btnImport.Click += new EventHandler(this.btnImport_Click);
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new EventHandler(this.btnExport_Click);
 
             // the list
             this.pager.Dock = DockStyle.Fill;

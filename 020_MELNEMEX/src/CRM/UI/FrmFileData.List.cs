@@ -22,42 +22,42 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             InitDictItem();
 
-            this.Pf3R4Luga2.OnPageChanged += new EventHandler(Pager_AfterPageChanged);
-            this.Pf3R4Luga2.OnStartExport += new EventHandler(Pager_OnStartExport);
+            this.pager.OnPageChanged += new EventHandler(Pager_AfterPageChanged);
+            this.pager.OnStartExport += new EventHandler(Pager_OnStartExport);
             // Edit and View share one handler; rights are handed to the edit form through
             // InitFunction, which decides what the user may change.
             if (HasFunction("FileData/Edit") || HasFunction("FileData/View"))
             {
-                this.Pf3R4Luga2.OnEditSelected += new EventHandler(btnEdit_Click);
+                this.pager.OnEditSelected += new EventHandler(btnEdit_Click);
             }
             if (HasFunction("FileData/Add"))
             {
-                this.Pf3R4Luga2.OnAddNew += new EventHandler(Pager_OnAddNew);
+                this.pager.OnAddNew += new EventHandler(Pager_OnAddNew);
             }
             if (HasFunction("FileData/Delete"))
             {
-                this.Pf3R4Luga2.OnDeleteSelected += new EventHandler(btnRemove_Click);
+                this.pager.OnDeleteSelected += new EventHandler(btnRemove_Click);
             }
-            this.Pf3R4Luga2.OnRefresh += new EventHandler(Pager_OnRefresh);
-            this.Pf3R4Luga2.AppendedMenu = this.YDCRqbPU59;
-            this.Pf3R4Luga2.ShowLineNumber = true;
-            this.Pf3R4Luga2.BestFitColumnWith = false;
-            this.Pf3R4Luga2.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            this.Pf3R4Luga2.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            this.Pf3R4Luga2.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
+            this.pager.OnRefresh += new EventHandler(Pager_OnRefresh);
+            this.pager.AppendedMenu = this.contextMenuStripUltraGrid;
+            this.pager.ShowLineNumber = true;
+            this.pager.BestFitColumnWith = false;
+            this.pager.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.pager.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            this.pager.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
 
             // Every control in this panel gets the same key handler, so controls added to it later
             // are covered only if they exist before this loop runs.
-            foreach (Control cxl in this.ev0Ry5GKYg.Controls)
+            foreach (Control cxl in this.layoutControl_Content.Controls)
             {
                 cxl.KeyDown += new KeyEventHandler(TxtSearch_KeyDown);
             }
 
-            this.QT4RaF0Fj8.Enabled = HasFunction("FileData/Add");
-            this.hoLR3b7lP3.Enabled = HasFunction("FileData/Import");
+            this.btnAdd.Enabled = HasFunction("FileData/Add");
+            this.btnImport.Enabled = HasFunction("FileData/Import");
             bool canExport = HasFunction("FileData/Export");
-            this.VvyRB5aH48.Enabled = canExport;
-            this.Pf3R4Luga2.ShowExportButton = canExport;
+            this.btnExport.Enabled = canExport;
+            this.pager.ShowExportButton = canExport;
         }
 
         void Pager_AfterPageChanged(object sender, EventArgs e)
@@ -126,9 +126,9 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are set only when there are both columns and rows; an empty page keeps
             // whatever widths the grid already had.
-            if (this.Pf3R4Luga2.gridView1.Columns.Count > 0 && this.Pf3R4Luga2.gridView1.RowCount > 0)
+            if (this.pager.gridView1.Columns.Count > 0 && this.pager.gridView1.RowCount > 0)
             {
-                foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.Pf3R4Luga2.gridView1.Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in this.pager.gridView1.Columns)
                 {
                     // Every column is reset to 100 first, then the wide text columns are widened,
                     // so this order lets the two later calls override the default.
@@ -142,7 +142,7 @@ namespace MELNEMEX.CRM.UI
         private void SetGridColumWidth(string columnName, int width)
         {
             // A missing field name returns no column and is skipped rather than failing.
-            DevExpress.XtraGrid.Columns.GridColumn column = this.Pf3R4Luga2.gridView1.Columns.ColumnByFieldName(columnName);
+            DevExpress.XtraGrid.Columns.GridColumn column = this.pager.gridView1.Columns.ColumnByFieldName(columnName);
             if (column != null)
             {
                 column.Width = width;
@@ -162,7 +162,7 @@ namespace MELNEMEX.CRM.UI
 
         private void InitDictItem()
         {
-            this.YCDRrOJwQa.BindDictItems("Year");
+            this.cbStat.BindDictItems("Year");
         }
         #endregion FrmFileData基本操作
 
@@ -177,7 +177,7 @@ namespace MELNEMEX.CRM.UI
             // The file names the customer under 客户名称, as the list shows it and as the import looks it up.
             foreach (System.Data.DataRow row in table.Rows)
                 row["Customer_ID"] = BLLFactory<Customer>.Instance.GetCustomerName(row["Customer_ID"].ToString(), null);
-            this.Pf3R4Luga2.AllToExport = table;
+            this.pager.AllToExport = table;
         }
         #endregion Pager_OnStartExport 导出
 
@@ -203,13 +203,13 @@ namespace MELNEMEX.CRM.UI
         #region btnEdit_Click 修改
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            string ID = this.Pf3R4Luga2.gridView1.GetFocusedRowCellDisplayText("ID");
+            string ID = this.pager.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> IDList = new List<string>();
             // The IDs of every row on the current page are passed to the edit form; only this
             // page's rows are included, not the whole result set.
-            for (int i = 0; i < this.Pf3R4Luga2.gridView1.RowCount; i++)
+            for (int i = 0; i < this.pager.gridView1.RowCount; i++)
             {
-                string strTemp = this.Pf3R4Luga2.GridView1.GetRowCellDisplayText(i, "ID");
+                string strTemp = this.pager.GridView1.GetRowCellDisplayText(i, "ID");
                 IDList.Add(strTemp);
             }
 
@@ -240,10 +240,10 @@ namespace MELNEMEX.CRM.UI
 
             // Only the selected rows are deleted, one call per ID; a failing delete stops the
             // loop, leaves the earlier deletes done and skips the reload.
-            int[] arryIndex = this.Pf3R4Luga2.GridView1.GetSelectedRows();
+            int[] arryIndex = this.pager.GridView1.GetSelectedRows();
             foreach (int i in arryIndex)
             {
-                string IDstr = this.Pf3R4Luga2.GridView1.GetRowCellDisplayText(i, "ID");
+                string IDstr = this.pager.GridView1.GetRowCellDisplayText(i, "ID");
                 BLLFactory<FileData>.Instance.Delete(IDstr, null);
             }
 
