@@ -245,7 +245,6 @@ namespace MELNEMEX.CRM.UI
                 throw new System.ArgumentException("客户ID无效，" + customerId);
             }
 
-            bool flag = false;
             bool converted = false;
             DateTime dateValue;
             DateTime minDate = DateTime.MinValue;
@@ -286,8 +285,7 @@ namespace MELNEMEX.CRM.UI
             info.Operator = LoginUserInfo.Name;
             info.Company_ID = LoginUserInfo.CompanyId;
 
-            flag = BLLFactory<Visit>.Instance.Insert(info);
-            return flag;
+            return BLLFactory<Visit>.Instance.Insert(info);
 
         }
 
