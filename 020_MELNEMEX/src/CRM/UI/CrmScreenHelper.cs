@@ -8,7 +8,7 @@ using DevExpress.XtraLayout;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// What the CRM screens' written layouts (the A.Crm.cs files) and their import handlers share.
+    /// What the CRM screens' written layouts and their import handlers share.
     /// </summary>
     internal static class CrmScreenHelper
     {

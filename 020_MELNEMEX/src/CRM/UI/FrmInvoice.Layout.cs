@@ -36,7 +36,7 @@ namespace MELNEMEX.CRM.UI
             public static string sqETalmUhH(string key) { return "#" + key; }
         }
 
-        // the constructor's and FormOnLoad's steps
+        // the constructor's steps
         /// <summary>The obfuscator's start-up call: nothing to do here.</summary>
         private static void lhjmrofnxnRvAebMeauW() { }
         /// <summary>The base constructor call, which C# has already made.</summary>
