@@ -24,7 +24,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 {
                     // Keep the loaded record so LoadAttachments and SaveForm work on the same
                     // patient as the fields shown.
-                    J7ESNet6vZ = info;
+                    patientInfo = info;
 
                     SetControlText2(comboBoxEdit18, GetPatientHospital(info));
                     SetControlText2(patientNameEdit, GetPatientName(info));
@@ -41,7 +41,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetDateEditValue(reviewDateEdit, GetDeadDate(info));
                     SetRadioGroupItem(maritalGroup, GetHeartStopToCpr(info));
                     SetRadioGroupItem(bloodTypeGroup, GetCprToRosc(info));
-                    SetSpinValue2(nmodLCmakN, GetReachTarget(info));
+                    SetSpinValue2(reachTargetSpin, GetReachTarget(info));
                     SetSpinValue2(spinEdit3, GetDureTime(info));
                     SetSpinValue2(diastolicSpinEdit, GetRewarmingTime(info));
                     SetControlText2(checkedComboBoxEdit1, GetCoolingMethod(info));
@@ -55,7 +55,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetRadioGroupItem(drinkingGroup, GetInsideStopReason(info));
                     SetControlText2(comboBoxEdit3, GetEcgStationary(info));
                     SetControlText2(comboBoxEdit4, GetVf(info));
-                    SetControlText2(Y6bdmTtymO, GetVt(info));
+                    SetControlText2(vtCombo, GetVt(info));
                     SetControlText2(comboBoxEdit5, GetPulseless(info));
                     SetControlText2(comboBoxEdit6, GetUnclear(info));
                     // The stored defibrillation count is an integer, but the spin editor takes a
@@ -86,7 +86,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetControlText2(comboBoxEdit13, GetMyoclonus(info));
                     SetControlText2(comboBoxEdit19, GetEpilepticus(info));
                     SetControlText2(followUpNoteEdit, GetEeg24(info));
-                    SetControlText2(V5Muss5hY2, GetEeg24Burst(info));
+                    SetControlText2(burstSuppressionCombo, GetEeg24Burst(info));
                     SetControlText2(channelComboBox, GetEeg24Isoelectric(info));
                     SetControlText2(allergyCombo, GetSomatosensory(info));
                     SetControlText2(comboBoxEdit10, GetPupillaryReflex(info));
@@ -101,9 +101,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             }
 
             // Runs even when no record was loaded, so the attachment control is always bound; with
-            // an empty ID it uses whatever J7ESNet6vZ already holds, such as the fresh instance
+            // an empty ID it uses whatever patientInfo already holds, such as the fresh instance
             // set by ClearScreen.
-            LoadAttachments(J7ESNet6vZ);
+            LoadAttachments(patientInfo);
             FocusControl(patientNameEdit);
         }
 
@@ -112,11 +112,11 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // The attachment GUID from the record decides which group of files the control shows,
             // and the current login name is recorded as the user.
-            SetAttachmentGuid(aRtuzDctYy, GetAttachGuid(info));
-            SetAttachmentUserId(aRtuzDctYy, GetUserName(Portal.GlobalControlInstance.LoginInfo));
+            SetAttachmentGuid(attachmentControl, GetAttachGuid(info));
+            SetAttachmentUserId(attachmentControl, GetUserName(Portal.GlobalControlInstance.LoginInfo));
             // Bind only after the GUID and user are set, so the listed files belong to this
             // record.
-            BindAttachmentData(aRtuzDctYy);
+            BindAttachmentData(attachmentControl);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -141,7 +141,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             // ID number.
             string attachmentName = (string)FormatText(StringResources.StringResources.rDSaDvQdkg(30616), Name, IdCard);
             // Ties the attachment to the current record's patient ID and the logged-in user.
-            InitAttachment(aRtuzDctYy, attachmentName, GetPatientId(J7ESNet6vZ), GetUserName(Portal.GlobalControlInstance.LoginInfo));
+            InitAttachment(attachmentControl, attachmentName, GetPatientId(patientInfo), GetUserName(Portal.GlobalControlInstance.LoginInfo));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // Replace the record before the base clear, so a later save or attachment load starts
             // from an empty record and not the one shown before.
-            J7ESNet6vZ = new HeartPatientInfo();
+            patientInfo = new HeartPatientInfo();
             base.ClearScreen();
         }
     }

@@ -37,7 +37,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 			SetDeadDate(info, GetDateEditValue(reviewDateEdit));
 			SetHeartStopToCpr(info, GetControlText2(maritalGroup));
 			SetCprToRosc(info, GetControlText2(bloodTypeGroup));
-			SetReachTarget(info, GetSpinValue(nmodLCmakN));
+			SetReachTarget(info, GetSpinValue(reachTargetSpin));
 			SetDureTime(info, GetSpinValue(spinEdit3));
 			SetRewarmingTime(info, GetSpinValue(diastolicSpinEdit));
 			SetCoolingMethod(info, GetControlText2(checkedComboBoxEdit1));
@@ -51,7 +51,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 			SetInsideStop(info, GetControlText2(consentGroup));
 			SetEcgStationary(info, GetControlText2(comboBoxEdit3));
 			SetVf(info, GetControlText2(comboBoxEdit4));
-			SetVt(info, GetControlText2(Y6bdmTtymO));
+			SetVt(info, GetControlText2(vtCombo));
 			SetPulseless(info, GetControlText2(comboBoxEdit5));
 			SetUnclear(info, GetControlText2(comboBoxEdit6));
 			// The text is parsed with a default of 0, so an empty or non-numeric entry is saved as
@@ -79,8 +79,8 @@ namespace MELNEMEX.HeartPatientMis.UI
 			SetNse72h(info, GetSpinValue(bmiSpin));
 			SetMyoclonus(info, GetControlText2(comboBoxEdit13));
 			SetEpilepticus(info, GetControlText2(comboBoxEdit19));
-			EnirBsndJcD9s5hDWiq(info, GetControlText2(followUpNoteEdit));
-			SetEeg24Burst(info, GetControlText2(V5Muss5hY2));
+			SetEeg24(info, GetControlText2(followUpNoteEdit));
+			SetEeg24Burst(info, GetControlText2(burstSuppressionCombo));
 			SetEeg24Isoelectric(info, GetControlText2(channelComboBox));
 			SetSomatosensory(info, GetControlText2(allergyCombo));
 			SetPupillaryReflex(info, GetControlText2(comboBoxEdit10));
@@ -95,7 +95,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 		public override bool SaveAddNew()
 		{
-			MELNEMEX.HeartPatientMis.Entity.HeartPatientInfo info = J7ESNet6vZ;
+			MELNEMEX.HeartPatientMis.Entity.HeartPatientInfo info = patientInfo;
 			FillPatientFromControls(info);
 			// The add time is set after the controls are copied, so no control can overwrite it.
 			// Only an insert sets it; an update keeps the stored value.

@@ -17,15 +17,15 @@ namespace MELNEMEX.HeartPatientMis.UI
     /// </summary>
     public partial class FrmEditHeartPatient
     {
-        private SpinEdit nmodLCmakN;
-        private ComboBoxEdit Y6bdmTtymO;
-        private ComboBoxEdit V5Muss5hY2;
+        private SpinEdit reachTargetSpin;
+        private ComboBoxEdit vtCombo;
+        private ComboBoxEdit burstSuppressionCombo;
 
         public FrmEditHeartPatient()
         {
             InitializeComponent();
             // The record that a new entry fills; DisplayData replaces it when an existing one is shown.
-            J7ESNet6vZ = new HeartPatientInfo();
+            patientInfo = new HeartPatientInfo();
             // A record that gets its name and number gets its attachment group too (SaveForm).
             this.patientNameEdit.Leave += new EventHandler(OnPatientFieldChanged);
             this.idNumberEdit.Leave += new EventHandler(OnPatientFieldModified);
@@ -57,7 +57,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.reviewDateEdit = new DateEdit();
             this.maritalGroup = new RadioGroup();
             this.bloodTypeGroup = new RadioGroup();
-            this.nmodLCmakN = new SpinEdit();
+            this.reachTargetSpin = new SpinEdit();
             this.spinEdit3 = new SpinEdit();
             this.diastolicSpinEdit = new SpinEdit();
             this.checkedComboBoxEdit1 = new CheckedComboBoxEdit();
@@ -71,7 +71,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.drinkingGroup = new RadioGroup();
             this.comboBoxEdit3 = new ComboBoxEdit();
             this.comboBoxEdit4 = new ComboBoxEdit();
-            this.Y6bdmTtymO = new ComboBoxEdit();
+            this.vtCombo = new ComboBoxEdit();
             this.comboBoxEdit5 = new ComboBoxEdit();
             this.comboBoxEdit6 = new ComboBoxEdit();
             this.durationSpinEdit = new SpinEdit();
@@ -98,7 +98,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.comboBoxEdit13 = new ComboBoxEdit();
             this.comboBoxEdit19 = new ComboBoxEdit();
             this.followUpNoteEdit = new MemoEdit();
-            this.V5Muss5hY2 = new ComboBoxEdit();
+            this.burstSuppressionCombo = new ComboBoxEdit();
             this.channelComboBox = new ComboBoxEdit();
             this.allergyCombo = new ComboBoxEdit();
             this.comboBoxEdit10 = new ComboBoxEdit();
@@ -109,7 +109,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.conclusionMemo = new MemoEdit();
             this.adherenceRadioGroup = new RadioGroup();
             this.attachmentNoteEdit = new MemoEdit();
-            this.aRtuzDctYy = new MELNEMEX.Attachment.UI.BizAttachment();
+            this.attachmentControl = new MELNEMEX.Attachment.UI.BizAttachment();
             this.SuspendLayout();
             this.basicInfoTab.Text = "基本信息";
             this.basicInfoTab.AutoScroll = true;
@@ -128,7 +128,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.basicInfoTab, this.reviewDateEdit, "死亡时间", 10, 216);
             AddField(this.basicInfoTab, this.maritalGroup, "心脏骤停至心肺复苏时间", 430, 216);
             AddField(this.basicInfoTab, this.bloodTypeGroup, "心肺复苏至自主循环恢复时间", 10, 250);
-            AddField(this.basicInfoTab, this.nmodLCmakN, "体温达到目标时间", 430, 250);
+            AddField(this.basicInfoTab, this.reachTargetSpin, "体温达到目标时间", 430, 250);
             AddField(this.basicInfoTab, this.spinEdit3, "低温持续时间", 10, 284);
             AddField(this.basicInfoTab, this.diastolicSpinEdit, "复温时间", 430, 284);
             AddField(this.basicInfoTab, this.checkedComboBoxEdit1, "控温方式", 10, 318);
@@ -144,7 +144,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.diagnosisTab, this.drinkingGroup, "院内骤停原因", 10, 46);
             AddField(this.diagnosisTab, this.comboBoxEdit3, "VF/VT/无脉性室速时病人心电图是否基本稳定", 430, 46);
             AddField(this.diagnosisTab, this.comboBoxEdit4, "室颤Vf", 10, 80);
-            AddField(this.diagnosisTab, this.Y6bdmTtymO, "室颤Vt", 430, 80);
+            AddField(this.diagnosisTab, this.vtCombo, "室颤Vt", 430, 80);
             AddField(this.diagnosisTab, this.comboBoxEdit5, "无脉性室速Pulseless", 10, 114);
             AddField(this.diagnosisTab, this.comboBoxEdit6, "VT/VF/Pulseless有无转变不清", 430, 114);
             AddField(this.diagnosisTab, this.durationSpinEdit, "除颤次数", 10, 148);
@@ -173,7 +173,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.attachmentTab, this.comboBoxEdit13, "肌阵挛", 430, 80);
             AddField(this.attachmentTab, this.comboBoxEdit19, "癫痫状态", 10, 114);
             AddField(this.attachmentTab, this.followUpNoteEdit, "脑电图（心脏骤停后24h）", 430, 114);
-            AddField(this.attachmentTab, this.V5Muss5hY2, "爆发抑制", 10, 148);
+            AddField(this.attachmentTab, this.burstSuppressionCombo, "爆发抑制", 10, 148);
             AddField(this.attachmentTab, this.channelComboBox, "等电位", 430, 148);
             AddField(this.attachmentTab, this.allergyCombo, "体感诱发电位（心脏骤停后24h）", 10, 182);
             AddField(this.attachmentTab, this.comboBoxEdit10, "双侧瞳孔对光反射消失", 430, 182);
@@ -184,9 +184,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.attachmentTab, this.conclusionMemo, "脑电图（心脏骤停后72h）", 10, 284);
             AddField(this.attachmentTab, this.adherenceRadioGroup, "神经功能预后评估（心肺骤停后6个月）", 430, 284);
             AddField(this.attachmentTab, this.attachmentNoteEdit, "备注", 10, 318);
-            this.aRtuzDctYy.Location = new System.Drawing.Point(10, 352);
-            this.aRtuzDctYy.Size = new System.Drawing.Size(820, 160);
-            this.attachmentTab.Controls.Add(this.aRtuzDctYy);
+            this.attachmentControl.Location = new System.Drawing.Point(10, 352);
+            this.attachmentControl.Size = new System.Drawing.Size(820, 160);
+            this.attachmentTab.Controls.Add(this.attachmentControl);
             // The pages fill the form above the base form's button row.
             this.mainTabControl.Bounds = new System.Drawing.Rectangle(0, 0, 860, 515);
             this.mainTabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -368,7 +368,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         }
 
         /// <summary>The 24-hour EEG, read from its memo beside the burst and isoelectric fields.</summary>
-        internal static void EnirBsndJcD9s5hDWiq(object entity, string value)
+        internal static void SetEeg24(object entity, string value)
         {
             ((HeartPatientInfo)entity).Eeg24 = value;
         }

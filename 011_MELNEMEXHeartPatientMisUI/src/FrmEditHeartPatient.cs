@@ -11,7 +11,7 @@ namespace MELNEMEX.HeartPatientMis.UI
     public partial class FrmEditHeartPatient : BaseEditForm
     {
         #region 局部变量
-        private HeartPatientInfo J7ESNet6vZ = null;
+        private HeartPatientInfo patientInfo = null;
         #endregion
 
         private System.ComponentModel.IContainer components;
@@ -204,7 +204,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private LayoutControlGroup attachmentGroup;
         private MemoEdit attachmentNoteEdit;
         private LayoutControlItem attachmentNoteItem;
-        private MELNEMEX.Attachment.UI.BizAttachment aRtuzDctYy;
+        private MELNEMEX.Attachment.UI.BizAttachment attachmentControl;
         private LayoutControlItem attachmentItem;
 
         /// <summary>

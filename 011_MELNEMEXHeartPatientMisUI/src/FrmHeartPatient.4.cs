@@ -34,7 +34,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 			SetPatientAge(info, ParseStringToDecimal(GetDataRowValue(row, StringResources.rDSaDvQdkg(62202)).ToString(), new decimal(0)));
 			SetPatientIdNumber(info, GetDataRowValue(row, StringResources.rDSaDvQdkg(62210)).ToString());
 			SetPatientIdentityCard(info, GetDataRowValue(row, StringResources.rDSaDvQdkg(62222)).ToString());
-			i6hpSeWEhaTomlycneB(info, GetDataRowValue(row, StringResources.rDSaDvQdkg(62236)).ToString());
+			SetPatientAddress(info, GetDataRowValue(row, StringResources.rDSaDvQdkg(62236)).ToString());
 			SetPatientTelephone(info, GetDataRowValue(row, StringResources.rDSaDvQdkg(62248)).ToString());
 
 			// tempDate and parsed are reused by every date column. Each TryParse overwrites both

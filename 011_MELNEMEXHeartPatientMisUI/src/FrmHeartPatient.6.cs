@@ -26,69 +26,69 @@ namespace MELNEMEX.HeartPatientMis.UI
         /// </summary>
         private void InitializeSearchColumns(object sender, EventArgs e)
         {
-            // The dialog is built once and kept in Gw8kFiblaa, so the field setup and the handler
+            // The dialog is built once and kept in advanceSearchForm, so the field setup and the handler
             // hookup below run only on the first open; later opens reuse the same dialog with
             // whatever criteria it still holds.
-            if (Gw8kFiblaa == null)
+            if (advanceSearchForm == null)
             {
-                Gw8kFiblaa = new FrmAdvanceSearch();
+                advanceSearchForm = new FrmAdvanceSearch();
                 // The field type table and column aliases are taken from the HeartPatient business
                 // object, so the dialog's field types and captions follow that entity rather than
                 // this form.
-                SetFieldTypeTable(Gw8kFiblaa, GetFieldTypeList2(BLLFactory<HeartPatient>.Instance));
-                Gw8kFiblaa.ColumnNameAlias = BLLFactory<HeartPatient>.Instance.GetColumnNameAlias();
+                SetFieldTypeTable(advanceSearchForm, GetFieldTypeList2(BLLFactory<HeartPatient>.Instance));
+                advanceSearchForm.ColumnNameAlias = BLLFactory<HeartPatient>.Instance.GetColumnNameAlias();
                 // This comma-separated list uses the database column names, and every key passed
                 // to AddColumnListItem below is one of them.
-                SetDisplayColumns2(Gw8kFiblaa, "PK_ID,CARD_NO,OPERATION_NAME,PATIENT_NAME,SEX,NATION,AGE_YEAR,AGE_MONTH,AGE_DAY,THERAPIST,NURSE,OPERATION_CODE,OPERATION_DATE,PHONE,ADDRESS,CONTACT_NAME,CONTACT_PHONE,CONTACT_ADDRESS,HEIGHT,WEIGHT,CHEST,ANAESTHESIA_METHOD,CONTRAST_AGENTS,APPROACH,DOCTOR_IN_CHARGE,ASSISTANT,OPERATING_ROOM_NURSE,OPERATING_ROOM,ANAESTHESIA_DOCTOR,CIRCULATORY_NURSE,EXTERNAL_DIAMETER_GUIDING,EXTERNAL_DIAMETER_TRACEABLE,OPERATION_TIME_S,OPERATION_TIME_E,CONTRAST_AGENTS_AVERAGE,INTRA_OPERATIVE_COMPLICATION,ACCIDENT_CODE,ACCIDENT_TREATMENT,CAUSE_OF_DEATH,DIFFICULT_OPERATION,EVIDENCE_OF_HIGH_RISK,BLOOD_LOSSML,MAJOR_HEART_EVENTS,ASA_CLASS_PHYSICAL_STATE,HEART_RHYTHM,ECG_ST,HEART_WALL,ECG_PQ,BLOOD_PRESSURE,HEARTRATE,ECG_OTHER,AORTIC_FLOW,USG,EF,DIAGNOSIS_LVBC,DIAGNOSIS_LD,DIAGNOSIS_NIORM,DIAGNOSIS_MI,DIAGNOSIS_DX,DIAGNOSIS_NSTEACS,DIAGNOSIS_OREV,DIAGNOSIS_MD,DIAGNOSIS_OTHER1,DIAGNOSIS_OTHER2,RIGI_CORO_DISE,OPERATION_TYPE,LAST_UPDATER,LAST_UPDATE_DATE");
+                SetDisplayColumns2(advanceSearchForm, "PK_ID,CARD_NO,OPERATION_NAME,PATIENT_NAME,SEX,NATION,AGE_YEAR,AGE_MONTH,AGE_DAY,THERAPIST,NURSE,OPERATION_CODE,OPERATION_DATE,PHONE,ADDRESS,CONTACT_NAME,CONTACT_PHONE,CONTACT_ADDRESS,HEIGHT,WEIGHT,CHEST,ANAESTHESIA_METHOD,CONTRAST_AGENTS,APPROACH,DOCTOR_IN_CHARGE,ASSISTANT,OPERATING_ROOM_NURSE,OPERATING_ROOM,ANAESTHESIA_DOCTOR,CIRCULATORY_NURSE,EXTERNAL_DIAMETER_GUIDING,EXTERNAL_DIAMETER_TRACEABLE,OPERATION_TIME_S,OPERATION_TIME_E,CONTRAST_AGENTS_AVERAGE,INTRA_OPERATIVE_COMPLICATION,ACCIDENT_CODE,ACCIDENT_TREATMENT,CAUSE_OF_DEATH,DIFFICULT_OPERATION,EVIDENCE_OF_HIGH_RISK,BLOOD_LOSSML,MAJOR_HEART_EVENTS,ASA_CLASS_PHYSICAL_STATE,HEART_RHYTHM,ECG_ST,HEART_WALL,ECG_PQ,BLOOD_PRESSURE,HEARTRATE,ECG_OTHER,AORTIC_FLOW,USG,EF,DIAGNOSIS_LVBC,DIAGNOSIS_LD,DIAGNOSIS_NIORM,DIAGNOSIS_MI,DIAGNOSIS_DX,DIAGNOSIS_NSTEACS,DIAGNOSIS_OREV,DIAGNOSIS_MD,DIAGNOSIS_OTHER1,DIAGNOSIS_OTHER2,RIGI_CORO_DISE,OPERATION_TYPE,LAST_UPDATER,LAST_UPDATE_DATE");
 
                 // Each entry supplies a column, then either a fixed caption or the result of
                 // GetDictData for the same key, then a flag. The flag is true only for SEX and
                 // NATION, the two columns whose second argument comes from GetDictData and which
                 // are set apart from the rest.
-                Gw8kFiblaa.AddColumnListItem("PATIENT_NAME", "病人姓名", false);
+                advanceSearchForm.AddColumnListItem("PATIENT_NAME", "病人姓名", false);
                 // PK_ID, CARD_NO, OPERATION_NAME, HEART_RHYTHM, ECG_ST, HEART_WALL and ECG_PQ also
                 // take their second argument from GetDictData, but with the flag false.
-                Gw8kFiblaa.AddColumnListItem("PK_ID", Portal.GlobalControlInstance.GetDictData("PK_ID"), false);
-                Gw8kFiblaa.AddColumnListItem("CARD_NO", Portal.GlobalControlInstance.GetDictData("CARD_NO"), false);
-                Gw8kFiblaa.AddColumnListItem("OPERATION_NAME", Portal.GlobalControlInstance.GetDictData("OPERATION_NAME"), false);
-                Gw8kFiblaa.AddColumnListItem("SEX", Portal.GlobalControlInstance.GetDictData("SEX"), true);
-                Gw8kFiblaa.AddColumnListItem("NATION", Portal.GlobalControlInstance.GetDictData("NATION"), true);
-                Gw8kFiblaa.AddColumnListItem("BLOOD_LOSSML", "失血量(ml)", false);
-                Gw8kFiblaa.AddColumnListItem("MAJOR_HEART_EVENTS", "主要心脏事件", false);
-                Gw8kFiblaa.AddColumnListItem("ASA_CLASS_PHYSICAL_STATE", "ASA 分级·身体状态", false);
-                Gw8kFiblaa.AddColumnListItem("HEART_RHYTHM", Portal.GlobalControlInstance.GetDictData("HEART_RHYTHM"), false);
-                Gw8kFiblaa.AddColumnListItem("ECG_ST", Portal.GlobalControlInstance.GetDictData("ECG_ST"), false);
-                Gw8kFiblaa.AddColumnListItem("HEART_WALL", Portal.GlobalControlInstance.GetDictData("HEART_WALL"), false);
-                Gw8kFiblaa.AddColumnListItem("ECG_PQ", Portal.GlobalControlInstance.GetDictData("ECG_PQ"), false);
-                Gw8kFiblaa.AddColumnListItem("BLOOD_PRESSURE", "血压", false);
-                Gw8kFiblaa.AddColumnListItem("HEARTRATE", "心率", false);
-                Gw8kFiblaa.AddColumnListItem("ECG_OTHER", "心电图、其他", false);
-                Gw8kFiblaa.AddColumnListItem("AORTIC_FLOW", "主动脉(ml/m²)", false);
-                Gw8kFiblaa.AddColumnListItem("USG", "美其功", false);
-                Gw8kFiblaa.AddColumnListItem("EF", "左心室EF", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_LVBC", "诊断(狭窄同比)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_LD", "诊断(左优位)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_NIORM", "诊断(正常)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_MI", "诊断(心肌梗死)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_DX", "诊断(DDX)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_NSTEACS", "诊断(NSTEACS)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_OREV", "诊断(OREV)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_MD", "诊断(MD)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_OTHER1", "诊断(其他1)", false);
-                Gw8kFiblaa.AddColumnListItem("DIAGNOSIS_OTHER2", "诊断(其他2)", false);
-                Gw8kFiblaa.AddColumnListItem("RIGI_CORO_DISE", "有无冠心病", false);
+                advanceSearchForm.AddColumnListItem("PK_ID", Portal.GlobalControlInstance.GetDictData("PK_ID"), false);
+                advanceSearchForm.AddColumnListItem("CARD_NO", Portal.GlobalControlInstance.GetDictData("CARD_NO"), false);
+                advanceSearchForm.AddColumnListItem("OPERATION_NAME", Portal.GlobalControlInstance.GetDictData("OPERATION_NAME"), false);
+                advanceSearchForm.AddColumnListItem("SEX", Portal.GlobalControlInstance.GetDictData("SEX"), true);
+                advanceSearchForm.AddColumnListItem("NATION", Portal.GlobalControlInstance.GetDictData("NATION"), true);
+                advanceSearchForm.AddColumnListItem("BLOOD_LOSSML", "失血量(ml)", false);
+                advanceSearchForm.AddColumnListItem("MAJOR_HEART_EVENTS", "主要心脏事件", false);
+                advanceSearchForm.AddColumnListItem("ASA_CLASS_PHYSICAL_STATE", "ASA 分级·身体状态", false);
+                advanceSearchForm.AddColumnListItem("HEART_RHYTHM", Portal.GlobalControlInstance.GetDictData("HEART_RHYTHM"), false);
+                advanceSearchForm.AddColumnListItem("ECG_ST", Portal.GlobalControlInstance.GetDictData("ECG_ST"), false);
+                advanceSearchForm.AddColumnListItem("HEART_WALL", Portal.GlobalControlInstance.GetDictData("HEART_WALL"), false);
+                advanceSearchForm.AddColumnListItem("ECG_PQ", Portal.GlobalControlInstance.GetDictData("ECG_PQ"), false);
+                advanceSearchForm.AddColumnListItem("BLOOD_PRESSURE", "血压", false);
+                advanceSearchForm.AddColumnListItem("HEARTRATE", "心率", false);
+                advanceSearchForm.AddColumnListItem("ECG_OTHER", "心电图、其他", false);
+                advanceSearchForm.AddColumnListItem("AORTIC_FLOW", "主动脉(ml/m²)", false);
+                advanceSearchForm.AddColumnListItem("USG", "美其功", false);
+                advanceSearchForm.AddColumnListItem("EF", "左心室EF", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_LVBC", "诊断(狭窄同比)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_LD", "诊断(左优位)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_NIORM", "诊断(正常)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_MI", "诊断(心肌梗死)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_DX", "诊断(DDX)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_NSTEACS", "诊断(NSTEACS)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_OREV", "诊断(OREV)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_MD", "诊断(MD)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_OTHER1", "诊断(其他1)", false);
+                advanceSearchForm.AddColumnListItem("DIAGNOSIS_OTHER2", "诊断(其他2)", false);
+                advanceSearchForm.AddColumnListItem("RIGI_CORO_DISE", "有无冠心病", false);
                 // OPERATION_NAME is added a second time here, now with a fixed caption instead of
                 // dictionary data, so the dialog receives two entries under one key and which one
                 // counts depends on how AddColumnListItem treats a repeated key.
-                Gw8kFiblaa.AddColumnListItem("OPERATION_NAME", "手术名称", false);
+                advanceSearchForm.AddColumnListItem("OPERATION_NAME", "手术名称", false);
 
                 // The handler is attached inside the null check, so it is added only once; moving
                 // this line outside the check would add one more subscription on every open and
                 // reload the list several times per change.
-                AddConditionChanged(Gw8kFiblaa, new FrmAdvanceSearch.ConditionChangedEventHandler(OnConditionChanged));
+                AddConditionChanged(advanceSearchForm, new FrmAdvanceSearch.ConditionChangedEventHandler(OnConditionChanged));
             }
             // Runs on every call, whether the dialog was just built or reused.
-            ShowFormDialog(Gw8kFiblaa);
+            ShowFormDialog(advanceSearchForm);
         }
         #endregion
 

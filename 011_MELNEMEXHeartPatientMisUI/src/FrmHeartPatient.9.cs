@@ -99,7 +99,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         }
 
         /// <summary>The address, read between the identity card and the telephone of an imported row.</summary>
-        internal static void i6hpSeWEhaTomlycneB(object entity, string value)
+        internal static void SetPatientAddress(object entity, string value)
         {
             ((HeartPatientInfo)entity).Address = value;
         }

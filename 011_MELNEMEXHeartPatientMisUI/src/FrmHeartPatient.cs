@@ -47,7 +47,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 		/// </summary>
 		private MELNEMEX.Framework.Commons.SearchCondition searchCondition;
 		private string treeConditionSql;
-		private FrmAdvanceSearch Gw8kFiblaa;
+		private FrmAdvanceSearch advanceSearchForm;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
