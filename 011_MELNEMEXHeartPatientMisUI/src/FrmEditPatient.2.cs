@@ -44,7 +44,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             item.LeaveSpecimens = DoctorComboBox.Text;
             item.OuterFilm = Gender.Text;
             item.PreMRI = Education.Text;
-            item.PreCT = G4CCOBY9Ey.Text;
+            item.PreCT = PreCtEdit.Text;
             item.PrePicture = BloodType.Text;
             item.MidPathology = EducationComboBox.Text;
             item.AfterCTMRI = Department.Text;
@@ -53,7 +53,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             item.LeavePicture = DepartmentComboBox.Text;
             item.Endocrine = CarrierComboBox.Text;
             item.Professor = ChestPainType.Text;
-            item.Address = hxtef26k3.Text;
+            item.Address = ResidenceEdit.Text;
             item.Telephone = EmergencyContactEdit.Text;
             item.FilmPath = Allergies.Text;
             item.HasReferral = ConsentCheckBox.Checked ? "是" : "否";

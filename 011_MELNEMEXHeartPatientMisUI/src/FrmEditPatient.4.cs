@@ -38,7 +38,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private ComboBoxEdit DoctorComboBox;
         private TextEdit Gender;
         private TextEdit Education;
-        private TextEdit G4CCOBY9Ey;
+        private TextEdit PreCtEdit;
         private TextEdit BloodType;
         private ComboBoxEdit EducationComboBox;
         private TextEdit Department;
@@ -47,7 +47,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private ComboBoxEdit DepartmentComboBox;
         private ComboBoxEdit CarrierComboBox;
         private ComboBoxEdit ChestPainType;
-        private TextEdit hxtef26k3;
+        private TextEdit ResidenceEdit;
         private TextEdit EmergencyContactEdit;
         private TextEdit Allergies;
         private CheckEdit ConsentCheckBox;
@@ -92,7 +92,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.DoctorComboBox = new ComboBoxEdit();
             this.Gender = new TextEdit();
             this.Education = new TextEdit();
-            this.G4CCOBY9Ey = new TextEdit();
+            this.PreCtEdit = new TextEdit();
             this.BloodType = new TextEdit();
             this.EducationComboBox = new ComboBoxEdit();
             this.Department = new TextEdit();
@@ -101,7 +101,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             this.DepartmentComboBox = new ComboBoxEdit();
             this.CarrierComboBox = new ComboBoxEdit();
             this.ChestPainType = new ComboBoxEdit();
-            this.hxtef26k3 = new TextEdit();
+            this.ResidenceEdit = new TextEdit();
             this.EmergencyContactEdit = new TextEdit();
             this.Allergies = new TextEdit();
             this.ConsentCheckBox = new CheckEdit();
@@ -142,7 +142,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.editorPanel, this.DoctorComboBox, "是否保留标本", 430, 268);
             AddField(this.editorPanel, this.Gender, "外院影像资料", 10, 300);
             AddField(this.editorPanel, this.Education, "术前MRI资料", 430, 300);
-            AddField(this.editorPanel, this.G4CCOBY9Ey, "术前CT资料", 10, 332);
+            AddField(this.editorPanel, this.PreCtEdit, "术前CT资料", 10, 332);
             AddField(this.editorPanel, this.BloodType, "术前其他影像", 430, 332);
             AddField(this.editorPanel, this.EducationComboBox, "术中病理资料", 10, 364);
             AddField(this.editorPanel, this.Department, "术后随访MRI资料", 430, 364);
@@ -151,7 +151,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddField(this.editorPanel, this.DepartmentComboBox, "出院影像记录", 10, 428);
             AddField(this.editorPanel, this.CarrierComboBox, "主管单位", 430, 428);
             AddField(this.editorPanel, this.ChestPainType, "主管医师", 10, 460);
-            AddField(this.editorPanel, this.hxtef26k3, "住址", 430, 460);
+            AddField(this.editorPanel, this.ResidenceEdit, "住址", 430, 460);
             AddField(this.editorPanel, this.EmergencyContactEdit, "联系电话", 10, 492);
             AddField(this.editorPanel, this.Allergies, "影像地址", 430, 492);
             this.ConsentCheckBox.Text = "有无转诊信";

@@ -112,7 +112,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				Education.Text = item.PreMRI;
 
-				G4CCOBY9Ey.Text = item.PreCT;
+				PreCtEdit.Text = item.PreCT;
 
 				BloodType.Text = item.PrePicture;
 
@@ -130,7 +130,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 				ChestPainType.Text = item.Professor;
 
-				hxtef26k3.Text = item.Address;
+				ResidenceEdit.Text = item.Address;
 
 				EmergencyContactEdit.Text = item.Telephone;
 

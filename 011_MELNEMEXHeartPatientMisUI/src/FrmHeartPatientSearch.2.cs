@@ -28,9 +28,9 @@ namespace  MELNEMEX.HeartPatientMis.UI
 				// to handle, so only filled fields are meant to narrow the result.
 				sc = new SearchCondition();
 				sc.AddCondition(StringResources.rDSaDvQdkg(17576), AdmissionTypeCombo.Text.Trim(), SqlOperator.Like);
-				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17586), horylTQL52, PatientCodeTo);
+				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17586), PatientCodeFrom, PatientCodeTo);
 				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17596), VisitDateFrom, VisitDateTo);
-				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17624), null, Grafle2BxS);
+				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17624), null, CutoffDate);
 				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17646), DischargeDateFrom, DischargeDateTo);
 				AddDateSearchCondition(sc, StringResources.rDSaDvQdkg(17674), FollowUpFrom, FollowUpTo);
 				// Unlike the other combos, the ward and status text is passed without Trim, so
@@ -46,13 +46,13 @@ namespace  MELNEMEX.HeartPatientMis.UI
 				sc.AddCondition(StringResources.rDSaDvQdkg(17902), DrinkingCombo.Text.Trim(), SqlOperator.Like);
 				sc.AddCondition(StringResources.rDSaDvQdkg(17910), SmokingCombo.Text.Trim(), SqlOperator.Like);
 				sc.AddCondition(StringResources.rDSaDvQdkg(17932), BloodTypeCombo.Text.Trim(), SqlOperator.Like);
-				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17950), cmly4uJafV, NameTo);
+				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17950), NameFrom, NameTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(17992), PhoneFrom, PhoneTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18026), CardNoFrom, CardNoTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18038), AddressFrom, AddressTo);
 				sc.AddCondition(StringResources.rDSaDvQdkg(18054), HeartDiseaseCombo.Text.Trim(), SqlOperator.Like);
 				sc.AddCondition(StringResources.rDSaDvQdkg(18068), NyhaClassCombo.Text.Trim(), SqlOperator.Like);
-				sc.AddCondition(StringResources.rDSaDvQdkg(18078), yODfiry7BC.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition(StringResources.rDSaDvQdkg(18078), CategoryCombo.Text.Trim(), SqlOperator.Like);
 				// Age, weight and height go through the range helper, while the other numeric
 				// pairs use AddNumericSearchCondition.
 				AddNumericRangeSearchCondition(sc, StringResources.rDSaDvQdkg(18106), AgeFrom, AgeTo);
@@ -61,7 +61,7 @@ namespace  MELNEMEX.HeartPatientMis.UI
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18202), PressureFrom, PressureTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18216), PulseFrom, PulseTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18232), BmiFrom, BmiTo);
-				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18248), oPoympRBTH, ScoreTo);
+				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18248), ScoreFrom, ScoreTo);
 				AddNumericSearchCondition(sc, StringResources.rDSaDvQdkg(18264), LevelFrom, LevelTo);
 				sc.AddCondition(StringResources.rDSaDvQdkg(18280), InsuranceCombo.Text.Trim(), SqlOperator.Like);
 				sc.AddCondition(StringResources.rDSaDvQdkg(18302), DiagnosisCombo.Text.Trim(), SqlOperator.Like);

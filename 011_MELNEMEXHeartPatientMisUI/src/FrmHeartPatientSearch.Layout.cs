@@ -34,12 +34,12 @@ namespace MELNEMEX.HeartPatientMis.UI
 
         private ComboBoxEdit AdmissionTypeCombo, WardCombo, StatusCombo, EducationCombo, MaritalStatusCombo, GenderCombo,
             TreatmentCombo, OccupationCombo, ExerciseCombo, DrinkingCombo, SmokingCombo, BloodTypeCombo, HeartDiseaseCombo,
-            NyhaClassCombo, yODfiry7BC, InsuranceCombo, DiagnosisCombo, ResultCombo, OutcomeCombo, ProvinceCombo, CityCombo,
+            NyhaClassCombo, CategoryCombo, InsuranceCombo, DiagnosisCombo, ResultCombo, OutcomeCombo, ProvinceCombo, CityCombo,
             DistrictCombo, DepartmentCombo, FollowUpCombo;
-        private TextEdit horylTQL52, PatientCodeTo, cmly4uJafV, NameTo, PhoneFrom, PhoneTo, CardNoFrom, CardNoTo, AddressFrom,
+        private TextEdit PatientCodeFrom, PatientCodeTo, NameFrom, NameTo, PhoneFrom, PhoneTo, CardNoFrom, CardNoTo, AddressFrom,
             AddressTo, AgeFrom, AgeTo, WeightFrom, WeightTo, HeightFrom, HeightTo, PressureFrom, PressureTo, PulseFrom, PulseTo,
-            BmiFrom, BmiTo, oPoympRBTH, ScoreTo, LevelFrom, LevelTo;
-        private DateEdit VisitDateFrom, VisitDateTo, DischargeDateFrom, DischargeDateTo, FollowUpFrom, FollowUpTo, Grafle2BxS;
+            BmiFrom, BmiTo, ScoreFrom, ScoreTo, LevelFrom, LevelTo;
+        private DateEdit VisitDateFrom, VisitDateTo, DischargeDateFrom, DischargeDateTo, FollowUpFrom, FollowUpTo, CutoffDate;
 
         /// <summary>
         /// Lays out the screen, fills the dictionary combos and joins the pager's commands (page, refresh, add, edit, delete,
@@ -96,7 +96,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddComboField("吸烟", SmokingCombo = new ComboBoxEdit());
             AddComboField("心脏病", HeartDiseaseCombo = new ComboBoxEdit());
             AddComboField("NYHA分级", NyhaClassCombo = new ComboBoxEdit());
-            AddComboField("分类", yODfiry7BC = new ComboBoxEdit());
+            AddComboField("分类", CategoryCombo = new ComboBoxEdit());
             AddComboField("治疗方式", TreatmentCombo = new ComboBoxEdit());
             AddComboField("诊断", DiagnosisCombo = new ComboBoxEdit());
             AddComboField("结果", ResultCombo = new ComboBoxEdit());
@@ -107,8 +107,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddComboField("省份", ProvinceCombo = new ComboBoxEdit());
             AddComboField("城市", CityCombo = new ComboBoxEdit());
             AddComboField("区县", DistrictCombo = new ComboBoxEdit());
-            AddRangeField("编号", horylTQL52 = new TextEdit(), PatientCodeTo = new TextEdit());
-            AddRangeField("姓名", cmly4uJafV = new TextEdit(), NameTo = new TextEdit());
+            AddRangeField("编号", PatientCodeFrom = new TextEdit(), PatientCodeTo = new TextEdit());
+            AddRangeField("姓名", NameFrom = new TextEdit(), NameTo = new TextEdit());
             AddRangeField("电话", PhoneFrom = new TextEdit(), PhoneTo = new TextEdit());
             AddRangeField("卡号", CardNoFrom = new TextEdit(), CardNoTo = new TextEdit());
             AddRangeField("地址", AddressFrom = new TextEdit(), AddressTo = new TextEdit());
@@ -118,12 +118,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             AddRangeField("血压", PressureFrom = new TextEdit(), PressureTo = new TextEdit());
             AddRangeField("脉搏", PulseFrom = new TextEdit(), PulseTo = new TextEdit());
             AddRangeField("BMI", BmiFrom = new TextEdit(), BmiTo = new TextEdit());
-            AddRangeField("评分", oPoympRBTH = new TextEdit(), ScoreTo = new TextEdit());
+            AddRangeField("评分", ScoreFrom = new TextEdit(), ScoreTo = new TextEdit());
             AddRangeField("等级", LevelFrom = new TextEdit(), LevelTo = new TextEdit());
             AddRangeField("就诊日期", VisitDateFrom = new DateEdit(), VisitDateTo = new DateEdit());
             AddRangeField("出院日期", DischargeDateFrom = new DateEdit(), DischargeDateTo = new DateEdit());
             AddRangeField("随访日期", FollowUpFrom = new DateEdit(), FollowUpTo = new DateEdit());
-            AddRangeField("截止日期", Grafle2BxS = new DateEdit());
+            AddRangeField("截止日期", CutoffDate = new DateEdit());
 
             this.searchButton = AddButton("查询", new EventHandler(btn_Search_Click));
             this.refreshButton = AddButton("刷新", new EventHandler(OnRefreshClick));

@@ -129,7 +129,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             try
             {
                 // A null or empty statistics table shows a tip and writes no file.
-                if (eDbadB2J8h == null || eDbadB2J8h.Rows.Count == 0)
+                if (reportTable == null || reportTable.Rows.Count == 0)
                 {
                     ShowTips("没有需要导出的数据！");
                     return;
@@ -162,7 +162,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 range.RowHeight = 15;
 
                 cell = range[0, 0];
-                string text = "总记录数：" + eDbadB2J8h.Rows.Count;
+                string text = "总记录数：" + reportTable.Rows.Count;
                 cell.PutValue(text);
 
                 Aspose.Cells.Style StyleBold = CreateBorderedStyle(workbook, true);
@@ -196,7 +196,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 cell.SetStyle(StyleBold);
 
                 startRowNo = startRowNo + 2;
-                for (int i = 0; i < eDbadB2J8h.Rows.Count; i++)
+                for (int i = 0; i < reportTable.Rows.Count; i++)
                 {
                     // Column 0 holds a 1-based sequence number; the table's columns follow from
                     // column 1, one cell per DataColumn in order.
@@ -204,9 +204,9 @@ namespace MELNEMEX.HeartPatientMis.UI
                     cell.PutValue(i + 1);
                     cell.SetStyle(style);
                     colno = 1;
-                    for (int j = 0; j < eDbadB2J8h.Columns.Count; j++)
+                    for (int j = 0; j < reportTable.Columns.Count; j++)
                     {
-                        DataRow dr = eDbadB2J8h.Rows[i];
+                        DataRow dr = reportTable.Rows[i];
                         cell = sheet.Cells[startRowNo, colno];
                         cell.PutValue(dr[j]);
                         cell.SetStyle(style);

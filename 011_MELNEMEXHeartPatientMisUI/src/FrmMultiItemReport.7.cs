@@ -85,7 +85,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 MessageUtil.ShowError(ex.Message);
                 return;
             }
-            eDbadB2J8h = table;
+            reportTable = table;
             reportGrid.DataSource = table;
             PrimaryChart.Series.Clear();
             SecondaryChart.Series.Clear();

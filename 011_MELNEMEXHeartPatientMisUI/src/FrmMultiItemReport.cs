@@ -34,6 +34,6 @@ namespace MELNEMEX.HeartPatientMis.UI
 		/// <summary>
 		/// Stays null until a table is assigned, so any code reading it must handle the null case.
 		/// </summary>
-		private DataTable eDbadB2J8h = null;
+		private DataTable reportTable = null;
 	}
 }
