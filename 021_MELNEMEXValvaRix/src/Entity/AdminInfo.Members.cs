@@ -5,7 +5,7 @@ namespace MELNEMEX.ValvaRix.Entity
         /// <summary>
         /// Called last by the constructor, once every field has its default; the account needs nothing more.
         /// </summary>
-        private static void eGWlvnqxSnpyoOu9dbW(AdminInfo info)
+        private static void OnCreated(AdminInfo info)
         {
         }
     }

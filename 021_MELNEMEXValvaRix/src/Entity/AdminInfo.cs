@@ -194,7 +194,7 @@ namespace MELNEMEX.ValvaRix.Entity
             lastUpdated = DateTime.Now;
             // This call runs last, after every field has its default, so it receives a fully
             // initialised object.
-            eGWlvnqxSnpyoOu9dbW(this);
+            OnCreated(this);
         }
     }
 }

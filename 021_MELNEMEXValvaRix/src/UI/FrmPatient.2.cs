@@ -23,7 +23,7 @@ namespace MELNEMEX.ValvaRix.UI
             // Set before the designer-generated setup runs; OnFormLoad later replaces it with the
             // value read from configuration.
             this.isBindingSuspended = true;
-			NewYpRusFQ();
+			InitializeComponent();
             this.appConfig= new AppConfig();
 
             string skinFile = ConfigurationManager.AppSettings[StringTable.Strings.Fg2QNpJNL4(5700)];
@@ -93,7 +93,7 @@ namespace MELNEMEX.ValvaRix.UI
                     // Any failure reading these settings, including a missing key or an unparsable
                     // boolean, is swallowed, so the form still loads with the title unchanged.
                     isBindingSuspended = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
-                    RcHtGN7qk6(isBindingSuspended);
+                    SetBriefColumnsChecked(isBindingSuspended);
                 }
                 catch
                 {

@@ -53,7 +53,7 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
       public void BindData()
         {
-            aLMt7vQuET_AddAlias();
+            AddIdColumnAlias();
             if (!isBindingSuspended)
             {
                 // When binding is suspended the brief column set is shown; otherwise the full set.
@@ -81,7 +81,7 @@ namespace MELNEMEX.ValvaRix.UI
             gridPager.DataSource = new SortableBindingList<PatientCaseInfo>(tumors);
         }
 
-      private void aLMt7vQuET_AddAlias()
+      private void AddIdColumnAlias()
       {
           gridPager.AddColumnAlias(PatientCaseInfo.FieldID, "ID");
       }

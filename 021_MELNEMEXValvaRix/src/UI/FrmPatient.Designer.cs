@@ -32,9 +32,9 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.ToolStripButton passwordToolButton;
 
         /// <summary>
-        /// 初始化控件 (the form's InitializeComponent)
+        /// 初始化控件
         /// </summary>
-        private void NewYpRusFQ()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.gridPager = new MELNEMEX.Pager.WinControl.WinGridViewPager();
@@ -767,7 +767,7 @@ namespace MELNEMEX.ValvaRix.UI
         /// <summary>
         /// 简要列表: the menu shows whether the brief column set is in use.
         /// </summary>
-        private void RcHtGN7qk6(bool briefColumns)
+        private void SetBriefColumnsChecked(bool briefColumns)
         {
             this.columnsMenuItem.Checked = briefColumns;
         }
