@@ -137,7 +137,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object BuildConditionSql2(object condition)
+        internal static object BuildConditionSql(object condition)
         {
             return ((SearchCondition)condition).BuildConditionSql();
         }

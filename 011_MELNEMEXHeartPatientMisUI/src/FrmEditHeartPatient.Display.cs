@@ -26,14 +26,14 @@ namespace MELNEMEX.HeartPatientMis.UI
                     // patient as the fields shown.
                     patientInfo = info;
 
-                    SetControlText2(comboBoxEdit18, GetPatientHospital(info));
-                    SetControlText2(patientNameEdit, GetPatientName(info));
-                    SetControlText2(comboBoxEdit1, GetPatientSex(info));
-                    SetSpinValue2(ageSpin, GetPatientAge(info));
-                    SetControlText2(idNumberEdit, GetPatientIdNumber(info));
-                    SetControlText2(phoneEdit, GetPatientIdentityCard(info));
-                    SetControlText2(addressEdit, GetPatientAddress(info));
-                    SetControlText2(idCardEdit, GetPatientTelephone(info));
+                    SetControlText(comboBoxEdit18, GetPatientHospital(info));
+                    SetControlText(patientNameEdit, GetPatientName(info));
+                    SetControlText(comboBoxEdit1, GetPatientSex(info));
+                    SetSpinValue(ageSpin, GetPatientAge(info));
+                    SetControlText(idNumberEdit, GetPatientIdNumber(info));
+                    SetControlText(phoneEdit, GetPatientIdentityCard(info));
+                    SetControlText(addressEdit, GetPatientAddress(info));
+                    SetControlText(idCardEdit, GetPatientTelephone(info));
                     SetDateEditValue(birthDateEdit, GetHeartStopTime(info));
                     SetDateEditValue(admissionDateEdit, GetEnterIcuDate(info));
                     SetDateEditValue(dateEdit3, GetLeaveDate(info));
@@ -41,32 +41,32 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetDateEditValue(reviewDateEdit, GetDeadDate(info));
                     SetRadioGroupItem(maritalGroup, GetHeartStopToCpr(info));
                     SetRadioGroupItem(bloodTypeGroup, GetCprToRosc(info));
-                    SetSpinValue2(reachTargetSpin, GetReachTarget(info));
-                    SetSpinValue2(spinEdit3, GetDureTime(info));
-                    SetSpinValue2(diastolicSpinEdit, GetRewarmingTime(info));
-                    SetControlText2(checkedComboBoxEdit1, GetCoolingMethod(info));
-                    SetControlText2(diagnosisMemoEdit, GetNervousDisease(info));
-                    SetControlText2(checkedComboBoxEdit2, GetCardiovascular(info));
-                    SetControlText2(comboBoxEdit15, GetMetabolicDisease(info));
-                    SetControlText2(bedCombo, GetRespiratoryDisease(info));
-                    SetControlText2(comboBoxEdit17, GetLiverDisease(info));
+                    SetSpinValue(reachTargetSpin, GetReachTarget(info));
+                    SetSpinValue(spinEdit3, GetDureTime(info));
+                    SetSpinValue(diastolicSpinEdit, GetRewarmingTime(info));
+                    SetControlText(checkedComboBoxEdit1, GetCoolingMethod(info));
+                    SetControlText(diagnosisMemoEdit, GetNervousDisease(info));
+                    SetControlText(checkedComboBoxEdit2, GetCardiovascular(info));
+                    SetControlText(comboBoxEdit15, GetMetabolicDisease(info));
+                    SetControlText(bedCombo, GetRespiratoryDisease(info));
+                    SetControlText(comboBoxEdit17, GetLiverDisease(info));
                     SetRadioGroupItem(exerciseRadioGroup, GetOutsideStop(info));
                     SetRadioGroupItem(consentGroup, GetInsideStop(info));
                     SetRadioGroupItem(drinkingGroup, GetInsideStopReason(info));
-                    SetControlText2(comboBoxEdit3, GetEcgStationary(info));
-                    SetControlText2(comboBoxEdit4, GetVf(info));
-                    SetControlText2(vtCombo, GetVt(info));
-                    SetControlText2(comboBoxEdit5, GetPulseless(info));
-                    SetControlText2(comboBoxEdit6, GetUnclear(info));
+                    SetControlText(comboBoxEdit3, GetEcgStationary(info));
+                    SetControlText(comboBoxEdit4, GetVf(info));
+                    SetControlText(vtCombo, GetVt(info));
+                    SetControlText(comboBoxEdit5, GetPulseless(info));
+                    SetControlText(comboBoxEdit6, GetUnclear(info));
                     // The stored defibrillation count is an integer, but the spin editor takes a
                     // decimal, so it is converted first.
-                    SetSpinValue2(durationSpinEdit, ConvertIntToDecimal(GetDefibrillationTimes(info)));
-                    SetSpinValue2(durationSpin, GetEpinephrineDose(info));
-                    SetSpinValue2(pulseSpinEdit, GetSaps(info));
-                    SetSpinValue2(diastolicSpin, GetApache(info));
-                    SetControlText2(comboBoxEdit7, GetShock(info));
-                    SetControlText2(comboBoxEdit8, GetRrt(info));
-                    SetControlText2(comboBoxEdit9, GetOrganFailure(info));
+                    SetSpinValue(durationSpinEdit, ConvertIntToDecimal(GetDefibrillationTimes(info)));
+                    SetSpinValue(durationSpin, GetEpinephrineDose(info));
+                    SetSpinValue(pulseSpinEdit, GetSaps(info));
+                    SetSpinValue(diastolicSpin, GetApache(info));
+                    SetControlText(comboBoxEdit7, GetShock(info));
+                    SetControlText(comboBoxEdit8, GetRrt(info));
+                    SetControlText(comboBoxEdit9, GetOrganFailure(info));
                     SetDateEditValue(dateEdit4, GetIabpStartTime(info));
                     SetDateEditValue(dateEdit5, GetIabpEndTime(info));
                     // Each duration uses the hour-time control and is read from the record as
@@ -78,25 +78,25 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetDateEditValue(nextVisitDateEdit, GetVentilatorStartTime(info));
                     SetDateEditValue(dateEdit9, GetVentilatorEndTime(info));
                     SetHourTimeValue(hourTimeControl3, GetVentilatorDuration(info));
-                    SetSpinValue2(bloodSugarSpinEdit, GetNse2h(info));
-                    SetSpinValue2(cholesterolSpinEdit, GetNse12h(info));
-                    SetSpinValue2(hemoglobinSpinEdit, GetNse24h(info));
-                    SetSpinValue2(oxygenSpinEdit, GetNse48h(info));
-                    SetSpinValue2(bmiSpin, GetNse72h(info));
-                    SetControlText2(comboBoxEdit13, GetMyoclonus(info));
-                    SetControlText2(comboBoxEdit19, GetEpilepticus(info));
-                    SetControlText2(followUpNoteEdit, GetEeg24(info));
-                    SetControlText2(burstSuppressionCombo, GetEeg24Burst(info));
-                    SetControlText2(channelComboBox, GetEeg24Isoelectric(info));
-                    SetControlText2(allergyCombo, GetSomatosensory(info));
-                    SetControlText2(comboBoxEdit10, GetPupillaryReflex(info));
-                    SetControlText2(comboBoxEdit11, GetCornealReflex(info));
-                    SetControlText2(comboBoxEdit12, GetPainReflex(info));
-                    SetControlText2(comboBoxEdit22, GetExtensor(info));
-                    SetControlText2(comboBoxEdit23, GetSomatosensory72(info));
-                    SetControlText2(conclusionMemo, GetEeg72(info));
+                    SetSpinValue(bloodSugarSpinEdit, GetNse2h(info));
+                    SetSpinValue(cholesterolSpinEdit, GetNse12h(info));
+                    SetSpinValue(hemoglobinSpinEdit, GetNse24h(info));
+                    SetSpinValue(oxygenSpinEdit, GetNse48h(info));
+                    SetSpinValue(bmiSpin, GetNse72h(info));
+                    SetControlText(comboBoxEdit13, GetMyoclonus(info));
+                    SetControlText(comboBoxEdit19, GetEpilepticus(info));
+                    SetControlText(followUpNoteEdit, GetEeg24(info));
+                    SetControlText(burstSuppressionCombo, GetEeg24Burst(info));
+                    SetControlText(channelComboBox, GetEeg24Isoelectric(info));
+                    SetControlText(allergyCombo, GetSomatosensory(info));
+                    SetControlText(comboBoxEdit10, GetPupillaryReflex(info));
+                    SetControlText(comboBoxEdit11, GetCornealReflex(info));
+                    SetControlText(comboBoxEdit12, GetPainReflex(info));
+                    SetControlText(comboBoxEdit22, GetExtensor(info));
+                    SetControlText(comboBoxEdit23, GetSomatosensory72(info));
+                    SetControlText(conclusionMemo, GetEeg72(info));
                     SetRadioGroupItem(adherenceRadioGroup, GetSixMonthNeuroStatus(info));
-                    SetControlText2(attachmentNoteEdit, GetNote(info));
+                    SetControlText(attachmentNoteEdit, GetNote(info));
                 }
             }
 
@@ -123,7 +123,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private void SaveForm()
         {
             // In the designer there is no record or login to use, so nothing is prepared.
-            if (IsDesignMode3(this))
+            if (IsDesignMode(this))
             {
                 return;
             }

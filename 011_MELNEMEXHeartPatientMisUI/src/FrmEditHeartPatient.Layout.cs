@@ -217,7 +217,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return string.IsNullOrEmpty(text);
         }
 
-        internal static string GetControlText2(object control)
+        internal static string GetControlText(object control)
         {
             RadioGroup group = control as RadioGroup;
             if (group != null)
@@ -225,7 +225,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return ((Control)control).Text;
         }
 
-        internal static void SetControlText2(object control, string text)
+        internal static void SetControlText(object control, string text)
         {
             ((Control)control).Text = text;
         }
@@ -235,7 +235,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return ((SpinEdit)spin).Value;
         }
 
-        internal static void SetSpinValue2(object spin, decimal value)
+        internal static void SetSpinValue(object spin, decimal value)
         {
             ((SpinEdit)spin).Value = value;
         }
@@ -291,7 +291,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return string.Format(format, arg0, arg1);
         }
 
-        internal static bool IsDesignMode3(object control)
+        internal static bool IsDesignMode(object control)
         {
             return LicenseManager.UsageMode == LicenseUsageMode.Designtime;
         }
@@ -347,22 +347,22 @@ namespace MELNEMEX.HeartPatientMis.UI
                 group.Properties.Items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem(item.Value, item.Text));
         }
 
-        internal static void LogError2(object ex)
+        internal static void LogError(object ex)
         {
             LogTextHelper.Error((Exception)ex);
         }
 
-        internal static string GetExceptionMessage2(object ex)
+        internal static string GetExceptionMessage(object ex)
         {
             return ((Exception)ex).Message;
         }
 
-        internal static void ShowErrorMessage2(string message)
+        internal static void ShowErrorMessage(string message)
         {
             MessageUtil.ShowError(message);
         }
 
-        internal static void DisposeObject8(object component)
+        internal static void DisposeObject(object component)
         {
             ((IDisposable)component).Dispose();
         }

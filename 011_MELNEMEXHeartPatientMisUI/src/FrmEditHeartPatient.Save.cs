@@ -22,47 +22,47 @@ namespace MELNEMEX.HeartPatientMis.UI
 		{
 			// Both save paths use this method, and it copies every listed control into the record.
 			// On an update, each of these fields is replaced by what the form currently shows.
-			SetPatientHospital(info, GetControlText2(comboBoxEdit18));
-			SetPatientName(info, GetControlText2(patientNameEdit));
-			SetPatientSex(info, GetControlText2(comboBoxEdit1));
+			SetPatientHospital(info, GetControlText(comboBoxEdit18));
+			SetPatientName(info, GetControlText(patientNameEdit));
+			SetPatientSex(info, GetControlText(comboBoxEdit1));
 			SetPatientAge(info, GetSpinValue(ageSpin));
-			SetPatientIdNumber(info, GetControlText2(idNumberEdit));
-			SetPatientIdentityCard(info, GetControlText2(phoneEdit));
-			SetPatientAddress(info, GetControlText2(addressEdit));
-			SetPatientTelephone(info, GetControlText2(idCardEdit));
+			SetPatientIdNumber(info, GetControlText(idNumberEdit));
+			SetPatientIdentityCard(info, GetControlText(phoneEdit));
+			SetPatientAddress(info, GetControlText(addressEdit));
+			SetPatientTelephone(info, GetControlText(idCardEdit));
 			SetHeartStopTime(info, GetDateEditValue(birthDateEdit));
 			SetEnterIcuDate(info, GetDateEditValue(admissionDateEdit));
 			SetLeaveDate(info, GetDateEditValue(dateEdit3));
 			SetTransferDate(info, GetDateEditValue(dateEdit10));
 			SetDeadDate(info, GetDateEditValue(reviewDateEdit));
-			SetHeartStopToCpr(info, GetControlText2(maritalGroup));
-			SetCprToRosc(info, GetControlText2(bloodTypeGroup));
+			SetHeartStopToCpr(info, GetControlText(maritalGroup));
+			SetCprToRosc(info, GetControlText(bloodTypeGroup));
 			SetReachTarget(info, GetSpinValue(reachTargetSpin));
 			SetDureTime(info, GetSpinValue(spinEdit3));
 			SetRewarmingTime(info, GetSpinValue(diastolicSpinEdit));
-			SetCoolingMethod(info, GetControlText2(checkedComboBoxEdit1));
-			SetNervousDisease(info, GetControlText2(diagnosisMemoEdit));
-			SetCardiovascular(info, GetControlText2(checkedComboBoxEdit2));
-			SetMetabolicDisease(info, GetControlText2(comboBoxEdit15));
-			SetRespiratoryDisease(info, GetControlText2(bedCombo));
-			SetLiverDisease(info, GetControlText2(comboBoxEdit17));
-			SetOutSideStop(info, GetControlText2(exerciseRadioGroup));
-			SetInsideStopReason(info, GetControlText2(drinkingGroup));
-			SetInsideStop(info, GetControlText2(consentGroup));
-			SetEcgStationary(info, GetControlText2(comboBoxEdit3));
-			SetVf(info, GetControlText2(comboBoxEdit4));
-			SetVt(info, GetControlText2(vtCombo));
-			SetPulseless(info, GetControlText2(comboBoxEdit5));
-			SetUnclear(info, GetControlText2(comboBoxEdit6));
+			SetCoolingMethod(info, GetControlText(checkedComboBoxEdit1));
+			SetNervousDisease(info, GetControlText(diagnosisMemoEdit));
+			SetCardiovascular(info, GetControlText(checkedComboBoxEdit2));
+			SetMetabolicDisease(info, GetControlText(comboBoxEdit15));
+			SetRespiratoryDisease(info, GetControlText(bedCombo));
+			SetLiverDisease(info, GetControlText(comboBoxEdit17));
+			SetOutSideStop(info, GetControlText(exerciseRadioGroup));
+			SetInsideStopReason(info, GetControlText(drinkingGroup));
+			SetInsideStop(info, GetControlText(consentGroup));
+			SetEcgStationary(info, GetControlText(comboBoxEdit3));
+			SetVf(info, GetControlText(comboBoxEdit4));
+			SetVt(info, GetControlText(vtCombo));
+			SetPulseless(info, GetControlText(comboBoxEdit5));
+			SetUnclear(info, GetControlText(comboBoxEdit6));
 			// The text is parsed with a default of 0, so an empty or non-numeric entry is saved as
 			// zero defibrillations.
-			SetDefibrillationTimes(info, ParseInt32(GetControlText2(durationSpinEdit), 0));
+			SetDefibrillationTimes(info, ParseInt32(GetControlText(durationSpinEdit), 0));
 			SetEpinephrineDose(info, GetSpinValue(durationSpin));
 			SetSaps(info, GetSpinValue(pulseSpinEdit));
 			SetApache(info, GetSpinValue(diastolicSpin));
-			SetShock(info, GetControlText2(comboBoxEdit7));
-			SetRrt(info, GetControlText2(comboBoxEdit8));
-			SetOrganFailure(info, GetControlText2(comboBoxEdit9));
+			SetShock(info, GetControlText(comboBoxEdit7));
+			SetRrt(info, GetControlText(comboBoxEdit8));
+			SetOrganFailure(info, GetControlText(comboBoxEdit9));
 			SetIabpStartTime(info, GetDateEditValue(dateEdit4));
 			SetIabpEndTime(info, GetDateEditValue(dateEdit5));
 			SetIabpDuration(info, GetHourTimeValue(startTimeControl));
@@ -77,20 +77,20 @@ namespace MELNEMEX.HeartPatientMis.UI
 			SetNse24h(info, GetSpinValue(hemoglobinSpinEdit));
 			SetNse48h(info, GetSpinValue(oxygenSpinEdit));
 			SetNse72h(info, GetSpinValue(bmiSpin));
-			SetMyoclonus(info, GetControlText2(comboBoxEdit13));
-			SetEpilepticus(info, GetControlText2(comboBoxEdit19));
-			SetEeg24(info, GetControlText2(followUpNoteEdit));
-			SetEeg24Burst(info, GetControlText2(burstSuppressionCombo));
-			SetEeg24Isoelectric(info, GetControlText2(channelComboBox));
-			SetSomatosensory(info, GetControlText2(allergyCombo));
-			SetPupillaryReflex(info, GetControlText2(comboBoxEdit10));
-			SetCornealReflex(info, GetControlText2(comboBoxEdit11));
-			SetPainReflex(info, GetControlText2(comboBoxEdit12));
-			SetExtensor(info, GetControlText2(comboBoxEdit22));
-			SetSomatosensory72(info, GetControlText2(comboBoxEdit23));
-			SetEeg72(info, GetControlText2(conclusionMemo));
-			SetSixMonthNeuroStatus(info, GetControlText2(adherenceRadioGroup));
-			SetNote(info, GetControlText2(attachmentNoteEdit));
+			SetMyoclonus(info, GetControlText(comboBoxEdit13));
+			SetEpilepticus(info, GetControlText(comboBoxEdit19));
+			SetEeg24(info, GetControlText(followUpNoteEdit));
+			SetEeg24Burst(info, GetControlText(burstSuppressionCombo));
+			SetEeg24Isoelectric(info, GetControlText(channelComboBox));
+			SetSomatosensory(info, GetControlText(allergyCombo));
+			SetPupillaryReflex(info, GetControlText(comboBoxEdit10));
+			SetCornealReflex(info, GetControlText(comboBoxEdit11));
+			SetPainReflex(info, GetControlText(comboBoxEdit12));
+			SetExtensor(info, GetControlText(comboBoxEdit22));
+			SetSomatosensory72(info, GetControlText(comboBoxEdit23));
+			SetEeg72(info, GetControlText(conclusionMemo));
+			SetSixMonthNeuroStatus(info, GetControlText(adherenceRadioGroup));
+			SetNote(info, GetControlText(attachmentNoteEdit));
 		}
 
 		public override bool SaveAddNew()
@@ -112,8 +112,8 @@ namespace MELNEMEX.HeartPatientMis.UI
 			{
 				// The error is logged before the message box appears, so the log entry exists even
 				// if the user leaves the dialog open.
-				LogError2(ex);
-				ShowErrorMessage2(GetExceptionMessage2(ex));
+				LogError(ex);
+				ShowErrorMessage(GetExceptionMessage(ex));
 			}
 
 			// This is reached when Insert or Update returns false without throwing. In that case
@@ -141,8 +141,8 @@ namespace MELNEMEX.HeartPatientMis.UI
 				}
 				catch (Exception ex)
 				{
-					LogError2(ex);
-					ShowErrorMessage2(GetExceptionMessage2(ex));
+					LogError(ex);
+					ShowErrorMessage(GetExceptionMessage(ex));
 				}
 			}
 
@@ -167,7 +167,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 			// when it exists and only on an explicit dispose.
 			if (disposing && components != null)
 			{
-				DisposeObject8(components);
+				DisposeObject(components);
 			}
 			base.Dispose(disposing);
 		}

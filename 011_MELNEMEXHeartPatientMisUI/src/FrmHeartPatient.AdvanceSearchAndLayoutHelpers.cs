@@ -35,11 +35,11 @@ namespace MELNEMEX.HeartPatientMis.UI
                 // The field type table and column aliases are taken from the HeartPatient business
                 // object, so the dialog's field types and captions follow that entity rather than
                 // this form.
-                SetFieldTypeTable(advanceSearchForm, GetFieldTypeList2(BLLFactory<HeartPatient>.Instance));
+                SetFieldTypeTable(advanceSearchForm, GetFieldTypeList(BLLFactory<HeartPatient>.Instance));
                 advanceSearchForm.ColumnNameAlias = BLLFactory<HeartPatient>.Instance.GetColumnNameAlias();
                 // This comma-separated list uses the database column names, and every key passed
                 // to AddColumnListItem below is one of them.
-                SetDisplayColumns2(advanceSearchForm, "PK_ID,CARD_NO,OPERATION_NAME,PATIENT_NAME,SEX,NATION,AGE_YEAR,AGE_MONTH,AGE_DAY,THERAPIST,NURSE,OPERATION_CODE,OPERATION_DATE,PHONE,ADDRESS,CONTACT_NAME,CONTACT_PHONE,CONTACT_ADDRESS,HEIGHT,WEIGHT,CHEST,ANAESTHESIA_METHOD,CONTRAST_AGENTS,APPROACH,DOCTOR_IN_CHARGE,ASSISTANT,OPERATING_ROOM_NURSE,OPERATING_ROOM,ANAESTHESIA_DOCTOR,CIRCULATORY_NURSE,EXTERNAL_DIAMETER_GUIDING,EXTERNAL_DIAMETER_TRACEABLE,OPERATION_TIME_S,OPERATION_TIME_E,CONTRAST_AGENTS_AVERAGE,INTRA_OPERATIVE_COMPLICATION,ACCIDENT_CODE,ACCIDENT_TREATMENT,CAUSE_OF_DEATH,DIFFICULT_OPERATION,EVIDENCE_OF_HIGH_RISK,BLOOD_LOSSML,MAJOR_HEART_EVENTS,ASA_CLASS_PHYSICAL_STATE,HEART_RHYTHM,ECG_ST,HEART_WALL,ECG_PQ,BLOOD_PRESSURE,HEARTRATE,ECG_OTHER,AORTIC_FLOW,USG,EF,DIAGNOSIS_LVBC,DIAGNOSIS_LD,DIAGNOSIS_NIORM,DIAGNOSIS_MI,DIAGNOSIS_DX,DIAGNOSIS_NSTEACS,DIAGNOSIS_OREV,DIAGNOSIS_MD,DIAGNOSIS_OTHER1,DIAGNOSIS_OTHER2,RIGI_CORO_DISE,OPERATION_TYPE,LAST_UPDATER,LAST_UPDATE_DATE");
+                SetSearchDisplayColumns(advanceSearchForm, "PK_ID,CARD_NO,OPERATION_NAME,PATIENT_NAME,SEX,NATION,AGE_YEAR,AGE_MONTH,AGE_DAY,THERAPIST,NURSE,OPERATION_CODE,OPERATION_DATE,PHONE,ADDRESS,CONTACT_NAME,CONTACT_PHONE,CONTACT_ADDRESS,HEIGHT,WEIGHT,CHEST,ANAESTHESIA_METHOD,CONTRAST_AGENTS,APPROACH,DOCTOR_IN_CHARGE,ASSISTANT,OPERATING_ROOM_NURSE,OPERATING_ROOM,ANAESTHESIA_DOCTOR,CIRCULATORY_NURSE,EXTERNAL_DIAMETER_GUIDING,EXTERNAL_DIAMETER_TRACEABLE,OPERATION_TIME_S,OPERATION_TIME_E,CONTRAST_AGENTS_AVERAGE,INTRA_OPERATIVE_COMPLICATION,ACCIDENT_CODE,ACCIDENT_TREATMENT,CAUSE_OF_DEATH,DIFFICULT_OPERATION,EVIDENCE_OF_HIGH_RISK,BLOOD_LOSSML,MAJOR_HEART_EVENTS,ASA_CLASS_PHYSICAL_STATE,HEART_RHYTHM,ECG_ST,HEART_WALL,ECG_PQ,BLOOD_PRESSURE,HEARTRATE,ECG_OTHER,AORTIC_FLOW,USG,EF,DIAGNOSIS_LVBC,DIAGNOSIS_LD,DIAGNOSIS_NIORM,DIAGNOSIS_MI,DIAGNOSIS_DX,DIAGNOSIS_NSTEACS,DIAGNOSIS_OREV,DIAGNOSIS_MD,DIAGNOSIS_OTHER1,DIAGNOSIS_OTHER2,RIGI_CORO_DISE,OPERATION_TYPE,LAST_UPDATER,LAST_UPDATE_DATE");
 
                 // Each entry supplies a column, then either a fixed caption or the result of
                 // GetDictData for the same key, then a flag. The flag is true only for SEX and
@@ -209,7 +209,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             ((WinGridViewPager)e).AppendedMenu = (ContextMenuStrip)value;
         }
 
-        internal static object GetResourceObject3(object e, object name)
+        internal static object GetResourceObject(object e, object name)
         {
             // Returns null when the resource manager has no entry of that name.
             return ((ResourceManager)e).GetObject((string)name);
@@ -222,7 +222,7 @@ namespace MELNEMEX.HeartPatientMis.UI
 
         /// <summary>
         /// A comma-separated list of column names, in the same form as the list passed to
-        /// SetDisplayColumns2 above.
+        /// SetSearchDisplayColumns above.
         /// </summary>
         internal static void SetDisplayColumns(object e, object value)
         {

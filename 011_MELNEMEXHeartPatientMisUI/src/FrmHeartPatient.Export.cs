@@ -138,8 +138,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             {
                 // Exceptions are logged before the message is shown, so the details are kept even
                 // after the user closes the dialog.
-                LogError4(ex);
-                ShowError(GetExceptionMessage4(ex));
+                LogError(ex);
+                ShowError(GetExceptionMessage(ex));
             }
         }
     }

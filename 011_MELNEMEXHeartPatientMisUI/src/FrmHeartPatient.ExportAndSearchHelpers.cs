@@ -76,17 +76,17 @@ namespace MELNEMEX.HeartPatientMis.UI
             return Process.Start((string)fileName);
         }
 
-        internal static void LogError4(object message)
+        internal static void LogError(object message)
         {
             LogTextHelper.Error(message);
         }
 
-        internal static object GetExceptionMessage4(object ex)
+        internal static object GetExceptionMessage(object ex)
         {
             return ((Exception)ex).Message;
         }
 
-        internal static object GetFieldTypeList2(object bll)
+        internal static object GetFieldTypeList(object bll)
         {
             return ((BaseBLL<HeartPatientInfo>)bll).GetFieldTypeList();
         }
@@ -96,7 +96,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             ((FrmAdvanceSearch)dlg).FieldTypeTable = (DataTable)table;
         }
 
-        internal static void SetDisplayColumns2(object dlg, object columns)
+        internal static void SetSearchDisplayColumns(object dlg, object columns)
         {
             ((FrmAdvanceSearch)dlg).DisplayColumns = (string)columns;
         }

@@ -145,7 +145,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 AsposeExcelTools.DataTableToExcel2(newdt, tempdicName, out PaName);
                 if (!IsNullOrEmptyString(PaName))
                 {
-                    ShowErrorMessage3(FormatString(StringResources.GetString(22116), PaName));
+                    ShowErrorMessage(FormatString(StringResources.GetString(22116), PaName));
                 }
                 else if (ShowYesNoMessage(StringResources.GetString(22150)) == System.Windows.Forms.DialogResult.Yes)
                 {
@@ -157,8 +157,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             {
                 // The exception is logged before the message is shown, so the details are kept
                 // even after the user dismisses the dialog.
-                LogError5(ex);
-                ShowErrorMessage3(GetExceptionMessage5(ex));
+                LogError(ex);
+                ShowErrorMessage(GetExceptionMessage(ex));
             }
         }
     }

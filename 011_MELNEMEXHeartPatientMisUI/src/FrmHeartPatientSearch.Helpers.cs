@@ -27,7 +27,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         internal static void AddNumericRangeSearchCondition(object condition, string fieldName, BaseEdit from, BaseEdit to) { ((SearchCondition)condition).AddNumberCondition(fieldName, from, to); }
         internal static void AddDateSearchCondition(object condition, string fieldName, DateEdit from, DateEdit to) { ((SearchCondition)condition).AddDateCondition(fieldName, from, to); }
         internal static object BuildSearchConditionSql(object condition) { return ((SearchCondition)condition).BuildConditionSql(); }
-        internal static void SetDisplayColumns2(object pager, object columns) { ((WinGridViewPager)pager).DisplayColumns = (string)columns; }
+        internal static void SetDisplayColumns(object pager, object columns) { ((WinGridViewPager)pager).DisplayColumns = (string)columns; }
         internal static void SetDataSource(object pager, object dataSource) { ((WinGridViewPager)pager).DataSource = dataSource; }
         internal static void SetPrintTitle(object pager, object title) { ((WinGridViewPager)pager).PrintTitle = (string)title; }
         internal static void AddDataSavedHandler(object form, EventHandler handler) { ((BaseEditForm)form).OnDataSaved += handler; }
@@ -48,11 +48,11 @@ namespace MELNEMEX.HeartPatientMis.UI
         internal static void SetDataRowValue(object row, object columnName, object value) { ((DataRow)row)[(string)columnName] = value; }
         internal static object SelectDataTableRows(object table) { return ((DataTable)table).Rows; }
         internal static void AddDataRow(object rows, object row) { ((DataRowCollection)rows).Add((DataRow)row); }
-        internal static DialogResult ShowErrorMessage3(object message) { return MessageDxUtil.ShowError((string)message); }
+        internal static DialogResult ShowErrorMessage(object message) { return MessageDxUtil.ShowError((string)message); }
         internal static DialogResult ShowYesNoMessage(object message) { return MessageDxUtil.ShowYesNoAndTips((string)message); }
         internal static object StartProcess(object fileName) { return Process.Start((string)fileName); }
-        internal static void LogError5(object message) { LogTextHelper.Error(message); }
-        internal static object GetExceptionMessage5(object ex) { return ((Exception)ex).Message; }
+        internal static void LogError(object message) { LogTextHelper.Error(message); }
+        internal static object GetExceptionMessage(object ex) { return ((Exception)ex).Message; }
 
         internal static string GetId(object entity) { return ((HeartPatientInfo)entity).ID; }
         internal static string GetName(object entity) { return ((HeartPatientInfo)entity).Name; }

@@ -96,7 +96,7 @@ namespace  MELNEMEX.HeartPatientMis.UI
         /// </summary>
         private void LoadPatients()
         {
-            SetDisplayColumns2(GridPager, StringResources.rDSaDvQdkg(18540));
+            SetDisplayColumns(GridPager, StringResources.rDSaDvQdkg(18540));
             GridPager.ColumnNameAlias = BLLFactory<HeartPatient>.Instance.GetColumnNameAlias();
 
             //获得SQL语句的Where字句

@@ -469,7 +469,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return ((System.Windows.Forms.Control)target).Controls;
         }
 
-        internal static void SetControlName2(object target, object value)
+        internal static void SetControlName(object target, object value)
         {
             ((System.Windows.Forms.Control)target).Name = (string)value;
         }

@@ -131,8 +131,8 @@ namespace MELNEMEX.HeartPatientMis.UI
             if (AdvanceSearchForm == null)
             {
                 AdvanceSearchForm = new FrmAdvanceSearch();
-                SetFieldTypeTable(AdvanceSearchForm, GetFieldTypeList3(BLLFactory<Patient>.Instance));
-                SetDisplayColumns2(AdvanceSearchForm, StringResources.GetString(49930));
+                SetFieldTypeTable(AdvanceSearchForm, GetFieldTypeList(BLLFactory<Patient>.Instance));
+                SetDisplayColumns(AdvanceSearchForm, StringResources.GetString(49930));
                 AdvanceSearchForm.ColumnNameAlias = BLLFactory<Patient>.Instance.GetColumnNameAlias();
 
                 AdvanceSearchForm.AddColumnListItem(StringResources.GetString(50682), BLLFactory<Patient>.Instance.GetFieldList(StringResources.GetString(50702)), false);

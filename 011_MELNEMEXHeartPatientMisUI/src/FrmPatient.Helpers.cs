@@ -62,7 +62,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             return FileDialogHelper.SaveExcel(fileName);
         }
 
-        internal static object GetFieldTypeList3(object bll)
+        internal static object GetFieldTypeList(object bll)
         {
             return ((BaseBLL<PatientInfo>)bll).GetFieldTypeList();
         }
@@ -72,7 +72,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             ((FrmAdvanceSearch)dialog).FieldTypeTable = (DataTable)table;
         }
 
-        internal static void SetDisplayColumns2(object dialog, object columns)
+        internal static void SetDisplayColumns(object dialog, object columns)
         {
             ((FrmAdvanceSearch)dialog).DisplayColumns = (string)columns;
         }

@@ -265,7 +265,7 @@ namespace MELNEMEX.HeartPatientMis.UI {
             return ((RibbonMiniToolbarCollection)toolbars).Add((RibbonMiniToolbar)toolbar);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName2(object control, object name) {
+        internal static void SetControlName(object control, object name) {
             ((Control)control).Name = (string)name;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
