@@ -24,16 +24,16 @@ namespace MELNEMEX.HeartPatientMis.UI
                 {
                     // Keep the loaded record so LoadAttachments and SaveForm work on the same
                     // patient as the fields shown.
-                    J7ESNet6vZ = info;
+                    patientInfo = info;
 
-                    SetControlText2(comboBoxEdit18, GetPatientHospital(info));
-                    SetControlText2(patientNameEdit, GetPatientName(info));
-                    SetControlText2(comboBoxEdit1, GetPatientSex(info));
-                    SetSpinValue2(ageSpin, GetPatientAge(info));
-                    SetControlText2(idNumberEdit, GetPatientIdNumber(info));
-                    SetControlText2(phoneEdit, GetPatientIdentityCard(info));
-                    SetControlText2(addressEdit, GetPatientAddress(info));
-                    SetControlText2(idCardEdit, GetPatientTelephone(info));
+                    SetControlText(comboBoxEdit18, GetPatientHospital(info));
+                    SetControlText(patientNameEdit, GetPatientName(info));
+                    SetControlText(comboBoxEdit1, GetPatientSex(info));
+                    SetSpinValue(ageSpin, GetPatientAge(info));
+                    SetControlText(idNumberEdit, GetPatientIdNumber(info));
+                    SetControlText(phoneEdit, GetPatientIdentityCard(info));
+                    SetControlText(addressEdit, GetPatientAddress(info));
+                    SetControlText(idCardEdit, GetPatientTelephone(info));
                     SetDateEditValue(birthDateEdit, GetHeartStopTime(info));
                     SetDateEditValue(admissionDateEdit, GetEnterIcuDate(info));
                     SetDateEditValue(dateEdit3, GetLeaveDate(info));
@@ -41,32 +41,32 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetDateEditValue(reviewDateEdit, GetDeadDate(info));
                     SetRadioGroupItem(maritalGroup, GetHeartStopToCpr(info));
                     SetRadioGroupItem(bloodTypeGroup, GetCprToRosc(info));
-                    SetSpinValue2(nmodLCmakN, GetReachTarget(info));
-                    SetSpinValue2(spinEdit3, GetDureTime(info));
-                    SetSpinValue2(diastolicSpinEdit, GetRewarmingTime(info));
-                    SetControlText2(checkedComboBoxEdit1, GetCoolingMethod(info));
-                    SetControlText2(diagnosisMemoEdit, GetNervousDisease(info));
-                    SetControlText2(checkedComboBoxEdit2, GetCardiovascular(info));
-                    SetControlText2(comboBoxEdit15, GetMetabolicDisease(info));
-                    SetControlText2(bedCombo, GetRespiratoryDisease(info));
-                    SetControlText2(comboBoxEdit17, GetLiverDisease(info));
+                    SetSpinValue(reachTargetSpin, GetReachTarget(info));
+                    SetSpinValue(spinEdit3, GetDureTime(info));
+                    SetSpinValue(diastolicSpinEdit, GetRewarmingTime(info));
+                    SetControlText(checkedComboBoxEdit1, GetCoolingMethod(info));
+                    SetControlText(diagnosisMemoEdit, GetNervousDisease(info));
+                    SetControlText(checkedComboBoxEdit2, GetCardiovascular(info));
+                    SetControlText(comboBoxEdit15, GetMetabolicDisease(info));
+                    SetControlText(bedCombo, GetRespiratoryDisease(info));
+                    SetControlText(comboBoxEdit17, GetLiverDisease(info));
                     SetRadioGroupItem(exerciseRadioGroup, GetOutsideStop(info));
                     SetRadioGroupItem(consentGroup, GetInsideStop(info));
                     SetRadioGroupItem(drinkingGroup, GetInsideStopReason(info));
-                    SetControlText2(comboBoxEdit3, GetEcgStationary(info));
-                    SetControlText2(comboBoxEdit4, GetVf(info));
-                    SetControlText2(Y6bdmTtymO, GetVt(info));
-                    SetControlText2(comboBoxEdit5, GetPulseless(info));
-                    SetControlText2(comboBoxEdit6, GetUnclear(info));
+                    SetControlText(comboBoxEdit3, GetEcgStationary(info));
+                    SetControlText(comboBoxEdit4, GetVf(info));
+                    SetControlText(vtCombo, GetVt(info));
+                    SetControlText(comboBoxEdit5, GetPulseless(info));
+                    SetControlText(comboBoxEdit6, GetUnclear(info));
                     // The stored defibrillation count is an integer, but the spin editor takes a
                     // decimal, so it is converted first.
-                    SetSpinValue2(durationSpinEdit, ConvertIntToDecimal(GetDefibrillationTimes(info)));
-                    SetSpinValue2(durationSpin, GetEpinephrineDose(info));
-                    SetSpinValue2(pulseSpinEdit, GetSaps(info));
-                    SetSpinValue2(diastolicSpin, GetApache(info));
-                    SetControlText2(comboBoxEdit7, GetShock(info));
-                    SetControlText2(comboBoxEdit8, GetRrt(info));
-                    SetControlText2(comboBoxEdit9, GetOrganFailure(info));
+                    SetSpinValue(durationSpinEdit, ConvertIntToDecimal(GetDefibrillationTimes(info)));
+                    SetSpinValue(durationSpin, GetEpinephrineDose(info));
+                    SetSpinValue(pulseSpinEdit, GetSaps(info));
+                    SetSpinValue(diastolicSpin, GetApache(info));
+                    SetControlText(comboBoxEdit7, GetShock(info));
+                    SetControlText(comboBoxEdit8, GetRrt(info));
+                    SetControlText(comboBoxEdit9, GetOrganFailure(info));
                     SetDateEditValue(dateEdit4, GetIabpStartTime(info));
                     SetDateEditValue(dateEdit5, GetIabpEndTime(info));
                     // Each duration uses the hour-time control and is read from the record as
@@ -78,32 +78,32 @@ namespace MELNEMEX.HeartPatientMis.UI
                     SetDateEditValue(nextVisitDateEdit, GetVentilatorStartTime(info));
                     SetDateEditValue(dateEdit9, GetVentilatorEndTime(info));
                     SetHourTimeValue(hourTimeControl3, GetVentilatorDuration(info));
-                    SetSpinValue2(bloodSugarSpinEdit, GetNse2h(info));
-                    SetSpinValue2(cholesterolSpinEdit, GetNse12h(info));
-                    SetSpinValue2(hemoglobinSpinEdit, GetNse24h(info));
-                    SetSpinValue2(oxygenSpinEdit, GetNse48h(info));
-                    SetSpinValue2(bmiSpin, GetNse72h(info));
-                    SetControlText2(comboBoxEdit13, GetMyoclonus(info));
-                    SetControlText2(comboBoxEdit19, GetEpilepticus(info));
-                    SetControlText2(followUpNoteEdit, GetEeg24(info));
-                    SetControlText2(V5Muss5hY2, GetEeg24Burst(info));
-                    SetControlText2(channelComboBox, GetEeg24Isoelectric(info));
-                    SetControlText2(allergyCombo, GetSomatosensory(info));
-                    SetControlText2(comboBoxEdit10, GetPupillaryReflex(info));
-                    SetControlText2(comboBoxEdit11, GetCornealReflex(info));
-                    SetControlText2(comboBoxEdit12, GetPainReflex(info));
-                    SetControlText2(comboBoxEdit22, GetExtensor(info));
-                    SetControlText2(comboBoxEdit23, GetSomatosensory72(info));
-                    SetControlText2(conclusionMemo, GetEeg72(info));
+                    SetSpinValue(bloodSugarSpinEdit, GetNse2h(info));
+                    SetSpinValue(cholesterolSpinEdit, GetNse12h(info));
+                    SetSpinValue(hemoglobinSpinEdit, GetNse24h(info));
+                    SetSpinValue(oxygenSpinEdit, GetNse48h(info));
+                    SetSpinValue(bmiSpin, GetNse72h(info));
+                    SetControlText(comboBoxEdit13, GetMyoclonus(info));
+                    SetControlText(comboBoxEdit19, GetEpilepticus(info));
+                    SetControlText(followUpNoteEdit, GetEeg24(info));
+                    SetControlText(burstSuppressionCombo, GetEeg24Burst(info));
+                    SetControlText(channelComboBox, GetEeg24Isoelectric(info));
+                    SetControlText(allergyCombo, GetSomatosensory(info));
+                    SetControlText(comboBoxEdit10, GetPupillaryReflex(info));
+                    SetControlText(comboBoxEdit11, GetCornealReflex(info));
+                    SetControlText(comboBoxEdit12, GetPainReflex(info));
+                    SetControlText(comboBoxEdit22, GetExtensor(info));
+                    SetControlText(comboBoxEdit23, GetSomatosensory72(info));
+                    SetControlText(conclusionMemo, GetEeg72(info));
                     SetRadioGroupItem(adherenceRadioGroup, GetSixMonthNeuroStatus(info));
-                    SetControlText2(attachmentNoteEdit, GetNote(info));
+                    SetControlText(attachmentNoteEdit, GetNote(info));
                 }
             }
 
             // Runs even when no record was loaded, so the attachment control is always bound; with
-            // an empty ID it uses whatever J7ESNet6vZ already holds, such as the fresh instance
+            // an empty ID it uses whatever patientInfo already holds, such as the fresh instance
             // set by ClearScreen.
-            LoadAttachments(J7ESNet6vZ);
+            LoadAttachments(patientInfo);
             FocusControl(patientNameEdit);
         }
 
@@ -112,18 +112,18 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // The attachment GUID from the record decides which group of files the control shows,
             // and the current login name is recorded as the user.
-            SetAttachmentGuid(aRtuzDctYy, GetAttachGuid(info));
-            SetAttachmentUserId(aRtuzDctYy, GetUserName(Portal.GlobalControlInstance.LoginInfo));
+            SetAttachmentGuid(attachmentControl, GetAttachGuid(info));
+            SetAttachmentUserId(attachmentControl, GetUserName(Portal.GlobalControlInstance.LoginInfo));
             // Bind only after the GUID and user are set, so the listed files belong to this
             // record.
-            BindAttachmentData(aRtuzDctYy);
+            BindAttachmentData(attachmentControl);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveForm()
         {
             // In the designer there is no record or login to use, so nothing is prepared.
-            if (IsDesignMode3(this))
+            if (IsDesignMode(this))
             {
                 return;
             }
@@ -141,7 +141,7 @@ namespace MELNEMEX.HeartPatientMis.UI
             // ID number.
             string attachmentName = (string)FormatText(StringResources.StringResources.rDSaDvQdkg(30616), Name, IdCard);
             // Ties the attachment to the current record's patient ID and the logged-in user.
-            InitAttachment(aRtuzDctYy, attachmentName, GetPatientId(J7ESNet6vZ), GetUserName(Portal.GlobalControlInstance.LoginInfo));
+            InitAttachment(attachmentControl, attachmentName, GetPatientId(patientInfo), GetUserName(Portal.GlobalControlInstance.LoginInfo));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // Replace the record before the base clear, so a later save or attachment load starts
             // from an empty record and not the one shown before.
-            J7ESNet6vZ = new HeartPatientInfo();
+            patientInfo = new HeartPatientInfo();
             base.ClearScreen();
         }
     }
