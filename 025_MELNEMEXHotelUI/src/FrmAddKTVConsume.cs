@@ -13,20 +13,20 @@ namespace MELNEMEX.Hotel.UI
     {
         private void FrmAddKTVConsume_Load(object sender, EventArgs e)
         {
-            this.lsPHxhMWnj.Focus();
+            this.txtSearch.Focus();
             if (RoomInfo == null)
             {
                 return;
             }
             // Without an open order for this room, the form stays unfilled. The goods list,
             // category tree and cart are not loaded.
-            this.d04ikAYeON = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(RoomInfo.RoomNo);
-            if (this.d04ikAYeON == null)
+            this.orderInfo = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(RoomInfo.RoomNo);
+            if (this.orderInfo == null)
             {
                 return;
             }
-            this.DapHQwQFlP.Text = RoomInfo.RoomNo;
-            this.cbYHCPpEdQ.Text = string.Format("{0}号包厢", RoomInfo.RoomNo, this.cbYHCPpEdQ.Text);
+            this.lblRoomNo.Text = RoomInfo.RoomNo;
+            this.grpConsume.Text = string.Format("{0}号包厢", RoomInfo.RoomNo, this.grpConsume.Text);
             this.GoodsFind();
             this.ResetTypeTreeView();
             this.ResetCart();
@@ -34,26 +34,26 @@ namespace MELNEMEX.Hotel.UI
 
         private void ResetCart()
         {
-            gYUidcL0bh = this.RefCart(RoomInfo);
-            this.sg9ibM6PMX.Text = string.Format("￥{0}", gYUidcL0bh);
+            totalAmount = this.RefCart(RoomInfo);
+            this.lblAmount.Text = string.Format("￥{0}", totalAmount);
         }
 
 
         /// <summary>
         /// Rebuilds the consumption list for the suite and returns the summed Amount. It also stores
-        /// the sum in gYUidcL0bh. A null suite yields 0 and leaves the list untouched.
+        /// the sum in totalAmount. A null suite yields 0 and leaves the list untouched.
         /// </summary>
         decimal RefCart(KTVSuiteInfo suite)
         {
             decimal amount = 0;
             if (suite == null)
             {
-                gYUidcL0bh = amount;
+                totalAmount = amount;
                 return amount;
             }
             List<KTVConsumerListInfo> consumerList = BLLFactory<KTVSuite>.Instance.GetAllConsumption(suite.RoomNo);
 
-            this.nZxiV390VO.Items.Clear();
+            this.lvConsume.Items.Clear();
 
             foreach (KTVConsumerListInfo item in consumerList)
             {
@@ -74,28 +74,28 @@ namespace MELNEMEX.Hotel.UI
                     lvi.ForeColor = Color.Red;
                 }
 
-                this.nZxiV390VO.Items.Add(lvi);
+                this.lvConsume.Items.Add(lvi);
                 // Returns are netted here. For example, lines priced 30.00 and -10.00 give a total
                 // of 20.00.
                 amount = amount + item.Amount;
             }
-            gYUidcL0bh = amount;
+            totalAmount = amount;
             decimal totalConsumption = amount;
             return totalConsumption;
         }
 
         void GoodsFind()
         {
-            this.KUGHUiC3jX.Items.Clear();
+            this.lvGoods.Items.Clear();
             List<KTVGoodsInfo> goodsInfo;
             // An empty search box lists every item. Otherwise the list is filtered by name.
-            if (this.lsPHxhMWnj.Text.Length <= 0)
+            if (this.txtSearch.Text.Length <= 0)
             {
                 goodsInfo = BLLFactory<KTVGoods>.Instance.GetAll();
             }
             else
             {
-                goodsInfo = BLLFactory<KTVGoods>.Instance.FindByName(this.lsPHxhMWnj.Text);
+                goodsInfo = BLLFactory<KTVGoods>.Instance.FindByName(this.txtSearch.Text);
             }
             foreach (KTVGoodsInfo item in goodsInfo)
             {
@@ -104,22 +104,22 @@ namespace MELNEMEX.Hotel.UI
                 lvi.SubItems.Add(item.Price.ToString("0.00"));
                 lvi.SubItems.Add(item.StockQuantity.ToString());
                 lvi.Tag = item;
-                this.KUGHUiC3jX.Items.Add(lvi);
+                this.lvGoods.Items.Add(lvi);
             }
         }
 
         private void ResetTypeTreeView()
         {
-            this.fZpHjwGHTu.Nodes.Clear();
+            this.tvGoods.Nodes.Clear();
             // Repainting is suspended while nodes are added. It must be resumed before ExpandAll
             // so the expanded tree is drawn once.
-            this.fZpHjwGHTu.BeginUpdate();
+            this.tvGoods.BeginUpdate();
             List<KTVGoodsTypeInfo> goodsTypes = BLLFactory<KTVGoodsType>.Instance.GetAll();
             foreach (KTVGoodsTypeInfo item in goodsTypes)
             {
                 // Image index 0 marks a category node and index 1 marks a goods node.
                 TreeNode tn = new TreeNode(item.GoodsType, 0, 0);
-                this.fZpHjwGHTu.Nodes.Add(tn);
+                this.tvGoods.Nodes.Add(tn);
                 List<KTVGoodsInfo> goodsList = BLLFactory<KTVGoods>.Instance.FindByGoodsType(item.GoodsType);
                 foreach (KTVGoodsInfo t in goodsList)
                 {
@@ -131,19 +131,19 @@ namespace MELNEMEX.Hotel.UI
                     tn.Nodes.Add(node);
                 }
             }
-            this.fZpHjwGHTu.EndUpdate();
-            this.fZpHjwGHTu.ExpandAll();
+            this.tvGoods.EndUpdate();
+            this.tvGoods.ExpandAll();
         }
 
         private void tvwGoods_DoubleClick(object sender, EventArgs e)
         {
             this.GoodsFind();
             // With no match for the search text, there is nothing to select in the tree.
-            if (this.KUGHUiC3jX.Items.Count <= 0)
+            if (this.lvGoods.Items.Count <= 0)
             {
                 return;
             }
-            ListViewItem lvi = (ListViewItem)this.KUGHUiC3jX.Items[0];
+            ListViewItem lvi = (ListViewItem)this.lvGoods.Items[0];
             if (lvi == null)
             {
                 return;
@@ -152,15 +152,15 @@ namespace MELNEMEX.Hotel.UI
             // The tree selection follows the first search match, or is cleared when no node has
             // that ID.
             TreeNode node = this.FindGoodsTypeNode(goods.ID);
-            this.fZpHjwGHTu.ExpandAll();
-            this.fZpHjwGHTu.SelectedNode = node;
+            this.tvGoods.ExpandAll();
+            this.tvGoods.SelectedNode = node;
         }
 
         private TreeNode FindGoodsTypeNode(int id)
         {
             // Only the second tree level is searched, because goods nodes sit directly under their
             // category.
-            foreach (TreeNode item in this.fZpHjwGHTu.Nodes)
+            foreach (TreeNode item in this.tvGoods.Nodes)
             {
                 foreach (TreeNode nd in item.Nodes)
                 {
@@ -182,13 +182,13 @@ namespace MELNEMEX.Hotel.UI
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (this.KUGHUiC3jX.Items.Count <= 0)
+            if (this.lvGoods.Items.Count <= 0)
             {
                 return;
             }
             // Only the first row of the current search result is added, whatever row is
             // highlighted.
-            ListViewItem lvi = (ListViewItem)this.KUGHUiC3jX.Items[0];
+            ListViewItem lvi = (ListViewItem)this.lvGoods.Items[0];
             KTVGoodsInfo goods = lvi.Tag as KTVGoodsInfo;
             int quantity;
             if (!int.TryParse(this.txtQuantity.Text, out quantity))

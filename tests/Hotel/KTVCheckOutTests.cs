@@ -41,8 +41,8 @@ namespace Enterprise.Tests.Hotel
                 Invoke(form, "AddToHot", goods);
                 Invoke(form, "ResetCart");
 
-                Assert.Equal(30m, Field<decimal>(form, "gYUidcL0bh"));
-                Assert.Equal(1, Field<ListView>(form, "nZxiV390VO").Items.Count);
+                Assert.Equal(30m, Field<decimal>(form, "totalAmount"));
+                Assert.Equal(1, Field<ListView>(form, "lvConsume").Items.Count);
             }
             KTVConsumerListInfo line = BLLFactory<KTVSuite>.Instance.GetAllConsumption("K01")[0];
             Assert.Equal("啤酒", line.ItemName);

@@ -23,7 +23,7 @@ namespace MELNEMEX.Hotel.UI
             rhinfo.Quantity = quantity;
             rhinfo.RoomNo = RoomInfo.RoomNo;
             rhinfo.ItemType = "";
-            rhinfo.Order_ID = d04ikAYeON.ID;
+            rhinfo.Order_ID = orderInfo.ID;
 
             //Add 消费明细
             BLLFactory<KTVConsumerList>.Instance.Insert(rhinfo);
@@ -38,8 +38,8 @@ namespace MELNEMEX.Hotel.UI
 
         private void tvGoods_DoubleClick(Object e, EventArgs o)
         {
-            if (fZpHjwGHTu.SelectedNode == null) return;
-            TreeNode node = fZpHjwGHTu.SelectedNode;
+            if (tvGoods.SelectedNode == null) return;
+            TreeNode node = tvGoods.SelectedNode;
             if (node.Tag == null) return;
             KTVGoodsInfo info = node.Tag as KTVGoodsInfo;
             if (info != null)
@@ -59,9 +59,9 @@ namespace MELNEMEX.Hotel.UI
 
             ListViewItem item = null;
             KTVConsumerListInfo rhinfo;
-            if (nZxiV390VO.SelectedItems.Count != 0)
+            if (lvConsume.SelectedItems.Count != 0)
             {
-                item = nZxiV390VO.SelectedItems[0];
+                item = lvConsume.SelectedItems[0];
             }
             else
             {
@@ -71,11 +71,11 @@ namespace MELNEMEX.Hotel.UI
             if (rhinfo == null) return;
             // The "消费" and "转台" rows are not goods, so the first two buttons are turned off for
             // them.
-            AUoiiymF1S.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
-            ywxictMYU3.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
+            menuBack.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
+            menuTransfer.Enabled = (rhinfo.ItemName != "消费" && rhinfo.ItemName != "转台");
             // This button is enabled only when there is a positive quantity that could be
             // returned.
-            SC5iL8MtHo.Enabled = (rhinfo.Quantity > 0);
+            btnBack.Enabled = (rhinfo.Quantity > 0);
         }
 
         private void menuBack_Click(Object e, EventArgs o)
@@ -86,7 +86,7 @@ namespace MELNEMEX.Hotel.UI
         private void btnBack_Click(Object e, EventArgs o)
         {
             ListViewItem item = null;
-            if (nZxiV390VO.SelectedItems.Count != 0) item = nZxiV390VO.SelectedItems[0];
+            if (lvConsume.SelectedItems.Count != 0) item = lvConsume.SelectedItems[0];
             else return;
             KTVConsumerListInfo info = item.Tag as KTVConsumerListInfo;
             // A return needs a positive quantity; the dialog shows that quantity as the allowed
@@ -101,7 +101,7 @@ namespace MELNEMEX.Hotel.UI
                     int reduceCount = Convert.ToInt32(frm.txtBackCount.Text);
                     string reason = frm.txtReason.Text;
                     // The order number is set from the current order before the return call.
-                    info.Order_ID = d04ikAYeON.ID;
+                    info.Order_ID = orderInfo.ID;
                     bool re = BLLFactory<KTVSuite>.Instance.BackOrder(info, reduceCount, reason);
                     if (re)
                     {
@@ -128,8 +128,8 @@ namespace MELNEMEX.Hotel.UI
 
         private void btnTransfer_Click(Object e, EventArgs o)
         {
-            if (nZxiV390VO.SelectedItems.Count == 0) return;
-            ListViewItem item = nZxiV390VO.SelectedItems[0];
+            if (lvConsume.SelectedItems.Count == 0) return;
+            ListViewItem item = lvConsume.SelectedItems[0];
             KTVConsumerListInfo re = item.Tag as KTVConsumerListInfo;
             if (re == null) return;
             FrmKTVTransferOrder trans = new FrmKTVTransferOrder();
