@@ -153,7 +153,7 @@ namespace Enterprise.Tests.Hotel
                 Invoke(form, "InitConsumeListViewHeader");
 
                 Assert.Equal(40m, Field<decimal>(form, "sum"));
-                Assert.Equal(1, Field<ListView>(form, "Y0TCrwInPr").Items.Count);
+                Assert.Equal(1, Field<ListView>(form, "lvConsume").Items.Count);
             }
             TeaConsumerListInfo line = BLLFactory<TeaSuite>.Instance.GetAllConsumption("T01")[0];
             Assert.Equal("龙井", line.ItemName);

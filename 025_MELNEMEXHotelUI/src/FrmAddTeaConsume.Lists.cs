@@ -12,7 +12,7 @@ namespace MELNEMEX.Hotel.UI
     {
         private void FrmAddTeaConsume_Load(object sender, EventArgs e)
         {
-            this.AngCLY0Lwl.Focus();
+            this.txtSearch.Focus();
             if (this.RoomInfo == null)
             {
                 return;
@@ -33,7 +33,7 @@ namespace MELNEMEX.Hotel.UI
         private void InitConsumeListViewHeader()
         {
             this.sum = this.LoadConsumption(this.RoomInfo);
-            this.q0SCJpAfnr.Text = string.Format("{0}", (object)this.sum);
+            this.lblAmount.Text = string.Format("{0}", this.sum);
         }
         /// <summary>
         /// Rebuilds the bill grid for the room and returns its total; with no room the grid is left
@@ -48,7 +48,7 @@ namespace MELNEMEX.Hotel.UI
                 return money;
             }
             List<TeaConsumerListInfo> list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaSuite>.Instance.GetAllConsumption(roomInfo.RoomNo);
-            this.Y0TCrwInPr.Items.Clear();
+            this.lvConsume.Items.Clear();
             foreach (TeaConsumerListInfo info in list)
             {
                 ListViewItem item = new ListViewItem(info.ItemName);
@@ -67,7 +67,7 @@ namespace MELNEMEX.Hotel.UI
                 {
                     item.ForeColor = Color.Red;
                 }
-                this.Y0TCrwInPr.Items.Add(item);
+                this.lvConsume.Items.Add(item);
                 // The total is the sum of each line's stored cost, not price times quantity, so it
                 // matches whatever the bill records.
                 money = money + info.Amount;
@@ -77,16 +77,16 @@ namespace MELNEMEX.Hotel.UI
         }
         private void InitGoodsListViewHeader()
         {
-            this.j9WCss2Eb1.Items.Clear();
+            this.lvGoods.Items.Clear();
             List<TeaGoodsInfo> list = new List<TeaGoodsInfo>();
             // An empty search box lists all goods; any text narrows the list by name.
-            if (this.AngCLY0Lwl.Text.Length <= 0)
+            if (this.txtSearch.Text.Length <= 0)
             {
                 list = (List<TeaGoodsInfo>)Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.GetAll();
             }
             else
             {
-                list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByName(this.AngCLY0Lwl.Text);
+                list = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByName(this.txtSearch.Text);
             }
             foreach (TeaGoodsInfo info in list)
             {
@@ -95,7 +95,7 @@ namespace MELNEMEX.Hotel.UI
                 item.SubItems.Add(info.Price.ToString("0.00"));
                 item.SubItems.Add(info.Stock.ToString());
                 item.Tag = info;
-                this.j9WCss2Eb1.Items.Add(item);
+                this.lvGoods.Items.Add(item);
             }
         }
         private void InitGoodsTypeTreeHeader()
@@ -127,12 +127,12 @@ namespace MELNEMEX.Hotel.UI
         private void SearchGoodsHandler(object sender, EventArgs e)
         {
             this.InitGoodsListViewHeader();
-            if (this.j9WCss2Eb1.Items.Count <= 0)
+            if (this.lvGoods.Items.Count <= 0)
             {
                 return;
             }
             // Items are filled in order from the search result, so index 0 is the first match.
-            ListViewItem item = this.j9WCss2Eb1.Items[0];
+            ListViewItem item = this.lvGoods.Items[0];
             if (item == null)
             {
                 return;
@@ -173,11 +173,11 @@ namespace MELNEMEX.Hotel.UI
         }
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (this.j9WCss2Eb1.SelectedItems.Count <= 0)
+            if (this.lvGoods.SelectedItems.Count <= 0)
             {
                 return;
             }
-            ListViewItem item = this.j9WCss2Eb1.SelectedItems[0];
+            ListViewItem item = this.lvGoods.SelectedItems[0];
             // Only the first selected item is used; non-numeric or empty quantity text adds
             // nothing. The parsed value is not passed on.
             TeaGoodsInfo info = item.Tag as TeaGoodsInfo;

@@ -65,18 +65,18 @@ namespace MELNEMEX.Hotel.UI
 
         private void lstOrder_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            if (lvConsume.SelectedItems.Count == 0)
             {
                 return;
             }
-            ListViewItem item = Y0TCrwInPr.SelectedItems[0];
+            ListViewItem item = lvConsume.SelectedItems[0];
             TeaConsumerListInfo consumerInfo = item.Tag as TeaConsumerListInfo;
             if (consumerInfo == null) return;
             // Enables the controls for the selected line according to its item name; the last
             // control only for lines that still have a positive quantity.
-            GHTC5gc1Ub.Enabled = consumerInfo.ItemName != "<unreadable 1>" && consumerInfo.ItemName != "<unreadable 2>";
-            DwXCKNIbXM.Enabled = consumerInfo.ItemName != "<unreadable 3>" && consumerInfo.ItemName != "<unreadable 4>";
-            fQDC3Pj9S9.Enabled = consumerInfo.Quantity > 0;
+            btnTransfer.Enabled = consumerInfo.ItemName != "<unreadable 1>" && consumerInfo.ItemName != "<unreadable 2>";
+            menuTransfer.Enabled = consumerInfo.ItemName != "<unreadable 3>" && consumerInfo.ItemName != "<unreadable 4>";
+            btnBackGoods.Enabled = consumerInfo.Quantity > 0;
         }
 
         private void btnBackGoods_Click(object sender, EventArgs e)
@@ -92,12 +92,12 @@ namespace MELNEMEX.Hotel.UI
         {
             ListViewItem item;
             TeaConsumerListInfo consumerInfo;
-            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            if (lvConsume.SelectedItems.Count == 0)
             {
                 return;
             }
 
-            item = Y0TCrwInPr.SelectedItems[0];
+            item = lvConsume.SelectedItems[0];
             consumerInfo = item.Tag as TeaConsumerListInfo;
             // Only lines with a positive quantity can be returned.
             if (consumerInfo == null || !(consumerInfo.Quantity > 0)) return;
@@ -144,11 +144,11 @@ namespace MELNEMEX.Hotel.UI
         {
             ListViewItem item;
             TeaConsumerListInfo consumerInfo;
-            if (Y0TCrwInPr.SelectedItems.Count == 0)
+            if (lvConsume.SelectedItems.Count == 0)
             {
                 return;
             }
-            item = Y0TCrwInPr.SelectedItems[0];
+            item = lvConsume.SelectedItems[0];
             consumerInfo = item.Tag as TeaConsumerListInfo;
             if (consumerInfo == null) return;
             FrmTeaTransferOrder cfrm = new FrmTeaTransferOrder();
