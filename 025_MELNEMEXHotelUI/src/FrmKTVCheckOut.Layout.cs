@@ -11,11 +11,11 @@ namespace MELNEMEX.Hotel.UI
     /// </summary>
     partial class FrmKTVCheckOut
     {
-        private CheckBox JyJ4rvowN1;    // 使用积分
-        private CheckBox YFO4SxIWWB;    // 签单
-        private CheckBox VvN4GrRgrc;    // 免单
-        private CheckBox Xp346KxSoo;    // 开发票
-        private ComboBox FW8YzZlSCY;    // 结账状态（CheckStatus 的成员名）
+        private CheckBox chkPoint;      // 使用积分
+        private CheckBox chkBill;       // 签单
+        private CheckBox chkFree;       // 免单
+        private CheckBox chkInvoice;    // 开发票
+        private ComboBox cmbCheckStatus; // 结账状态（CheckStatus 的成员名）
         private Button btnPrint;
         private Button btnDiscount;
         private Button btnCalculate;
@@ -62,11 +62,11 @@ namespace MELNEMEX.Hotel.UI
             this.txtName = new TextBox();
             this.chkCash = new CheckBox();
             this.chkMSCard = new CheckBox();
-            this.JyJ4rvowN1 = new CheckBox();
-            this.YFO4SxIWWB = new CheckBox();
-            this.VvN4GrRgrc = new CheckBox();
-            this.Xp346KxSoo = new CheckBox();
-            this.FW8YzZlSCY = new ComboBox();
+            this.chkPoint = new CheckBox();
+            this.chkBill = new CheckBox();
+            this.chkFree = new CheckBox();
+            this.chkInvoice = new CheckBox();
+            this.cmbCheckStatus = new ComboBox();
             this.btnAuth = new Button();
             this.btnSAVE = new Button();
             this.btnAdd = new Button();
@@ -154,28 +154,28 @@ namespace MELNEMEX.Hotel.UI
             this.label39 = NewLabel(this.groupBox3, "0.00", 352, 52, 80);
             this.label39.ForeColor = Color.Red;
             NewLabel(this.groupBox3, "结账状态", 440, 52, 60);
-            this.FW8YzZlSCY.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.FW8YzZlSCY.Items.AddRange(new object[] { CheckStatus.Checked.ToString(), CheckStatus.Credit.ToString() });
-            this.FW8YzZlSCY.SelectedIndex = 0;
-            Place(this.groupBox3, this.FW8YzZlSCY, 502, 49, 100);
+            this.cmbCheckStatus.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbCheckStatus.Items.AddRange(new object[] { CheckStatus.Checked.ToString(), CheckStatus.Credit.ToString() });
+            this.cmbCheckStatus.SelectedIndex = 0;
+            Place(this.groupBox3, this.cmbCheckStatus, 502, 49, 100);
             this.chkCash.Text = "挂账结算";
-            this.JyJ4rvowN1.Text = "使用积分";
-            this.YFO4SxIWWB.Text = "签单";
+            this.chkPoint.Text = "使用积分";
+            this.chkBill.Text = "签单";
             this.chkMSCard.Text = "会员卡";
-            this.VvN4GrRgrc.Text = "免单";
-            this.Xp346KxSoo.Text = "开发票";
+            this.chkFree.Text = "免单";
+            this.chkInvoice.Text = "开发票";
             int x = 10;
-            foreach (CheckBox box in new CheckBox[] { this.chkCash, this.JyJ4rvowN1, this.YFO4SxIWWB, this.chkMSCard, this.VvN4GrRgrc, this.Xp346KxSoo })
+            foreach (CheckBox box in new CheckBox[] { this.chkCash, this.chkPoint, this.chkBill, this.chkMSCard, this.chkFree, this.chkInvoice })
             {
                 Place(this.groupBox3, box, x, 80, 85);
                 x += 90;
             }
             this.label43 = NewLabel(this.groupBox3, "", 10, 106, 680);
             this.label43.ForeColor = Color.Blue;
-            this.JyJ4rvowN1.CheckedChanged += new EventHandler(this.chkPoint_CheckedChanged);
-            this.YFO4SxIWWB.CheckedChanged += new EventHandler(this.chkBill_CheckedChanged);
+            this.chkPoint.CheckedChanged += new EventHandler(this.chkPoint_CheckedChanged);
+            this.chkBill.CheckedChanged += new EventHandler(this.chkBill_CheckedChanged);
             this.chkMSCard.CheckedChanged += new EventHandler(this.chkCard_CheckedChanged);
-            this.VvN4GrRgrc.CheckedChanged += new EventHandler(this.cb_paid_CheckedChanged);
+            this.chkFree.CheckedChanged += new EventHandler(this.cb_paid_CheckedChanged);
             this.txtPay.TextChanged += new EventHandler(this.txtPay_TextChanged);
 
             this.btnDiscount.Text = "折扣(&D)";

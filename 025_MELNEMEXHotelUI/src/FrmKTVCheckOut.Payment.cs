@@ -71,12 +71,12 @@ namespace MELNEMEX.Hotel.UI
                     //账户
                     kTVBillInfo.Cashier = Portal.gc.LoginInfo.FullName;
                     kTVBillInfo.CustomerName = Order.CustomerName;
-                    kTVBillInfo.Invoice = Xp346KxSoo.Checked;
+                    kTVBillInfo.Invoice = chkInvoice.Checked;
                     //不包括在总账的付款
                     kTVBillInfo.Consumption = Convert.ToDecimal(label27.Tag);
                     //每个付款方式的付款合计
                     kTVBillInfo.Amount = Convert.ToDecimal(txtAmount.Text);                    
-                    kTVBillInfo.CheckStatus = FW8YzZlSCY.Text;
+                    kTVBillInfo.CheckStatus = cmbCheckStatus.Text;
                     // The bill is inserted together with the order object so the business layer
                     // can close the order in the same call.
                     bool Sucess = BLLFactory<KTVSuiteBill>.Instance.CheckOutRoom(kTVBillInfo, Order);
@@ -171,7 +171,7 @@ namespace MELNEMEX.Hotel.UI
         //使用积分
         private void chkPoint_CheckedChanged(object sender, EventArgs e)
         {
-            if (!JyJ4rvowN1.Checked)
+            if (!chkPoint.Checked)
             {
                 ResetPayment();
                 return;
@@ -179,9 +179,9 @@ namespace MELNEMEX.Hotel.UI
 
             // Points, signed bill and member card exclude one another: checking one unchecks the
             // others, whose handlers then call ResetPayment.
-            VvN4GrRgrc.Checked = false;
+            chkFree.Checked = false;
             chkMSCard.Checked = false;
-            YFO4SxIWWB.Checked = false;
+            chkBill.Checked = false;
             chkCash.Checked = false;
             decimal amount = Convert.ToDecimal(txtAmount.Text);
             txtPay.Text = amount.ToString(ComStr.FormatToPriceDecimal);
@@ -192,21 +192,21 @@ namespace MELNEMEX.Hotel.UI
         //签单
         private void chkBill_CheckedChanged(object sender, EventArgs e)
         {
-            if (!YFO4SxIWWB.Checked)
+            if (!chkBill.Checked)
             {
                 ResetPayment();
                 return;
             }
 
-            VvN4GrRgrc.Checked = false;
+            chkFree.Checked = false;
             chkMSCard.Checked = false;
-            JyJ4rvowN1.Checked = false;
+            chkPoint.Checked = false;
             // A signed bill sets both pay and total to zero; because unchecking runs ResetPayment,
             // which reads txtAmount, the total stays at zero until it is set again elsewhere.
             chkCash.Checked = true;
             txtPay.Text = "0.00";
             txtAmount.Text = "0.00";
-            label43.Text = YFO4SxIWWB.Text;
+            label43.Text = chkBill.Text;
             txtPay_TextChanged(null, null);
         }
 
@@ -219,9 +219,9 @@ namespace MELNEMEX.Hotel.UI
                 return;
             }
 
-            VvN4GrRgrc.Checked = false;
-            JyJ4rvowN1.Checked = false;
-            YFO4SxIWWB.Checked = false;
+            chkFree.Checked = false;
+            chkPoint.Checked = false;
+            chkBill.Checked = false;
             // Like the signed bill, a member card zeroes pay, total and change, and the note shows
             // the checkbox caption.
             chkCash.Checked = true;

@@ -29,7 +29,7 @@ namespace MELNEMEX.Hotel.UI
             // does not throw. Any other non-numeric text also counts as zero payment.
             if (txtPay.Text.Trim('-').Length > 0)
             {
-                strPay = (string)txtPay.Text;
+                strPay = txtPay.Text;
             }
             decimal.TryParse(strPay, out pay);
             room = decimal.Parse(txtAmount.Text);
@@ -45,19 +45,19 @@ namespace MELNEMEX.Hotel.UI
 
             // Only the first checked option in this order supplies the description. If none is
             // checked, the description is empty.
-            if (this.JyJ4rvowN1.Checked)
-            { strDesc = (string)JyJ4rvowN1.Text; }
-            else if (this.YFO4SxIWWB.Checked)
+            if (this.chkPoint.Checked)
+            { strDesc = chkPoint.Text; }
+            else if (this.chkBill.Checked)
             {
-                strDesc = (string)YFO4SxIWWB.Text;
+                strDesc = chkBill.Text;
             }
             else if (this.chkMSCard.Checked)
             {
-                strDesc = (string)chkMSCard.Text;
+                strDesc = chkMSCard.Text;
             }
-            else if (this.VvN4GrRgrc.Checked)
+            else if (this.chkFree.Checked)
             {
-                strDesc = (string)VvN4GrRgrc.Text;
+                strDesc = chkFree.Text;
             }
 
             return strDesc;
@@ -67,8 +67,8 @@ namespace MELNEMEX.Hotel.UI
         {
             decimal num2 = Convert.ToDecimal(this.label29.Tag);
             // When chkCash is checked together with one of the first three options, the coupon
-            // is not counted. VvN4GrRgrc keeps its coupon in that case.
-            if ((this.JyJ4rvowN1.Checked || this.YFO4SxIWWB.Checked || this.chkMSCard.Checked) && this.chkCash.Checked)
+            // is not counted. chkFree keeps its coupon in that case.
+            if ((this.chkPoint.Checked || this.chkBill.Checked || this.chkMSCard.Checked) && this.chkCash.Checked)
             {
                 num2 = 0M;
             }
@@ -81,8 +81,8 @@ namespace MELNEMEX.Hotel.UI
             {
                 if (MessageBox.Show("KTV?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // A name is required only when JyJ4rvowN1 is checked.
-                    if (this.JyJ4rvowN1.Checked && txtName.Text.Trim() == "")
+                    // A name is required only when chkPoint is checked.
+                    if (this.chkPoint.Checked && txtName.Text.Trim() == "")
                     {
                         BaseForm.MessageBoxShow("?ヘ??笘??");
                         txtName.Focus();
@@ -111,7 +111,7 @@ namespace MELNEMEX.Hotel.UI
                     info.Cashier = Portal.gc.LoginInfo.FullName;
                     info.OfferMoney = this.GetCouponAmount();
                     info.Deposit = Order.DepositMoney;
-                    info.Invoice = Xp346KxSoo.Checked;
+                    info.Invoice = chkInvoice.Checked;
                     // Change is read back from the label text that txtPay_TextChanged formatted
                     // with "#,##0.00". decimal.Parse accepts the thousands separator there under
                     // the current culture.
@@ -119,7 +119,7 @@ namespace MELNEMEX.Hotel.UI
                     info.Note = label43.Text;
                     info.Consumption = Convert.ToDecimal(label27.Tag);
                     info.Cash = decimal.Parse(txtAmount.Text);
-                    info.CheckStatus = FW8YzZlSCY.Text;
+                    info.CheckStatus = cmbCheckStatus.Text;
                     info.CustomerName = txtName.Text;
                     if (info.CheckStatus == CheckStatus.Credit.ToString())
                     {
@@ -175,17 +175,17 @@ namespace MELNEMEX.Hotel.UI
                         op_log = op_log + chkMSCard.Text;
                     }
                     else
-                        if (YFO4SxIWWB.Checked)
+                        if (chkBill.Checked)
                     {
-                        op_log = op_log + YFO4SxIWWB.Text;
+                        op_log = op_log + chkBill.Text;
                     }
-                    else if (VvN4GrRgrc.Checked)
+                    else if (chkFree.Checked)
                     {
-                        op_log = op_log + VvN4GrRgrc.Text;
+                        op_log = op_log + chkFree.Text;
                     }
-                    else if (JyJ4rvowN1.Checked)
+                    else if (chkPoint.Checked)
                     {
-                        op_log = op_log + JyJ4rvowN1.Text;
+                        op_log = op_log + chkPoint.Text;
                     }
                     else
                     {

@@ -14,15 +14,15 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         private void cb_paid_CheckedChanged(object sender, EventArgs e)
         {
-            if (!this.VvN4GrRgrc.Checked)
+            if (!this.chkFree.Checked)
             {
                 this.ResetPayment();
                 return;
             }
 
-            this.JyJ4rvowN1.Checked = false;
+            this.chkPoint.Checked = false;
             this.chkMSCard.Checked = false;
-            this.YFO4SxIWWB.Checked = false;
+            this.chkBill.Checked = false;
             this.chkCash.Checked = true;
             this.txtPay.Text = "";
             this.txtAmount.Text = "";
@@ -31,7 +31,7 @@ namespace MELNEMEX.Hotel.UI
             this.txtPay_TextChanged(null, null);
             // The label shows the checkbox's own caption, so its text is what appears as the
             // chosen option.
-            this.label43.Text = this.VvN4GrRgrc.Text;
+            this.label43.Text = this.chkFree.Text;
         }
 
         /// <summary>
