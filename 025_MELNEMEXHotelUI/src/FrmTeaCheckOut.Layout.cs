@@ -19,7 +19,7 @@ namespace MELNEMEX.Hotel.UI
         private CheckBox ckFree;        // 免单
         private Label lblChange;        // 找零
         private TextBox txtRemark;      // 备注
-        private Label uhGVVhvgpCh;      // 付款选项的说明
+        private Label lblPayNote;       // 付款选项的说明
         private Button btnDiscount;
         private Button btnUnited;
 
@@ -207,8 +207,8 @@ namespace MELNEMEX.Hotel.UI
                 Place(this.groupBox2, box, x, 80, 85);
                 x += 90;
             }
-            this.uhGVVhvgpCh = NewLabel(this.groupBox2, "", 10, 106, 680);
-            this.uhGVVhvgpCh.ForeColor = Color.Blue;
+            this.lblPayNote = NewLabel(this.groupBox2, "", 10, 106, 680);
+            this.lblPayNote.ForeColor = Color.Blue;
             this.ck6.CheckedChanged += new EventHandler(this.ConsumeCheck_CheckedChanged);
             this.ckSigned.CheckedChanged += new EventHandler(this.VoucherCheck_CheckedChanged);
             this.ckCard.CheckedChanged += new EventHandler(this.BreakfastCheck_CheckedChanged);

@@ -33,7 +33,7 @@ namespace MELNEMEX.Hotel.UI
             txtAmount.Text = "";
             txtPay_TextChanged(null, null);
 
-            uhGVVhvgpCh.Text = ckFree.Text;
+            lblPayNote.Text = ckFree.Text;
         }
 
         /// <summary>

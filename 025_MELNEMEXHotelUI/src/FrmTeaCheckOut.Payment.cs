@@ -133,7 +133,7 @@ namespace MELNEMEX.Hotel.UI
             decimal amount = Convert.ToDecimal(this.txtAmount.Text);
             this.txtPay.Text = amount.ToString("f2");
 
-            this.uhGVVhvgpCh.Text = "";
+            this.lblPayNote.Text = "";
             // Called with null sender and args, so that handler must not depend on either.
             txtPay_TextChanged(null, null);
         }
@@ -161,13 +161,13 @@ namespace MELNEMEX.Hotel.UI
 
             // Records who settled and what was paid, e.g. "<employee>_128.50", using txtPay after
             // it was set from the amount.
-            this.uhGVVhvgpCh.Text = string.Format("{0}_{1}",
+            this.lblPayNote.Text = string.Format("{0}_{1}",
                 Portal.gc.LoginInfo.FullName, this.txtPay.Text);
         }
 
         /// <summary>
         /// Voucher settlement zeroes both the amount due and the payment, and its own text becomes
-        /// the note in uhGVVhvgpCh.
+        /// the note in lblPayNote.
         /// </summary>
         private void VoucherCheck_CheckedChanged(object sender, EventArgs e)
         {
@@ -186,7 +186,7 @@ namespace MELNEMEX.Hotel.UI
             // After this, ResetPayment cannot restore the original amount, because it rereads
             // txtAmount, which now holds "0.00".
             this.txtAmount.Text = "0.00";
-            this.uhGVVhvgpCh.Text = this.ckSigned.Text;
+            this.lblPayNote.Text = this.ckSigned.Text;
             txtPay_TextChanged(null, null);
         }
 
@@ -209,7 +209,7 @@ namespace MELNEMEX.Hotel.UI
             // the handler runs rather than before.
             this.lblChange.Text = "0.00";
             txtPay_TextChanged(null, null);
-            this.uhGVVhvgpCh.Text = this.ckCard.Text;
+            this.lblPayNote.Text = this.ckCard.Text;
         }
     }
 }
