@@ -81,15 +81,15 @@ namespace MELNEMEX.Hotel.UI
         /// <summary>
         /// 工具窗体（本程序没有，保持为空）
         /// </summary>
-        private DockContent uXOsC30WhO;
+        private DockContent mainToolWin;
         /// <summary>
         /// 退出时是否保存停靠布局
         /// </summary>
-        private bool TyOs64wCvK = true;
+        private bool saveLayoutOnExit = true;
         /// <summary>
         /// 工具窗体和状态窗体是否正在显示
         /// </summary>
-        private bool XJSsPY1l2g = false;
+        private bool toolWindowsShown = false;
 
         public MainForm()
         {

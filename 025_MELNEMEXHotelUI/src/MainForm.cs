@@ -108,17 +108,17 @@ namespace MELNEMEX.Hotel.UI
         {
             // The flag records whether both panes are currently shown; it is flipped after each
             // toggle so the next click does the opposite.
-            if (!XJSsPY1l2g)
+            if (!toolWindowsShown)
             {
-                this.uXOsC30WhO.Show(this.m_dockPanel);
+                this.mainToolWin.Show(this.m_dockPanel);
                 this.mainStatus.Show(this.m_dockPanel);
             }
             else
             {
                 this.mainStatus.Hide();
-                this.uXOsC30WhO.Hide();
+                this.mainToolWin.Hide();
             }
-            XJSsPY1l2g = !XJSsPY1l2g;
+            toolWindowsShown = !toolWindowsShown;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace MELNEMEX.Hotel.UI
         /// </summary>
         public void ShowMainToolWin()
         {
-            this.uXOsC30WhO.Show(this.m_dockPanel);
+            this.mainToolWin.Show(this.m_dockPanel);
         }
         /// <summary>
         ///显示工作状态窗体
@@ -157,7 +157,7 @@ namespace MELNEMEX.Hotel.UI
             string layoutFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Layout.xml");
             // When the flag is off, an existing layout file is deleted so the next start falls
             // back to the default layout instead of an old one.
-            if (TyOs64wCvK)
+            if (saveLayoutOnExit)
             {
                 this.m_dockPanel.SaveAsXml(layoutFile);
             }
