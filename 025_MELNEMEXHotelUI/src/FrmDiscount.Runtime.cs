@@ -6,7 +6,7 @@ namespace MELNEMEX.Hotel.UI
         /// Stand-in for the obfuscator's proxy of the base-form constructor call; the base
         /// constructor has already run, so there is nothing left to do.
         /// </summary>
-        private static void Pkx9hqCq3sxbh0xceom(object form)
+        private static void CallBaseConstructor(object form)
         {
         }
     }

@@ -92,7 +92,7 @@ namespace MELNEMEX.Hotel.UI
         {
             InitializeProtection();
             this.components = null;
-            Pkx9hqCq3sxbh0xceom(this);
+            CallBaseConstructor(this);
             this.InitializeComponent();
         }
 
