@@ -126,12 +126,12 @@ namespace MELNEMEX.Hotel.UI
 			}
 			this.textBoxName.Focus();
 		}
-		private void SetInfo(KTVCaculteTypeInfo kCTKTVCaculteTypeInfoInfo)
+		private void SetInfo(KTVCaculteTypeInfo info)
 		{
-			kCTKTVCaculteTypeInfoInfo.Name = (this.textBoxName.Text ?? "").Trim();
+			info.Name = (this.textBoxName.Text ?? "").Trim();
 			// Convert.ToDecimal throws FormatException on non-numeric text; this call sits outside
 			// the try blocks, so such an exception is not caught here.
-			kCTKTVCaculteTypeInfoInfo.Price = Convert.ToDecimal(this.numEditPrice.Text);
+			info.Price = Convert.ToDecimal(this.numEditPrice.Text);
 		}
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
