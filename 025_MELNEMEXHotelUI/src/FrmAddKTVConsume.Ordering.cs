@@ -36,7 +36,7 @@ namespace MELNEMEX.Hotel.UI
             txtQuantity.Text = "1";
         }
 
-        private void tvGoods_DoubleClick(Object e, EventArgs o)
+        private void tvGoods_DoubleClick(object sender, EventArgs e)
         {
             if (tvGoods.SelectedNode == null) return;
             TreeNode node = tvGoods.SelectedNode;
@@ -49,7 +49,7 @@ namespace MELNEMEX.Hotel.UI
             ResetCart();
         }
 
-        private void btnClose_Click(Object e, EventArgs o)
+        private void btnClose_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -78,12 +78,12 @@ namespace MELNEMEX.Hotel.UI
             btnBack.Enabled = (rhinfo.Quantity > 0);
         }
 
-        private void menuBack_Click(Object e, EventArgs o)
+        private void menuBack_Click(object sender, EventArgs e)
         {
             btnBack_Click(null, null);
         }
 
-        private void btnBack_Click(Object e, EventArgs o)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             ListViewItem item = null;
             if (lvConsume.SelectedItems.Count != 0) item = lvConsume.SelectedItems[0];
@@ -126,7 +126,7 @@ namespace MELNEMEX.Hotel.UI
             ResetCart();
         }
 
-        private void btnTransfer_Click(Object e, EventArgs o)
+        private void btnTransfer_Click(object sender, EventArgs e)
         {
             if (lvConsume.SelectedItems.Count == 0) return;
             ListViewItem item = lvConsume.SelectedItems[0];

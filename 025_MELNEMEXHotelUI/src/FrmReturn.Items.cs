@@ -73,7 +73,7 @@ namespace MELNEMEX.Hotel.UI
             this.GvRtnHeader.PrintTitle = Portal.gc.gAppUnit + "退货单报表";
         }
 
-        private void btnAddGoods_Click(object e, EventArgs o)
+        private void btnAddGoods_Click(object sender, EventArgs e)
         {
             FrmAddPurchaseGoods x;
             PurchaseDetailInfo z;
@@ -142,7 +142,7 @@ namespace MELNEMEX.Hotel.UI
             this.numEdit2.Text = e.ToString("#0.00");
         }
 
-        private void btnDelete_Click(object e, EventArgs o)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             int x;
             if (this.lvDetail.SelectedItems.Count == 0)

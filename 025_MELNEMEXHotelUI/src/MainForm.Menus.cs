@@ -150,7 +150,7 @@ namespace MELNEMEX.Hotel.UI
         /// Runs on every timer tick to keep the status-bar clock current; the label shows the long
         /// time format of the current culture.
         /// </summary>
-        private void OnTimerTick(object e, EventArgs o)
+        private void OnTimerTick(object sender, EventArgs e)
         {
             toolStripStatusLabel2.Text = DateTime.Now.ToLongTimeString();
         }
