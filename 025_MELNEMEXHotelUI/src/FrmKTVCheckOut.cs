@@ -92,16 +92,16 @@ namespace MELNEMEX.Hotel.UI {
         /// 初始化散台结账基本信息 
         /// </summary>
         /// <param name="e"></param>
-        private void RefreshRoomInfo(KTVSuiteInfo e) {
-            if (e == null) return;
-            groupBox4.Text = string.Format("", e.RoomNo, "");
+        private void RefreshRoomInfo(KTVSuiteInfo room) {
+            if (room == null) return;
+            groupBox4.Text = string.Format("", room.RoomNo, "");
             // QueryAmount must run before the totals below are set, because it both refills the
             // item list and recomputes CalFee, which label27 reads.
-            this.Amount = QueryAmount(e);
+            this.Amount = QueryAmount(room);
             label41.Text = string.Format("", this.Amount);
-            label18.Text = e.RoomNo;
-            label42.Text = e.Waiter;
-            Order = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(e.RoomNo);
+            label18.Text = room.RoomNo;
+            label42.Text = room.Waiter;
+            Order = (KTVOrderInfo)BLLFactory<KTVOrder>.Instance.GetCurrentOrder(room.RoomNo);
             // With no order for this room, the labels from the previous room's totals, deposit and
             // duration are left unchanged.
             if (Order == null) return;

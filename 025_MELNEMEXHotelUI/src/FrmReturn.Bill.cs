@@ -97,8 +97,8 @@ namespace MELNEMEX.Hotel.UI
         /// <summary>
         /// 按仓库扣减退货商品的库存
         /// </summary>
-        /// <param name="e"></param>
-        private void ImportItemNOLoan(PurchaseDetailInfo e)
+        /// <param name="detail"></param>
+        private void ImportItemNOLoan(PurchaseDetailInfo detail)
         {
             // The warehouse text picks the stock table by exact match. Any other name still saves
             // the bill, but no stock changes.
@@ -108,15 +108,15 @@ namespace MELNEMEX.Hotel.UI
                 // The amount is negated so the sync lowers stock. Convert.ToInt32 rounds a
                 // fractional amount to the nearest whole number, with ties going to the even one,
                 // so 2.5 becomes -2.
-                BLLFactory<Goods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<Goods>.Instance.RsyncStockNumber(detail.ItemNo, detail.ItemName, Convert.ToInt32(-detail.Quantity));
             }
             else if (position == Global.KTVDepartment)
             {
-                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<KTVGoods>.Instance.RsyncStockNumber(detail.ItemNo, detail.ItemName, Convert.ToInt32(-detail.Quantity));
             }
             else if (position == Global.TeaDepartment)
             {
-                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(e.ItemNo, e.ItemName, Convert.ToInt32(-e.Quantity));
+                BLLFactory<TeaGoods>.Instance.RsyncStockNumber(detail.ItemNo, detail.ItemName, Convert.ToInt32(-detail.Quantity));
             }
         }
 
