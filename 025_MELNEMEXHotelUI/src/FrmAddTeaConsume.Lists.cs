@@ -115,7 +115,7 @@ namespace MELNEMEX.Hotel.UI
                 List<TeaGoodsInfo> goodsListInfo = Hotel.BLL.BLLFactory<Hotel.BLL.TeaGoods>.Instance.FindByGoodsType(typeInfo.GoodsType);
                 foreach (TeaGoodsInfo goodsInfo in goodsListInfo)
                 {
-                    string title = string.Format("{0} ({1})", goodsInfo.Name, (object)goodsInfo.Price);
+                    string title = string.Format("{0} ({1})", goodsInfo.Name, goodsInfo.Price);
                     TreeNode goodsNode = new TreeNode(title, 1, 1);
                     goodsNode.Tag = goodsInfo;
                     node.Nodes.Add(goodsNode);
