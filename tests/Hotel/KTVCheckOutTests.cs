@@ -41,8 +41,8 @@ namespace Enterprise.Tests.Hotel
                 Invoke(form, "AddToHot", goods);
                 Invoke(form, "ResetCart");
 
-                Assert.Equal(30m, Field<decimal>(form, "gYUidcL0bh"));
-                Assert.Equal(1, Field<ListView>(form, "nZxiV390VO").Items.Count);
+                Assert.Equal(30m, Field<decimal>(form, "totalAmount"));
+                Assert.Equal(1, Field<ListView>(form, "lvConsume").Items.Count);
             }
             KTVConsumerListInfo line = BLLFactory<KTVSuite>.Instance.GetAllConsumption("K01")[0];
             Assert.Equal("啤酒", line.ItemName);
@@ -153,7 +153,7 @@ namespace Enterprise.Tests.Hotel
                 Invoke(form, "InitConsumeListViewHeader");
 
                 Assert.Equal(40m, Field<decimal>(form, "sum"));
-                Assert.Equal(1, Field<ListView>(form, "Y0TCrwInPr").Items.Count);
+                Assert.Equal(1, Field<ListView>(form, "lvConsume").Items.Count);
             }
             TeaConsumerListInfo line = BLLFactory<TeaSuite>.Instance.GetAllConsumption("T01")[0];
             Assert.Equal("龙井", line.ItemName);
