@@ -24,23 +24,23 @@ namespace MELNEMEX.CRM.UI
 		/// </summary>
 		public FrmComplaint()
 		{
-			xBqEHcYdbje = new Dictionary<string, Color>();
-			eQ9EHieIwqv = new List<Color>()
+			statusColors = new Dictionary<string, Color>();
+			colorList = new List<Color>()
 			{
-				VJpa01SsEsYt3lMbHO1a(),
-				W4SxM1SsK2FAANbV4aWR(),
-				YB1EERSso03Wa5kyx51r(),
-				Kxd32wSsLLShUTo5hm7W(),
-				m3AB11SslsjEdZ8TEWLS(),
-				PhSHM4SscTYHspQVyp0u(),
-				mmOnlQSs54hmeOZnkMWf(),
-				JIFl0XSs9DiNehsqvLRC(),
-				aanMy7SsTHaMlE44pcFu(),
-				aRQRxISsXva67GJ8rDHk(),
-				DO6jHiSseksB2i63EORA(),
+				LightBlueColor(),
+				LightGreenColor(),
+				TanColor(),
+				LightSeaGreenColor(),
+				LightCoralColor(),
+				LightCyanColor(),
+				BisqueColor(),
+				BurlyWoodColor(),
+				PaleVioletRedColor(),
+				PaleGreenColor(),
+				LightGoldenrodYellowColor(),
 			};
-			wCIEHHZRB6q = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292600);
-			ViQEHPlAo6l = "";
+			moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292600);
+			treeConditionSql = "";
 
 			// InitializeComponent must run before InitSearchControls and the event wiring below,
 			// because both use designer-created controls.
@@ -48,48 +48,48 @@ namespace MELNEMEX.CRM.UI
 
 			InitSearchControls();
 
-			fjecIPSsIr753V8nZBmI(O5lEFejtOal, new EventHandler(winGridViewPager1_OnPageChanged));
-			nMvI55SskbaMmLflvIWN(O5lEFejtOal, new EventHandler(btnExcel_Click));
+			AddPageChangedHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnPageChanged));
+			AddStartExportHandler(winGridViewPager1, new EventHandler(btnExcel_Click));
 
 			// The edit handler is attached only if the user has one of the two permissions.
 			// Without them, activating a row does nothing.
-			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292616)) || LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292648)))
+			if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292616)) || FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292648)))
 			{
-				L4VbBjSstGWMGH3Wndoq(O5lEFejtOal, new EventHandler(btnEdit_Click));
+				AddEditSelectedHandler(winGridViewPager1, new EventHandler(btnEdit_Click));
 			}
 
-			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292680)))
+			if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292680)))
 			{
-				d6lFKcSsZoAxLoICwDi3(O5lEFejtOal, new EventHandler(pager_OnAddNew));
+				AddAddNewHandler(winGridViewPager1, new EventHandler(pager_OnAddNew));
 			}
 
-			if (LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292710)))
+			if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292710)))
 			{
-				o6d9eVSspQWYTbjyZELm(O5lEFejtOal, new EventHandler(btnDelete_Click));
+				AddDeleteSelectedHandler(winGridViewPager1, new EventHandler(btnDelete_Click));
 			}
 
-			nvAX6gSs0HeslVv8QvSU(O5lEFejtOal, new EventHandler(winGridViewPager1_OnPageChanged));
-			r2TPKgSayPgEtIfVDPwx(O5lEFejtOal, XDEEFOEV3TC);
-			O5lEFejtOal.ShowLineNumber = true;
-			O5lEFejtOal.BestFitColumnWith = false;
+			AddRefreshHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnPageChanged));
+			SetAppendedMenu(winGridViewPager1, contextMenuStrip1);
+			winGridViewPager1.ShowLineNumber = true;
+			winGridViewPager1.BestFitColumnWith = false;
 
-			a8Nm3rSs4IvFxWpYSZj0(O5lEFejtOal.gridView1, new EventHandler(gridView1_DataSourceChanged));
-			c1J4BQSsu4uEkHRwxptW(O5lEFejtOal.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
-			DQG3x4SsMwE2P4T2QUaZ(O5lEFejtOal.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
+			AddDataSourceChangedHandler(winGridViewPager1.gridView1, new EventHandler(gridView1_DataSourceChanged));
+			AddCustomColumnDisplayTextHandler(winGridViewPager1.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
+			AddRowCellStyleHandler(winGridViewPager1.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
 
-			foreach (Control control in qIorQySaxWf1tm9JgSHb(aEuEFsJdsJy))
+			foreach (Control control in GetChildControls(layoutControl1))
 			{
-				C6VPwkSsvLoyJtxJBrUP(control, new KeyEventHandler(NtxtKeyword_KeyUp));
+				AddKeyUpHandler(control, new KeyEventHandler(NtxtKeyword_KeyUp));
 			}
 
-			EWhPD5SwCBMrccpQFDmc(Dj4EFjNLOPg, LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292746)));
-			EWhPD5SwCBMrccpQFDmc(RATEFk1RkWw, LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292776)));
+			SetEnabled(btnAdd, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292746)));
+			SetEnabled(btnImport, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292776)));
 
 			// One delete permission gates both the button and the pager's own delete action, so
 			// they cannot disagree.
-			bool canDelete = LX2MlTSsbLCnNtTZd2Uo(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292812));
-			EWhPD5SwCBMrccpQFDmc(DTAEFm004ja, canDelete);
-			MHnMbFSa2Dj46WkP53Yo(O5lEFejtOal, canDelete);
+			bool canDelete = FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292812));
+			SetEnabled(btnDelete, canDelete);
+			SetShowDeleteMenu(winGridViewPager1, canDelete);
 		}
 		#endregion
 
@@ -100,26 +100,26 @@ namespace MELNEMEX.CRM.UI
 		/// </summary>
 		private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
 		{
-			if (!T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(LN2YX8SwGEfUojXgPg1l(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292848))
-				&& !T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(LN2YX8SwGEfUojXgPg1l(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292864)))
+			if (!TextEquals(GetFieldName(GetStyleColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292848))
+				&& !TextEquals(GetFieldName(GetStyleColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292864)))
 			{
 				return;
 			}
 
-			string key = M72PTOSwfmnw90v7FVbP(O5lEFejtOal.gridView1, rUD4uBSwSFbWiTAdin3L(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292880)).ToString();
+			string key = GetCellValue(winGridViewPager1.gridView1, GetStyleRowHandle(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292880)).ToString();
 
-			Color color = tvmWGaSwmsJixMg86rw4();
-			if (xBqEHcYdbje.ContainsKey(key))
+			Color color = EmptyColor();
+			if (statusColors.ContainsKey(key))
 			{
-				color = xBqEHcYdbje[key];
+				color = statusColors[key];
 			}
 
 			// A status with no map entry keeps the default colour, and then the cell style is left
 			// unchanged, so unmapped rows look like ordinary rows.
-			if (DoSwZBSwD4SkInD2Trp4(tvmWGaSwmsJixMg86rw4(), color))
+			if (ColorDiffers(EmptyColor(), color))
 			{
-				dde9ySSwaguxwrqPQp2L(DP8TNuSwOkJLmyipMTu6(e), color);
-				mARpEYSwwuAmvAe9QbGV(DP8TNuSwOkJLmyipMTu6(e), j1BIpRSwsjNgepjro2Zk());
+				SetBackColor(GetStyleAppearance(e), color);
+				SetBackColor2(GetStyleAppearance(e), GradientEndColor());
 			}
 		}
 
@@ -129,61 +129,61 @@ namespace MELNEMEX.CRM.UI
 		/// </summary>
 		private void gridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
-			if (UyAN9aSwypM0KIXCZQZq(wAycPBSwAVsHjvDgHFYo(ic9x58SwUbwGFWZmvTto(e)), typeof(DateTime)))
+			if (TypeEquals(GetColumnType(GetDisplayTextColumn(e)), typeof(DateTime)))
 			{
-				if (QoM3rUSwjKtl4I0Py0Q5(e) == null)
+				if (GetDisplayTextValue(e) == null)
 				{
 					return;
 				}
 
 				// A value equal to this fixed date shows as blank rather than as that date.
-				if (iqNoO2SwJvW5pOa6k0uJ(JRShR7Sw87WNky0A1wd4(QoM3rUSwjKtl4I0Py0Q5(e)), JvN6uNSwHi5D712ZanUZ(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292896))))
+				if (DateEquals(ValueToDateTime(GetDisplayTextValue(e)), TextToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292896))))
 				{
-					enVgrxSwBlyRpi6XsYOk(e, "");
+					SetDisplayText(e, "");
 				}
 				else
 				{
-					enVgrxSwBlyRpi6XsYOk(e, JRShR7Sw87WNky0A1wd4(QoM3rUSwjKtl4I0Py0Q5(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292916)));
+					SetDisplayText(e, ValueToDateTime(GetDisplayTextValue(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292916)));
 				}
 				return;
 			}
 
-			if (T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(ic9x58SwUbwGFWZmvTto(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292952)))
+			if (TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292952)))
 			{
-				if (QoM3rUSwjKtl4I0Py0Q5(e) == null)
+				if (GetDisplayTextValue(e) == null)
 				{
 					return;
 				}
 				// Every formatted cell of this column makes one customer-name lookup by id.
-				enVgrxSwBlyRpi6XsYOk(e, BLLFactory<Customer>.Instance.GetCustomerName(QoM3rUSwjKtl4I0Py0Q5(e).ToString(), null));
+				SetDisplayText(e, BLLFactory<Customer>.Instance.GetCustomerName(GetDisplayTextValue(e).ToString(), null));
 				return;
 			}
 
-			if (T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(ic9x58SwUbwGFWZmvTto(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292978))
-				|| T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(ic9x58SwUbwGFWZmvTto(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292998))
-				|| T4dChASwnwaXOX4jRfOv(fBIE4eSwRPu7eqGhvX1V(ic9x58SwUbwGFWZmvTto(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293014)))
+			if (TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292978))
+				|| TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292998))
+				|| TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293014)))
 			{
-				if (QoM3rUSwjKtl4I0Py0Q5(e) == null)
+				if (GetDisplayTextValue(e) == null)
 				{
 					return;
 				}
-				enVgrxSwBlyRpi6XsYOk(e, KbwqbKSwV65iX8BLPnIZ(QoM3rUSwjKtl4I0Py0Q5(e).ToString()));
+				SetDisplayText(e, GetUserFullName(GetDisplayTextValue(e).ToString()));
 			}
 		}
 
 		private void gridView1_DataSourceChanged(object sender, EventArgs e)
 		{
 			// With no columns or no rows there is nothing to size, so widths stay as they are.
-			if (M5vLcaSwx52K2myOotBU(hNhWjxSw2BtOJh0yP9ZQ(O5lEFejtOal.gridView1)) <= 0 || cmr28QSwrQOSLOMF93Dg(O5lEFejtOal.gridView1) <= 0)
+			if (GetColumnCount(GetColumns(winGridViewPager1.gridView1)) <= 0 || GetRowCount(winGridViewPager1.gridView1) <= 0)
 			{
 				return;
 			}
 
 			// Every column is reset to 100 first, then the listed columns are widened to 200.
 			// Reversing this order would undo the wider widths.
-			foreach (GridColumn column in hNhWjxSw2BtOJh0yP9ZQ(O5lEFejtOal.gridView1))
+			foreach (GridColumn column in GetColumns(winGridViewPager1.gridView1))
 			{
-				yTjp17SwgOqcIkG6Dp0c(column, 100);
+				SetColumnWidth(column, 100);
 			}
 			SetGridColumWidth(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293032), 200);
 			SetGridColumWidth(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293058), 200);
@@ -194,14 +194,14 @@ namespace MELNEMEX.CRM.UI
 
 		private void SetGridColumWidth(string columnName, int width)
 		{
-			GridColumn column = (GridColumn)goprcySwFUr5ZCmYeQPP(hNhWjxSw2BtOJh0yP9ZQ(O5lEFejtOal.gridView1), columnName);
+			GridColumn column = (GridColumn)FindColumnByFieldName(GetColumns(winGridViewPager1.gridView1), columnName);
 			// A name missing from the current data source is skipped, so the width list may name
 			// columns that are absent.
 			if (column == null)
 			{
 				return;
 			}
-			yTjp17SwgOqcIkG6Dp0c(column, width);
+			SetColumnWidth(column, width);
 		}
 		#endregion
 
@@ -220,12 +220,12 @@ namespace MELNEMEX.CRM.UI
 
 		private void InitSearchControls()
 		{
-			B6oT2pSwhHF69evV2KEE(n8iEFqHYUf7, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293128));
-			B6oT2pSwhHF69evV2KEE(OscEFBNjtUi, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293140));
-			B6oT2pSwhHF69evV2KEE(h3VEFVWbTYT, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293152));
-			B6oT2pSwhHF69evV2KEE(nx8EFy7D0bO, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293164));
-			B6oT2pSwhHF69evV2KEE(TUXEFlPjmnP, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293176));
-			B6oT2pSwhHF69evV2KEE(cPuEF4JXRYu, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293188));
+			BindComboDictItems(txtUrgency, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293128));
+			BindComboDictItems(txtStatus, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293140));
+			BindComboDictItems(txtChannel, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293152));
+			BindComboDictItems(txtOperator, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293164));
+			BindComboDictItems(txtCategory, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293176));
+			BindComboDictItems(txtImportance, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293188));
 
 			// Colours go to dictionary values, not keys, in enumeration order. A repeated value
 			// keeps its first colour, and i advances only when a colour is assigned. With 13
@@ -234,17 +234,17 @@ namespace MELNEMEX.CRM.UI
 			int i = 0;
 			foreach (String key in dict.Keys)
 			{
-				if (xBqEHcYdbje.ContainsKey(dict[key]))
+				if (statusColors.ContainsKey(dict[key]))
 				{
 					continue;
 				}
 				// Once the palette runs out, the remaining statuses get no entry and fall back to
 				// the default colour.
-				if (i >= eQ9EHieIwqv.Count)
+				if (i >= colorList.Count)
 				{
 					continue;
 				}
-				xBqEHcYdbje.Add(dict[key], eQ9EHieIwqv[i++]);
+				statusColors.Add(dict[key], colorList[i++]);
 			}
 		}
 

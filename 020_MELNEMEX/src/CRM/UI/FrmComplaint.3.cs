@@ -23,9 +23,9 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         void btn_Import_Click(Object sender, EventArgs e)
         {
-            // The template file name is taken from wCIEHHZRB6q and is looked for in the
+            // The template file name is taken from moduleName and is looked for in the
             // application start folder.
-            string FileTitle = string.Format("{0}.xls", this.wCIEHHZRB6q);
+            string FileTitle = string.Format("{0}.xls", this.moduleName);
 
             FrmImportExcelData ui = new FrmImportExcelData();
             ui.SetTemplate(FileTitle, Path.Combine(Application.StartupPath, FileTitle));
@@ -59,15 +59,15 @@ namespace MELNEMEX.CRM.UI
 
             // DisplayColumns limits which properties become visible columns. The names must match
             // ComplaintInfo property names.
-            this.O5lEFejtOal.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,Status,Urgency,Importance,Operator";
-            this.O5lEFejtOal.ColumnNameAlias = BLLFactory<Complaint>.Instance.GetColumnNameAlias();
+            this.winGridViewPager1.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,Status,Urgency,Importance,Operator";
+            this.winGridViewPager1.ColumnNameAlias = BLLFactory<Complaint>.Instance.GetColumnNameAlias();
 
             keyValue = GetKeyValue();//获取搜索关键字
 
-            mightyList = BLLFactory<Complaint>.Instance.FindWithPager(keyValue, this.O5lEFejtOal.PagerInfo);
+            mightyList = BLLFactory<Complaint>.Instance.FindWithPager(keyValue, this.winGridViewPager1.PagerInfo);
 
-            this.O5lEFejtOal.DataSource = new SortableBindingList<ComplaintInfo>(mightyList);
-            this.O5lEFejtOal.PrintTitle = "客户投诉信息";
+            this.winGridViewPager1.DataSource = new SortableBindingList<ComplaintInfo>(mightyList);
+            this.winGridViewPager1.PrintTitle = "客户投诉信息";
         }
 
 
@@ -81,25 +81,25 @@ namespace MELNEMEX.CRM.UI
         /// <returns></returns>
         private System.String GetKeyValue()
         {
-            SearchCondition search = this.grEEHFD1pG5;
+            SearchCondition search = this.advanceCondition;
             String outKey = null;
 
-            // A stored grEEHFD1pG5 is used as it stands, so the filter fields are read only when
+            // A stored advanceCondition is used as it stands, so the filter fields are read only when
             // it is null. btnInti_Click clears it so a search picks up the current field values.
             if (search == null)
             {
                 search = new SearchCondition();
-                search.AddCondition("Content", this.taYEFKtgdkk.Text.Trim(), SqlOperator.Like);
-                search.AddDateCondition("ComplaintDate", this.WrIEFJBmZdR, this.Fj3EFnT0k1r);
-                search.AddCondition("Status", this.OscEFBNjtUi.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Urgency", this.n8iEFqHYUf7.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("HandNo", this.zx1EFv42m9i.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Contact", this.dhCEHXofK5A.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Title", this.FPSEFGLn4Uq.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Category", this.TUXEFlPjmnP.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Operator", this.nx8EFy7D0bO.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Importance", this.cPuEF4JXRYu.Text.Trim(), SqlOperator.Like);
-                search.AddCondition("Channel", this.h3VEFVWbTYT.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Content", this.txtContent.Text.Trim(), SqlOperator.Like);
+                search.AddDateCondition("ComplaintDate", this.txtComplaintDate1, this.txtComplaintDate2);
+                search.AddCondition("Status", this.txtStatus.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Urgency", this.txtUrgency.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("HandNo", this.txtHandNo.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Contact", this.txtContact.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Title", this.txtTitle.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Category", this.txtCategory.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Operator", this.txtOperator.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Importance", this.txtImportance.Text.Trim(), SqlOperator.Like);
+                search.AddCondition("Channel", this.txtChannel.Text.Trim(), SqlOperator.Like);
             }
 
             // BuildConditionSql returns a full clause that starts with "Where"; the keyword is
@@ -107,11 +107,11 @@ namespace MELNEMEX.CRM.UI
             // Replace is case-sensitive, so a lowercase "where" would stay.
             outKey = search.BuildConditionSql().Replace("Where", "");
 
-            // A non-empty ViQEHPlAo6l replaces the condition built above, so the form fields are
+            // A non-empty treeConditionSql replaces the condition built above, so the form fields are
             // ignored while it holds a value.
-            if (!string.IsNullOrEmpty(this.ViQEHPlAo6l))
+            if (!string.IsNullOrEmpty(this.treeConditionSql))
             {
-                outKey = this.ViQEHPlAo6l;
+                outKey = this.treeConditionSql;
             }
 
             return outKey;
@@ -123,8 +123,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Both stored conditions are cleared before GetData, otherwise GetKeyValue would keep
             // returning the old filter and the fields just typed would have no effect.
-            this.grEEHFD1pG5 = null;
-            this.ViQEHPlAo6l = "";
+            this.advanceCondition = null;
+            this.treeConditionSql = "";
             GetData();
         }
         #endregion
@@ -154,7 +154,7 @@ namespace MELNEMEX.CRM.UI
 
             // The export uses the same condition as the grid but without the pager, so it holds
             // every matching row, not just the current page.
-            this.O5lEFejtOal.AllToExport = BLLFactory<Complaint>.Instance.FindToDataTable(keyValue);
+            this.winGridViewPager1.AllToExport = BLLFactory<Complaint>.Instance.FindToDataTable(keyValue);
         }
         #endregion
 
@@ -205,14 +205,14 @@ namespace MELNEMEX.CRM.UI
         {
             // The focused ID is checked only after the list is built, so the row loop still runs
             // when no row is focused.
-            string id = (string)this.O5lEFejtOal.gridView1.GetFocusedRowCellValue("ID");
+            string id = (string)this.winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
 
             List<string> idList = new List<string>();
             // Every visible row ID is passed to the editor in the current grid order, so it can
             // step through the same list the user sees.
-            for (int i = 0; i < this.O5lEFejtOal.gridView1.RowCount; i++)
+            for (int i = 0; i < this.winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = (string)this.O5lEFejtOal.gridView1.GetRowCellValue(i, "ID");
+                string rowId = (string)this.winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 idList.Add(rowId);
             }
 
@@ -253,7 +253,7 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            var ActiveView = this.O5lEFejtOal.gridView1;
+            var ActiveView = this.winGridViewPager1.gridView1;
             //获取选中的行，因为GridView可以多选所以是int[]
             int[] rows = ActiveView.GetSelectedRows();
 
@@ -261,7 +261,7 @@ namespace MELNEMEX.CRM.UI
             // throws, the rows before it are already gone and the grid is not refreshed.
             foreach (int r in rows)
             {
-                var gridView = this.O5lEFejtOal.gridView1;
+                var gridView = this.winGridViewPager1.gridView1;
                 //GridView以列名为索引
                 string id = (string)gridView.GetRowCellValue(r, "ID");
                 BLLFactory<Complaint>.Instance.Delete(id);

@@ -67,9 +67,9 @@ namespace MELNEMEX.CRM.UI
 
         void ibtnExport_Click(object sender, EventArgs e)
         {
-            // The save dialog suggests "<wCIEHHZRB6q>.xls"; an empty path means the user
+            // The save dialog suggests "<moduleName>.xls"; an empty path means the user
             // cancelled, so nothing is queried or written.
-            string newsPath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", wCIEHHZRB6q));
+            string newsPath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
             if (string.IsNullOrEmpty(newsPath)) return;
 
             // The export uses the same condition as the list, so only the filtered complaints are
@@ -132,22 +132,22 @@ namespace MELNEMEX.CRM.UI
         {
             // The dialog is created and wired up only once; later clicks show the same instance,
             // so the handler is never added twice.
-            if (cE4EH5XeAC0 == null)
+            if (dlg == null)
             {
-                cE4EH5XeAC0 = new FrmAdvanceSearch();
-                cE4EH5XeAC0.FieldTypeTable = BLLFactory<Complaint>.Instance.GetFieldTypeList();
-                cE4EH5XeAC0.ColumnNameAlias = BLLFactory<Complaint>.Instance.GetColumnNameAlias();
-                cE4EH5XeAC0.Text = "投诉高级查询";
-                cE4EH5XeAC0.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(Dialog_ConditionChanged);
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = BLLFactory<Complaint>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = BLLFactory<Complaint>.Instance.GetColumnNameAlias();
+                dlg.Text = "投诉高级查询";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(Dialog_ConditionChanged);
             }
 
-            cE4EH5XeAC0.ShowDialog();
+            dlg.ShowDialog();
         }
 
         void Dialog_ConditionChanged(SearchCondition e)
         {
             // The condition is stored before RefreshData runs so the refreshed list uses it.
-            grEEHFD1pG5 = e;
+            advanceCondition = e;
             GetData();
         }
     }

@@ -29,42 +29,42 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            BmMYawSU4kbfQoH4N6EP(this, g9LALmSU0QQTIAfHiqZb(qk4olNSUpGcR5qUXwEKt(), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(294966)) as LoginUserInfo);
+            SetLoginUserInfo(this, GetCacheItem(GetCache(), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(294966)) as LoginUserInfo);
 
             // Updates are suspended while the tree is cleared and refilled, which also makes a
             // refresh rebuild every node rather than add duplicates.
-            ck5EFdlqOYb.BeginUpdate();
-            ck5EFdlqOYb.Nodes.Clear();
+            treeView1.BeginUpdate();
+            treeView1.Nodes.Clear();
 
             treeNode = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(294996), 0, 0);
-            ck5EFdlqOYb.Nodes.Add(treeNode);
+            treeView1.Nodes.Add(treeNode);
 
             treeNode2 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295008), 1, 1);
-            ck5EFdlqOYb.Nodes.Add(treeNode2);
+            treeView1.Nodes.Add(treeNode2);
             AddDictDataNodes(treeNode2, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295020));
 
             treeNode3 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295036), 2, 2);
-            ck5EFdlqOYb.Nodes.Add(treeNode3);
+            treeView1.Nodes.Add(treeNode3);
             AddDictDataNodes(treeNode3, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295048));
 
             treeNode4 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295068), 3, 3);
-            ck5EFdlqOYb.Nodes.Add(treeNode4);
+            treeView1.Nodes.Add(treeNode4);
             AddDictDataNodes(treeNode4, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295080));
 
             treeNode5 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295098), 4, 4);
-            ck5EFdlqOYb.Nodes.Add(treeNode5);
+            treeView1.Nodes.Add(treeNode5);
             AddDictDataNodes(treeNode5, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295110));
 
             treeNode6 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295134), 5, 5);
-            ck5EFdlqOYb.Nodes.Add(treeNode6);
+            treeView1.Nodes.Add(treeNode6);
             AddDictDataNodes(treeNode6, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295146));
 
             treeNode7 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295164), 6, 6);
-            ck5EFdlqOYb.Nodes.Add(treeNode7);
+            treeView1.Nodes.Add(treeNode7);
             AddDictDataNodes(treeNode7, 0, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295176));
 
             treeNode8 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295212), 8, 8);
-            ck5EFdlqOYb.Nodes.Add(treeNode8);
+            treeView1.Nodes.Add(treeNode8);
 
             List<string> yearList = BLLFactory<Complaint>.Instance.GetYearList();
             foreach (string year in yearList)
@@ -75,14 +75,14 @@ namespace MELNEMEX.CRM.UI
             }
 
             treeNode9 = new TreeNode(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295224), 10, 10);
-            ck5EFdlqOYb.Nodes.Add(treeNode9);
+            treeView1.Nodes.Add(treeNode9);
 
             List<string> fieldList = BLLFactory<Complaint>.Instance.GetFieldList(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295234), null);
             foreach (string field in fieldList)
             {
                 // A field value with no display text falls back to the raw value, so a node never
                 // gets an empty label; the Tag always keeps the raw value for the filter.
-                string text = (string)KbwqbKSwV65iX8BLPnIZ(field);
+                string text = GetUserFullName(field);
                 if (string.IsNullOrEmpty(text))
                 {
                     text = field;
@@ -93,21 +93,21 @@ namespace MELNEMEX.CRM.UI
             }
 
             // Expanding before EndUpdate lets the filled tree be drawn once, already open.
-            ck5EFdlqOYb.ExpandAll();
-            ck5EFdlqOYb.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         private void AddDictDataNodes(TreeNode parentNode, int imageIndex, string fieldName)
         {
             // The parent node's text is used as the dictionary type, so each category parent's
             // caption must match a dictionary type name, or it gets no children.
-            List<DictDataInfo> list = BLLFactory<DictData>.Instance.FindByDictType((string)a96klGSAGPcc5lFkthPG(parentNode));
+            List<DictDataInfo> list = BLLFactory<DictData>.Instance.FindByDictType(GetNodeText(parentNode));
             foreach (DictDataInfo info in list)
             {
-                TreeNode node = new TreeNode((string)HUTKOCSAReMA3h0LDsRJ(info), imageIndex, imageIndex);
+                TreeNode node = new TreeNode(GetDictName(info), imageIndex, imageIndex);
                 // The Tag pairs the given field with the dictionary item's value, forming the
                 // filter applied when this node is picked.
-                node.Tag = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295288), fieldName, tTSJ10SAni77UfGX1PgX(info));
+                node.Tag = string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295288), fieldName, GetDictValue(info));
                 parentNode.Nodes.Add(node);
             }
         }
@@ -125,41 +125,41 @@ namespace MELNEMEX.CRM.UI
             // list.
             if (e.Node == null || e.Node.Tag == null)
             {
-                ViQEHPlAo6l = "";
+                treeConditionSql = "";
                 GetData();
                 return;
             }
 
             // Only nodes under the year parent need a computed range; every other node already
             // carries a ready filter string in its Tag and is used as it stands.
-            if (!jiGrA6SAOvGMFbV0LmYv(snuXYcSAD8Z83vI4jhC3(e.Node), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295312)))
+            if (!TextContains(GetNodeFullPath(e.Node), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295312)))
             {
-                ViQEHPlAo6l = e.Node.Tag.ToString();
+                treeConditionSql = e.Node.Tag.ToString();
                 GetData();
                 return;
             }
 
             // A year node's Tag holds the year text added from GetYearList, so it is parsed back
             // to a number here; a Tag that is not a whole year would fail at this point.
-            int year = U2cGO3SAayJxslua0DXy(e.Node.Tag.ToString());
+            int year = TextToInt(e.Node.Tag.ToString());
             SearchCondition condition = new SearchCondition();
             // The year becomes a half-open range: from the start of the year inclusive to the
             // start of the next year exclusive, so a 2019 node matches records on or after 2019's
             // start and before 2020's, with no gap at year end.
-            Aouhj1Sw5XPDYMOO44cF(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295324), JvN6uNSwHi5D712ZanUZ(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295354), year)), SqlOperator.MoreThanOrEqual);
-            Aouhj1Sw5XPDYMOO44cF(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295376), JvN6uNSwHi5D712ZanUZ(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295406), year + 1)), SqlOperator.LessThan);
-            ViQEHPlAo6l = (string)HIyq5rSwXoSTZsdseXZW(pkEafGSwTCBP5VQMBV7p(condition), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295428), "");
+            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295324), TextToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295354), year)), SqlOperator.MoreThanOrEqual);
+            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295376), TextToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295406), year + 1)), SqlOperator.LessThan);
+            treeConditionSql = ReplaceText(BuildWhereSql(condition), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295428), "");
             GetData();
         }
 
         private void menuExpandAll_Click(object sender, EventArgs e)
         {
-            ck5EFdlqOYb.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menuCollapseAll_Click(object sender, EventArgs e)
         {
-            ck5EFdlqOYb.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menuRefreshTree_Click(object sender, EventArgs e)

@@ -17,9 +17,8 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 客户投诉: the names the split files use for the screen's controls and state, the one-line helpers their
-    /// scrambled calls stand for (none of the first commit's files holds them), and the designer code, which was
-    /// not recovered.
+    /// 客户投诉: the screen's controls and state, the one-line helpers the split files call (none of the first
+    /// commit's files holds them), and the designer code, which was not recovered.
     /// </summary>
     public partial class FrmComplaint
     {
@@ -45,107 +44,87 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton btnDelete;
         private ContextMenuStrip contextMenuStrip1;
 
-        private WinGridViewPager O5lEFejtOal { get { return winGridViewPager1; } }
-        private TreeView ck5EFdlqOYb { get { return treeView1; } }
-        private LayoutControl aEuEFsJdsJy { get { return layoutControl1; } }
-        private ContextMenuStrip XDEEFOEV3TC { get { return contextMenuStrip1; } }
-        private TextEdit zx1EFv42m9i { get { return txtHandNo; } }
-        private TextEdit FPSEFGLn4Uq { get { return txtTitle; } }
-        private TextEdit dhCEHXofK5A { get { return txtContact; } }
-        private TextEdit taYEFKtgdkk { get { return txtContent; } }
-        private DateEdit WrIEFJBmZdR { get { return txtComplaintDate1; } }
-        private DateEdit Fj3EFnT0k1r { get { return txtComplaintDate2; } }
-        private ComboBoxEdit TUXEFlPjmnP { get { return txtCategory; } }
-        private ComboBoxEdit OscEFBNjtUi { get { return txtStatus; } }
-        private ComboBoxEdit n8iEFqHYUf7 { get { return txtUrgency; } }
-        private ComboBoxEdit h3VEFVWbTYT { get { return txtChannel; } }
-        private ComboBoxEdit cPuEF4JXRYu { get { return txtImportance; } }
-        private ComboBoxEdit nx8EFy7D0bO { get { return txtOperator; } }
-        private SimpleButton Dj4EFjNLOPg { get { return btnAdd; } }
-        private SimpleButton RATEFk1RkWw { get { return btnImport; } }
-        private SimpleButton DTAEFm004ja { get { return btnDelete; } }
-
         /// <summary>状态的颜色</summary>
-        private Dictionary<string, Color> xBqEHcYdbje;
-        private List<Color> eQ9EHieIwqv;
+        private Dictionary<string, Color> statusColors;
+        private List<Color> colorList;
         /// <summary>模块名称 (the import template and the export file are named after it)</summary>
-        private string wCIEHHZRB6q;
+        private string moduleName;
         /// <summary>树节点的条件</summary>
-        private string ViQEHPlAo6l;
+        private string treeConditionSql;
         /// <summary>高级查询的条件</summary>
-        private SearchCondition grEEHFD1pG5;
-        private FrmAdvanceSearch cE4EH5XeAC0;
+        private SearchCondition advanceCondition;
+        private FrmAdvanceSearch dlg;
 
-        #region the helpers the scrambled calls stand for
-        private static Color VJpa01SsEsYt3lMbHO1a() { return Color.LightBlue; }
-        private static Color W4SxM1SsK2FAANbV4aWR() { return Color.LightGreen; }
-        private static Color YB1EERSso03Wa5kyx51r() { return Color.Tan; }
-        private static Color Kxd32wSsLLShUTo5hm7W() { return Color.LightSeaGreen; }
-        private static Color m3AB11SslsjEdZ8TEWLS() { return Color.LightCoral; }
-        private static Color PhSHM4SscTYHspQVyp0u() { return Color.LightCyan; }
-        private static Color mmOnlQSs54hmeOZnkMWf() { return Color.Bisque; }
-        private static Color JIFl0XSs9DiNehsqvLRC() { return Color.BurlyWood; }
-        private static Color aanMy7SsTHaMlE44pcFu() { return Color.PaleVioletRed; }
-        private static Color aRQRxISsXva67GJ8rDHk() { return Color.PaleGreen; }
-        private static Color DO6jHiSseksB2i63EORA() { return Color.LightGoldenrodYellow; }
-        private static Color tvmWGaSwmsJixMg86rw4() { return Color.Empty; }
-        private static Color j1BIpRSwsjNgepjro2Zk() { return Color.LightCyan; }
+        #region the one-line helpers the split files call
+        private static Color LightBlueColor() { return Color.LightBlue; }
+        private static Color LightGreenColor() { return Color.LightGreen; }
+        private static Color TanColor() { return Color.Tan; }
+        private static Color LightSeaGreenColor() { return Color.LightSeaGreen; }
+        private static Color LightCoralColor() { return Color.LightCoral; }
+        private static Color LightCyanColor() { return Color.LightCyan; }
+        private static Color BisqueColor() { return Color.Bisque; }
+        private static Color BurlyWoodColor() { return Color.BurlyWood; }
+        private static Color PaleVioletRedColor() { return Color.PaleVioletRed; }
+        private static Color PaleGreenColor() { return Color.PaleGreen; }
+        private static Color LightGoldenrodYellowColor() { return Color.LightGoldenrodYellow; }
+        private static Color EmptyColor() { return Color.Empty; }
+        private static Color GradientEndColor() { return Color.LightCyan; }
 
-        private static void fjecIPSsIr753V8nZBmI(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
-        private static void nMvI55SskbaMmLflvIWN(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
-        private static void L4VbBjSstGWMGH3Wndoq(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
-        private static void d6lFKcSsZoAxLoICwDi3(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
-        private static void o6d9eVSspQWYTbjyZELm(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
-        private static void nvAX6gSs0HeslVv8QvSU(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
-        private static void r2TPKgSayPgEtIfVDPwx(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
-        private static void MHnMbFSa2Dj46WkP53Yo(WinGridViewPager pager, bool show) { pager.ShowDeleteMenu = show; }
-        private static void a8Nm3rSs4IvFxWpYSZj0(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
-        private static void c1J4BQSsu4uEkHRwxptW(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
-        private static void DQG3x4SsMwE2P4T2QUaZ(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
-        private static Control.ControlCollection qIorQySaxWf1tm9JgSHb(Control control) { return control.Controls; }
-        private static void C6VPwkSsvLoyJtxJBrUP(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
-        private static void EWhPD5SwCBMrccpQFDmc(Control control, bool enabled) { control.Enabled = enabled; }
-        private static bool LX2MlTSsbLCnNtTZd2Uo(BaseDock form, string functionId) { return form.HasFunction(functionId); }
-        private static void B6oT2pSwhHF69evV2KEE(ComboBoxEdit combo, string dictType) { combo.BindDictItems(dictType); }
+        private static void AddPageChangedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
+        private static void AddStartExportHandler(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
+        private static void AddEditSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
+        private static void AddAddNewHandler(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
+        private static void AddDeleteSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
+        private static void AddRefreshHandler(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
+        private static void SetAppendedMenu(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
+        private static void SetShowDeleteMenu(WinGridViewPager pager, bool show) { pager.ShowDeleteMenu = show; }
+        private static void AddDataSourceChangedHandler(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
+        private static void AddCustomColumnDisplayTextHandler(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
+        private static void AddRowCellStyleHandler(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
+        private static Control.ControlCollection GetChildControls(Control control) { return control.Controls; }
+        private static void AddKeyUpHandler(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
+        private static void SetEnabled(Control control, bool enabled) { control.Enabled = enabled; }
+        private static bool FormHasFunction(BaseDock form, string functionId) { return form.HasFunction(functionId); }
+        private static void BindComboDictItems(ComboBoxEdit combo, string dictType) { combo.BindDictItems(dictType); }
 
-        private static bool T4dChASwnwaXOX4jRfOv(string a, string b) { return a == b; }
-        private static string fBIE4eSwRPu7eqGhvX1V(GridColumn column) { return column.FieldName; }
-        private static GridColumn LN2YX8SwGEfUojXgPg1l(RowCellStyleEventArgs e) { return e.Column; }
-        private static int rUD4uBSwSFbWiTAdin3L(RowCellStyleEventArgs e) { return e.RowHandle; }
-        private static AppearanceObject DP8TNuSwOkJLmyipMTu6(RowCellStyleEventArgs e) { return e.Appearance; }
-        private static object M72PTOSwfmnw90v7FVbP(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
-        private static bool DoSwZBSwD4SkInD2Trp4(Color a, Color b) { return a != b; }
-        private static void dde9ySSwaguxwrqPQp2L(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
-        private static void mARpEYSwwuAmvAe9QbGV(AppearanceObject appearance, Color color) { appearance.BackColor2 = color; }
+        private static bool TextEquals(string a, string b) { return a == b; }
+        private static string GetFieldName(GridColumn column) { return column.FieldName; }
+        private static GridColumn GetStyleColumn(RowCellStyleEventArgs e) { return e.Column; }
+        private static int GetStyleRowHandle(RowCellStyleEventArgs e) { return e.RowHandle; }
+        private static AppearanceObject GetStyleAppearance(RowCellStyleEventArgs e) { return e.Appearance; }
+        private static object GetCellValue(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
+        private static bool ColorDiffers(Color a, Color b) { return a != b; }
+        private static void SetBackColor(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
+        private static void SetBackColor2(AppearanceObject appearance, Color color) { appearance.BackColor2 = color; }
 
-        private static GridColumn ic9x58SwUbwGFWZmvTto(CustomColumnDisplayTextEventArgs e) { return e.Column; }
-        private static Type wAycPBSwAVsHjvDgHFYo(GridColumn column) { return column.ColumnType; }
-        private static bool UyAN9aSwypM0KIXCZQZq(Type a, Type b) { return a == b; }
-        private static object QoM3rUSwjKtl4I0Py0Q5(CustomColumnDisplayTextEventArgs e) { return e.Value; }
-        private static void enVgrxSwBlyRpi6XsYOk(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
-        private static DateTime JRShR7Sw87WNky0A1wd4(object value) { return Convert.ToDateTime(value); }
-        private static DateTime JvN6uNSwHi5D712ZanUZ(string value) { return Convert.ToDateTime(value); }
-        private static bool iqNoO2SwJvW5pOa6k0uJ(DateTime a, DateTime b) { return a == b; }
-        private static string KbwqbKSwV65iX8BLPnIZ(string userId) { return SecurityHelper.GetFullNameByID(userId); }
+        private static GridColumn GetDisplayTextColumn(CustomColumnDisplayTextEventArgs e) { return e.Column; }
+        private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
+        private static bool TypeEquals(Type a, Type b) { return a == b; }
+        private static object GetDisplayTextValue(CustomColumnDisplayTextEventArgs e) { return e.Value; }
+        private static void SetDisplayText(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
+        private static DateTime ValueToDateTime(object value) { return Convert.ToDateTime(value); }
+        private static DateTime TextToDateTime(string value) { return Convert.ToDateTime(value); }
+        private static bool DateEquals(DateTime a, DateTime b) { return a == b; }
+        private static string GetUserFullName(string userId) { return SecurityHelper.GetFullNameByID(userId); }
 
-        private static GridColumnCollection hNhWjxSw2BtOJh0yP9ZQ(GridView view) { return view.Columns; }
-        private static int M5vLcaSwx52K2myOotBU(GridColumnCollection columns) { return columns.Count; }
-        private static int cmr28QSwrQOSLOMF93Dg(GridView view) { return view.RowCount; }
-        private static void yTjp17SwgOqcIkG6Dp0c(GridColumn column, int width) { column.Width = width; }
-        private static object goprcySwFUr5ZCmYeQPP(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
+        private static GridColumnCollection GetColumns(GridView view) { return view.Columns; }
+        private static int GetColumnCount(GridColumnCollection columns) { return columns.Count; }
+        private static int GetRowCount(GridView view) { return view.RowCount; }
+        private static void SetColumnWidth(GridColumn column, int width) { column.Width = width; }
+        private static object FindColumnByFieldName(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
 
-        private static void BmMYawSU4kbfQoH4N6EP(BaseDock form, LoginUserInfo user) { form.LoginUserInfo = user; }
-        private static Cache qk4olNSUpGcR5qUXwEKt() { return Cache.Instance; }
-        private static object g9LALmSU0QQTIAfHiqZb(Cache cache, string key) { return cache[key]; }
-        private static string a96klGSAGPcc5lFkthPG(TreeNode node) { return node.Text; }
-        private static string HUTKOCSAReMA3h0LDsRJ(DictDataInfo info) { return info.Name; }
-        private static string tTSJ10SAni77UfGX1PgX(DictDataInfo info) { return info.Value; }
-        private static string snuXYcSAD8Z83vI4jhC3(TreeNode node) { return node.FullPath; }
-        private static bool jiGrA6SAOvGMFbV0LmYv(string text, string part) { return text.Contains(part); }
-        private static int U2cGO3SAayJxslua0DXy(string value) { return Convert.ToInt32(value); }
-        private static void Aouhj1Sw5XPDYMOO44cF(SearchCondition condition, string fieldName, object value, SqlOperator op) { condition.AddCondition(fieldName, value, op); }
-        private static string pkEafGSwTCBP5VQMBV7p(SearchCondition condition) { return condition.BuildConditionSql(); }
-        private static string HIyq5rSwXoSTZsdseXZW(string text, string oldValue, string newValue) { return text.Replace(oldValue, newValue); }
+        private static void SetLoginUserInfo(BaseDock form, LoginUserInfo user) { form.LoginUserInfo = user; }
+        private static Cache GetCache() { return Cache.Instance; }
+        private static object GetCacheItem(Cache cache, string key) { return cache[key]; }
+        private static string GetNodeText(TreeNode node) { return node.Text; }
+        private static string GetDictName(DictDataInfo info) { return info.Name; }
+        private static string GetDictValue(DictDataInfo info) { return info.Value; }
+        private static string GetNodeFullPath(TreeNode node) { return node.FullPath; }
+        private static bool TextContains(string text, string part) { return text.Contains(part); }
+        private static int TextToInt(string value) { return Convert.ToInt32(value); }
+        private static void AddSearchCondition(SearchCondition condition, string fieldName, object value, SqlOperator op) { condition.AddCondition(fieldName, value, op); }
+        private static string BuildWhereSql(SearchCondition condition) { return condition.BuildConditionSql(); }
+        private static string ReplaceText(string text, string oldValue, string newValue) { return text.Replace(oldValue, newValue); }
         #endregion
 
         private void InitializeComponent()
