@@ -62,18 +62,18 @@ namespace Enterprise.Tests.CRM
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
-                TreeView tree = Field<TreeView>(form, "qLxuffR1it");
+                TreeView tree = Field<TreeView>(form, "treeGroup");
                 TreeNode mine = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "我的联系人");
                 Assert.Equal(new[] { "friends", "suppliers" }, mine.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
                 tree.SelectedNode = mine.Nodes[0];
-                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine.Nodes[0]));
+                Invoke(form, "treeGroup_AfterSelect", tree, new TreeViewEventArgs(mine.Nodes[0]));
                 Assert.Equal(1, pager.gridView1.RowCount);
                 Assert.Equal("contact a", pager.gridView1.GetRowCellValue(0, "Name"));
 
                 // the personal root lists all of the user's contacts, and its export writes them all
-                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine));
+                Invoke(form, "treeGroup_AfterSelect", tree, new TreeViewEventArgs(mine));
                 Assert.Equal(2, pager.gridView1.RowCount);
                 tree.SelectedNode = mine;
                 Assert.Equal(2, CrmScreen.ExportThroughSaveDialog(form, "ExportData", System.IO.Path.GetFullPath("联系人mine.xls")));
@@ -93,8 +93,8 @@ namespace Enterprise.Tests.CRM
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
-                Field<TextEdit>(form, "NSKu5hWMV2").Text = tag;
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtName").Text = tag;
                 Click(form, "BtnQuery_Click");
                 Assert.Equal(2, pager.gridView1.RowCount);
 

@@ -20,20 +20,20 @@ namespace MELNEMEX.CRM.UI
         /// <returns></returns>
         private string GenSearchCondition()
         {
-            SearchCondition sc = Q1nue5XcUw;
-            // A stored Q1nue5XcUw is used as it stands; the text fields are read only when it is
+            SearchCondition sc = advanceCondition;
+            // A stored advanceCondition is used as it stands; the text fields are read only when it is
             // null.
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.AddCondition("Name", NSKu5hWMV2.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", txtName.Text.Trim(), SqlOperator.Like);
                 // Both the name and pinyin conditions take the same text box and the "NameGroup"
                 // group, so one entry is tested against both columns.
-                sc.AddCondition("Name", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
-                sc.AddCondition("HandNo", cfcuPKiGUO.Text.Trim(), SqlOperator.Like, true, "NameGroup");
-                sc.AddCondition("Mobile", n0TuATnvom.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("OfficePhone", mbvuuvn0ao.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Email", S0muLwU94B.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", txtNameOrHandNo.Text.Trim(), SqlOperator.Like, true, "NameGroup");
+                sc.AddCondition("HandNo", txtNameOrHandNo.Text.Trim(), SqlOperator.Like, true, "NameGroup");
+                sc.AddCondition("Mobile", txtMobile.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficePhone", txtOfficePhone.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Email", txtEmail.Text.Trim(), SqlOperator.Like);
                 sc.AddCondition("ID", 0, SqlOperator.MoreThan);
             }
             // Replace drops the "Where" keyword so the result can be passed to FindWithPager as a
@@ -41,23 +41,23 @@ namespace MELNEMEX.CRM.UI
             // typed value.
             string strSearch = sc.BuildConditionSql().Replace("Where", "");
 
-            // A non-empty KFnuJ1awYD replaces the whole condition, so the text fields and
-            // Q1nue5XcUw are then ignored.
-            if (!string.IsNullOrEmpty(KFnuJ1awYD))
+            // A non-empty treeConditionSql replaces the whole condition, so the text fields and
+            // advanceCondition are then ignored.
+            if (!string.IsNullOrEmpty(treeConditionSql))
             {
-                strSearch = KFnuJ1awYD;
+                strSearch = treeConditionSql;
             }
             return strSearch;
         }
 
         private void RefreshGridData()
         {
-            G8Cui3MVcI.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
-            G8Cui3MVcI.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
+            winGridViewPager1.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
             string strSearch = GenSearchCondition();
-            List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindWithPager(strSearch, G8Cui3MVcI.PagerInfo);
-            G8Cui3MVcI.DataSource = new SortableBindingList<ContactInfo>(listSource);
-            G8Cui3MVcI.PrintTitle = "联系人信息";
+            List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindWithPager(strSearch, winGridViewPager1.PagerInfo);
+            winGridViewPager1.DataSource = new SortableBindingList<ContactInfo>(listSource);
+            winGridViewPager1.PrintTitle = "联系人信息";
         }
 
         /// <summary>
@@ -65,19 +65,19 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void RefreshSelectNodeData(string groupName)
         {
-            G8Cui3MVcI.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
-            G8Cui3MVcI.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
+            winGridViewPager1.DisplayColumns = "Name,OfficePhone,Mobile,Email,Customer_ID";
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
             // Filters by group and the login user's ID only; the search fields play no part here.
-            List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, G8Cui3MVcI.PagerInfo);
-            G8Cui3MVcI.DataSource = new SortableBindingList<ContactInfo>(listSource);
-            G8Cui3MVcI.PrintTitle = "联系人信息";
+            List<ContactInfo> listSource = BLLFactory<Contact>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, winGridViewPager1.PagerInfo);
+            winGridViewPager1.DataSource = new SortableBindingList<ContactInfo>(listSource);
+            winGridViewPager1.PrintTitle = "联系人信息";
         }
         private void BtnQuery_Click(object sender, EventArgs e)
         {
-            KFnuJ1awYD = null;
+            treeConditionSql = null;
             // Both stored conditions are cleared here; otherwise GenSearchCondition would ignore
             // the text fields just typed.
-            Q1nue5XcUw = null;
+            advanceCondition = null;
             RefreshGridData();
         }
         private void BtnNew_Click(object sender, EventArgs e)
@@ -101,7 +101,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void BtnImportExcel_Click(object sender, EventArgs e)
         {
-            string path = string.Format("Key4BaseUI", MmuusWXqMI);
+            string path = string.Format("Key4BaseUI", moduleName);
             FrmImportExcelData frmExcel = new FrmImportExcelData();
             frmExcel.SetTemplate(path, Path.Combine(Application.StartupPath, path));
             frmExcel.OnDataSave += new FrmImportExcelData.SaveDataHandler(this.SaveDataToDb);

@@ -18,16 +18,16 @@ namespace MELNEMEX.CRM.UI
 	#region 事件
         private void ExportData(object e, EventArgs o)
 	    {
-	        string fileFullName = FileDialogHelper.SaveExcel("联系人" + MmuusWXqMI);
+	        string fileFullName = FileDialogHelper.SaveExcel("联系人" + moduleName);
 	        if (string.IsNullOrEmpty(fileFullName))
 	            return;
 
             List<ContactInfo> infoList = new List<ContactInfo>();
             string condition = GetConditionSql();
-            TreeNode selectedNode = qLxuffR1it.SelectedNode;
-	        // The group export runs only when oFGuK2u5EZ is set and a node other than 所有联系人 is selected;
+            TreeNode selectedNode = treeGroup.SelectedNode;
+	        // The group export runs only when showByGroup is set and a node other than 所有联系人 is selected;
 	        // otherwise the current search condition decides the rows.
-	        if (!oFGuK2u5EZ || selectedNode == null || selectedNode.Text == "所有联系人")
+	        if (!showByGroup || selectedNode == null || selectedNode.Text == "所有联系人")
 	        {
 	            infoList = BLLFactory<Contact>.Instance.Find(condition);
 	        }
@@ -100,21 +100,21 @@ namespace MELNEMEX.CRM.UI
 	    {
 	        // The search dialog is built once and reused, which keeps the last entered conditions
 	        // and avoids adding the ConditionChanged handler again.
-	        if (xYpuxjhimu == null)
+	        if (dlg == null)
 	        {
-	            xYpuxjhimu = new FrmAdvanceSearch();
-	            xYpuxjhimu.FieldTypeTable = BLLFactory<Contact>.Instance.GetFieldTypeList();
-	            xYpuxjhimu.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
-	            xYpuxjhimu.Text = "联系人高级检索";
-	            xYpuxjhimu.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchConditionChanged);
+	            dlg = new FrmAdvanceSearch();
+	            dlg.FieldTypeTable = BLLFactory<Contact>.Instance.GetFieldTypeList();
+	            dlg.ColumnNameAlias = BLLFactory<Contact>.Instance.GetColumnNameAlias();
+	            dlg.Text = "联系人高级检索";
+	            dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(SearchConditionChanged);
 	        }
-	        xYpuxjhimu.ShowDialog();
+	        dlg.ShowDialog();
 	    }
 	    private void SearchConditionChanged(SearchCondition e)
 	    {
 	        // The condition is stored before Find runs so the query and a later export see the
 	        // same search.
-	        Q1nue5XcUw = e;
+	        advanceCondition = e;
             Find();
 	    }
 
@@ -129,16 +129,16 @@ namespace MELNEMEX.CRM.UI
 	        LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
             // BeginUpdate and EndUpdate bracket the rebuild so the tree redraws once instead of
             // once per node.
-            qLxuffR1it.BeginUpdate();
-            qLxuffR1it.Nodes.Clear();
+            treeGroup.BeginUpdate();
+            treeGroup.Nodes.Clear();
 	        TreeNode myNode = new TreeNode("我的联系人", 0, 0);
-	        qLxuffR1it.Nodes.Add(myNode);
-	        qLxuffR1it.Nodes.Add(new TreeNode("所有联系人", 2, 2));
+	        treeGroup.Nodes.Add(myNode);
+	        treeGroup.Nodes.Add(new TreeNode("所有联系人", 2, 2));
             List<ContactGroupNodeInfo> groupList = BLLFactory<ContactGroup>.Instance.GetTree(LoginUserInfo.ID.ToString());
             // Group nodes hang under "我的联系人" only; "所有联系人" stays a single flat node.
             LoadNode(groupList, myNode, 1);
-	        qLxuffR1it.ExpandAll();
-	        qLxuffR1it.EndUpdate();
+	        treeGroup.ExpandAll();
+	        treeGroup.EndUpdate();
 	    }
         #endregion
     }

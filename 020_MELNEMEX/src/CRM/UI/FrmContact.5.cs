@@ -31,7 +31,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void qLxuffR1it_AfterSelect(object sender, TreeViewEventArgs e)
+        void treeGroup_AfterSelect(object sender, TreeViewEventArgs e)
         {
             // AfterSelect can arrive without a node, and the Text checks below would throw on
             // null.
@@ -45,23 +45,23 @@ namespace MELNEMEX.CRM.UI
             {
                 // An empty filter shows every contact; return so the personal-group path below is
                 // not also run.
-                KFnuJ1awYD = "";
-                w62AIsuosa();
+                treeConditionSql = "";
+                ShowAllContacts();
                 return;
             }
 
             //个人联系人组根结点
             if (e.Node.Text == "我的联系人")
             {
-                oFGuK2u5EZ = true;
+                showByGroup = true;
                 // The personal root passes null rather than its own label, while a subgroup passes
                 // its name.
-                ubOA9a45Bj(null);
+                ShowGroupContacts(null);
             }
             else
             {
-                oFGuK2u5EZ = true;
-                ubOA9a45Bj(e.Node.Text);
+                showByGroup = true;
+                ShowGroupContacts(e.Node.Text);
             }
         }
 
@@ -74,7 +74,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            qLxuffR1it.ExpandAll();
+            treeGroup.ExpandAll();
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            qLxuffR1it.CollapseAll();
+            treeGroup.CollapseAll();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            qJRAlb6aJF();
+            RefreshTree();
         }
 
         /// <summary>
@@ -104,7 +104,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void winGridViewPre1_Click(object sender, EventArgs e)
         {
-            RRRAYCd3fc(null, null);
+            EditFocusedContact(null, null);
         }
 
         /// <summary>
@@ -131,8 +131,8 @@ namespace MELNEMEX.CRM.UI
         {
             // The tree is rebuilt first so the new group appears, then the contact list is
             // reloaded.
-            qJRAlb6aJF();
-            w62AIsuosa();
+            RefreshTree();
+            ShowAllContacts();
         }
 
         #endregion

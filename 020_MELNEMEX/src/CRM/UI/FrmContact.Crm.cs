@@ -25,26 +25,26 @@ namespace MELNEMEX.CRM.UI
         private GroupControl groupControl1;
         private ToolStrip toolStripTree;
         /// <summary>联系人分组树</summary>
-        private TreeView qLxuffR1it;
+        private TreeView treeGroup;
         /// <summary>查询面板</summary>
-        private PanelControl hRruFvy5h4;
+        private PanelControl panelSearch;
         /// <summary>姓名, 姓名/编号, 手机, 办公电话, 电子邮件</summary>
-        private TextEdit NSKu5hWMV2, cfcuPKiGUO, n0TuATnvom, mbvuuvn0ao, S0muLwU94B;
+        private TextEdit txtName, txtNameOrHandNo, txtMobile, txtOfficePhone, txtEmail;
         private SimpleButton btnQuery, btnAdvanceSearch;
         /// <summary>导入 (function "grid"), 新建 (function "ButtonCreate"), 导出 (function "btnImportConcat")</summary>
-        private SimpleButton hc5uE7NqBn, higuXGU1CR, yfIupNFG7V;
-        private WinGridViewPager G8Cui3MVcI;
-        private ContextMenuStrip mSluci5pKg;
+        private SimpleButton btnImport, btnNew, btnExport;
+        private WinGridViewPager winGridViewPager1;
+        private ContextMenuStrip contextMenuStrip1;
         /// <summary>高级查询的条件</summary>
-        private SearchCondition Q1nue5XcUw;
+        private SearchCondition advanceCondition;
         /// <summary>整条查询条件 (replaces the search fields when set)</summary>
-        private string KFnuJ1awYD;
+        private string treeConditionSql;
         /// <summary>按分组显示</summary>
-        private bool oFGuK2u5EZ;
+        private bool showByGroup;
         private string currentGroup;
-        private FrmAdvanceSearch xYpuxjhimu;
+        private FrmAdvanceSearch dlg;
         /// <summary>模块名称 (export file and import template)</summary>
-        private string MmuusWXqMI = "资料";
+        private string moduleName = "资料";
 
         protected override void Dispose(bool disposing)
         {
@@ -59,20 +59,20 @@ namespace MELNEMEX.CRM.UI
             this.splitContainerControl1 = new SplitContainerControl();
             this.groupControl1 = new GroupControl();
             this.toolStripTree = new ToolStrip();
-            this.qLxuffR1it = new TreeView();
-            this.hRruFvy5h4 = new PanelControl();
-            this.NSKu5hWMV2 = new TextEdit();
-            this.cfcuPKiGUO = new TextEdit();
-            this.n0TuATnvom = new TextEdit();
-            this.mbvuuvn0ao = new TextEdit();
-            this.S0muLwU94B = new TextEdit();
+            this.treeGroup = new TreeView();
+            this.panelSearch = new PanelControl();
+            this.txtName = new TextEdit();
+            this.txtNameOrHandNo = new TextEdit();
+            this.txtMobile = new TextEdit();
+            this.txtOfficePhone = new TextEdit();
+            this.txtEmail = new TextEdit();
             this.btnQuery = new SimpleButton();
             this.btnAdvanceSearch = new SimpleButton();
-            this.hc5uE7NqBn = new SimpleButton();
-            this.higuXGU1CR = new SimpleButton();
-            this.yfIupNFG7V = new SimpleButton();
-            this.G8Cui3MVcI = new WinGridViewPager();
-            this.mSluci5pKg = new ContextMenuStrip(this.components);
+            this.btnImport = new SimpleButton();
+            this.btnNew = new SimpleButton();
+            this.btnExport = new SimpleButton();
+            this.winGridViewPager1 = new WinGridViewPager();
+            this.contextMenuStrip1 = new ContextMenuStrip(this.components);
             this.SuspendLayout();
 
             // groups
@@ -84,64 +84,64 @@ namespace MELNEMEX.CRM.UI
             ImageList images = new ImageList(this.components);
             for (int i = 0; i < 3; i++)
                 images.Images.Add(new Bitmap(16, 16));
-            this.qLxuffR1it.ImageList = images;
-            this.qLxuffR1it.Dock = DockStyle.Fill;
-            this.qLxuffR1it.HideSelection = false;
-            this.qLxuffR1it.Name = "qLxuffR1it";
-            this.qLxuffR1it.AfterSelect += new TreeViewEventHandler(this.qLxuffR1it_AfterSelect);
+            this.treeGroup.ImageList = images;
+            this.treeGroup.Dock = DockStyle.Fill;
+            this.treeGroup.HideSelection = false;
+            this.treeGroup.Name = "qLxuffR1it";
+            this.treeGroup.AfterSelect += new TreeViewEventHandler(this.treeGroup_AfterSelect);
             this.groupControl1.Text = "联系人分组";
             this.groupControl1.Dock = DockStyle.Fill;
-            this.groupControl1.Controls.Add(this.qLxuffR1it);
+            this.groupControl1.Controls.Add(this.treeGroup);
             this.groupControl1.Controls.Add(this.toolStripTree);
 
             // search fields and buttons
-            this.hRruFvy5h4.Dock = DockStyle.Top;
-            this.hRruFvy5h4.Height = 64;
+            this.panelSearch.Dock = DockStyle.Top;
+            this.panelSearch.Height = 64;
             int x = 8;
             foreach (KeyValuePair<string, TextEdit> field in new[] {
-                new KeyValuePair<string, TextEdit>("姓名", NSKu5hWMV2), new KeyValuePair<string, TextEdit>("姓名/编号", cfcuPKiGUO),
-                new KeyValuePair<string, TextEdit>("手机", n0TuATnvom), new KeyValuePair<string, TextEdit>("办公电话", mbvuuvn0ao),
-                new KeyValuePair<string, TextEdit>("电子邮件", S0muLwU94B) })
+                new KeyValuePair<string, TextEdit>("姓名", txtName), new KeyValuePair<string, TextEdit>("姓名/编号", txtNameOrHandNo),
+                new KeyValuePair<string, TextEdit>("手机", txtMobile), new KeyValuePair<string, TextEdit>("办公电话", txtOfficePhone),
+                new KeyValuePair<string, TextEdit>("电子邮件", txtEmail) })
             {
                 LabelControl label = new LabelControl();
                 label.Text = field.Key;
                 label.Location = new Point(x, 10);
                 field.Value.Location = new Point(x + 62, 7);
                 field.Value.Size = new Size(100, 21);
-                this.hRruFvy5h4.Controls.Add(label);
-                this.hRruFvy5h4.Controls.Add(field.Value);
+                this.panelSearch.Controls.Add(label);
+                this.panelSearch.Controls.Add(field.Value);
                 x += 170;
             }
             x = 8;
-            foreach (SimpleButton button in new SimpleButton[] { btnQuery, btnAdvanceSearch, higuXGU1CR, hc5uE7NqBn, yfIupNFG7V })
+            foreach (SimpleButton button in new SimpleButton[] { btnQuery, btnAdvanceSearch, btnNew, btnImport, btnExport })
             {
                 button.Location = new Point(x, 35);
                 button.Size = new Size(80, 23);
-                this.hRruFvy5h4.Controls.Add(button);
+                this.panelSearch.Controls.Add(button);
                 x += 86;
             }
             this.btnQuery.Text = "查询(&Q)";
             this.btnQuery.Click += new EventHandler(this.BtnQuery_Click);
             this.btnAdvanceSearch.Text = "高级查询";
             this.btnAdvanceSearch.Click += new EventHandler(this.OpenSearch);
-            this.higuXGU1CR.Text = "新建(&N)";
-            this.higuXGU1CR.Click += new EventHandler(this.BtnNew_Click);
-            this.hc5uE7NqBn.Text = "导入(&I)";
-            this.hc5uE7NqBn.Click += new EventHandler(this.BtnImportExcel_Click);
-            this.yfIupNFG7V.Text = "导出(&E)";
-            this.yfIupNFG7V.Click += new EventHandler(this.ExportData);
+            this.btnNew.Text = "新建(&N)";
+            this.btnNew.Click += new EventHandler(this.BtnNew_Click);
+            this.btnImport.Text = "导入(&I)";
+            this.btnImport.Click += new EventHandler(this.BtnImportExcel_Click);
+            this.btnExport.Text = "导出(&E)";
+            this.btnExport.Click += new EventHandler(this.ExportData);
 
             // the list
-            this.G8Cui3MVcI.Dock = DockStyle.Fill;
-            this.G8Cui3MVcI.Name = "G8Cui3MVcI";
+            this.winGridViewPager1.Dock = DockStyle.Fill;
+            this.winGridViewPager1.Name = "G8Cui3MVcI";
             ToolStripMenuItem menuEdit = new ToolStripMenuItem("编辑联系人");
             menuEdit.Click += new EventHandler(this.winGridViewPre1_Click);
-            this.mSluci5pKg.Items.Add(menuEdit);
+            this.contextMenuStrip1.Items.Add(menuEdit);
 
             this.splitContainerControl1.Dock = DockStyle.Fill;
             this.splitContainerControl1.Panel1.Controls.Add(this.groupControl1);
-            this.splitContainerControl1.Panel2.Controls.Add(this.G8Cui3MVcI);
-            this.splitContainerControl1.Panel2.Controls.Add(this.hRruFvy5h4);
+            this.splitContainerControl1.Panel2.Controls.Add(this.winGridViewPager1);
+            this.splitContainerControl1.Panel2.Controls.Add(this.panelSearch);
             this.splitContainerControl1.SplitterPosition = 230;
 
             this.ClientSize = new Size(1000, 600);
@@ -153,15 +153,15 @@ namespace MELNEMEX.CRM.UI
 
         private void ActionGetFocus()
         {
-            NSKu5hWMV2.Focus();
+            txtName.Focus();
         }
 
         /// <summary>载入列表 (the group tree on first use): by the chosen group, or by the search condition.</summary>
         private void LoadData()
         {
-            if (qLxuffR1it.Nodes.Count == 0)
+            if (treeGroup.Nodes.Count == 0)
                 LoadTree();
-            if (oFGuK2u5EZ)
+            if (showByGroup)
                 RefreshSelectNodeData(currentGroup);
             else
                 RefreshGridData();
@@ -185,27 +185,27 @@ namespace MELNEMEX.CRM.UI
         /// <summary>高级查询后</summary>
         private void Find()
         {
-            oFGuK2u5EZ = false;
+            showByGroup = false;
             RefreshGridData();
         }
 
         /// <summary>全部联系人</summary>
-        private void w62AIsuosa()
+        private void ShowAllContacts()
         {
-            oFGuK2u5EZ = false;
+            showByGroup = false;
             RefreshGridData();
         }
 
         /// <summary>一个分组的联系人 (null: all of the user's contacts)</summary>
-        private void ubOA9a45Bj(string groupName)
+        private void ShowGroupContacts(string groupName)
         {
             currentGroup = groupName;
-            G8Cui3MVcI.PagerInfo.CurrenetPageIndex = 1;
+            winGridViewPager1.PagerInfo.CurrenetPageIndex = 1;
             RefreshSelectNodeData(groupName);
         }
 
         /// <summary>刷新分组树</summary>
-        private void qJRAlb6aJF()
+        private void RefreshTree()
         {
             LoadTree();
         }
@@ -220,7 +220,7 @@ namespace MELNEMEX.CRM.UI
             frm_OnDataSaved(sender, e);
         }
 
-        private void RRRAYCd3fc(object sender, EventArgs e)
+        private void EditFocusedContact(object sender, EventArgs e)
         {
             mnuEdit_Click(sender, e);
         }

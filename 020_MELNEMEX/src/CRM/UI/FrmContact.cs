@@ -17,43 +17,43 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             InitDictItem();
 
-            G8Cui3MVcI.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
-            G8Cui3MVcI.OnStartExport += new EventHandler(winGridViewPager1_OnStartExport);
+            winGridViewPager1.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+            winGridViewPager1.OnStartExport += new EventHandler(winGridViewPager1_OnStartExport);
             // Either Edit or View right enables opening a row; without both, the edit event is
             // never wired.
             if (HasFunction("Contact/Edit") || HasFunction("Contact/View"))
             {
-                G8Cui3MVcI.OnEditSelected += new EventHandler(mnuEdit_Click);
+                winGridViewPager1.OnEditSelected += new EventHandler(mnuEdit_Click);
             }
             if (HasFunction("Contact/Add"))
             {
-                G8Cui3MVcI.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
+                winGridViewPager1.OnAddNew += new EventHandler(winGridViewPager1_OnAddNew);
             }
             if (HasFunction("Contact/Delete"))
             {
-                G8Cui3MVcI.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
+                winGridViewPager1.OnDeleteSelected += new EventHandler(winGridViewPager1_OnDeleteSelected);
             }
-            G8Cui3MVcI.OnPageChanged += new EventHandler(winGridViewPager1_OnPageChanged);
-            G8Cui3MVcI.AppendedMenu = mSluci5pKg;
-            G8Cui3MVcI.ShowLineNumber = true;
+            winGridViewPager1.OnPageChanged += new EventHandler(winGridViewPager1_OnPageChanged);
+            winGridViewPager1.AppendedMenu = contextMenuStrip1;
+            winGridViewPager1.ShowLineNumber = true;
             // Best-fit is off so the fixed widths set on data load are not overridden.
-            G8Cui3MVcI.BestFitColumnWith = false;
-            G8Cui3MVcI.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            G8Cui3MVcI.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            winGridViewPager1.BestFitColumnWith = false;
+            winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            winGridViewPager1.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
 
             // Only direct children of the search panel get the key handler; nested controls do
             // not.
-            foreach (Control control in hRruFvy5h4.Controls)
+            foreach (Control control in panelSearch.Controls)
             {
                 control.KeyUp += new KeyEventHandler(SearchControl_KeyUp);
             }
 
-            this.hc5uE7NqBn.Enabled = HasFunction("grid");
-            this.higuXGU1CR.Enabled = HasFunction("ButtonCreate");
+            this.btnImport.Enabled = HasFunction("grid");
+            this.btnNew.Enabled = HasFunction("ButtonCreate");
             // One right controls both the button and the pager's export button.
             bool canExport = HasFunction("btnImportConcat");
-            this.yfIupNFG7V.Enabled = canExport;
-            G8Cui3MVcI.ShowExportButton = canExport;
+            this.btnExport.Enabled = canExport;
+            winGridViewPager1.ShowExportButton = canExport;
         }
 
         #endregion
@@ -117,11 +117,11 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are applied only once columns and rows exist, so an empty result keeps the
             // previous widths.
-            if (G8Cui3MVcI.gridView1.Columns.Count <= 0 || G8Cui3MVcI.gridView1.RowCount <= 0)
+            if (winGridViewPager1.gridView1.Columns.Count <= 0 || winGridViewPager1.gridView1.RowCount <= 0)
             {
                 return;
             }
-            foreach (DevExpress.XtraGrid.Columns.GridColumn xi in G8Cui3MVcI.gridView1.Columns)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn xi in winGridViewPager1.gridView1.Columns)
             {
                 // Every column is reset to 100 first, then Address and Note are widened to 200.
                 xi.Width = 100;
@@ -132,7 +132,7 @@ namespace MELNEMEX.CRM.UI
 
         private void SetGridColumWidth(string fieldName, int width)
         {
-            DevExpress.XtraGrid.Columns.GridColumn column = G8Cui3MVcI.gridView1.Columns.ColumnByFieldName(fieldName);
+            DevExpress.XtraGrid.Columns.GridColumn column = winGridViewPager1.gridView1.Columns.ColumnByFieldName(fieldName);
             if (column == null)
             {
                 return;
@@ -157,12 +157,12 @@ namespace MELNEMEX.CRM.UI
                 return;
             }
 
-            int[] rowSelected = G8Cui3MVcI.gridView1.GetSelectedRows();
+            int[] rowSelected = winGridViewPager1.gridView1.GetSelectedRows();
             foreach (int index in rowSelected)
             {
                 // The key is read as the cell's display text, so the Id column must show the raw
                 // key with no formatting or the delete gets a different string.
-                string id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(index, "ID");
+                string id = winGridViewPager1.gridView1.GetRowCellDisplayText(index, "ID");
                 BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.Delete(id, null);
             }
             // Reload once after every selected row has been deleted, not per row.
@@ -171,13 +171,13 @@ namespace MELNEMEX.CRM.UI
 
         private void mnuEdit_Click(object sender, EventArgs e)
         {
-            string ID = G8Cui3MVcI.gridView1.GetFocusedRowCellDisplayText("ID");
+            string ID = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> IDList = new List<string>();
             // Every row currently in the view, in view order, is passed to the edit form along
             // with the focused one. This list is built even when no row is focused.
-            for (int i = 0; i < G8Cui3MVcI.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string Id = G8Cui3MVcI.gridView1.GetRowCellDisplayText(i, "ID");
+                string Id = winGridViewPager1.gridView1.GetRowCellDisplayText(i, "ID");
                 IDList.Add(Id);
             }
 
@@ -215,7 +215,7 @@ namespace MELNEMEX.CRM.UI
             // Export uses the same search condition as the grid but fetches every matching row,
             // not just the current page.
             string where = GetConditionSql();
-            G8Cui3MVcI.AllToExport = BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.FindToDataTable(where, null);
+            winGridViewPager1.AllToExport = BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.FindToDataTable(where, null);
         }
 
         private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
