@@ -14,7 +14,7 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 联系人管理: the controls and state the split files (.cs, .2, .4, .5) name, the designer code, which was not
+    /// 联系人管理: the controls and state the split files (.cs, .List, .Export, .GroupTree) name, the designer code, which was not
     /// recovered, and the small members they call by names that stand in no file (list loading, group paging,
     /// the message helpers, the Excel row import).
     /// </summary>
