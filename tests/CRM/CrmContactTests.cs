@@ -120,11 +120,11 @@ namespace Enterprise.Tests.CRM
                 dlg.CustomerID = customer.ID;
                 dlg.InitFunction(user, null);
                 dlg.DisplayData();
-                Assert.Equal("contact customer", Field<TextEdit>(dlg, "kQqyLxHqUW").Text);
-                Field<TextEdit>(dlg, "rKty60hmyu").Text = name;
-                Field<TextEdit>(dlg, "z0AywCX7ow").Text = "N1";
-                Field<TextEdit>(dlg, "DhAyUbl1Vv").Text = "13800000000";
-                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.Equal("contact customer", Field<TextEdit>(dlg, "txtCustomer").Text);
+                Field<TextEdit>(dlg, "txtName").Text = name;
+                Field<TextEdit>(dlg, "txtHandNo").Text = "N1";
+                Field<TextEdit>(dlg, "txtMobile").Text = "13800000000";
+                CheckedListBoxControl groups = Field<CheckedListBoxControl>(dlg, "checkedListBoxControl1");
                 Assert.Equal(1, groups.Items.Count);
                 groups.SetItemChecked(0, true);
                 Assert.True(dlg.CheckInput());
@@ -142,9 +142,9 @@ namespace Enterprise.Tests.CRM
                 dlg.ID = saved.ID;
                 dlg.InitFunction(user, null);
                 dlg.DisplayData();
-                Assert.Equal(name, Field<TextEdit>(dlg, "rKty60hmyu").Text);
-                Assert.Equal("13800000000", Field<TextEdit>(dlg, "DhAyUbl1Vv").Text);
-                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.Equal(name, Field<TextEdit>(dlg, "txtName").Text);
+                Assert.Equal("13800000000", Field<TextEdit>(dlg, "txtMobile").Text);
+                CheckedListBoxControl groups = Field<CheckedListBoxControl>(dlg, "checkedListBoxControl1");
                 Assert.True(groups.GetItemChecked(0));
             }
         }

@@ -32,7 +32,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Runs before any field is filled, so whatever it sets up is in place before the
             // record's values are written to the controls.
-            VGG4NilEvc();
+            LoadDictItems();
 
             if (!string.IsNullOrEmpty(ID))
             {
@@ -43,59 +43,59 @@ namespace MELNEMEX.CRM.UI
                     // CustomerID is taken from the stored record, so an existing contact always
                     // shows its own customer even if the form was opened with another one.
                     CustomerID = _Info.Customer_ID;
-                    rKty60hmyu.Text = _Info.Name;
-                    z0AywCX7ow.Text = _Info.HandNo;
-                    R1SyCwP64f.Text = _Info.IDCarNo;
-                    mBxyWceBP8.DateTime = _Info.Birthday;
-                    pJLVDSG0y8.Text = _Info.Sex;
-                    PKsyRQjInp.Text = _Info.OfficePhone;
-                    Ya2yZT4wQK.Text = _Info.HomePhone;
-                    DhAyUbl1Vv.Text = _Info.Mobile;
-                    ovYyf65Jnl.Text = _Info.Fax;
-                    Ya3yTwNl5B.Text = _Info.Address;
-                    HualHQuAuk.Text = _Info.ZipCode;
-                    jZQy1e5JUB.Text = _Info.Email;
-                    g76yMoblmQ.Text = _Info.Qq;
-                    FLCylSQWda.Text = _Info.Note;
-                    v4wlMw7RDd.EditValue = _Info.Importance;
-                    lRwlgkoKXG.EditValue = _Info.Recognition;
-                    KyAl1BkpI7.EditValue = _Info.RelationShip;
-                    RXtljDVntg.Text = _Info.ResponseDemand;
-                    McPl5ehIb9.Text = _Info.GraduateSchool;
-                    Cl0lTerfp5.Text = _Info.Eduction;
-                    lIRlfT7h5r.Text = _Info.HealthCondition;
-                    MRAlZiv1a6.Text = _Info.Smoking;
-                    VsrlU8Fdda.Text = _Info.Drink;
-                    FnQyVjsYbV.Text = _Info.Nationality;
-                    Nv3yowBInh.Text = _Info.Hometown;
-                    YBGyjy514f.Text = _Info.Titles;
-                    OsPlAJ01he.Text = _Info.Department;
-                    DTHlkFUNx9.Text = _Info.BodyType;
-                    g1QlOkA1o3.Text = _Info.Animal;
-                    ne1lmGwjk8.Text = _Info.Constellation;
-                    rfQlEKfuUl.Text = _Info.Province;
-                    zfTlXvGGxX.Text = _Info.City;
-                    Keqy8kVnuc.Text = _Info.MarriageStatus;
-                    L3jyrTDmKt.Text = _Info.Hobby;
-                    hd9yzBHKOO.Text = _Info.CareFocus;
-                    KUulDGYdJG.Text = _Info.InterestDemand;
-                    BYXVE4haOI.Text = _Info.JobType;
-                    jIBVXauHIO.Text = _Info.Rank;
-                    FCblu6ls8a.Text = _Info.Height;
-                    U0slLFq6px.Text = _Info.Weight;
-                    j0ul6NODwJ.Text = _Info.Vision;
-                    WjXlsshpvo.Text = _Info.Introduce;
-                    jZqlwaD1QW.Text = SecurityHelper.GetFullNameByID(_Info.Creator);
-                    A2IlCHctp1.DateTime = _Info.CreateTime;
-                    I6llWnqpTN.Text = SecurityHelper.GetFullNameByID(_Info.Editor);
-                    mhxlRMXFBn.DateTime = _Info.EditTime;
+                    txtName.Text = _Info.Name;
+                    txtHandNo.Text = _Info.HandNo;
+                    txtIDCarNo.Text = _Info.IDCarNo;
+                    txtBirthday.DateTime = _Info.Birthday;
+                    txtSex.Text = _Info.Sex;
+                    txtOfficePhone.Text = _Info.OfficePhone;
+                    txtHomePhone.Text = _Info.HomePhone;
+                    txtMobile.Text = _Info.Mobile;
+                    txtFax.Text = _Info.Fax;
+                    txtAddress.Text = _Info.Address;
+                    txtZipCode.Text = _Info.ZipCode;
+                    txtEmail.Text = _Info.Email;
+                    txtQq.Text = _Info.Qq;
+                    txtNote.Text = _Info.Note;
+                    txtImportance.EditValue = _Info.Importance;
+                    txtRecognition.EditValue = _Info.Recognition;
+                    txtRelationShip.EditValue = _Info.RelationShip;
+                    txtResponseDemand.Text = _Info.ResponseDemand;
+                    txtGraduateSchool.Text = _Info.GraduateSchool;
+                    txtEduction.Text = _Info.Eduction;
+                    txtHealthCondition.Text = _Info.HealthCondition;
+                    txtSmoking.Text = _Info.Smoking;
+                    txtDrink.Text = _Info.Drink;
+                    txtNationality.Text = _Info.Nationality;
+                    txtHometown.Text = _Info.Hometown;
+                    txtTitles.Text = _Info.Titles;
+                    txtDepartment.Text = _Info.Department;
+                    txtBodyType.Text = _Info.BodyType;
+                    txtAnimal.Text = _Info.Animal;
+                    txtConstellation.Text = _Info.Constellation;
+                    txtProvince.Text = _Info.Province;
+                    txtCity.Text = _Info.City;
+                    txtMarriageStatus.Text = _Info.MarriageStatus;
+                    txtHobby.Text = _Info.Hobby;
+                    txtCareFocus.Text = _Info.CareFocus;
+                    txtInterestDemand.Text = _Info.InterestDemand;
+                    txtJobType.Text = _Info.JobType;
+                    txtRank.Text = _Info.Rank;
+                    txtHeight.Text = _Info.Height;
+                    txtWeight.Text = _Info.Weight;
+                    txtVision.Text = _Info.Vision;
+                    txtIntroduce.Text = _Info.Introduce;
+                    txtCreator.Text = SecurityHelper.GetFullNameByID(_Info.Creator);
+                    txtCreateTime.DateTime = _Info.CreateTime;
+                    txtEditor.Text = SecurityHelper.GetFullNameByID(_Info.Editor);
+                    txtEditTime.DateTime = _Info.EditTime;
 
                     // A deleted record still loads and shows, but its caption is marked in red so
                     // it is not taken for an active contact.
                     if (_Info.Deleted)
                     {
-                        VTll0gM710.Text = "(已删除)";
-                        VTll0gM710.AppearanceItemCaption.ForeColor = Color.Red;
+                        itemName.Text = "(已删除)";
+                        itemName.AppearanceItemCaption.ForeColor = Color.Red;
                     }
                 }
 
@@ -111,21 +111,21 @@ namespace MELNEMEX.CRM.UI
                 btnAdd.Enabled = btnOK.Enabled;
 
                 // For a new contact the audit fields show the current user and time as a preview.
-                mhxlRMXFBn.DateTime = DateTime.Now;
-                I6llWnqpTN.Text = LoginUserInfo.FullName;
-                A2IlCHctp1.DateTime = DateTime.Now;
-                jZqlwaD1QW.Text = LoginUserInfo.FullName;
+                txtEditTime.DateTime = DateTime.Now;
+                txtEditor.Text = LoginUserInfo.FullName;
+                txtCreateTime.DateTime = DateTime.Now;
+                txtCreator.Text = LoginUserInfo.FullName;
             }
 
             if (!string.IsNullOrEmpty(CustomerID))
             {
-                kQqyLxHqUW.Text = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(CustomerID);
+                txtCustomer.Text = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(CustomerID);
             }
             else
             {
                 // With no customer known, the customer selection panel is shown so one can be
                 // chosen.
-                SM1Vgvwgrq.ContentVisible = true;
+                itemSelectCustomer.ContentVisible = true;
             }
 
             // Order matters: DisplayAttachment reads the customer name written just above, so the
@@ -150,14 +150,14 @@ namespace MELNEMEX.CRM.UI
             // belongs to are ticked, matched by ID.
             List<ContactGroupNodeInfo> list = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.ContactGroup>.Instance.GetTree(LoginUserInfo.ID.ToString());
             // BeginUpdate/EndUpdate keep the list from repainting once per added item.
-            DveVHoNAN8.BeginUpdate();
-            DveVHoNAN8.Items.Clear();
+            checkedListBoxControl1.BeginUpdate();
+            checkedListBoxControl1.Items.Clear();
             foreach (ContactGroupNodeInfo temp in list)
             {
                 bool bl = lstname.Contains(temp.ID);
-                DveVHoNAN8.Items.Add(new MELNEMEX.Framework.Commons.CListItem(temp.Name, temp.ID), bl);
+                checkedListBoxControl1.Items.Add(new MELNEMEX.Framework.Commons.CListItem(temp.Name, temp.ID), bl);
             }
-            DveVHoNAN8.EndUpdate();
+            checkedListBoxControl1.EndUpdate();
         }
 
         /// <summary>
@@ -166,10 +166,10 @@ namespace MELNEMEX.CRM.UI
         private void DisplayAttachment(ContactInfo info)
         {
             // GUID and user are always set, so attachments can be shown even without a customer.
-            id9y4GJhst.AttachmentGUID = info.AttachGUID;
-            id9y4GJhst.userId = LoginUserInfo.Name;
+            attachmentControl1.AttachmentGUID = info.AttachGUID;
+            attachmentControl1.userId = LoginUserInfo.Name;
 
-            string customerName = kQqyLxHqUW.Text;
+            string customerName = txtCustomer.Text;
             // Without a customer name there is no folder to use, so the panel is left
             // uninitialised.
             if (string.IsNullOrEmpty(customerName))
@@ -180,7 +180,7 @@ namespace MELNEMEX.CRM.UI
             // Attachments are grouped in a folder per customer name, e.g. a customer named Acme
             // gives "Customer/Acme".
             string attachmentDir = string.Format("Customer/{0}", customerName);
-            id9y4GJhst.Init(attachmentDir, CustomerID, LoginUserInfo.Name);
+            attachmentControl1.Init(attachmentDir, CustomerID, LoginUserInfo.Name);
         }
 
         public override void ClearScreen()

@@ -18,48 +18,48 @@ namespace MELNEMEX.CRM.UI
             // Copies every editor into the entity and stamps the editor and edit time; creator and
             // create time are set only by SaveAddNew.
             entity.Customer_ID = CustomerID;
-            entity.Name = rKty60hmyu.Text;
-            entity.HandNo = z0AywCX7ow.Text;
-            entity.IDCarNo = R1SyCwP64f.Text;
-            entity.Birthday = mBxyWceBP8.DateTime;
-            entity.Sex = pJLVDSG0y8.Text;
-            entity.OfficePhone = PKsyRQjInp.Text;
-            entity.HomePhone = Ya2yZT4wQK.Text;
-            entity.Mobile = DhAyUbl1Vv.Text;
-            entity.Fax = ovYyf65Jnl.Text;
-            entity.Address = Ya3yTwNl5B.Text;
-            entity.ZipCode = HualHQuAuk.Text;
-            entity.Email = jZQy1e5JUB.Text;
-            entity.Qq = g76yMoblmQ.Text;
-            entity.Note = FLCylSQWda.Text;
-            entity.Importance = v4wlMw7RDd.Text;
-            entity.Recognition = lRwlgkoKXG.Text;
-            entity.RelationShip = KyAl1BkpI7.Text;
-            entity.ResponseDemand = RXtljDVntg.Text;
-            entity.GraduateSchool = McPl5ehIb9.Text;
-            entity.Eduction = Cl0lTerfp5.Text;
-            entity.HealthCondition = lIRlfT7h5r.Text;
-            entity.Smoking = MRAlZiv1a6.Text;
-            entity.Drink = VsrlU8Fdda.Text;
-            entity.Nationality = FnQyVjsYbV.Text;
-            entity.Hometown = Nv3yowBInh.Text;
-            entity.Titles = YBGyjy514f.Text;
-            entity.Department = OsPlAJ01he.Text;
-            entity.BodyType = DTHlkFUNx9.Text;
-            entity.Animal = g1QlOkA1o3.Text;
-            entity.Constellation = ne1lmGwjk8.Text;
-            entity.Province = rfQlEKfuUl.Text;
-            entity.City = zfTlXvGGxX.Text;
-            entity.MarriageStatus = Keqy8kVnuc.Text;
-            entity.Hobby = L3jyrTDmKt.Text;
-            entity.CareFocus = hd9yzBHKOO.Text;
-            entity.InterestDemand = KUulDGYdJG.Text;
-            entity.JobType = BYXVE4haOI.Text;
-            entity.Rank = jIBVXauHIO.Text;
-            entity.Height = FCblu6ls8a.Text;
-            entity.Weight = U0slLFq6px.Text;
-            entity.Vision = j0ul6NODwJ.Text;
-            entity.Introduce = WjXlsshpvo.Text;
+            entity.Name = txtName.Text;
+            entity.HandNo = txtHandNo.Text;
+            entity.IDCarNo = txtIDCarNo.Text;
+            entity.Birthday = txtBirthday.DateTime;
+            entity.Sex = txtSex.Text;
+            entity.OfficePhone = txtOfficePhone.Text;
+            entity.HomePhone = txtHomePhone.Text;
+            entity.Mobile = txtMobile.Text;
+            entity.Fax = txtFax.Text;
+            entity.Address = txtAddress.Text;
+            entity.ZipCode = txtZipCode.Text;
+            entity.Email = txtEmail.Text;
+            entity.Qq = txtQq.Text;
+            entity.Note = txtNote.Text;
+            entity.Importance = txtImportance.Text;
+            entity.Recognition = txtRecognition.Text;
+            entity.RelationShip = txtRelationShip.Text;
+            entity.ResponseDemand = txtResponseDemand.Text;
+            entity.GraduateSchool = txtGraduateSchool.Text;
+            entity.Eduction = txtEduction.Text;
+            entity.HealthCondition = txtHealthCondition.Text;
+            entity.Smoking = txtSmoking.Text;
+            entity.Drink = txtDrink.Text;
+            entity.Nationality = txtNationality.Text;
+            entity.Hometown = txtHometown.Text;
+            entity.Titles = txtTitles.Text;
+            entity.Department = txtDepartment.Text;
+            entity.BodyType = txtBodyType.Text;
+            entity.Animal = txtAnimal.Text;
+            entity.Constellation = txtConstellation.Text;
+            entity.Province = txtProvince.Text;
+            entity.City = txtCity.Text;
+            entity.MarriageStatus = txtMarriageStatus.Text;
+            entity.Hobby = txtHobby.Text;
+            entity.CareFocus = txtCareFocus.Text;
+            entity.InterestDemand = txtInterestDemand.Text;
+            entity.JobType = txtJobType.Text;
+            entity.Rank = txtRank.Text;
+            entity.Height = txtHeight.Text;
+            entity.Weight = txtWeight.Text;
+            entity.Vision = txtVision.Text;
+            entity.Introduce = txtIntroduce.Text;
             entity.EditTime = DateTime.Now;
             entity.Editor = LoginUserInfo.ID.ToString();
         }
@@ -67,9 +67,9 @@ namespace MELNEMEX.CRM.UI
         public override bool SaveAddNew()
         {
             bool res = false;
-            // The new contact is the form's own umYy5LGlOr object, the same one SaveGroup reads
+            // The new contact is the form's own _Info object, the same one SaveGroup reads
             // its ID from.
-            ContactInfo entity = umYy5LGlOr;
+            ContactInfo entity = _Info;
             InitControlValue(entity);
             // Editor and EditTime are set again here after InitControlValue already set them, so
             // both paths end with the current user and time.
@@ -135,13 +135,13 @@ namespace MELNEMEX.CRM.UI
 
         /// <summary>
         /// Replaces the contact's group membership with the names of the checked items, looked up
-        /// by the ID held in umYy5LGlOr; items whose value is not a CListItem are skipped, so
+        /// by the ID held in _Info; items whose value is not a CListItem are skipped, so
         /// nothing checked passes an empty list.
         /// </summary>
         private bool SaveGroup()
         {
             List<string> groupNames = new List<string>();
-            foreach (CheckedListBoxItem item in DveVHoNAN8.CheckedItems)
+            foreach (CheckedListBoxItem item in checkedListBoxControl1.CheckedItems)
             {
                 CListItem listItem = item.Value as CListItem;
                 if (listItem != null)
@@ -150,13 +150,13 @@ namespace MELNEMEX.CRM.UI
                 }
             }
 
-            bool result = BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.ModifyContactGroup(umYy5LGlOr.ID, groupNames);
+            bool result = BLLFactory<MELNEMEX.CRM.BLL.Contact>.Instance.ModifyContactGroup(_Info.ID, groupNames);
             return result;
         }
 
         private void btnContent_Click(object sender, EventArgs e)
         {
-            string strContact = this.g76yMoblmQ.Text.Trim();
+            string strContact = this.txtQq.Text.Trim();
 
             // Only a non-empty, all-numeric value is passed on; anything else does nothing and
             // shows no message.
@@ -178,7 +178,7 @@ namespace MELNEMEX.CRM.UI
 
         private void btnEmail_Click(object sender, EventArgs e)
         {
-            string strEmail = this.jZQy1e5JUB.Text.Trim();
+            string strEmail = this.txtEmail.Text.Trim();
             // An invalid or empty address ends the click silently.
             if (string.IsNullOrEmpty(strEmail) || !ValidateUtil.IsEmail(strEmail))
             {
@@ -194,7 +194,7 @@ namespace MELNEMEX.CRM.UI
 
         private void btnBirthDay_Click(object sender, EventArgs e)
         {
-            bool isEmpty = this.R1SyCwP64f.Text.Trim().Length <= 0;
+            bool isEmpty = this.txtIDCarNo.Text.Trim().Length <= 0;
             if (!isEmpty)
             {
                 ResetBirthday();
@@ -203,7 +203,7 @@ namespace MELNEMEX.CRM.UI
 
         private void ResetBirthday()
         {
-            string idCard = this.R1SyCwP64f.Text.Trim();
+            string idCard = this.txtIDCarNo.Text.Trim();
             if (string.IsNullOrEmpty(idCard))
             {
                 return;
@@ -215,16 +215,16 @@ namespace MELNEMEX.CRM.UI
             if (!string.IsNullOrEmpty(error))
             {
                 MessageDxUtil.ShowTips(error);
-                this.R1SyCwP64f.Focus();
+                this.txtIDCarNo.Focus();
                 return;
             }
 
             DateTime birthday = IDCardHelper.GetBirthday(idCard);
             string sex = IDCardHelper.GetSexName(idCard);
-            this.mBxyWceBP8.DateTime = birthday;
-            this.pJLVDSG0y8.Text = sex;
+            this.txtBirthday.DateTime = birthday;
+            this.txtSex.Text = sex;
             // Moves focus on to the next field once birth date and sex have been filled in.
-            this.FnQyVjsYbV.Focus();
+            this.txtNationality.Focus();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace MELNEMEX.CRM.UI
     {
         private void txtProvince_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CListItem item = this.v4wlMw7RDd.SelectedItem as CListItem;
+            CListItem item = this.txtImportance.SelectedItem as CListItem;
             // A null item (nothing selected, or an item that is not a CListItem) leaves the city
             // list unchanged.
             if (item != null)
@@ -27,35 +27,35 @@ namespace MELNEMEX.CRM.UI
                 string provinceId = item.Value;
                 // BeginUpdate/EndUpdate batch the clear and refill so the city list repaints once
                 // instead of after every added item.
-                this.lRwlgkoKXG.Properties.BeginUpdate();
+                this.txtRecognition.Properties.BeginUpdate();
                 // Clearing first drops cities of the previous province; the district list is not
                 // cleared here and keeps its old items until a city is chosen.
-                this.lRwlgkoKXG.Properties.Items.Clear();
+                this.txtRecognition.Properties.Items.Clear();
                 List<CityInfo> cityList = MELNEMEX.Framework.ControlUtil.BLLFactory<City>.Instance.GetCitysByProvinceID(Convert.ToInt32(provinceId));
                 foreach (CityInfo info in cityList)
                 {
                     // The city ID is stored as a string because CListItem values are strings; the
                     // district lookup reads it back from here.
-                    this.lRwlgkoKXG.Properties.Items.Add(new CListItem(info.CityName, info.ID.ToString()));
+                    this.txtRecognition.Properties.Items.Add(new CListItem(info.CityName, info.ID.ToString()));
                 }
-                this.lRwlgkoKXG.Properties.EndUpdate();
+                this.txtRecognition.Properties.EndUpdate();
             }
         }
 
         private void txtCity_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CListItem item = this.lRwlgkoKXG.SelectedItem as CListItem;
+            CListItem item = this.txtRecognition.SelectedItem as CListItem;
             if (item != null)
             {
                 string cityId = item.Value;
-                this.KyAl1BkpI7.Properties.BeginUpdate();
-                this.KyAl1BkpI7.Properties.Items.Clear();
+                this.txtRelationShip.Properties.BeginUpdate();
+                this.txtRelationShip.Properties.Items.Clear();
                 List<DistrictInfo> districtList = MELNEMEX.Framework.ControlUtil.BLLFactory<District>.Instance.GetDistrictByCity(Convert.ToInt32(cityId));
                 foreach (DistrictInfo info in districtList)
                 {
-                    this.KyAl1BkpI7.Properties.Items.Add(new CListItem(info.DistrictName, info.ID.ToString()));
+                    this.txtRelationShip.Properties.Items.Add(new CListItem(info.DistrictName, info.ID.ToString()));
                 }
-                this.KyAl1BkpI7.Properties.EndUpdate();
+                this.txtRelationShip.Properties.EndUpdate();
             }
         }
 
@@ -85,7 +85,7 @@ namespace MELNEMEX.CRM.UI
                 this.CustomerID = dlg.CustomerID;
                 // Only on OK the customer name and the attachment folder follow the new customer;
                 // the other fields keep what the user has entered.
-                kQqyLxHqUW.Text = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(CustomerID);
+                txtCustomer.Text = BLLFactory<MELNEMEX.CRM.BLL.Customer>.Instance.GetCustomerName(CustomerID);
                 DisplayAttachment(_Info);
             }
         }
@@ -96,9 +96,9 @@ namespace MELNEMEX.CRM.UI
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (pbkyPSsdiT != null))
+            if (disposing && (components != null))
             {
-                pbkyPSsdiT.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -16,25 +16,21 @@ namespace MELNEMEX.CRM.UI
     /// </summary>
     public partial class FrmEditContact
     {
-        private TextEdit kQqyLxHqUW, rKty60hmyu, z0AywCX7ow, R1SyCwP64f, PKsyRQjInp, Ya2yZT4wQK, DhAyUbl1Vv, ovYyf65Jnl,
-            Ya3yTwNl5B, HualHQuAuk, jZQy1e5JUB, g76yMoblmQ, RXtljDVntg, McPl5ehIb9, YBGyjy514f, OsPlAJ01he, zfTlXvGGxX,
-            FCblu6ls8a, U0slLFq6px, j0ul6NODwJ, jZqlwaD1QW, I6llWnqpTN;
-        private ComboBoxEdit pJLVDSG0y8, v4wlMw7RDd, lRwlgkoKXG, KyAl1BkpI7, Cl0lTerfp5, lIRlfT7h5r, MRAlZiv1a6, VsrlU8Fdda,
-            FnQyVjsYbV, Nv3yowBInh, DTHlkFUNx9, g1QlOkA1o3, ne1lmGwjk8, rfQlEKfuUl, Keqy8kVnuc, BYXVE4haOI, jIBVXauHIO;
-        private CheckedComboBoxEdit L3jyrTDmKt, hd9yzBHKOO, KUulDGYdJG;
-        private DateEdit mBxyWceBP8, A2IlCHctp1, mhxlRMXFBn;
-        private MemoEdit FLCylSQWda, WjXlsshpvo;
-        private CheckedListBoxControl DveVHoNAN8 { get { return checkedListBoxControl1; } }
-        private AttachmentControl id9y4GJhst { get { return attachmentControl1; } }
-        private System.ComponentModel.IContainer pbkyPSsdiT { get { return components; } }
+        private TextEdit txtCustomer, txtName, txtHandNo, txtIDCarNo, txtOfficePhone, txtHomePhone, txtMobile, txtFax,
+            txtAddress, txtZipCode, txtEmail, txtQq, txtResponseDemand, txtGraduateSchool, txtTitles, txtDepartment, txtCity,
+            txtHeight, txtWeight, txtVision, txtCreator, txtEditor;
+        private ComboBoxEdit txtSex, txtImportance, txtRecognition, txtRelationShip, txtEduction, txtHealthCondition, txtSmoking, txtDrink,
+            txtNationality, txtHometown, txtBodyType, txtAnimal, txtConstellation, txtMarriageStatus, txtJobType, txtRank;
+        private CheckedComboBoxEdit txtHobby, txtCareFocus, txtInterestDemand;
+        private DateEdit txtBirthday, txtCreateTime, txtEditTime;
+        private MemoEdit txtNote, txtIntroduce;
         /// <summary>选择客户 (shown when the contact has no customer yet)</summary>
-        private LayoutControlItem SM1Vgvwgrq;
+        private LayoutControlItem itemSelectCustomer;
         /// <summary>the name's caption, marked when the contact is deleted</summary>
-        private LayoutControlItem VTll0gM710;
-        private ContactInfo umYy5LGlOr { get { return _Info; } }
+        private LayoutControlItem itemName;
         private int row;
 
-        private void VGG4NilEvc()
+        private void LoadDictItems()
         {
             InitDictItem();
         }
@@ -59,102 +55,102 @@ namespace MELNEMEX.CRM.UI
             this.layoutControl1.Size = new Size(780, 595);
             this.layoutControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-            textEdit1 = kQqyLxHqUW = new TextEdit();
-            kQqyLxHqUW.Properties.ReadOnly = true;
+            textEdit1 = txtCustomer = new TextEdit();
+            txtCustomer.Properties.ReadOnly = true;
             simpleButton1 = new SimpleButton();
             simpleButton1.Text = "选择客户";
             simpleButton1.Click += new EventHandler(this.btnSelectCustomer_Click);
-            Add("客户名称", kQqyLxHqUW, 0);
-            SM1Vgvwgrq = Add("", simpleButton1, 2);
-            SM1Vgvwgrq.TextVisible = false;
-            SM1Vgvwgrq.ContentVisible = false;
+            Add("客户名称", txtCustomer, 0);
+            itemSelectCustomer = Add("", simpleButton1, 2);
+            itemSelectCustomer.TextVisible = false;
+            itemSelectCustomer.ContentVisible = false;
             NextRow();
-            textEdit2 = rKty60hmyu = new TextEdit();
-            VTll0gM710 = Add("姓名", rKty60hmyu, 0);
-            textEdit3 = z0AywCX7ow = new TextEdit();
-            Add("编号", z0AywCX7ow, 1);
-            comboBoxEdit1 = pJLVDSG0y8 = Combo();
-            Add("性别", pJLVDSG0y8, 2);
+            textEdit2 = txtName = new TextEdit();
+            itemName = Add("姓名", txtName, 0);
+            textEdit3 = txtHandNo = new TextEdit();
+            Add("编号", txtHandNo, 1);
+            comboBoxEdit1 = txtSex = Combo();
+            Add("性别", txtSex, 2);
             NextRow();
-            Add("身份证号", R1SyCwP64f = new TextEdit(), 0);
+            Add("身份证号", txtIDCarNo = new TextEdit(), 0);
             simpleButton2 = new SimpleButton();
             simpleButton2.Text = "读取生日";
             simpleButton2.Click += new EventHandler(this.btnBirthDay_Click);
             Add("", simpleButton2, 1).TextVisible = false;
-            Add("出生日期", mBxyWceBP8 = new DateEdit(), 2);
+            Add("出生日期", txtBirthday = new DateEdit(), 2);
             NextRow();
-            Add("办公电话", PKsyRQjInp = new TextEdit(), 0);
-            Add("家庭电话", Ya2yZT4wQK = new TextEdit(), 1);
-            Add("手机", DhAyUbl1Vv = new TextEdit(), 2);
+            Add("办公电话", txtOfficePhone = new TextEdit(), 0);
+            Add("家庭电话", txtHomePhone = new TextEdit(), 1);
+            Add("手机", txtMobile = new TextEdit(), 2);
             NextRow();
-            Add("传真", ovYyf65Jnl = new TextEdit(), 0);
-            Add("电子邮件", jZQy1e5JUB = new TextEdit(), 1);
-            Add("QQ", g76yMoblmQ = new TextEdit(), 2);
+            Add("传真", txtFax = new TextEdit(), 0);
+            Add("电子邮件", txtEmail = new TextEdit(), 1);
+            Add("QQ", txtQq = new TextEdit(), 2);
             NextRow();
-            txtProvince = rfQlEKfuUl = Combo();
-            Add("省份", rfQlEKfuUl, 0);
-            Add("城市", zfTlXvGGxX = new TextEdit(), 1);
-            Add("邮编", HualHQuAuk = new TextEdit(), 2);
+            txtProvince = Combo();
+            Add("省份", txtProvince, 0);
+            Add("城市", txtCity = new TextEdit(), 1);
+            Add("邮编", txtZipCode = new TextEdit(), 2);
             NextRow();
-            Add("地址", Ya3yTwNl5B = new TextEdit(), 0, 3);
+            Add("地址", txtAddress = new TextEdit(), 0, 3);
             NextRow();
-            comboBoxEdit2 = v4wlMw7RDd = Combo();
-            Add("重要程度", v4wlMw7RDd, 0);
-            comboBoxEdit3 = lRwlgkoKXG = Combo();
-            Add("认可程度", lRwlgkoKXG, 1);
-            comboBoxEdit4 = KyAl1BkpI7 = Combo();
-            Add("关系", KyAl1BkpI7, 2);
+            comboBoxEdit2 = txtImportance = Combo();
+            Add("重要程度", txtImportance, 0);
+            comboBoxEdit3 = txtRecognition = Combo();
+            Add("认可程度", txtRecognition, 1);
+            comboBoxEdit4 = txtRelationShip = Combo();
+            Add("关系", txtRelationShip, 2);
             NextRow();
-            Add("部门", OsPlAJ01he = new TextEdit(), 0);
-            Add("职称", YBGyjy514f = new TextEdit(), 1);
-            comboBoxEdit5 = jIBVXauHIO = Combo();
-            Add("职级", jIBVXauHIO, 2);
+            Add("部门", txtDepartment = new TextEdit(), 0);
+            Add("职称", txtTitles = new TextEdit(), 1);
+            comboBoxEdit5 = txtRank = Combo();
+            Add("职级", txtRank, 2);
             NextRow();
-            comboBoxEdit6 = BYXVE4haOI = Combo();
-            Add("工作类型", BYXVE4haOI, 0);
-            comboBoxEdit7 = Cl0lTerfp5 = Combo();
-            Add("学历", Cl0lTerfp5, 1);
-            Add("毕业学校", McPl5ehIb9 = new TextEdit(), 2);
+            comboBoxEdit6 = txtJobType = Combo();
+            Add("工作类型", txtJobType, 0);
+            comboBoxEdit7 = txtEduction = Combo();
+            Add("学历", txtEduction, 1);
+            Add("毕业学校", txtGraduateSchool = new TextEdit(), 2);
             NextRow();
-            comboBoxEdit8 = FnQyVjsYbV = Combo();
-            Add("国籍", FnQyVjsYbV, 0);
-            comboBoxEdit9 = Nv3yowBInh = Combo();
-            Add("籍贯", Nv3yowBInh, 1);
-            comboBoxEdit13 = Keqy8kVnuc = Combo();
-            Add("婚姻状况", Keqy8kVnuc, 2);
+            comboBoxEdit8 = txtNationality = Combo();
+            Add("国籍", txtNationality, 0);
+            comboBoxEdit9 = txtHometown = Combo();
+            Add("籍贯", txtHometown, 1);
+            comboBoxEdit13 = txtMarriageStatus = Combo();
+            Add("婚姻状况", txtMarriageStatus, 2);
             NextRow();
-            comboBoxEdit14 = lIRlfT7h5r = Combo();
-            Add("健康状况", lIRlfT7h5r, 0);
-            comboBoxEdit15 = DTHlkFUNx9 = Combo();
-            Add("体型", DTHlkFUNx9, 1);
-            comboBoxEdit16 = g1QlOkA1o3 = Combo();
-            Add("生肖", g1QlOkA1o3, 2);
+            comboBoxEdit14 = txtHealthCondition = Combo();
+            Add("健康状况", txtHealthCondition, 0);
+            comboBoxEdit15 = txtBodyType = Combo();
+            Add("体型", txtBodyType, 1);
+            comboBoxEdit16 = txtAnimal = Combo();
+            Add("生肖", txtAnimal, 2);
             NextRow();
-            comboBoxEdit17 = ne1lmGwjk8 = Combo();
-            Add("星座", ne1lmGwjk8, 0);
-            comboBoxEdit18 = MRAlZiv1a6 = Combo();
-            Add("吸烟", MRAlZiv1a6, 1);
-            comboBoxEdit19 = VsrlU8Fdda = Combo();
-            Add("喝酒", VsrlU8Fdda, 2);
+            comboBoxEdit17 = txtConstellation = Combo();
+            Add("星座", txtConstellation, 0);
+            comboBoxEdit18 = txtSmoking = Combo();
+            Add("吸烟", txtSmoking, 1);
+            comboBoxEdit19 = txtDrink = Combo();
+            Add("喝酒", txtDrink, 2);
             NextRow();
-            Add("身高", FCblu6ls8a = new TextEdit(), 0);
-            Add("体重", U0slLFq6px = new TextEdit(), 1);
-            Add("视力", j0ul6NODwJ = new TextEdit(), 2);
+            Add("身高", txtHeight = new TextEdit(), 0);
+            Add("体重", txtWeight = new TextEdit(), 1);
+            Add("视力", txtVision = new TextEdit(), 2);
             NextRow();
-            checkedComboBoxEdit1 = L3jyrTDmKt = new CheckedComboBoxEdit();
-            Add("爱好", L3jyrTDmKt, 0);
-            checkedComboBoxEdit2 = hd9yzBHKOO = new CheckedComboBoxEdit();
-            Add("关心重点", hd9yzBHKOO, 1);
-            checkedComboBoxEdit3 = KUulDGYdJG = new CheckedComboBoxEdit();
-            Add("兴趣需求", KUulDGYdJG, 2);
+            checkedComboBoxEdit1 = txtHobby = new CheckedComboBoxEdit();
+            Add("爱好", txtHobby, 0);
+            checkedComboBoxEdit2 = txtCareFocus = new CheckedComboBoxEdit();
+            Add("关心重点", txtCareFocus, 1);
+            checkedComboBoxEdit3 = txtInterestDemand = new CheckedComboBoxEdit();
+            Add("兴趣需求", txtInterestDemand, 2);
             NextRow();
-            Add("反馈需求", RXtljDVntg = new TextEdit(), 0, 3);
+            Add("反馈需求", txtResponseDemand = new TextEdit(), 0, 3);
             NextRow();
-            memoEdit1 = FLCylSQWda = new MemoEdit();
-            Add("备注", FLCylSQWda, 0, 3, 44);
+            memoEdit1 = txtNote = new MemoEdit();
+            Add("备注", txtNote, 0, 3, 44);
             NextRow(44);
-            memoEdit2 = WjXlsshpvo = new MemoEdit();
-            Add("介绍", WjXlsshpvo, 0, 3, 44);
+            memoEdit2 = txtIntroduce = new MemoEdit();
+            Add("介绍", txtIntroduce, 0, 3, 44);
             NextRow(44);
             Add("所属分组", this.checkedListBoxControl1, 0, 2, 60);
             simpleButton3 = new SimpleButton();
@@ -164,13 +160,13 @@ namespace MELNEMEX.CRM.UI
             NextRow(60);
             Add("附件", this.attachmentControl1, 0, 3, 60);
             NextRow(60);
-            Add("创建人", jZqlwaD1QW = ReadOnly(new TextEdit()), 0);
-            Add("创建时间", A2IlCHctp1 = new DateEdit(), 1);
-            A2IlCHctp1.Properties.ReadOnly = true;
+            Add("创建人", txtCreator = ReadOnly(new TextEdit()), 0);
+            Add("创建时间", txtCreateTime = new DateEdit(), 1);
+            txtCreateTime.Properties.ReadOnly = true;
             NextRow();
-            Add("编辑人", I6llWnqpTN = ReadOnly(new TextEdit()), 0);
-            Add("编辑时间", mhxlRMXFBn = new DateEdit(), 1);
-            mhxlRMXFBn.Properties.ReadOnly = true;
+            Add("编辑人", txtEditor = ReadOnly(new TextEdit()), 0);
+            Add("编辑时间", txtEditTime = new DateEdit(), 1);
+            txtEditTime.Properties.ReadOnly = true;
 
             this.Controls.Add(this.layoutControl1);
             this.Name = "FrmEditContact";
