@@ -9,7 +9,7 @@ using MELNEMEX.CRM.Entity;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 联系人信息: the controls that the split files (.2 display, .3 save, .4 handlers) name, laid out here because
+    /// 联系人信息: the controls that the split files (.Display, .Save, .Events) name, laid out here because
     /// the designer code was not recovered. The fields of FrmEditContact.cs that its CheckInput and InitDictItem
     /// read are the same controls (textEdit2: name, textEdit3: number, textEdit1: customer; the combo boxes the
     /// lists the dictionary fills).
