@@ -31,12 +31,12 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             #region del
             // Indexes are read before any delete; the grid is rebound only once, after the loop,
             // so these indexes stay valid while deleting.
-            int[] indexs = this.EOvUCqiiso.gridView1.GetSelectedRows();
+            int[] indexs = this.winGridViewPager1.gridView1.GetSelectedRows();
             foreach (int i in indexs)
             {
                 // The key column value is cast straight to string; each selected row is deleted by
                 // its own call.
-                string pkVal = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, "ID");
+                string pkVal = (string)this.winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 BLLFactory<Sell>.Instance.Delete(pkVal);
             }
             #endregion
@@ -88,14 +88,14 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private void editButton_Click(object sender, EventArgs e)
         {
             // The focused row decides which record opens first.
-            string pkVal = (string)this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
+            string pkVal = (string)this.winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
 
             List<string> pkVals = new List<string>();
             // Keys of all listed rows, in grid order, let the edit form step through the current
             // page's records.
-            for (int i = 0; i < EOvUCqiiso.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string pkVals1 = (string)this.EOvUCqiiso.gridView1.GetRowCellValue(i, "ID");
+                string pkVals1 = (string)this.winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 pkVals.Add(pkVals1);
             }
 
@@ -129,7 +129,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // Dropping the held search condition makes GetQueryCondition fall back to filtering by
             // this customer only, so refresh also clears any narrower search.
-            this.Dg2UPiVbQh = null;
+            this.advanceCondition = null;
             this.BindData();
         }
         #endregion
@@ -142,9 +142,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// <param name="e"></param>
         private void importDataButtonItem_Click(object sender, EventArgs e)
         {
-            // The template file name is built from GOjUAesrUi and looked for in the application
+            // The template file name is built from moduleName and looked for in the application
             // startup folder.
-            string templateFile = string.Format("{0}.xls", this.GOjUAesrUi);
+            string templateFile = string.Format("{0}.xls", this.moduleName);
 
             FrmImportExcelData frm = new FrmImportExcelData();
             frm.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
@@ -174,12 +174,12 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         private void BindData()
         {
             // Column aliases are reassigned on each bind before the data source is set.
-            this.EOvUCqiiso.ColumnNameAlias = BLLFactory<Sell>.Instance.GetColumnNameAlias();
+            this.winGridViewPager1.ColumnNameAlias = BLLFactory<Sell>.Instance.GetColumnNameAlias();
             string queryCondition = this.GetQueryCondition();
 
             // The pager's page settings are passed to FindWithPager along with the filter.
-            PagerInfo pagerInfo = this.EOvUCqiiso.PagerInfo;
-            this.EOvUCqiiso.DataSource = new SortableBindingList<SellInfo>(BLLFactory<Sell>.Instance.FindWithPager(queryCondition, pagerInfo));
+            PagerInfo pagerInfo = this.winGridViewPager1.PagerInfo;
+            this.winGridViewPager1.DataSource = new SortableBindingList<SellInfo>(BLLFactory<Sell>.Instance.FindWithPager(queryCondition, pagerInfo));
         }
 
         private void pager_OnPageChanged(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// <returns></returns>
         private string GetQueryCondition()
         {
-            SearchCondition condition = this.Dg2UPiVbQh;
+            SearchCondition condition = this.advanceCondition;
             // Without a held condition, only this customer's records are matched.
             if (condition == null)
             {
@@ -220,7 +220,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             // Export uses the same filter as the grid but not the pager, so every matching record
             // is exported, not just the current page.
             string sql = this.GetQueryCondition();
-            this.EOvUCqiiso.AllToExport = BLLFactory<Sell>.Instance.GetExportAllDataTable(sql, null);
+            this.winGridViewPager1.AllToExport = BLLFactory<Sell>.Instance.GetExportAllDataTable(sql, null);
         }
         #endregion
         #endregion

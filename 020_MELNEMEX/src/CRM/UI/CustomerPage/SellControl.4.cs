@@ -22,17 +22,17 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// </summary>
         private void ShowAdvanceSearch(object sender, EventArgs e)
         {
-            if (null == LQGUuPibSh)
+            if (null == dlg)
             {
-                LQGUuPibSh = new FrmAdvanceSearch();
-                LQGUuPibSh.FieldTypeTable = BLLFactory<Sell>.Instance.GetFieldTypeList();
-                LQGUuPibSh.ColumnNameAlias = BLLFactory<Sell>.Instance.GetColumnNameAlias();
-                LQGUuPibSh.AddColumnListItem("Sell.CRP_State", new System.Collections.Generic.List<CListItem> { new CListItem("准备好了", "1"), new CListItem("已经送出", "1025") });
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = BLLFactory<Sell>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = BLLFactory<Sell>.Instance.GetColumnNameAlias();
+                dlg.AddColumnListItem("Sell.CRP_State", new System.Collections.Generic.List<CListItem> { new CListItem("准备好了", "1"), new CListItem("已经送出", "1025") });
                 // Subscribed only inside the null check, so the handler is attached once; moving
                 // it out would bind the list again for each subscription.
-                LQGUuPibSh.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(BaseControl_Search);
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(BaseControl_Search);
             }
-            LQGUuPibSh.ShowDialog();
+            dlg.ShowDialog();
         }
 
         #endregion
@@ -43,14 +43,14 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // The condition is kept in a field before rebinding, so later calls to DataBindView
             // can use the same search.
-            Dg2UPiVbQh = e;
+            advanceCondition = e;
             DataBindView();
         }
 
         public override void BindData(string customerID)
         {
             base.BindData(customerID);
-            this.EOvUCqiiso.PagerInfo.CurrenetPageIndex = 1;
+            this.winGridViewPager1.PagerInfo.CurrenetPageIndex = 1;
             DataBindView();
         }
 
@@ -120,7 +120,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         /// </summary>
         private void barButtonItemCancle_ItemClick(object sender, EventArgs e)
         {
-            nNPUjQmp1a.Visible = !nNPUjQmp1a.Visible;
+            bar1.Visible = !bar1.Visible;
         }
 
 
@@ -131,7 +131,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // The quote ID comes from the grid's focused row. If there is no row, or the ID is
             // empty, the method returns without asking anything.
-            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
+            Object obj = this.winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             if (obj == null || StringUtil.IsEmptyOrNullOrNullStr(obj.ToString())) return;
             string sellID = obj.ToString();
 
@@ -167,7 +167,7 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // Same rule as shipping: without a focused quote ID the method returns at once, with
             // no prompt.
-            Object obj = this.EOvUCqiiso.gridView1.GetFocusedRowCellValue("ID");
+            Object obj = this.winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             if (obj == null || StringUtil.IsEmptyOrNullOrNullStr(obj.ToString())) return;
             string sellID = obj.ToString();
 
@@ -204,9 +204,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
         {
             // The field is disposed only when disposing is true; the base class still runs for
             // both the finalizer path and the explicit path.
-            if (disposing && (mWUULXEsbs != null))
+            if (disposing && (components != null))
             {
-                mWUULXEsbs.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

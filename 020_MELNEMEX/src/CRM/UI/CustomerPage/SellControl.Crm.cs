@@ -22,13 +22,8 @@ namespace MELNEMEX.CRM.UI.CustomerPage
     /// </summary>
     public partial class SellControl
     {
-        private WinGridViewPager EOvUCqiiso { get { return winGridViewPager1; } }
-        private SearchCondition Dg2UPiVbQh { get { return advanceCondition; } set { advanceCondition = value; } }
-        private FrmAdvanceSearch LQGUuPibSh { get { return dlg; } set { dlg = value; } }
-        private Bar nNPUjQmp1a { get { return bar1; } }
-        private IContainer mWUULXEsbs { get { return components; } }
         /// <summary>模块名称 (the import template is named after it)</summary>
-        private string GOjUAesrUi = "销售订单";
+        private string moduleName = "销售订单";
         private ToolStripMenuItem menuShipped;
         private ToolStripMenuItem menuCancelShipped;
         private ToolStripMenuItem menuShowToolbar;
