@@ -13,8 +13,8 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI.CustomerPage
 {
     /// <summary>
-    /// 销售订单 (the customer's sales-order page): the names the split files use for the designer's controls and
-    /// state, the methods they call under other names, the small helpers SellControl.4.cs calls, and the designer
+    /// 销售订单 (the customer's sales-order page): the designer's controls and state the split files use, the
+    /// methods they call under other names, the small helpers SellControl.Toolbar.cs calls, and the designer
     /// code, which was not recovered. SellControl.3.cs is another product's sales record (its fields are not in
     /// SellInfo) and stays out of the build. The grid's display-text handler (SellControl.cs) compares every date
     /// with a hidden string, which cannot be read as a date, so it is not attached; nor is the menu's opening
