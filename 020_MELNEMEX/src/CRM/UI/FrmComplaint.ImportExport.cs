@@ -16,11 +16,11 @@ namespace MELNEMEX.CRM.UI
         /// <summary>
         /// 绑定数据
         /// </summary>
-        private bool BindDataRow(DataRow newsParameterTable)
+        private bool BindDataRow(DataRow dataRow)
         {
             // Returns false without inserting when CustomerID is empty; a row is imported only
             // when it names a customer.
-            string customerID = newsParameterTable["Customer_ID"].ToString();
+            string customerID = dataRow["Customer_ID"].ToString();
             if (!string.IsNullOrEmpty(customerID))
             {
                 var customer = BLLFactory<Customer>.Instance.FindByID(customerID);
@@ -31,36 +31,36 @@ namespace MELNEMEX.CRM.UI
                     throw new ArgumentException(string.Format("不存在客户编号为{0}的客户,请先新增客户信息!",customerID));
                 }
 
-                ComplaintInfo newsParameterInfo = new ComplaintInfo();
-                newsParameterInfo.Customer_ID = newsParameterTable["Customer_ID"].ToString();
-                newsParameterInfo.HandNo = newsParameterTable["HandNo"].ToString();
-                newsParameterInfo.Title = newsParameterTable["Title"].ToString();
+                ComplaintInfo info = new ComplaintInfo();
+                info.Customer_ID = dataRow["Customer_ID"].ToString();
+                info.HandNo = dataRow["HandNo"].ToString();
+                info.Title = dataRow["Title"].ToString();
                 DateTime time1;
-                bool time1Flag = DateTime.TryParse(newsParameterTable["ComplaintDate"].ToString(), out time1);
+                bool time1Flag = DateTime.TryParse(dataRow["ComplaintDate"].ToString(), out time1);
                 // ComTime is set only when the text parses to a date after 1900-01-01; blank,
                 // unparsable or earlier values leave the entity's default in place.
                 if (time1Flag && time1 > Convert.ToDateTime("1900-01-01"))
                 {
-                    newsParameterInfo.ComplaintDate = time1;
+                    info.ComplaintDate = time1;
                 }
-                newsParameterInfo.Importance = newsParameterTable["Importance"].ToString();
-                newsParameterInfo.Category = newsParameterTable["Category"].ToString();
-                newsParameterInfo.Channel = newsParameterTable["Channel"].ToString();
-                newsParameterInfo.DealOpinion = newsParameterTable["DealOpinion"].ToString();
-                newsParameterInfo.Status = newsParameterTable["Status"].ToString();
-                newsParameterInfo.Content = newsParameterTable["Content"].ToString();
-                newsParameterInfo.Note = newsParameterTable["Note"].ToString();
-                newsParameterInfo.Contact = newsParameterTable["Contact"].ToString();
+                info.Importance = dataRow["Importance"].ToString();
+                info.Category = dataRow["Category"].ToString();
+                info.Channel = dataRow["Channel"].ToString();
+                info.DealOpinion = dataRow["DealOpinion"].ToString();
+                info.Status = dataRow["Status"].ToString();
+                info.Content = dataRow["Content"].ToString();
+                info.Note = dataRow["Note"].ToString();
+                info.Contact = dataRow["Contact"].ToString();
 
                 // Creator, creation time, department and company are stamped from the logged-in
                 // user, not from the imported row.
-                newsParameterInfo.Creator = LoginUserInfo.ID.ToString();
-                newsParameterInfo.CreateTime = DateTime.Now;
-                newsParameterInfo.Dept_ID = LoginUserInfo.DeptId;
-                newsParameterInfo.Company_ID = LoginUserInfo.CompanyId;
+                info.Creator = LoginUserInfo.ID.ToString();
+                info.CreateTime = DateTime.Now;
+                info.Dept_ID = LoginUserInfo.DeptId;
+                info.Company_ID = LoginUserInfo.CompanyId;
 
                 // The result of the insert becomes the result for this row.
-                return BLLFactory <Complaint>.Instance.Insert(newsParameterInfo);
+                return BLLFactory <Complaint>.Instance.Insert(info);
             }
             return false;
         }
@@ -69,8 +69,8 @@ namespace MELNEMEX.CRM.UI
         {
             // The save dialog suggests "<moduleName>.xls"; an empty path means the user
             // cancelled, so nothing is queried or written.
-            string newsPath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
-            if (string.IsNullOrEmpty(newsPath)) return;
+            string filePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
+            if (string.IsNullOrEmpty(filePath)) return;
 
             // The export uses the same condition as the list, so only the filtered complaints are
             // written.
@@ -107,7 +107,7 @@ namespace MELNEMEX.CRM.UI
                 string error = "";
                 // Export failures come back in two ways: as text in error, which is shown to the
                 // user, or as an exception, which goes to the catch below.
-                AsposeExcelTools.DataTableToExcel2(dt, newsPath, out error);
+                AsposeExcelTools.DataTableToExcel2(dt, filePath, out error);
                 if (!string.IsNullOrEmpty(error))
                 {
                     MessageDxUtil.ShowError(string.Format("导出Excel出现错误：{0}", error));
@@ -117,7 +117,7 @@ namespace MELNEMEX.CRM.UI
                     // The file is opened only when the user answers Yes.
                     if (MessageDxUtil.ShowYesNoAndTips("导出成功，是否打开文件？") == DialogResult.Yes)
                     {
-                        System.Diagnostics.Process.Start(newsPath);
+                        System.Diagnostics.Process.Start(filePath);
                     }
                 }
             }

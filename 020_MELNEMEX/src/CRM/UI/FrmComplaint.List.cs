@@ -55,7 +55,7 @@ namespace MELNEMEX.CRM.UI
         {
             string keyValue = "";
 
-            System.Collections.Generic.List<ComplaintInfo> mightyList = new System.Collections.Generic.List<ComplaintInfo>();
+            System.Collections.Generic.List<ComplaintInfo> list = new System.Collections.Generic.List<ComplaintInfo>();
 
             // DisplayColumns limits which properties become visible columns. The names must match
             // ComplaintInfo property names.
@@ -64,9 +64,9 @@ namespace MELNEMEX.CRM.UI
 
             keyValue = GetKeyValue();//获取搜索关键字
 
-            mightyList = BLLFactory<Complaint>.Instance.FindWithPager(keyValue, this.winGridViewPager1.PagerInfo);
+            list = BLLFactory<Complaint>.Instance.FindWithPager(keyValue, this.winGridViewPager1.PagerInfo);
 
-            this.winGridViewPager1.DataSource = new SortableBindingList<ComplaintInfo>(mightyList);
+            this.winGridViewPager1.DataSource = new SortableBindingList<ComplaintInfo>(list);
             this.winGridViewPager1.PrintTitle = "客户投诉信息";
         }
 
