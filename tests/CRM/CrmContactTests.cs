@@ -62,18 +62,18 @@ namespace Enterprise.Tests.CRM
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
-                TreeView tree = Field<TreeView>(form, "qLxuffR1it");
+                TreeView tree = Field<TreeView>(form, "treeGroup");
                 TreeNode mine = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "我的联系人");
                 Assert.Equal(new[] { "friends", "suppliers" }, mine.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
 
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
                 tree.SelectedNode = mine.Nodes[0];
-                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine.Nodes[0]));
+                Invoke(form, "treeGroup_AfterSelect", tree, new TreeViewEventArgs(mine.Nodes[0]));
                 Assert.Equal(1, pager.gridView1.RowCount);
                 Assert.Equal("contact a", pager.gridView1.GetRowCellValue(0, "Name"));
 
                 // the personal root lists all of the user's contacts, and its export writes them all
-                Invoke(form, "qLxuffR1it_AfterSelect", tree, new TreeViewEventArgs(mine));
+                Invoke(form, "treeGroup_AfterSelect", tree, new TreeViewEventArgs(mine));
                 Assert.Equal(2, pager.gridView1.RowCount);
                 tree.SelectedNode = mine;
                 Assert.Equal(2, CrmScreen.ExportThroughSaveDialog(form, "ExportData", System.IO.Path.GetFullPath("联系人mine.xls")));
@@ -93,8 +93,8 @@ namespace Enterprise.Tests.CRM
             {
                 form.InitFunction(user, null);
                 form.FormOnLoad();
-                WinGridViewPager pager = Field<WinGridViewPager>(form, "G8Cui3MVcI");
-                Field<TextEdit>(form, "NSKu5hWMV2").Text = tag;
+                WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
+                Field<TextEdit>(form, "txtName").Text = tag;
                 Click(form, "BtnQuery_Click");
                 Assert.Equal(2, pager.gridView1.RowCount);
 
@@ -120,11 +120,11 @@ namespace Enterprise.Tests.CRM
                 dlg.CustomerID = customer.ID;
                 dlg.InitFunction(user, null);
                 dlg.DisplayData();
-                Assert.Equal("contact customer", Field<TextEdit>(dlg, "kQqyLxHqUW").Text);
-                Field<TextEdit>(dlg, "rKty60hmyu").Text = name;
-                Field<TextEdit>(dlg, "z0AywCX7ow").Text = "N1";
-                Field<TextEdit>(dlg, "DhAyUbl1Vv").Text = "13800000000";
-                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.Equal("contact customer", Field<TextEdit>(dlg, "txtCustomer").Text);
+                Field<TextEdit>(dlg, "txtName").Text = name;
+                Field<TextEdit>(dlg, "txtHandNo").Text = "N1";
+                Field<TextEdit>(dlg, "txtMobile").Text = "13800000000";
+                CheckedListBoxControl groups = Field<CheckedListBoxControl>(dlg, "checkedListBoxControl1");
                 Assert.Equal(1, groups.Items.Count);
                 groups.SetItemChecked(0, true);
                 Assert.True(dlg.CheckInput());
@@ -142,9 +142,9 @@ namespace Enterprise.Tests.CRM
                 dlg.ID = saved.ID;
                 dlg.InitFunction(user, null);
                 dlg.DisplayData();
-                Assert.Equal(name, Field<TextEdit>(dlg, "rKty60hmyu").Text);
-                Assert.Equal("13800000000", Field<TextEdit>(dlg, "DhAyUbl1Vv").Text);
-                CheckedListBoxControl groups = (CheckedListBoxControl)dlg.GetType().GetProperty("DveVHoNAN8", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg, null);
+                Assert.Equal(name, Field<TextEdit>(dlg, "txtName").Text);
+                Assert.Equal("13800000000", Field<TextEdit>(dlg, "txtMobile").Text);
+                CheckedListBoxControl groups = Field<CheckedListBoxControl>(dlg, "checkedListBoxControl1");
                 Assert.True(groups.GetItemChecked(0));
             }
         }

@@ -13,8 +13,8 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI.CustomerPage
 {
     /// <summary>
-    /// 销售订单 (the customer's sales-order page): the names the split files use for the designer's controls and
-    /// state, the methods they call under other names, the small helpers SellControl.4.cs calls, and the designer
+    /// 销售订单 (the customer's sales-order page): the designer's controls and state the split files use, the
+    /// methods they call under other names, the small helpers SellControl.Toolbar.cs calls, and the designer
     /// code, which was not recovered. SellControl.3.cs is another product's sales record (its fields are not in
     /// SellInfo) and stays out of the build. The grid's display-text handler (SellControl.cs) compares every date
     /// with a hidden string, which cannot be read as a date, so it is not attached; nor is the menu's opening
@@ -22,13 +22,8 @@ namespace MELNEMEX.CRM.UI.CustomerPage
     /// </summary>
     public partial class SellControl
     {
-        private WinGridViewPager EOvUCqiiso { get { return winGridViewPager1; } }
-        private SearchCondition Dg2UPiVbQh { get { return advanceCondition; } set { advanceCondition = value; } }
-        private FrmAdvanceSearch LQGUuPibSh { get { return dlg; } set { dlg = value; } }
-        private Bar nNPUjQmp1a { get { return bar1; } }
-        private IContainer mWUULXEsbs { get { return components; } }
         /// <summary>模块名称 (the import template is named after it)</summary>
-        private string GOjUAesrUi = "销售订单";
+        private string moduleName = "销售订单";
         private ToolStripMenuItem menuShipped;
         private ToolStripMenuItem menuCancelShipped;
         private ToolStripMenuItem menuShowToolbar;
