@@ -12,79 +12,79 @@ namespace MELNEMEX.EmailPorter.UI
     /// </summary>
     public partial class FrmMailReceive
     {
-        private TreeView DPs14pUDyI;
-        private Panel tBJ1vZUILy;
-        private TextEdit CGv1hgxqjq;
-        private TextEdit y4b1SfpGV6;
-        private TextEdit AAv1IQUOWb;
-        private TextEdit l6b17Jq97R;
-        private DateEdit IwE1bZADRC;
-        private DateEdit cHe12fwM0Q;
+        private TreeView mytreeView;
+        private Panel panelSearch;
+        private TextEdit txtTitle;
+        private TextEdit txtMailFrom;
+        private TextEdit txtRecipient;
+        private TextEdit txtEmail;
+        private DateEdit txtReceivedDate1;
+        private DateEdit txtReceivedDate2;
         private SimpleButton btnSearch;
         private SimpleButton btnClear;
-        private WinGridViewPager hqA1nOlPR0;
-        private ContextMenuStrip cwh1J9Ktys;
+        private WinGridViewPager winGridViewPager1;
+        private ContextMenuStrip contextMenuGrid;
 
         /// <summary>The condition chosen in the mailbox tree, which replaces the search fields' condition.</summary>
-        private string YFhMDXOS2o = "";
+        private string treeConditionSql = "";
 
         /// <summary>The export's file name.</summary>
-        private string OZr1zaeDJK = "收件箱";
+        private string moduleName = "收件箱";
 
         private void InitializeComponent()
         {
-            this.DPs14pUDyI = new TreeView();
-            this.tBJ1vZUILy = new Panel();
-            this.CGv1hgxqjq = new TextEdit();
-            this.y4b1SfpGV6 = new TextEdit();
-            this.AAv1IQUOWb = new TextEdit();
-            this.l6b17Jq97R = new TextEdit();
-            this.IwE1bZADRC = new DateEdit();
-            this.cHe12fwM0Q = new DateEdit();
+            this.mytreeView = new TreeView();
+            this.panelSearch = new Panel();
+            this.txtTitle = new TextEdit();
+            this.txtMailFrom = new TextEdit();
+            this.txtRecipient = new TextEdit();
+            this.txtEmail = new TextEdit();
+            this.txtReceivedDate1 = new DateEdit();
+            this.txtReceivedDate2 = new DateEdit();
             this.btnSearch = new SimpleButton();
             this.btnClear = new SimpleButton();
-            this.hqA1nOlPR0 = new WinGridViewPager();
-            this.cwh1J9Ktys = new ContextMenuStrip();
+            this.winGridViewPager1 = new WinGridViewPager();
+            this.contextMenuGrid = new ContextMenuStrip();
             this.SuspendLayout();
 
-            this.DPs14pUDyI.Dock = DockStyle.Left;
-            this.DPs14pUDyI.Width = 180;
-            this.DPs14pUDyI.HideSelection = false;
-            this.DPs14pUDyI.AfterSelect += new TreeViewEventHandler(this.mytreeView_AfterSelect);
+            this.mytreeView.Dock = DockStyle.Left;
+            this.mytreeView.Width = 180;
+            this.mytreeView.HideSelection = false;
+            this.mytreeView.AfterSelect += new TreeViewEventHandler(this.mytreeView_AfterSelect);
             ContextMenuStrip treeMenu = new ContextMenuStrip();
             treeMenu.Items.Add(new ToolStripMenuItem("新建收件任务(&N)", null, new EventHandler(this.menu_NewTask_Click)));
             treeMenu.Items.Add(new ToolStripMenuItem("删除收件任务(&D)", null, new EventHandler(this.menu_DeleteTask_Click)));
             treeMenu.Items.Add(new ToolStripMenuItem("全部展开", null, new EventHandler(this.menu_ExpandAll_Click)));
             treeMenu.Items.Add(new ToolStripMenuItem("全部折叠", null, new EventHandler(this.menu_CollapseAll_Click)));
-            this.DPs14pUDyI.ContextMenuStrip = treeMenu;
+            this.mytreeView.ContextMenuStrip = treeMenu;
 
-            this.tBJ1vZUILy.Dock = DockStyle.Top;
-            this.tBJ1vZUILy.Height = 70;
-            AddSearchField("标题", this.CGv1hgxqjq, 0, 0);
-            AddSearchField("发件人", this.y4b1SfpGV6, 1, 0);
-            AddSearchField("收件人", this.AAv1IQUOWb, 2, 0);
-            AddSearchField("邮箱", this.l6b17Jq97R, 0, 1);
-            AddSearchField("接收日期", this.IwE1bZADRC, 1, 1);
-            AddSearchField("至", this.cHe12fwM0Q, 2, 1);
+            this.panelSearch.Dock = DockStyle.Top;
+            this.panelSearch.Height = 70;
+            AddSearchField("标题", this.txtTitle, 0, 0);
+            AddSearchField("发件人", this.txtMailFrom, 1, 0);
+            AddSearchField("收件人", this.txtRecipient, 2, 0);
+            AddSearchField("邮箱", this.txtEmail, 0, 1);
+            AddSearchField("接收日期", this.txtReceivedDate1, 1, 1);
+            AddSearchField("至", this.txtReceivedDate2, 2, 1);
             this.btnSearch.Text = "查询";
             this.btnSearch.Location = new Point(760, 8);
-            this.btnSearch.Click += new EventHandler(this.VMc1RHJNWb);
+            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
             this.btnClear.Text = "重置";
             this.btnClear.Location = new Point(760, 38);
             this.btnClear.Click += new EventHandler(this.OnClear);
-            this.tBJ1vZUILy.Controls.Add(this.btnSearch);
-            this.tBJ1vZUILy.Controls.Add(this.btnClear);
+            this.panelSearch.Controls.Add(this.btnSearch);
+            this.panelSearch.Controls.Add(this.btnClear);
 
-            this.cwh1J9Ktys.Items.Add(new ToolStripMenuItem("新建收件任务(&T)", null, new EventHandler(this.barBtnNewTask_Click)));
-            this.cwh1J9Ktys.Items.Add(new ToolStripMenuItem("导出Excel(&X)", null, new EventHandler(this.barBtnXlsExport_Click)));
-            this.cwh1J9Ktys.Items.Add(new ToolStripMenuItem("刷新邮箱(&R)", null, new EventHandler(this.barBtnRefresh_Click)));
+            this.contextMenuGrid.Items.Add(new ToolStripMenuItem("新建收件任务(&T)", null, new EventHandler(this.barBtnNewTask_Click)));
+            this.contextMenuGrid.Items.Add(new ToolStripMenuItem("导出Excel(&X)", null, new EventHandler(this.barBtnXlsExport_Click)));
+            this.contextMenuGrid.Items.Add(new ToolStripMenuItem("刷新邮箱(&R)", null, new EventHandler(this.barBtnRefresh_Click)));
 
-            this.hqA1nOlPR0.Dock = DockStyle.Fill;
-            this.hqA1nOlPR0.ShowExportButton = true;
+            this.winGridViewPager1.Dock = DockStyle.Fill;
+            this.winGridViewPager1.ShowExportButton = true;
 
-            this.Controls.Add(this.hqA1nOlPR0);
-            this.Controls.Add(this.tBJ1vZUILy);
-            this.Controls.Add(this.DPs14pUDyI);
+            this.Controls.Add(this.winGridViewPager1);
+            this.Controls.Add(this.panelSearch);
+            this.Controls.Add(this.mytreeView);
             this.ClientSize = new Size(960, 560);
             this.Text = "收件箱";
             this.KeyPreview = true;
@@ -100,8 +100,8 @@ namespace MELNEMEX.EmailPorter.UI
             label.Location = new Point(10 + column * 250, 12 + row * 30);
             editor.Location = new Point(80 + column * 250, 8 + row * 30);
             editor.Width = 160;
-            this.tBJ1vZUILy.Controls.Add(label);
-            this.tBJ1vZUILy.Controls.Add(editor);
+            this.panelSearch.Controls.Add(label);
+            this.panelSearch.Controls.Add(editor);
         }
 
         /// <summary>The hidden strings of this screen (the obfuscator's proxy): a placeholder naming the index.</summary>
@@ -111,43 +111,43 @@ namespace MELNEMEX.EmailPorter.UI
         }
 
         /// <summary>Set-up after the controls: the mailbox tree.</summary>
-        private void qNk1X8dACn()
+        private void InitTreeAfterComponents()
         {
             IniTreeMailConfig();
         }
 
         /// <summary>Set-up when the screen is shown: the mailbox tree.</summary>
-        private void ImS1MM0UCd()
+        private void InitTreeOnLoad()
         {
             IniTreeMailConfig();
         }
 
-        private void s6h1WdS6ta()
+        private void ReloadList()
         {
             QueryData();
         }
 
-        private string cLy1CFtsRc()
+        private string GetListCondition()
         {
             return GetSqlWhere();
         }
 
-        private void VMc1RHJNWb(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             QueryData();
         }
 
-        private void rER1Z3IHIf(object sender, EventArgs e)
+        private void NewMail_Click(object sender, EventArgs e)
         {
             barBtnNew_Click(sender, e);
         }
 
-        private void Q8x1UXttxE(object sender, KeyEventArgs e)
+        private void SearchField_KeyDown(object sender, KeyEventArgs e)
         {
             Form_KeyDown(sender, e);
         }
 
-        private void m3a1uJpPIx(object sender, EventArgs e)
+        private void frmEditMailReceive_OnDataSaved(object sender, EventArgs e)
         {
             QueryData();
         }

@@ -26,25 +26,25 @@ namespace MELNEMEX.EmailPorter.UI
         public FrmMailReceive()
         {
             InitializeComponent();
-            qNk1X8dACn();
+            InitTreeAfterComponents();
             InitDictItem();
 
-            hqA1nOlPR0.OnPageChanged += new EventHandler(pager_OnPageChanged);
-            hqA1nOlPR0.OnStartExport += new EventHandler(pager_OnStartExport);
-            hqA1nOlPR0.OnEditSelected += new EventHandler(OnEdit);
-            hqA1nOlPR0.OnDeleteSelected += new EventHandler(OnDelete);
-            hqA1nOlPR0.OnRefresh += new EventHandler(pager_OnRefresh);
-            hqA1nOlPR0.ContextMenuStrip = cwh1J9Ktys;
-            hqA1nOlPR0.ShowLineNumber = true;
-            hqA1nOlPR0.BestFitColumnWith = false;
-            hqA1nOlPR0.gridView1.ColumnPositionChanged += new EventHandler(gridView1_ColumnPositionChanged);
-            hqA1nOlPR0.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(grdLocalConfig_gridView1_CustomColumnDisplayText);
-            hqA1nOlPR0.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
+            winGridViewPager1.OnPageChanged += new EventHandler(pager_OnPageChanged);
+            winGridViewPager1.OnStartExport += new EventHandler(pager_OnStartExport);
+            winGridViewPager1.OnEditSelected += new EventHandler(OnEdit);
+            winGridViewPager1.OnDeleteSelected += new EventHandler(OnDelete);
+            winGridViewPager1.OnRefresh += new EventHandler(pager_OnRefresh);
+            winGridViewPager1.ContextMenuStrip = contextMenuGrid;
+            winGridViewPager1.ShowLineNumber = true;
+            winGridViewPager1.BestFitColumnWith = false;
+            winGridViewPager1.gridView1.ColumnPositionChanged += new EventHandler(gridView1_ColumnPositionChanged);
+            winGridViewPager1.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(grdLocalConfig_gridView1_CustomColumnDisplayText);
+            winGridViewPager1.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(gridView1_RowCellStyle);
             // Only the direct children of this panel get the key handler; controls nested deeper
             // do not.
-            foreach (Control con in tBJ1vZUILy.Controls)
+            foreach (Control con in panelSearch.Controls)
             {
-                con.KeyDown += new KeyEventHandler(Q8x1UXttxE);
+                con.KeyDown += new KeyEventHandler(SearchField_KeyDown);
             }
         }
 
@@ -53,9 +53,9 @@ namespace MELNEMEX.EmailPorter.UI
             // Widths reset only once the grid has both columns and rows. Every column is set to
             // 150 first, and the two named columns are widened afterwards. The loop must run first
             // or it would overwrite them.
-            if (hqA1nOlPR0.gridView1.Columns.Count > 0 && hqA1nOlPR0.gridView1.RowCount > 0)
+            if (winGridViewPager1.gridView1.Columns.Count > 0 && winGridViewPager1.gridView1.RowCount > 0)
             {
-                foreach (GridColumn column in hqA1nOlPR0.gridView1.Columns)
+                foreach (GridColumn column in winGridViewPager1.gridView1.Columns)
                 {
                     column.Width = 150;
                 }
@@ -69,7 +69,7 @@ namespace MELNEMEX.EmailPorter.UI
         /// </summary>
         private void SetGridColumWidth(string columnName, int width)
         {
-            GridColumn column = hqA1nOlPR0.gridView1.Columns.ColumnByFieldName(columnName);
+            GridColumn column = winGridViewPager1.gridView1.Columns.ColumnByFieldName(columnName);
             if (column != null)
             {
                 column.Width = width;
@@ -108,7 +108,7 @@ namespace MELNEMEX.EmailPorter.UI
         /// </summary>
         public override void FormOnLoad()
         {
-            ImS1MM0UCd();
+            InitTreeOnLoad();
             QueryData();
         }
         #endregion
@@ -133,7 +133,7 @@ namespace MELNEMEX.EmailPorter.UI
             string sql = GetSqlWhere();
             // This uses the same condition as the grid but no pager info, so the export holds
             // every matching row, not only the current page.
-            hqA1nOlPR0.AllToExport = BLLFactory<MailReceive>.Instance.FindToDataTable(sql, null);
+            winGridViewPager1.AllToExport = BLLFactory<MailReceive>.Instance.FindToDataTable(sql, null);
         }
 
         private void OnDelete(object sender, EventArgs e)
@@ -142,13 +142,13 @@ namespace MELNEMEX.EmailPorter.UI
             if (MessageDxUtil.ShowYesNoAndTips(hd3lQVDlkKhr2wuZsfkB("46")) != DialogResult.No)
             {
                 //获取选定的项
-                int[] selectedRows = hqA1nOlPR0.gridView1.GetSelectedRows();
+                int[] selectedRows = winGridViewPager1.gridView1.GetSelectedRows();
                 // Rows are deleted one at a time by primary key. The grid is reloaded only once,
                 // after the last delete.
                 foreach (int rowHandle in selectedRows)
                 {
                     //获取主键值
-                    string id = (string)hqA1nOlPR0.gridView1.GetRowCellValue(rowHandle, hd3lQVDlkKhr2wuZsfkB("48"));
+                    string id = (string)winGridViewPager1.gridView1.GetRowCellValue(rowHandle, hd3lQVDlkKhr2wuZsfkB("48"));
                     BLLFactory<MailReceive>.Instance.Delete(id);
                 }
                 QueryData();
@@ -157,13 +157,13 @@ namespace MELNEMEX.EmailPorter.UI
 
         private void OnEdit(object sender, EventArgs e)
         {
-            string id = hqA1nOlPR0.gridView1.GetFocusedRowCellDisplayText(hd3lQVDlkKhr2wuZsfkB("49"));
+            string id = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText(hd3lQVDlkKhr2wuZsfkB("49"));
             List<string> idList = new List<string>();
             // The navigation list follows the rows in their current grid order, limited to the
             // rows loaded on the current page.
-            for (int i = 0; i < hqA1nOlPR0.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = hqA1nOlPR0.gridView1.GetRowCellDisplayText(i, hd3lQVDlkKhr2wuZsfkB("50"));
+                string rowId = winGridViewPager1.gridView1.GetRowCellDisplayText(i, hd3lQVDlkKhr2wuZsfkB("50"));
                 idList.Add(rowId);
             }
 
@@ -191,7 +191,7 @@ namespace MELNEMEX.EmailPorter.UI
 
         private void menuItem_Click(object sender, EventArgs e)
         {
-            rER1Z3IHIf(null, null);
+            NewMail_Click(null, null);
         }
 
         #endregion
@@ -200,19 +200,19 @@ namespace MELNEMEX.EmailPorter.UI
         private string GetSqlWhere()
         {
             SearchCondition conditions = new SearchCondition();
-            conditions.AddDateCondition(hd3lQVDlkKhr2wuZsfkB("56"), IwE1bZADRC, cHe12fwM0Q);
-            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("51"), CGv1hgxqjq.Text.Trim(), SqlOperator.Like);
-            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("53"), y4b1SfpGV6.Text.Trim(), SqlOperator.Like);
-            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("55"), AAv1IQUOWb.Text.Trim(), SqlOperator.Like);
-            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("63"), l6b17Jq97R.Text.Trim(), SqlOperator.Like);
+            conditions.AddDateCondition(hd3lQVDlkKhr2wuZsfkB("56"), txtReceivedDate1, txtReceivedDate2);
+            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("51"), txtTitle.Text.Trim(), SqlOperator.Like);
+            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("53"), txtMailFrom.Text.Trim(), SqlOperator.Like);
+            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("55"), txtRecipient.Text.Trim(), SqlOperator.Like);
+            conditions.AddCondition(hd3lQVDlkKhr2wuZsfkB("63"), txtEmail.Text.Trim(), SqlOperator.Like);
             // The built condition has one fixed fragment stripped out before use; the same string
             // feeds both the paged query and the export.
             string strWhere = conditions.BuildConditionSql().Replace(hd3lQVDlkKhr2wuZsfkB("57"), "");
             // A stored advanced query, when non-empty, replaces the whole condition built from the
             // date range and text fields, so those fields are ignored until OnClear empties it.
-            if (!string.IsNullOrEmpty(YFhMDXOS2o))
+            if (!string.IsNullOrEmpty(treeConditionSql))
             {
-                strWhere = YFhMDXOS2o;
+                strWhere = treeConditionSql;
             }
             return strWhere;
         }
@@ -224,17 +224,17 @@ namespace MELNEMEX.EmailPorter.UI
         {
             // Display columns and header aliases are reapplied on every query, including page
             // changes and refreshes.
-            hqA1nOlPR0.DisplayColumns = hd3lQVDlkKhr2wuZsfkB("58");
+            winGridViewPager1.DisplayColumns = hd3lQVDlkKhr2wuZsfkB("58");
             //table的字段备注,用以替换grid的列头
-            hqA1nOlPR0.ColumnNameAlias = BLLFactory<MailReceive>.Instance.GetColumnNameAlias();
+            winGridViewPager1.ColumnNameAlias = BLLFactory<MailReceive>.Instance.GetColumnNameAlias();
 
             string strWhere = GetSqlWhere();
             // PagerInfo supplies the page to fetch; a page change comes back here through
             // pager_OnPageChanged.
-            List<MailReceiveInfo> questions = BLLFactory<MailReceive>.Instance.FindWithPager(strWhere, hqA1nOlPR0.PagerInfo, null);
+            List<MailReceiveInfo> questions = BLLFactory<MailReceive>.Instance.FindWithPager(strWhere, winGridViewPager1.PagerInfo, null);
             //这里将加载的数据绑定到数据集
-            hqA1nOlPR0.DataSource = new SortableBindingList<MailReceiveInfo>(questions);
-            hqA1nOlPR0.PrintTitle = hd3lQVDlkKhr2wuZsfkB("64");
+            winGridViewPager1.DataSource = new SortableBindingList<MailReceiveInfo>(questions);
+            winGridViewPager1.PrintTitle = hd3lQVDlkKhr2wuZsfkB("64");
         }
         #endregion
 
@@ -248,7 +248,7 @@ namespace MELNEMEX.EmailPorter.UI
         {
             // Clearing the stored query makes the field-based condition apply again on the next
             // query.
-            YFhMDXOS2o = "";
+            treeConditionSql = "";
             QueryData();
         }
         #endregion

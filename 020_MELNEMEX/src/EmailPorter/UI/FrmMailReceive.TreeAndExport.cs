@@ -26,15 +26,15 @@ namespace MELNEMEX.EmailPorter.UI
             {
                 // The node's Tag holds the MailConfig ID as text; the list reload below shows that
                 // mailbox's mail.
-                YFhMDXOS2o = "MailConfig_ID=" + ConvertHelper.ToInt32(e.Node.Tag.ToString(), 0);
-                s6h1WdS6ta();
+                treeConditionSql = "MailConfig_ID=" + ConvertHelper.ToInt32(e.Node.Tag.ToString(), 0);
+                ReloadList();
             }
             else
             {
                 // The root node has no Tag, so picking it clears the filter and the list reloads
                 // with an empty value rather than keeping the previous account.
-                YFhMDXOS2o = "";
-                s6h1WdS6ta();
+                treeConditionSql = "";
+                ReloadList();
             }
         }
 
@@ -49,11 +49,11 @@ namespace MELNEMEX.EmailPorter.UI
 
             // BeginUpdate/EndUpdate keep the tree from repainting once per added node; they must
             // stay paired or the control stops redrawing.
-            DPs14pUDyI.BeginUpdate();
-            DPs14pUDyI.Nodes.Clear();
+            mytreeView.BeginUpdate();
+            mytreeView.Nodes.Clear();
             //增加根节点
             TreeNode rootNode = new TreeNode("收件箱",0,0);
-            DPs14pUDyI.Nodes.Add(rootNode);
+            mytreeView.Nodes.Add(rootNode);
             List<string> list = MELNEMEX.Framework.ControlUtil.BLLFactory<MailConfig>.Instance.GetMyTaskConfig(ConvertHelper.ToInt32(this.LoginUserInfo.ID, 0), this.LoginUserInfo.Name);
             
             foreach (string id in list)
@@ -70,8 +70,8 @@ namespace MELNEMEX.EmailPorter.UI
                     rootNode.Nodes.Add(node);
                 }
             }
-            DPs14pUDyI.ExpandAll();
-            DPs14pUDyI.EndUpdate();
+            mytreeView.ExpandAll();
+            mytreeView.EndUpdate();
         }
 
         #region 事件
@@ -81,7 +81,7 @@ namespace MELNEMEX.EmailPorter.UI
             if (e.KeyCode == Keys.Return)//按回车键
             {
                 // Enter runs the same handler as the search action, passing null sender and args.
-                VMc1RHJNWb(null, null);
+                btnSearch_Click(null, null);
             }
         }
         #endregion 事件
@@ -89,13 +89,13 @@ namespace MELNEMEX.EmailPorter.UI
         private void barBtnNew_Click(object sender, EventArgs e)
         {
             FrmEditMailReceive frmEditMailReceive = new FrmEditMailReceive();
-            frmEditMailReceive.OnDataSaved += new EventHandler(m3a1uJpPIx);
+            frmEditMailReceive.OnDataSaved += new EventHandler(frmEditMailReceive_OnDataSaved);
             frmEditMailReceive.InitFunction(this.LoginUserInfo, this.FunctionDict);
 
             DialogResult dr = frmEditMailReceive.ShowDialog();
             if (DialogResult.OK != dr)
                 return;
-            s6h1WdS6ta();
+            ReloadList();
         }
 
 
@@ -105,13 +105,13 @@ namespace MELNEMEX.EmailPorter.UI
         {
             // Cancelling the save dialog yields an empty path and ends the export before any query
             // runs.
-            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", OZr1zaeDJK));
+            string file = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
             if (string.IsNullOrEmpty(file))
             { return; }
 
             // The export uses the same filter as the on-screen list, so it writes all matching
             // rows rather than one page.
-            string where = cLy1CFtsRc();
+            string where = GetListCondition();
             List<MailReceiveInfo> list = BLLFactory<MailReceive>.Instance.Find(where);
             DataTable dtNew = DataTableHelper.CreateTable("序号|int,标题,接收时间|DateTime,发件人,发件人邮箱,收件人,抄送,附件,状态|int");
             // The running number starts at 1, so three records export as rows numbered 1, 2, 3.
@@ -176,12 +176,12 @@ namespace MELNEMEX.EmailPorter.UI
 
         private void menu_ExpandAll_Click(object sender, EventArgs e)
         {
-            DPs14pUDyI.ExpandAll();
+            mytreeView.ExpandAll();
         }
 
         private void menu_CollapseAll_Click(object sender, EventArgs e)
         {
-            DPs14pUDyI.CollapseAll();
+            mytreeView.CollapseAll();
         }
 
         private void barBtnRefresh_Click(object sender, EventArgs e)
@@ -199,7 +199,7 @@ namespace MELNEMEX.EmailPorter.UI
             if (MessageDxUtil.ShowYesNoAndWarning("您确定删除选定的任务吗？") != DialogResult.Yes)
                 return;
 
-            TreeNode node = DPs14pUDyI.SelectedNode;
+            TreeNode node = mytreeView.SelectedNode;
             // Without a tagged node (nothing selected, or the root) nothing is deleted, but the
             // list still reloads.
             if (node != null && node.Tag != null)
@@ -208,7 +208,7 @@ namespace MELNEMEX.EmailPorter.UI
                 BLLFactory<MailConfig>.Instance.Delete(id, null);
                 IniTreeMailConfig();
             }
-            s6h1WdS6ta();
+            ReloadList();
         }
     }
 }
