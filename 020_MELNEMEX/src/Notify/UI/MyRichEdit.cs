@@ -14,18 +14,18 @@ namespace MELNEMEX.Notify.UI
 		/// </summary>
 		public MyRichEdit()
 		{
-			OtlH11SIYcalBBGfomWr();
+			StartUpInstance();
 			ShowFontBar = true;
 			InitializeComponent();
-			yFSCfvSIiRpP1rhSUeZr(richEditControl1, new EventHandler(richEditControl1_DocumentCreated));
+			AddDocumentCreated(richEditControl1, new EventHandler(richEditControl1_DocumentCreated));
 			// Called after the handler is attached, so the first blank document already gets the
 			// default font applied.
-			n74iB8SINOshCRhZdEsZ(richEditControl1);
+			CreateNewDocument(richEditControl1);
 		}
 
 		static MyRichEdit()
 		{
-			jVmnJeSksv31lJiMjEYj();
+			StartUpType();
 		}
 
 		/// <summary>
@@ -36,10 +36,10 @@ namespace MELNEMEX.Notify.UI
 		{
 			// The range covers the whole new document; its character properties are read, given
 			// the default font name, then written back over the same range.
-			DevExpress.XtraRichEdit.API.Native.DocumentRange range = (DevExpress.XtraRichEdit.API.Native.DocumentRange)gBWj2ESIKF4LGRwMXreu(prx8QPSIEVmJDfBdjejv(richEditControl1));
-			DevExpress.XtraRichEdit.API.Native.CharacterProperties properties = (DevExpress.XtraRichEdit.API.Native.CharacterProperties)rmW0wcSIodsJfc1BfUov(prx8QPSIEVmJDfBdjejv(richEditControl1), range);
-			pXd4gBSILpmZGDjjlxCn(properties, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345320));
-			ON8uBrSIlrhd5sCxZJpk(prx8QPSIEVmJDfBdjejv(richEditControl1), properties);
+			DevExpress.XtraRichEdit.API.Native.DocumentRange range = (DevExpress.XtraRichEdit.API.Native.DocumentRange)GetDocumentRange(GetDocument(richEditControl1));
+			DevExpress.XtraRichEdit.API.Native.CharacterProperties properties = (DevExpress.XtraRichEdit.API.Native.CharacterProperties)BeginUpdateCharacters(GetDocument(richEditControl1), range);
+			SetFontName(properties, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345320));
+			EndUpdateCharacters(GetDocument(richEditControl1), properties);
 		}
 
 		/// <summary>
@@ -52,7 +52,7 @@ namespace MELNEMEX.Notify.UI
 			{
 				return;
 			}
-			of3BFxSIcuBxlY4aBlrs(fontBar1, false);
+			SetBarVisible(fontBar1, false);
 		}
 
 		/// <summary>
@@ -61,32 +61,32 @@ namespace MELNEMEX.Notify.UI
 		/// </summary>
 		private void btnCapture_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (HR8ocxSI9AaHByHhekxd(anCIPgSI5G2whe0vfC2C(this)) != null)
+			if (GetParentForm(FindHostForm(this)) != null)
 			{
-				ebPCoNSIT6QojgPKsIuD(HR8ocxSI9AaHByHhekxd(anCIPgSI5G2whe0vfC2C(this)));
+				HideControl(GetParentForm(FindHostForm(this)));
 			}
-			ebPCoNSIT6QojgPKsIuD(anCIPgSI5G2whe0vfC2C(this));
+			HideControl(FindHostForm(this));
 
 			// Any earlier capture object is unhooked and disposed before a new one is made, so
 			// OnCaptureCompleted is never subscribed twice and fires once per capture.
-			if (TrRER9RHbTp != null)
+			if (cutterForm != null)
 			{
-				u3bZ4eSIXPgPu05m2Rtn(TrRER9RHbTp, new EventHandler(OnCaptureCompleted));
-				sIw21TSIehy0wDZjHLUH(TrRER9RHbTp);
-				TrRER9RHbTp = null;
+				RemoveCaptureFinished(cutterForm, new EventHandler(OnCaptureCompleted));
+				DisposeCutterForm(cutterForm);
+				cutterForm = null;
 			}
 
 			// This test is always true at this point, because the block above clears the field.
-			if (TrRER9RHbTp == null)
+			if (cutterForm == null)
 			{
-				TrRER9RHbTp = new MELNEMEX.CRM.UI.ScreenCutterForm();
-				VmKhu5SI1qa0jTkwtnrr(TrRER9RHbTp, new EventHandler(OnCaptureCompleted));
+				cutterForm = new MELNEMEX.CRM.UI.ScreenCutterForm();
+				AddCaptureFinished(cutterForm, new EventHandler(OnCaptureCompleted));
 			}
 
-			zZrgbeSIIFf2HFpMDhZR(TrRER9RHbTp);
+			ShowControl(cutterForm);
 			// The flag is set to true and then straight back to false, in that order.
-			t0ilqpSIk9axaOwpZWaf(TrRER9RHbTp, true);
-			t0ilqpSIk9axaOwpZWaf(TrRER9RHbTp, false);
+			SetTopMost(cutterForm, true);
+			SetTopMost(cutterForm, false);
 		}
 
 		/// <summary>
@@ -99,20 +99,20 @@ namespace MELNEMEX.Notify.UI
 			{
 				// The picture is inserted only when the check on the capture result passes;
 				// otherwise nothing is changed in the document.
-				if (RAONRMSIZsar3qeeDkRs(GAX9pGSIbHBOPs7vWO3u(TrRER9RHbTp), JUMakKSItW6QUjmBlGei(TrRER9RHbTp)))
+				if (PointsDiffer(GetStartPoint(cutterForm), GetEndPoint(cutterForm)))
 				{
 					// The picture goes in at the current caret position of the active document.
 					DevExpress.XtraRichEdit.RichEditControl control = richEditControl1;
-					iv92lwSIu2YBEPdol1cP(prx8QPSIEVmJDfBdjejv(control), klyZ41SIpkcHHYwXeC8p(prx8QPSIEVmJDfBdjejv(control)), Mgw0wGSI4ajhOCsyntj8(MFCsgNSI0wPbjTAsO1bR(TrRER9RHbTp)));
+					InsertImage(GetDocument(control), GetCaretPosition(GetDocument(control)), ImageSourceFromImage(GetScreenImage(cutterForm)));
 				}
 			}
 			finally
 			{
-				if (HR8ocxSI9AaHByHhekxd(anCIPgSI5G2whe0vfC2C(this)) != null)
+				if (GetParentForm(FindHostForm(this)) != null)
 				{
-					zZrgbeSIIFf2HFpMDhZR(HR8ocxSI9AaHByHhekxd(anCIPgSI5G2whe0vfC2C(this)));
+					ShowControl(GetParentForm(FindHostForm(this)));
 				}
-				zZrgbeSIIFf2HFpMDhZR(anCIPgSI5G2whe0vfC2C(this));
+				ShowControl(FindHostForm(this));
 			}
 		}
 
@@ -123,19 +123,19 @@ namespace MELNEMEX.Notify.UI
 		private void btnOpen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
 			string filter = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345330);
-			string fileName = (string)c496MjSkGnij8I8G17Xv(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345568), filter);
-			if (tryXSYSI6bgafeX95iYC(fileName))
+			string fileName = (string)AskOpenFileName(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345568), filter);
+			if (IsNullOrEmpty(fileName))
 			{
 				return;
 			}
 
 			// The source URI is passed to the loader with the file, so relative links such as
 			// images in an HTML file resolve against the file's location.
-			string sourceUri = (string)CCwoSwSkRxr9cIxyvfcN(fileName);
-			string extension = (string)CdXuwWSknB7nLEwmR1hx(fileName);
+			string sourceUri = (string)GetDirectoryName(fileName);
+			string extension = (string)GetExtension(fileName);
 			// The extension is lower-cased before comparison, so upper-case and mixed-case
 			// extensions pick the same format.
-			string lowerExtension = (string)voIUWmSkS7JYRIjmMDd2(extension);
+			string lowerExtension = (string)ToLower(extension);
 
 			DevExpress.XtraRichEdit.DocumentFormat format;
 			// A missing extension and any unrecognised extension both fall back to plain text
@@ -144,20 +144,20 @@ namespace MELNEMEX.Notify.UI
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.PlainText;
 			}
-			else if (AjkoJCSkfAXinOFNA0sL(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345580))
-				|| AjkoJCSkfAXinOFNA0sL(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345592)))
+			else if (StringEquals(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345580))
+				|| StringEquals(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345592)))
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.Html;
 			}
-			else if (AjkoJCSkfAXinOFNA0sL(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345606)))
+			else if (StringEquals(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345606)))
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.Doc;
 			}
-			else if (AjkoJCSkfAXinOFNA0sL(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345618)))
+			else if (StringEquals(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345618)))
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.OpenXml;
 			}
-			else if (AjkoJCSkfAXinOFNA0sL(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345632)))
+			else if (StringEquals(lowerExtension, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345632)))
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.Rtf;
 			}
@@ -166,7 +166,7 @@ namespace MELNEMEX.Notify.UI
 				format = DevExpress.XtraRichEdit.DocumentFormat.PlainText;
 			}
 
-			t4B9bqSkmw0nOQ0tYs6G(prx8QPSIEVmJDfBdjejv(richEditControl1), fileName, format, sourceUri);
+			LoadDocument(GetDocument(richEditControl1), fileName, format, sourceUri);
 		}
 
 		/// <summary>
@@ -175,10 +175,10 @@ namespace MELNEMEX.Notify.UI
 		/// </summary>
 		private void btnNew_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			if (fTvMpxSkOKyG0yq52jDG(xhaW25SkDT8e6nAGsBJJ(richEditControl1)) <= 0
-				|| GNNnT4SkaYN4pRoDcWkX(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345644)) != DialogResult.No)
+			if (GetLength(GetText(richEditControl1)) <= 0
+				|| AskYesNo(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(345644)) != DialogResult.No)
 			{
-				n74iB8SINOshCRhZdEsZ(richEditControl1);
+				CreateNewDocument(richEditControl1);
 			}
 		}
 
