@@ -108,16 +108,16 @@ namespace MELNEMEX.PlugInService
                     lock (_lockCheck)
                     {
                         //地址不在字典中，直接加入
-                        if (!_dic200706.ContainsKey(key))
+                        if (!_lastSendTimes.ContainsKey(key))
                         {
-                            _dic200706.TryAdd(key, DateTime.Now);
+                            _lastSendTimes.TryAdd(key, DateTime.Now);
                             LogTextHelper.Info(string.Format("发送对象:{0}", key));
                         }
                         else
                         {
                             //对比时间，将表项值更新
                             var now = DateTime.Now;
-                            TimeSpan ts = now.Subtract(_dic200706[key]);
+                            TimeSpan ts = now.Subtract(_lastSendTimes[key]);
                             // A send sleeps the full interval even when only part of it is still
                             // left, e.g. 2 seconds after the last send it still waits 5.
                             if (ts.TotalSeconds < sendInterval)
@@ -127,7 +127,7 @@ namespace MELNEMEX.PlugInService
                             }
 
                             //及时更新时间值
-                            _dic200706[key] = DateTime.Now;
+                            _lastSendTimes[key] = DateTime.Now;
                         }
 
                         #region 打包连接对象
@@ -165,7 +165,7 @@ namespace MELNEMEX.PlugInService
         /// 保存各邮箱的最近发送时间，供发送之前比较用
         /// 调用者保证DateTime是最新的
         /// </summary>
-        private ConcurrentDictionary<string, DateTime> _dic200706 = new ConcurrentDictionary<string, DateTime>();
+        private ConcurrentDictionary<string, DateTime> _lastSendTimes = new ConcurrentDictionary<string, DateTime>();
         #endregion
 
     }
