@@ -3,7 +3,7 @@ namespace MELNEMEX.StaffData.UI
     /// <summary>
     /// The layout of the staff edit form: creates the controls that FrmEditStaff.cs declares (the basic
     /// fields, the portrait, one page per kind of record, the attachments) and wires the handlers of
-    /// FrmEditStaff.2.cs (tab settings, Word export).
+    /// FrmEditStaff.WordExport.cs (tab settings, Word export).
     /// </summary>
     partial class FrmEditStaff
     {
