@@ -9,9 +9,9 @@ namespace MELNEMEX.Framework.Starter
 {
     public partial class FrmEditUser : BaseUI.BaseEditForm
     {
-        private void ValidateUserForm()
+        private void ValidateIdentityCard()
         {
-            string idCard = this.confirmPasswordEdit.Text.Trim();
+            string idCard = this.identityCardEdit.Text.Trim();
             // An empty ID number is not checked, so the birth date and gender keep their current
             // values.
             if (IsTextEmpty(idCard))
@@ -25,15 +25,15 @@ namespace MELNEMEX.Framework.Starter
             if (!IsTextEmpty(errorMessage))
             {
                 ShowTipMessage(errorMessage);
-                this.confirmPasswordEdit.Focus();
+                this.identityCardEdit.Focus();
                 return;
             }
 
             DateTime birthday = GetBirthdayFromIdCard(idCard);
             string gender = (string)GetSexNameFromIdCard(idCard);
-            SetDateEditDate(this.birthDateEdit2, birthday);
+            SetDateEditDate(this.birthdayEdit, birthday);
             this.genderComboBox.Text = gender;
-            this.emailEdit2.Focus();
+            this.officePhoneEdit.Focus();
         }
 
         private void LoadUserOUs(int UserID)

@@ -18,65 +18,65 @@ namespace MELNEMEX.Framework.Starter
         private IContainer components = null;
         private LayoutControl layoutControl;
         private LayoutControlGroup rootGroup;
-        private TextEdit nameEdit;
+        private TextEdit handNoEdit;
         private TextEdit loginNameEdit;
+        private TextEdit fullNameEdit;
+        private TextEdit nicknameEdit;
+        private TextEdit identityCardEdit;
+        private TextEdit mobilePhoneEdit;
+        private TextEdit officePhoneEdit;
+        private TextEdit homePhoneEdit;
         private TextEdit emailEdit;
-        private TextEdit passwordEdit;
-        private TextEdit confirmPasswordEdit;
-        private TextEdit remarkEdit;
-        private TextEdit emailEdit2;
-        private TextEdit phoneEdit;
-        private TextEdit mobileEdit;
-        private TextEdit faxEdit;
-        private TextEdit departmentEdit;
-        private DateEdit birthDateEdit2;
-        private TextEdit titleEdit;
-        private TextEdit positionEdit;
-        private TextEdit createdByEdit;
-        private DateEdit birthDateEdit;
+        private TextEdit addressEdit;
+        private TextEdit workAddressEdit;
+        private DateEdit birthdayEdit;
+        private TextEdit qqEdit;
+        private TextEdit sortCodeEdit;
+        private TextEdit creatorEdit;
+        private DateEdit createTimeEdit;
+        private LayoutControlItem handNoItem;
         private LayoutControlItem loginNameItem;
         private LayoutControlItem fullNameItem;
-        private LayoutControlItem passwordItem;
-        private LayoutControlItem confirmPasswordItem;
-        private LayoutControlItem emailItem;
-        private LayoutControlItem phoneItem;
-        private LayoutControlItem mobileItem;
-        private LayoutControlItem faxItem;
-        private LayoutControlItem departmentItem;
+        private LayoutControlItem nicknameItem;
         private LayoutControlItem titleItem;
-        private LayoutControlItem positionItem;
-        private LayoutControlItem createdByItem;
-        private LayoutControlItem birthDateItem;
-        private LayoutControlItem expiryDateItem;
-        private LayoutControlItem remarkItem;
-        private LayoutControlItem roleListItem;
-        private LayoutControlItem organizationItem;
+        private LayoutControlItem identityCardItem;
+        private LayoutControlItem mobilePhoneItem;
+        private LayoutControlItem officePhoneItem;
+        private LayoutControlItem homePhoneItem;
+        private LayoutControlItem emailItem;
+        private LayoutControlItem addressItem;
+        private LayoutControlItem workAddressItem;
         private LayoutControlItem genderItem;
-        private LayoutControlItem statusItem;
-        private LayoutControlItem remarkMemoItem;
-        private LayoutControlItem treeItem;
-        private LayoutControlItem groupItem;
-        private MemoEdit addressEdit;
-        private MemoEdit descriptionEdit;
-        private MemoEdit notesEdit;
+        private LayoutControlItem birthdayItem;
+        private LayoutControlItem qqItem;
+        private LayoutControlItem signatureItem;
+        private LayoutControlItem auditStatusItem;
+        private LayoutControlItem noteItem;
+        private LayoutControlItem customFieldItem;
+        private LayoutControlItem sortCodeItem;
+        private LayoutControlItem creatorItem;
+        private LayoutControlItem createTimeItem;
+        private MemoEdit customFieldEdit;
+        private MemoEdit noteEdit;
+        private MemoEdit signatureEdit;
         private GroupControl roleGroup;
         private ListBox roleListBox;
         private GroupControl organizationGroup;
         private ListBox organizationListBox;
-        private LayoutControlItem ouNameItem;
-        private TextEdit ouNameEdit;
-        private LayoutControlItem ouCodeItem;
-        private TextEdit ouCodeEdit;
-        private LayoutControlItem genderItemPanel;
+        private LayoutControlItem parentNameItem;
+        private TextEdit deptEdit;
+        private LayoutControlItem deptItem;
+        private TextEdit companyEdit;
+        private LayoutControlItem companyItem;
         private ComboBoxEdit genderComboBox;
         private XtraTabControl infoTabControl;
         private XtraTabPage basicInfoTab;
         private XtraTabPage roleTab;
         private TreeView functionTree;
         private ImageList treeImageList;
-        private TextEdit createdByNameEdit;
-        private TextEdit lastLoginEdit;
-        private TextEdit statusEdit;
+        private TextEdit parentNameEdit;
+        private TextEdit titleEdit;
+        private TextEdit auditStatusEdit;
         private EmptySpaceItem spacerItem;
 
         public FrmEditUser()
@@ -98,7 +98,7 @@ namespace MELNEMEX.Framework.Starter
         /// <summary>
         /// 清空树节点
         /// </summary>
-        private void LoadOrganizationTree()
+        private void ClearFunctionTree()
         {
             functionTree.Nodes.Clear();
         }
@@ -108,7 +108,7 @@ namespace MELNEMEX.Framework.Starter
         /// </summary>
         public override void DisplayData()
         {
-            LoadOrganizationTree();
+            ClearFunctionTree();
 
             // With no ID the form is in add mode, so the lookup is skipped and only the creator
             // fields are prefilled.
@@ -128,43 +128,43 @@ namespace MELNEMEX.Framework.Starter
                 LoadUserRoles(entity.ID);
                 RefreshFunction(entity.ID);
 
-                createdByNameEdit.Text = BLLFactory<User>.Instance.GetFullNameByID(entity.PID);
-                ouCodeEdit.Text = BLLFactory<OU>.Instance.GetName(ConvertHelper.ToInt32(entity.Company_ID, 0), null);
-                ouNameEdit.Text = BLLFactory<OU>.Instance.GetName(ConvertHelper.ToInt32(entity.Dept_ID, 0), null);
+                parentNameEdit.Text = BLLFactory<User>.Instance.GetFullNameByID(entity.PID);
+                companyEdit.Text = BLLFactory<OU>.Instance.GetName(ConvertHelper.ToInt32(entity.Company_ID, 0), null);
+                deptEdit.Text = BLLFactory<OU>.Instance.GetName(ConvertHelper.ToInt32(entity.Dept_ID, 0), null);
                 // The pairing below, not the control names, decides which property each control
                 // shows. FillUserInfo must use the same pairing, or a save writes values into the
                 // wrong properties.
-                nameEdit.Text = entity.HandNo;
+                handNoEdit.Text = entity.HandNo;
                 // Title, SortCode and the two OU names are shown here but FillUserInfo does
                 // not write them back, so edits to those controls are not saved.
                 loginNameEdit.Text = entity.Name;
-                emailEdit.Text = entity.FullName;
-                passwordEdit.Text = entity.Nickname;
-                lastLoginEdit.Text = entity.Title;
-                confirmPasswordEdit.Text = entity.IdentityCard;
-                remarkEdit.Text = entity.MobilePhone;
-                emailEdit2.Text = entity.OfficePhone;
-                phoneEdit.Text = entity.HomePhone;
-                mobileEdit.Text = entity.Email;
-                faxEdit.Text = entity.Address;
-                departmentEdit.Text = entity.WorkAddr;
+                fullNameEdit.Text = entity.FullName;
+                nicknameEdit.Text = entity.Nickname;
+                titleEdit.Text = entity.Title;
+                identityCardEdit.Text = entity.IdentityCard;
+                mobilePhoneEdit.Text = entity.MobilePhone;
+                officePhoneEdit.Text = entity.OfficePhone;
+                homePhoneEdit.Text = entity.HomePhone;
+                emailEdit.Text = entity.Email;
+                addressEdit.Text = entity.Address;
+                workAddressEdit.Text = entity.WorkAddr;
                 genderComboBox.Text = entity.Gender;
-                birthDateEdit2.DateTime = entity.Birthday;
-                titleEdit.Text = entity.QQ;
-                notesEdit.Text = entity.Signature;
-                statusEdit.Text = entity.AuditStatus;
-                descriptionEdit.Text = entity.Note;
-                addressEdit.Text = entity.CustomField;
-                positionEdit.Text = entity.SortCode;
-                createdByEdit.Text = entity.Creator;
-                birthDateEdit.DateTime = entity.CreateTime;
+                birthdayEdit.DateTime = entity.Birthday;
+                qqEdit.Text = entity.QQ;
+                signatureEdit.Text = entity.Signature;
+                auditStatusEdit.Text = entity.AuditStatus;
+                noteEdit.Text = entity.Note;
+                customFieldEdit.Text = entity.CustomField;
+                sortCodeEdit.Text = entity.SortCode;
+                creatorEdit.Text = entity.Creator;
+                createTimeEdit.DateTime = entity.CreateTime;
             }
             else
             {
                 // These are display values only; SaveAddNew sets Creator and CreateTime again from
                 // the logged-in user and the clock at save time.
-                createdByEdit.Text = Portal.gc.UserInfo.FullName;
-                birthDateEdit.DateTime = DateTime.Now;
+                creatorEdit.Text = Portal.gc.UserInfo.FullName;
+                createTimeEdit.DateTime = DateTime.Now;
             }
         }
 
@@ -183,23 +183,23 @@ namespace MELNEMEX.Framework.Starter
         /// </summary>
         private void FillUserInfo(UserInfo entity) 
         {
-            entity.HandNo = nameEdit.Text;
+            entity.HandNo = handNoEdit.Text;
             entity.Name = loginNameEdit.Text;
-            entity.FullName = emailEdit.Text;
-            entity.Nickname = passwordEdit.Text;
-            entity.IdentityCard = confirmPasswordEdit.Text;
-            entity.MobilePhone = remarkEdit.Text;
-            entity.OfficePhone = emailEdit2.Text;
-            entity.HomePhone = phoneEdit.Text;
-            entity.Email = mobileEdit.Text;
-            entity.Address = faxEdit.Text;
-            entity.WorkAddr = departmentEdit.Text;
+            entity.FullName = fullNameEdit.Text;
+            entity.Nickname = nicknameEdit.Text;
+            entity.IdentityCard = identityCardEdit.Text;
+            entity.MobilePhone = mobilePhoneEdit.Text;
+            entity.OfficePhone = officePhoneEdit.Text;
+            entity.HomePhone = homePhoneEdit.Text;
+            entity.Email = emailEdit.Text;
+            entity.Address = addressEdit.Text;
+            entity.WorkAddr = workAddressEdit.Text;
             entity.Gender = genderComboBox.Text;
-            entity.Birthday = birthDateEdit2.DateTime;
-            entity.QQ = titleEdit.Text;
-            entity.Signature = notesEdit.Text;
-            entity.Note = descriptionEdit.Text;
-            entity.CustomField = addressEdit.Text;
+            entity.Birthday = birthdayEdit.DateTime;
+            entity.QQ = qqEdit.Text;
+            entity.Signature = signatureEdit.Text;
+            entity.Note = noteEdit.Text;
+            entity.CustomField = customFieldEdit.Text;
 
             entity.Editor = Portal.gc.UserInfo.FullName;
             entity.Editor_ID = Portal.gc.UserInfo.ID.ToString();
@@ -275,13 +275,13 @@ namespace MELNEMEX.Framework.Starter
         }
         #endregion
 
-        private void ValidatePasswordConfirm(object sender, EventArgs e)
+        private void identityCardEdit_Validated(object sender, EventArgs e)
         {
             // Runs the form check only once something other than whitespace is typed in the
             // confirm box.
-            if (confirmPasswordEdit.Text.Trim().Length > 0)
+            if (identityCardEdit.Text.Trim().Length > 0)
             {
-                ValidateUserForm();
+                ValidateIdentityCard();
             }
         }
     }
