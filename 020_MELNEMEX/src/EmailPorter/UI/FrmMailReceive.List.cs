@@ -176,7 +176,7 @@ namespace MELNEMEX.EmailPorter.UI
                 // Each save in the edit form reloads the list, and closing it with OK reloads it
                 // again.
                 frm.OnDataSaved += new EventHandler(frm_OnDataSaved);
-                frm.InitFunction((LoginUserInfo)this.LoginUserInfo, this.FunctionDict);
+                frm.InitFunction(this.LoginUserInfo, this.FunctionDict);
                 if (System.Windows.Forms.DialogResult.OK == frm.ShowDialog())
                 {
                     QueryData();

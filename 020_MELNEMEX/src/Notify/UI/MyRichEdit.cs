@@ -140,7 +140,7 @@ namespace MELNEMEX.Notify.UI
 			DevExpress.XtraRichEdit.DocumentFormat format;
 			// A missing extension and any unrecognised extension both fall back to plain text
 			// rather than failing.
-			if ((object)lowerExtension == null)
+			if (lowerExtension == null)
 			{
 				format = DevExpress.XtraRichEdit.DocumentFormat.PlainText;
 			}
