@@ -63,8 +63,8 @@ namespace MELNEMEX.StaffData.UI
         #region Display functions
         private void BindCategorys()
         {
-            this.txtDepartment.BindDictItems(DictionaryStringResources.cgKSLoadingBox);
-            this.txtSubSpecialty.BindDictItems(DictionaryStringResources.cgZYLoadingBox);
+            this.txtDepartment.BindDictItems(DictionaryStringResources.DepartmentDictType);
+            this.txtSubSpecialty.BindDictItems(DictionaryStringResources.SubSpecialtyDictType);
         }
 
 
@@ -500,11 +500,11 @@ namespace MELNEMEX.StaffData.UI
             // layoutItemDepartment
             // 
             this.layoutItemDepartment.Control = this.txtDepartment;
-            this.layoutItemDepartment.CustomizationFormText = DictionaryStringResources.cgKSLoadingBox;
+            this.layoutItemDepartment.CustomizationFormText = DictionaryStringResources.DepartmentDictType;
             this.layoutItemDepartment.Location = new System.Drawing.Point(0, 72);
             this.layoutItemDepartment.Name = "layoutItemDepartment";
             this.layoutItemDepartment.Size = new System.Drawing.Size(232, 24);
-            this.layoutItemDepartment.Text = DictionaryStringResources.cgKSLoadingBox;
+            this.layoutItemDepartment.Text = DictionaryStringResources.DepartmentDictType;
             this.layoutItemDepartment.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemWitness
@@ -550,11 +550,11 @@ namespace MELNEMEX.StaffData.UI
             // layoutItemSubSpecialty
             // 
             this.layoutItemSubSpecialty.Control = this.txtSubSpecialty;
-            this.layoutItemSubSpecialty.CustomizationFormText = DictionaryStringResources.cgZYLoadingBox;
+            this.layoutItemSubSpecialty.CustomizationFormText = DictionaryStringResources.SubSpecialtyDictType;
             this.layoutItemSubSpecialty.Location = new System.Drawing.Point(232, 72);
             this.layoutItemSubSpecialty.Name = "layoutItemSubSpecialty";
             this.layoutItemSubSpecialty.Size = new System.Drawing.Size(232, 24);
-            this.layoutItemSubSpecialty.Text = DictionaryStringResources.cgZYLoadingBox;
+            this.layoutItemSubSpecialty.Text = DictionaryStringResources.SubSpecialtyDictType;
             this.layoutItemSubSpecialty.TextSize = new System.Drawing.Size(60, 14);
             // 
             // layoutItemStaff

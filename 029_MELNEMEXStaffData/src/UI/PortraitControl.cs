@@ -100,7 +100,7 @@ namespace MELNEMEX.StaffData.UI
         {
             // This button saves the current image under the id last bound or saved; an empty id
             // shows its own tip before the failure tip.
-            MessageDxUtil.ShowTips(SavePicture(StaffID) ? ResString.Process001 : ResString.Process002);
+            MessageDxUtil.ShowTips(SavePicture(StaffID) ? ResString.PortraitSaved : ResString.PortraitSaveFailed);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace MELNEMEX.StaffData.UI
 
             if (string.IsNullOrEmpty(staffId))
             {
-                MessageDxUtil.ShowTips(ResString.Process003);
+                MessageDxUtil.ShowTips(ResString.SaveStaffFirst);
                 return false;
             }
 

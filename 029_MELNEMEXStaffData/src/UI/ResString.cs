@@ -8,9 +8,9 @@ namespace MELNEMEX.StaffData.UI
     /// </summary>
     internal static class ResString
     {
-        public static string Process001 { get { return "图像保存成功"; } }
-        public static string Process002 { get { return "图像保存失败"; } }
-        public static string Process003 { get { return "请先保存人员信息，再保存图像"; } }
+        public static string PortraitSaved { get { return "图像保存成功"; } }
+        public static string PortraitSaveFailed { get { return "图像保存失败"; } }
+        public static string SaveStaffFirst { get { return "请先保存人员信息，再保存图像"; } }
         public static string ExportWord_FileNotFound { get { return "模板文件{0}不存在"; } }
         public static string MSG_OpenSaveFile { get { return "文件已保存，是否打开？"; } }
 
@@ -55,9 +55,9 @@ namespace MELNEMEX.StaffData.UI
     internal static class DictionaryStringResources
     {
         /// <summary>科室 (the rotation's department).</summary>
-        public const string cgKSLoadingBox = "科室";
+        public const string DepartmentDictType = "科室";
 
         /// <summary>专业 (the rotation's sub-specialty).</summary>
-        public const string cgZYLoadingBox = "专业";
+        public const string SubSpecialtyDictType = "专业";
     }
 }
