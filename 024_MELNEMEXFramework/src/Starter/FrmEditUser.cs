@@ -114,7 +114,7 @@ namespace MELNEMEX.Framework.Starter
             // fields are prefilled.
             if (!string.IsNullOrEmpty(ID))
             {
-                UserInfo entity = (UserInfo)BLLFactory<User>.Instance.FindByID(ID, null);
+                UserInfo entity = BLLFactory<User>.Instance.FindByID(ID, null);
                 // An ID with no stored record leaves every control and currentUser as they were.
                 if (entity == null)
                 {
@@ -251,7 +251,7 @@ namespace MELNEMEX.Framework.Starter
         {
             // Reloaded from the store so properties the form does not edit keep their saved
             // values. A missing record returns false with no message.
-            UserInfo entity = (UserInfo)BLLFactory<User>.Instance.FindByID(ID, null);
+            UserInfo entity = BLLFactory<User>.Instance.FindByID(ID, null);
             if (entity == null)
             {
                 return false;
