@@ -40,7 +40,7 @@ namespace Enterprise.Tests.StaffData
                 {
                     timer.Tick += (s, e) => { FrmImportStaffData open = Application.OpenForms.OfType<FrmImportStaffData>().FirstOrDefault(); if (open != null) { template = Field<string>(open, "templateFile"); open.Close(); } };
                     timer.Start();
-                    Click(form, "simpleButton4_Click");
+                    Click(form, "btnImport_Click");
                 }
                 Assert.Equal(Path.Combine(Application.StartupPath, "员工基本信息.xls"), template);
             }

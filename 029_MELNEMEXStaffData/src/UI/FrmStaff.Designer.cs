@@ -112,7 +112,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnAdd.Size = new System.Drawing.Size(69, 22);
             this.btnAdd.TabIndex = 15;
             this.btnAdd.Text = "新增";
-            this.btnAdd.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnSearch
             // 
@@ -122,7 +122,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnSearch.Size = new System.Drawing.Size(69, 22);
             this.btnSearch.TabIndex = 14;
             this.btnSearch.Text = "查询";
-            this.btnSearch.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // btnExport
             // 
@@ -132,7 +132,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnExport.Size = new System.Drawing.Size(69, 22);
             this.btnExport.TabIndex = 15;
             this.btnExport.Text = "导出";
-            this.btnExport.Click += new System.EventHandler(this.simpleButton6_Click);
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
             // 
             // btnImport
             // 
@@ -142,7 +142,7 @@ namespace MELNEMEX.StaffData.UI
             this.btnImport.Size = new System.Drawing.Size(69, 22);
             this.btnImport.TabIndex = 15;
             this.btnImport.Text = "导入";
-            this.btnImport.Click += new System.EventHandler(this.simpleButton4_Click);
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
             // 
             // winGridViewPager1
             // 

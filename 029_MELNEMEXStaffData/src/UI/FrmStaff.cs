@@ -260,7 +260,7 @@ namespace MELNEMEX.StaffData.UI
         }
 
         #region 方法区
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnSearch_Click(object sender, EventArgs e)
         {
             this.GridControlBind();
         }
@@ -282,10 +282,10 @@ namespace MELNEMEX.StaffData.UI
         /// <param name="e"></param>
         private void OnAddNewRecord(object sender, EventArgs e)
         {
-            simpleButton2_Click(null, null);
+            btnAdd_Click(null, null);
         }
 
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnAdd_Click(object sender, EventArgs e)
         {
             FrmEditStaff win = new FrmEditStaff();
             // The grid is rebound both on each save event and again when the dialog returns OK.
@@ -310,7 +310,7 @@ namespace MELNEMEX.StaffData.UI
         {
             if (e.KeyCode == Keys.Enter)
             {
-                simpleButton1_Click(null, null);
+                btnSearch_Click(null, null);
             }
         }
 
@@ -383,7 +383,7 @@ namespace MELNEMEX.StaffData.UI
         #endregion
 
         //人员导入客户端
-        private void simpleButton4_Click(object sender, EventArgs e)
+        private void btnImport_Click(object sender, EventArgs e)
         {
             String tStrInfo = String.Format("请选择{0}数据模板文件", mTemplateName);
 
@@ -457,7 +457,7 @@ namespace MELNEMEX.StaffData.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void simpleButton6_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             int[] selectedRows = winGridViewPager1.GridView1.GetSelectedRows();
             // Export works only on selected rows, not on all filter results.
