@@ -68,7 +68,7 @@ namespace MELNEMEX.Security.UI
             }
         }
 
-        private void chkIsneedblockipover_CheckedChanged(object sender, EventArgs e)
+        private void chkIsOpen_CheckedChanged(object sender, EventArgs e)
         {
         }
 
@@ -357,7 +357,7 @@ namespace MELNEMEX.Security.UI
             this.chkIsOpen.Size = new Size(0x65, 0x13);
             this.chkIsOpen.StyleController = this.textboxCode;
             this.chkIsOpen.TabIndex = 4;
-            this.chkIsOpen.CheckedChanged += new System.EventHandler(this.chkIsneedblockipover_CheckedChanged);
+            this.chkIsOpen.CheckedChanged += new System.EventHandler(this.chkIsOpen_CheckedChanged);
             this.txtPassword.CustomizationFormText = "txtPassword";
             this.txtPassword.EnableIndentsWithoutBorders = DefaultBoolean.True;
             this.txtPassword.Items.AddRange(new BaseLayoutItem[] { this.xtraTabControl1_Page_0, this.xtraTabControl1_Page_1, this.xtraTabControl1_Page_2, this.xtraTabControl1_Page_3, this.xtraTabControl1_Page_4, this.xtraTabControl1_Page_5 });

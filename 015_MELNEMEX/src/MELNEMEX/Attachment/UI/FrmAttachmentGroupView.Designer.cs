@@ -127,7 +127,7 @@ namespace MELNEMEX.Attachment.UI
             this.chkShowCheckBoxes.Size = new System.Drawing.Size(75, 19);
             this.chkShowCheckBoxes.TabIndex = 13;
             this.chkShowCheckBoxes.Text = "";
-            this.chkShowCheckBoxes.CheckedChanged += new System.EventHandler(this.cboShowStyle_CheckedChanged);
+            this.chkShowCheckBoxes.CheckedChanged += new System.EventHandler(this.chkShowCheckBoxes_CheckedChanged);
             // 
             // btnDelete
             // 

@@ -347,7 +347,7 @@ namespace MELNEMEX.Attachment.UI
             }
         }
 
-        private void cboShowStyle_CheckedChanged(object sender, EventArgs e)
+        private void chkShowCheckBoxes_CheckedChanged(object sender, EventArgs e)
         {
             listView1.CheckBoxes = chkShowCheckBoxes.Checked;
         }
