@@ -121,7 +121,7 @@ namespace Enterprise.Tests.HeartPatientMis
                 list.SetItemChecked(list.IndexFromPoint(5, list.ItemHeight + 5), true);
                 Application.DoEvents();
                 // a date typed into the 心脏骤停时间 box
-                Field<DateEdit>(dialog, "birthDateEdit").Controls.OfType<TextBox>().Single().Text = "2025-3-7";
+                Field<DateEdit>(dialog, "heartStopDateEdit").Controls.OfType<TextBox>().Single().Text = "2025-3-7";
                 ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
             }
             HeartPatientInfo saved = BLLFactory<HeartPatient>.Instance.GetAll().Single(p => p.Name == "patient 4");
