@@ -14,13 +14,13 @@ namespace MELNEMEX.HeartPatientMis.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SearchPictrue()
         {
-            string idNumber = AddressEdit.Text.Trim();
-            string path = IdNumberEdit.Text.Trim();
+            string idNumber = IdNumberEdit.Text.Trim();
+            string name = PatientNameEdit.Text.Trim();
             List<string> dirList = new List<string>();
-            string picturePath = Allergies.Text.Trim();
+            string picturePath = FilmPathEdit.Text.Trim();
 
             // The search needs at least one of the two values.
-            if (string.IsNullOrEmpty(idNumber) && string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(idNumber) && string.IsNullOrEmpty(name))
             {
                 ShowTipMessage("请先输入病人证件号后，再查询");
                 return;
@@ -58,10 +58,10 @@ namespace MELNEMEX.HeartPatientMis.UI
             bool isFind = false;
 
             // The loop does not stop at the first hit. Every root with a match opens a folder and
-            // updates the record, and the last match is the one left in Allergies.
+            // updates the record, and the last match is the one left in FilmPathEdit.
             foreach (string s in dirList)
             {
-                string realPath = FindFile(s, idNumber, path);
+                string realPath = FindFile(s, idNumber, name);
 
                 if (string.IsNullOrEmpty(realPath) || !Directory.Exists(realPath)) continue;
 
@@ -69,9 +69,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 
                 isFind = true;
 
-                InvokeOnControl(Allergies, new MethodInvoker(() => { Allergies.Text = realPath; }));
+                InvokeOnControl(FilmPathEdit, new MethodInvoker(() => { FilmPathEdit.Text = realPath; }));
 
-                UpdatePatientPicturePath(BLLFactory<Patient>.Instance, path, idNumber, realPath);
+                UpdatePatientPicturePath(BLLFactory<Patient>.Instance, name, idNumber, realPath);
             }
 
             if (isFind == true)
@@ -179,7 +179,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private void RefreshPictureCombo(object sender, EventArgs e)
         {
             string result = "";
-            string text = Allergies.Text;
+            string text = FilmPathEdit.Text;
             string fullPath = (string)GetFullPath(text);
 
             if (!Directory.Exists(fullPath))
@@ -197,7 +197,7 @@ namespace MELNEMEX.HeartPatientMis.UI
                 return;
             }
 
-            CarrierComboBox.Text = result;
+            EndocrineComboBox.Text = result;
         }
     }
 }

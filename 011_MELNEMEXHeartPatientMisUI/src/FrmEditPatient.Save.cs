@@ -18,51 +18,51 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // Convert.ToInt32 throws a FormatException when this text is empty or not a whole
             // number, so it must be numeric before saving.
-            item.HandNo = Convert.ToInt32(PatientNameEdit.Text);
-            item.BedNo = CardiacFunction.Text;
-            item.MidVideo = ProfessionComboBox.Text;
-            item.Name = IdNumberEdit.Text;
-            item.Sex = ReferralComboBox.Text;
+            item.HandNo = Convert.ToInt32(HandNoEdit.Text);
+            item.BedNo = BedNoComboBox.Text;
+            item.MidVideo = MidVideoComboBox.Text;
+            item.Name = PatientNameEdit.Text;
+            item.Sex = SexComboBox.Text;
             int age;
             // TryParse leaves age at 0 when the text is empty or not a number, so a bad age is
             // saved as 0 rather than failing.
             int.TryParse(Age.Text, out age);
             item.Age = age;
             item.Birthday = BirthDate.DateTime;
-            item.HospitalNo = Phone.Text;
-            item.IDNumber = AddressEdit.Text;
+            item.HospitalNo = HospitalNoEdit.Text;
+            item.IDNumber = IdNumberEdit.Text;
             item.InDate = AdmissionDate.DateTime;
-            item.InDiagnosis = MedicalHistory.Text;
-            item.SurgeryDate = DischargeDate.DateTime;
+            item.InDiagnosis = InDiagnosisEdit.Text;
+            item.SurgeryDate = SurgeryDateEdit.DateTime;
             // Checkbox states are stored as the strings "是" or "否", not as booleans; the same rule
             // applies to every checked field below.
-            item.DirectorSurgeon = HasHypertension.Checked ? "是" : "否";
-            item.LeaveDate = FollowUpDateEdit.DateTime;
-            item.TumorPart = HeartRhythm.Text;
-            item.LeaveDiagnosis = DiagnosisMemo.Text;
-            item.IsFirstTime = Doctor.Text;
-            item.LeaveSpecimens = DoctorComboBox.Text;
-            item.OuterFilm = Gender.Text;
-            item.PreMRI = Education.Text;
+            item.DirectorSurgeon = DirectorSurgeonCheckBox.Checked ? "是" : "否";
+            item.LeaveDate = LeaveDateEdit.DateTime;
+            item.TumorPart = TumorPartComboBox.Text;
+            item.LeaveDiagnosis = LeaveDiagnosisMemo.Text;
+            item.IsFirstTime = FirstTimeEdit.Text;
+            item.LeaveSpecimens = SpecimensComboBox.Text;
+            item.OuterFilm = OuterFilmEdit.Text;
+            item.PreMRI = PreMriEdit.Text;
             item.PreCT = PreCtEdit.Text;
-            item.PrePicture = BloodType.Text;
-            item.MidPathology = EducationComboBox.Text;
-            item.AfterCTMRI = Department.Text;
-            item.AfterPicture = Insurance.Text;
-            item.AfterVideo = PatientSource.Text;
-            item.LeavePicture = DepartmentComboBox.Text;
-            item.Endocrine = CarrierComboBox.Text;
-            item.Professor = ChestPainType.Text;
+            item.PrePicture = PrePictureEdit.Text;
+            item.MidPathology = MidPathologyComboBox.Text;
+            item.AfterCTMRI = AfterCtMriEdit.Text;
+            item.AfterPicture = AfterPictureEdit.Text;
+            item.AfterVideo = AfterVideoEdit.Text;
+            item.LeavePicture = LeavePictureComboBox.Text;
+            item.Endocrine = EndocrineComboBox.Text;
+            item.Professor = ProfessorComboBox.Text;
             item.Address = ResidenceEdit.Text;
-            item.Telephone = EmergencyContactEdit.Text;
-            item.FilmPath = Allergies.Text;
-            item.HasReferral = ConsentCheckBox.Checked ? "是" : "否";
-            item.ReferralDate = OnsetDateEdit.DateTime;
-            item.ReferralTime = Hometown.Text;
-            item.Pathology = AllergyMemo.Text;
-            item.Note = HistoryMemo.Text;
-            item.Report = HasDiabetes.Checked ? "是" : "否";
-            item.ForbitRemind = DrinkerCheckBox.Checked ? "是" : "否";
+            item.Telephone = TelephoneEdit.Text;
+            item.FilmPath = FilmPathEdit.Text;
+            item.HasReferral = ReferralCheckBox.Checked ? "是" : "否";
+            item.ReferralDate = ReferralDateEdit.DateTime;
+            item.ReferralTime = ReferralTimeEdit.Text;
+            item.Pathology = PathologyMemo.Text;
+            item.Note = NoteMemo.Text;
+            item.Report = ReportCheckBox.Checked ? "是" : "否";
+            item.ForbitRemind = ForbitRemindCheckBox.Checked ? "是" : "否";
         }
 
         /// <summary>
@@ -72,10 +72,10 @@ namespace MELNEMEX.HeartPatientMis.UI
         {
             // A duplicate identity number only triggers a prompt; answering Yes saves a second
             // record with the same number.
-            bool exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", AddressEdit.Text);
+            bool exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", IdNumberEdit.Text);
             if (exist)
             {
-                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", AddressEdit.Text)) == DialogResult.No)
+                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", IdNumberEdit.Text)) == DialogResult.No)
                 {
                     return false;
                 }
@@ -111,11 +111,11 @@ namespace MELNEMEX.HeartPatientMis.UI
             // The current record's own ID is excluded so that editing a patient without changing
             // the number does not match itself. Single quotes are doubled to keep the number
             // inside the SQL string literal.
-            string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", AddressEdit.Text.Replace("'", "''"), ID);
+            string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", IdNumberEdit.Text.Replace("'", "''"), ID);
             bool exist = BLLFactory<Patient>.Instance.IsExistRecord(condition);
             if (exist)
             {
-                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", AddressEdit.Text)) == DialogResult.No)
+                if (MessageDxUtil.ShowYesNoAndTips(string.Format("病人编号={0} 已存在，是否继续保存？", IdNumberEdit.Text)) == DialogResult.No)
                 {
                     return false;
                 }
@@ -148,7 +148,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private void CheckDuplicatePatient(object sender, System.EventArgs e)
         {
             // An empty number is not checked and shows no message.
-            if (AddressEdit.Text.Length == 0)
+            if (IdNumberEdit.Text.Length == 0)
             {
                 return;
             }
@@ -158,21 +158,21 @@ namespace MELNEMEX.HeartPatientMis.UI
             // duplicate.
             if (string.IsNullOrEmpty(ID))
             {
-                exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", AddressEdit.Text);
+                exist = BLLFactory<Patient>.Instance.IsExistKey("IDNumber", IdNumberEdit.Text);
             }
             else
             {
-                string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", AddressEdit.Text.Replace("'", "''"), ID);
+                string condition = string.Format("IDNumber='{0}' AND ID <> '{1}'", IdNumberEdit.Text.Replace("'", "''"), ID);
                 exist = BLLFactory<Patient>.Instance.Find(condition).Count > 0;
             }
 
             if (exist)
             {
-                MessageDxUtil.ShowWarning(string.Format("病人编号={0} 已存在", AddressEdit.Text));
+                MessageDxUtil.ShowWarning(string.Format("病人编号={0} 已存在", IdNumberEdit.Text));
             }
             else
             {
-                MessageDxUtil.ShowTips(string.Format("病人编号={0} 可以使用", AddressEdit.Text));
+                MessageDxUtil.ShowTips(string.Format("病人编号={0} 可以使用", IdNumberEdit.Text));
             }
         }
 

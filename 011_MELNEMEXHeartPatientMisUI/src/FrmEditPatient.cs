@@ -14,9 +14,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 		// Each list offers the values already stored in the column that its editor edits.
 		private void InitComboBoxes()
 		{
-			FillComboBox(ChestPainType, "Professor");
-			FillComboBox(HeartRhythm, "TumorPart");
-			FillComboBox(CardiacFunction, "BedNo");
+			FillComboBox(ProfessorComboBox, "Professor");
+			FillComboBox(TumorPartComboBox, "TumorPart");
+			FillComboBox(BedNoComboBox, "BedNo");
 		}
 
 		private void FillComboBox(ComboBoxEdit comboBox, string fieldName)
@@ -31,18 +31,18 @@ namespace MELNEMEX.HeartPatientMis.UI
 		{
 			// Both date fields must hold text. Otherwise the duration label keeps whatever it
 			// showed before.
-			if (OnsetDateEdit.Text.Length <= 0 || FollowUpDateEdit.Text.Length <= 0)
+			if (ReferralDateEdit.Text.Length <= 0 || LeaveDateEdit.Text.Length <= 0)
 			{
 				return;
 			}
 
-			// A duration is only computed when the follow-up date is earlier than the onset date.
-			if (FollowUpDateEdit.DateTime >= OnsetDateEdit.DateTime)
+			// A duration is only computed when the leave date is earlier than the referral date.
+			if (LeaveDateEdit.DateTime >= ReferralDateEdit.DateTime)
 			{
 				return;
 			}
 
-			string duration = GetDiffTime(FollowUpDateEdit.DateTime, OnsetDateEdit.DateTime);
+			string duration = GetDiffTime(LeaveDateEdit.DateTime, ReferralDateEdit.DateTime);
 			if (!string.IsNullOrEmpty(duration))
 			{
 				// Keeps the text up to and including the '天' character. If that character is
@@ -70,85 +70,85 @@ namespace MELNEMEX.HeartPatientMis.UI
 					return;
 				}
 
-				PatientNameEdit.Text = item.HandNo.ToString();
+				HandNoEdit.Text = item.HandNo.ToString();
 
-				CardiacFunction.Text = item.BedNo;
+				BedNoComboBox.Text = item.BedNo;
 
-				ProfessionComboBox.Text = item.MidVideo;
+				MidVideoComboBox.Text = item.MidVideo;
 
-				IdNumberEdit.Text = item.Name;
+				PatientNameEdit.Text = item.Name;
 
-				ReferralComboBox.Text = item.Sex;
+				SexComboBox.Text = item.Sex;
 
 				Age.Text = item.Age.ToString();
 
 				BirthDate.DateTime = item.Birthday;
 
-				Phone.Text = item.HospitalNo;
+				HospitalNoEdit.Text = item.HospitalNo;
 
-				AddressEdit.Text = item.IDNumber;
+				IdNumberEdit.Text = item.IDNumber;
 
 				AdmissionDate.DateTime = item.InDate;
 
-				MedicalHistory.Text = item.InDiagnosis;
+				InDiagnosisEdit.Text = item.InDiagnosis;
 
-				DischargeDate.DateTime = item.SurgeryDate;
+				SurgeryDateEdit.DateTime = item.SurgeryDate;
 
 				// Only the stored string "是" counts as checked, as FillPatientInfo writes it. Any
 				// other value, null included, leaves the box unchecked.
-				HasHypertension.Checked = item.DirectorSurgeon == "是";
+				DirectorSurgeonCheckBox.Checked = item.DirectorSurgeon == "是";
 
-				FollowUpDateEdit.DateTime = item.LeaveDate;
+				LeaveDateEdit.DateTime = item.LeaveDate;
 
-				HeartRhythm.Text = item.TumorPart;
+				TumorPartComboBox.Text = item.TumorPart;
 
-				DiagnosisMemo.Text = item.LeaveDiagnosis;
+				LeaveDiagnosisMemo.Text = item.LeaveDiagnosis;
 
-				Doctor.Text = item.IsFirstTime;
+				FirstTimeEdit.Text = item.IsFirstTime;
 
-				DoctorComboBox.Text = item.LeaveSpecimens;
+				SpecimensComboBox.Text = item.LeaveSpecimens;
 
-				Gender.Text = item.OuterFilm;
+				OuterFilmEdit.Text = item.OuterFilm;
 
-				Education.Text = item.PreMRI;
+				PreMriEdit.Text = item.PreMRI;
 
 				PreCtEdit.Text = item.PreCT;
 
-				BloodType.Text = item.PrePicture;
+				PrePictureEdit.Text = item.PrePicture;
 
-				EducationComboBox.Text = item.MidPathology;
+				MidPathologyComboBox.Text = item.MidPathology;
 
-				Department.Text = item.AfterCTMRI;
+				AfterCtMriEdit.Text = item.AfterCTMRI;
 
-				Insurance.Text = item.AfterPicture;
+				AfterPictureEdit.Text = item.AfterPicture;
 
-				PatientSource.Text = item.AfterVideo;
+				AfterVideoEdit.Text = item.AfterVideo;
 
-				DepartmentComboBox.Text = item.LeavePicture;
+				LeavePictureComboBox.Text = item.LeavePicture;
 
-				CarrierComboBox.Text = item.Endocrine;
+				EndocrineComboBox.Text = item.Endocrine;
 
-				ChestPainType.Text = item.Professor;
+				ProfessorComboBox.Text = item.Professor;
 
 				ResidenceEdit.Text = item.Address;
 
-				EmergencyContactEdit.Text = item.Telephone;
+				TelephoneEdit.Text = item.Telephone;
 
-				Allergies.Text = item.FilmPath;
+				FilmPathEdit.Text = item.FilmPath;
 
-				ConsentCheckBox.Checked = item.HasReferral == "是";
+				ReferralCheckBox.Checked = item.HasReferral == "是";
 
-				OnsetDateEdit.DateTime = item.ReferralDate;
+				ReferralDateEdit.DateTime = item.ReferralDate;
 
-				Hometown.Text = item.ReferralTime;
+				ReferralTimeEdit.Text = item.ReferralTime;
 
-				AllergyMemo.Text = item.Pathology;
+				PathologyMemo.Text = item.Pathology;
 
-				HistoryMemo.Text = item.Note;
+				NoteMemo.Text = item.Note;
 
-				HasDiabetes.Checked = item.Report == "是";
+				ReportCheckBox.Checked = item.Report == "是";
 
-				DrinkerCheckBox.Checked = item.ForbitRemind == "是";
+				ForbitRemindCheckBox.Checked = item.ForbitRemind == "是";
 
 				// This runs after both dates are loaded, because it reads them.
 				UpdateDurationText();
@@ -157,9 +157,9 @@ namespace MELNEMEX.HeartPatientMis.UI
 			{
 				// A proposed number for the new record. CheckInput still requires it to be an
 				// integer.
-				PatientNameEdit.Text = BLLFactory<Patient>.Instance.GetNextHandNo();
+				HandNoEdit.Text = BLLFactory<Patient>.Instance.GetNextHandNo();
 
-				IdNumberEdit.Focus();
+				PatientNameEdit.Focus();
 			}
 		}
 
@@ -169,22 +169,22 @@ namespace MELNEMEX.HeartPatientMis.UI
 
 			// The checks stop at the first failure, so only one tip is shown and focus goes to
 			// that field.
-			if (PatientNameEdit.Text.Trim().Length == 0)
+			if (HandNoEdit.Text.Trim().Length == 0)
 			{
 				ShowErrTip("必填项不能为空！");
-				PatientNameEdit.Focus();
+				HandNoEdit.Focus();
 				valid = false;
 			}
-			else if (!ValidHelper.IsInt(PatientNameEdit.Text))
+			else if (!ValidHelper.IsInt(HandNoEdit.Text))
 			{
 				ShowErrTip("输入不符合规则！");
-				PatientNameEdit.Focus();
+				HandNoEdit.Focus();
 				valid = false;
 			}
-			else if (IdNumberEdit.Text.Trim().Length == 0)
+			else if (PatientNameEdit.Text.Trim().Length == 0)
 			{
 				ShowErrTip("必填项不能为空！");
-				IdNumberEdit.Focus();
+				PatientNameEdit.Focus();
 				valid = false;
 			}
 			return valid;
