@@ -831,8 +831,8 @@ namespace MELNEMEX.ValvaRix.UI
                 SetFieldTypeTable(this.frmAdvanceSearch, InvokeGetFieldTypeList(BLLFactory<PatientCase>.Instance));
                 SetDisplayColumns(this.frmAdvanceSearch, gridPager.DisplayColumns);
                 InvokeAddColumnListItem(this.frmAdvanceSearch, PatientCaseInfo.FieldSex, "男,女");
-                InvokeAddColumnListItem(this.frmAdvanceSearch, PatientCaseInfo.FieldReportType, string.Join(",", BLLFactory<PatientCase>.Instance.GetDoctors().ToArray()));
-                InvokeAddColumnListItem(this.frmAdvanceSearch, PatientCaseInfo.FieldCaseName, string.Join(",", BLLFactory<PatientCase>.Instance.GetParts().ToArray()));
+                InvokeAddColumnListItem(this.frmAdvanceSearch, PatientCaseInfo.FieldAttendingDoctor, string.Join(",", BLLFactory<PatientCase>.Instance.GetDoctors().ToArray()));
+                InvokeAddColumnListItem(this.frmAdvanceSearch, PatientCaseInfo.FieldTumorPart, string.Join(",", BLLFactory<PatientCase>.Instance.GetParts().ToArray()));
                 AddConditionChangedHandler(this.frmAdvanceSearch, new FrmAdvanceSearch.ConditionChangedEventHandler(OnAdvanceConditionChanged));
             }
             this.frmAdvanceSearch.ShowDialog();

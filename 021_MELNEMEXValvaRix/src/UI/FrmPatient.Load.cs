@@ -137,7 +137,7 @@ namespace MELNEMEX.ValvaRix.UI
             {
                 // Reads the admission number (the follow-up records' key) of every row in turn; a row
                 // whose cell value is null throws here and ends the paint pass.
-                string patientId = dataGridView.Rows[i].Cells[PatientCaseInfo.FieldLocalCardCode].Value.ToString();
+                string patientId = dataGridView.Rows[i].Cells[PatientCaseInfo.FieldHospitalNo].Value.ToString();
                 // One existence query per row on every repaint, so a grid with 50 rows makes 50
                 // lookups each time the grid is painted.
                 bool haveFollow = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.ValvaRix.BLL.Follow>.Instance.Exist(patientId);

@@ -103,42 +103,42 @@ namespace MELNEMEX.ValvaRix.UI
                 searchCondition = new SearchCondition();
                 // Each text or combo value becomes a LIKE term, and the form does not check for
                 // empty values here.
-                searchCondition.AddCondition(PatientCaseInfo.FieldJoinHICSN, patientNameBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldLocalCardCode, caseNoBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldTotalCardCode, idCardBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldPathIDCode, phoneBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldName, patientNameBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, caseNoBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPatientId, idCardBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyNo, phoneBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldSex, genderCombo.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldCaseName, districtCombo.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldTotalTumorCode, addressBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalCode, hospitalBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldBenFenCode, remarkBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldReportType, doctorComboBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldCaseType, tumorTypeCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTumorPart, districtCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldAddress, addressBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDiagnosis, hospitalBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldBasicInfoNote, remarkBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldAttendingDoctor, doctorComboBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyDiagnosis, tumorTypeCombo.Text, SqlOperator.Like);
                 if (this.includeArchivedCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldCaseDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
                     // The end date is pushed one day later so cases on the chosen last day still
                     // match even when their stored time is after midnight, e.g. an end of 10 March
                     // becomes a bound of 11 March.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldCaseDate, reportEndPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportEndPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
                 }
                 if (this.endRangeCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldHospitalToTreatDate, endFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
-                    // The same one-day extension as the case date range, so the whole last day is
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
+                    // The same one-day extension as the admission date range, so the whole last day is
                     // included.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldHospitalToTreatDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
                 }
                 if (this.isActiveCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, "", SqlOperator.Equal, false);
                 if (this.hasSurgeryCheck.Checked)
-                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryCount, "0", SqlOperator.MoreThan, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionCount, "0", SqlOperator.MoreThan, true);
                 if (this.hasImagesCheck.Checked)
-                    searchCondition.AddCondition(PatientCaseInfo.FieldImageCount, "0", SqlOperator.MoreThan, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldPreCtMri, "0", SqlOperator.MoreThan, true);
                 if (this.hasPathologyCheck.Checked)
                 {
                    // Only cases whose status equals "1" are kept when this box is checked.
-                   searchCondition.AddCondition(PatientCaseInfo.FieldCaseStatus, "1", SqlOperator.Equal, true);
+                   searchCondition.AddCondition(PatientCaseInfo.FieldArchived, "1", SqlOperator.Equal, true);
                 }
                 if (this.hasRecurrenceCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldRecurrence, "", SqlOperator.NotEqual, false);
