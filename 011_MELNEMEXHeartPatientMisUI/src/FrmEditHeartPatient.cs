@@ -23,7 +23,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private TextEdit idCardEdit;
         private TextEdit addressEdit;
         private TextEdit phoneEdit;
-        private ComboBoxEdit comboBoxEdit1;
+        private ComboBoxEdit sexCombo;
         private SpinEdit ageSpin;
         private LayoutControlGroup basicInfoGroup;
         private LayoutControlItem patientNameItem;
@@ -40,7 +40,7 @@ namespace MELNEMEX.HeartPatientMis.UI
         private LayoutControlItem onsetDateItem;
         private DateEdit enterIcuDateEdit;
         private LayoutControlItem diagnosisDateItem;
-        private DateEdit dateEdit3;
+        private DateEdit leaveIcuDateEdit;
         private LayoutControlItem followUpDateItem;
         private LayoutControlItem treatmentItem;
         private LayoutControlItem riskLevelItem;
@@ -48,13 +48,13 @@ namespace MELNEMEX.HeartPatientMis.UI
         private RadioGroup cprToRoscGroup;
         private LayoutControl diagnosisLayout;
         private SpinEdit spinEdit4;
-        private SpinEdit spinEdit3;
+        private SpinEdit coolingDurationSpinEdit;
         private SpinEdit rewarmingSpinEdit;
         private MemoEdit nervousDiseaseMemoEdit;
         private ComboBoxEdit comboBoxEdit2;
-        private ComboBoxEdit comboBoxEdit3;
-        private ComboBoxEdit comboBoxEdit4;
-        private ComboBoxEdit comboBoxEdit5;
+        private ComboBoxEdit ecgStationaryCombo;
+        private ComboBoxEdit vfCombo;
+        private ComboBoxEdit pulselessCombo;
         private SpinEdit epinephrineDoseSpin;
         private RadioGroup outsideStopRadioGroup;
         private RadioGroup insideStopReasonGroup;
@@ -93,25 +93,25 @@ namespace MELNEMEX.HeartPatientMis.UI
         private LayoutControlItem scanItem;
         private EmptySpaceItem trailingSpacer2;
         private EmptySpaceItem trailingSpacer3;
-        private ComboBoxEdit comboBoxEdit6;
+        private ComboBoxEdit rhythmUnclearCombo;
         private LayoutControl followUpLayout;
-        private DateEdit dateEdit4;
-        private DateEdit dateEdit5;
+        private DateEdit iabpStartDateEdit;
+        private DateEdit iabpEndDateEdit;
         private DateEdit crrtStartDateEdit;
-        private DateEdit dateEdit7;
+        private DateEdit crrtEndDateEdit;
         private DateEdit ventilatorStartDateEdit;
-        private DateEdit dateEdit9;
+        private DateEdit ventilatorEndDateEdit;
         private SpinEdit sapsSpinEdit;
         private SpinEdit apacheSpin;
-        private ComboBoxEdit comboBoxEdit7;
-        private ComboBoxEdit comboBoxEdit8;
-        private ComboBoxEdit comboBoxEdit9;
+        private ComboBoxEdit shockCombo;
+        private ComboBoxEdit rrtCombo;
+        private ComboBoxEdit organFailureCombo;
         private MemoEdit eeg24MemoEdit;
         private MemoEdit eeg72Memo;
-        private ComboBoxEdit comboBoxEdit10;
-        private ComboBoxEdit comboBoxEdit11;
-        private ComboBoxEdit comboBoxEdit12;
-        private ComboBoxEdit comboBoxEdit13;
+        private ComboBoxEdit pupillaryReflexCombo;
+        private ComboBoxEdit cornealReflexCombo;
+        private ComboBoxEdit painReflexCombo;
+        private ComboBoxEdit myoclonusCombo;
         private ComboBoxEdit somatosensoryCombo;
         private RadioGroup neuroOutcomeRadioGroup;
         private SpinEdit nse2hSpinEdit;
@@ -165,16 +165,16 @@ namespace MELNEMEX.HeartPatientMis.UI
         private EmptySpaceItem followUpSpacer19;
         private EmptySpaceItem followUpSpacer20;
         private EmptySpaceItem followUpSpacer21;
-        private DateEdit dateEdit10;
+        private DateEdit transferDateEdit;
         private LayoutControlItem outcomeDateItem;
         private DateEdit deadDateEdit;
         private LayoutControlItem reviewDateItem;
-        private CheckedComboBoxEdit checkedComboBoxEdit1;
-        private CheckedComboBoxEdit checkedComboBoxEdit2;
+        private CheckedComboBoxEdit coolingMethodCombo;
+        private CheckedComboBoxEdit cardiovascularCombo;
         private EmptySpaceItem outcomeSpacer1;
-        private ComboBoxEdit comboBoxEdit15;
+        private ComboBoxEdit metabolicDiseaseCombo;
         private ComboBoxEdit respiratoryDiseaseCombo;
-        private ComboBoxEdit comboBoxEdit17;
+        private ComboBoxEdit liverDiseaseCombo;
         private EmptySpaceItem outcomeSpacer2;
         private EmptySpaceItem outcomeSpacer3;
         private SpinEdit defibrillationSpinEdit;
@@ -182,22 +182,22 @@ namespace MELNEMEX.HeartPatientMis.UI
         private LayoutControlItem startTimeItem;
         private MELNEMEX.HeartPatientMis.UI.UI.Control.HourTimeControl crrtDurationControl;
         private LayoutControlItem endTimeItem;
-        private MELNEMEX.HeartPatientMis.UI.UI.Control.HourTimeControl hourTimeControl3;
+        private MELNEMEX.HeartPatientMis.UI.UI.Control.HourTimeControl ventilatorDurationControl;
         private LayoutControlItem reminderTimeItem;
-        private ComboBoxEdit comboBoxEdit18;
+        private ComboBoxEdit departmentCombo;
         private RadioGroup insideStopGroup;
         private LayoutControlItem reminderRadioItem;
         private EmptySpaceItem reminderSpacer1;
-        private ComboBoxEdit comboBoxEdit19;
+        private ComboBoxEdit epilepticusCombo;
         private LayoutControlItem notifyItem;
         private ComboBoxEdit comboBoxEdit20;
         private LayoutControlItem reminderItem;
         private EmptySpaceItem reminderSpacer2;
         private ComboBoxEdit isoelectricComboBox;
         private LayoutControlItem channelItem;
-        private ComboBoxEdit comboBoxEdit22;
+        private ComboBoxEdit extensorCombo;
         private LayoutControlItem priorityItem;
-        private ComboBoxEdit comboBoxEdit23;
+        private ComboBoxEdit somatosensory72Combo;
         private LayoutControlItem languageItem;
         private XtraTabPage attachmentTab;
         private LayoutControl attachmentLayout;
@@ -220,12 +220,12 @@ namespace MELNEMEX.HeartPatientMis.UI
             // Trim never returns null, so the null test is always false here and only the length
             // test decides. Whitespace-only input counts as empty, so "   " fails the check the
             // same as "".
-            if (comboBoxEdit18.Text.Trim() == null || comboBoxEdit18.Text.Trim().Length == 0)
+            if (departmentCombo.Text.Trim() == null || departmentCombo.Text.Trim().Length == 0)
             {
                 // The message asks the user to pick a department. Focus is moved after the tip is
                 // shown, so the field with the problem is active when the message closes.
                 ShowTipMessage("请选择部门");
-                comboBoxEdit18.Focus();
+                departmentCombo.Focus();
                 // Returns early instead of setting result, so the later checks never run once one
                 // fails.
                 return false;
@@ -259,21 +259,21 @@ namespace MELNEMEX.HeartPatientMis.UI
             // Binds the department combo. The department is the first required field in
             // CheckInput, so whatever this dictionary holds decides what the user can choose
             // there.
-            BindComboBoxItems(comboBoxEdit18, "产科");//部门科室
+            BindComboBoxItems(departmentCombo, "产科");//部门科室
             // Preselects the first department only when the dictionary returned at least one item.
             // With an empty dictionary nothing is selected, and CheckInput will then stop the save
             // with the department message. Calling SetComboSelectedIndex with index 0 on an empty
             // list could fail, so the guard matters.
-            if (comboBoxEdit18.Properties.Items.Count > 0)
+            if (departmentCombo.Properties.Items.Count > 0)
             {
                 // Because of this default, a new record passes the department check unless the
                 // user clears the field.
-                SetComboSelectedIndex(comboBoxEdit18, 0);
+                SetComboSelectedIndex(departmentCombo, 0);
             }
             // The two checked combos allow several items at once. The radio groups below allow
             // exactly one choice from their dictionary.
-            BindCheckedComboItems(checkedComboBoxEdit1, "小患里");
-            BindCheckedComboItems(checkedComboBoxEdit2, "0");
+            BindCheckedComboItems(coolingMethodCombo, "小患里");
+            BindCheckedComboItems(cardiovascularCombo, "0");
             // The groups are filled by key only. Nothing here selects a default option, so each
             // group starts with whatever BindRadioGroupItems leaves selected.
             BindRadioGroupItems(outsideStopRadioGroup, "1");

@@ -31,7 +31,7 @@ namespace Enterprise.Tests.HeartPatientMis
                         continue;
                     if (open is FrmEditHeartPatient)
                     {
-                        Field<ComboBoxEdit>(open, "comboBoxEdit18").Text = "ICU";
+                        Field<ComboBoxEdit>(open, "departmentCombo").Text = "ICU";
                         Field<TextEdit>(open, "patientNameEdit").Text = "patient 3";
                         Field<TextEdit>(open, "idNumberEdit").Text = "300";
                         ((SimpleButton)typeof(BaseEditForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open)).PerformClick();
@@ -111,10 +111,10 @@ namespace Enterprise.Tests.HeartPatientMis
             using (FrmEditHeartPatient dialog = new FrmEditHeartPatient())
             {
                 dialog.Show();
-                Field<ComboBoxEdit>(dialog, "comboBoxEdit18").Text = "ICU";
+                Field<ComboBoxEdit>(dialog, "departmentCombo").Text = "ICU";
                 Field<TextEdit>(dialog, "patientNameEdit").Text = "patient 4";
                 Field<TextEdit>(dialog, "idNumberEdit").Text = "400";
-                CheckedComboBoxEdit diseases = Field<CheckedComboBoxEdit>(dialog, "checkedComboBoxEdit2");
+                CheckedComboBoxEdit diseases = Field<CheckedComboBoxEdit>(dialog, "cardiovascularCombo");
                 diseases.ShowPopup();
                 // the list as the user sees it in the drop-down: its rows from the top
                 CheckedListBox list = (CheckedListBox)Field<ToolStripDropDown>(diseases, "drop").GetChildAtPoint(new Point(5, 5));
