@@ -19,49 +19,49 @@ namespace MELNEMEX.CRM.UI
     {
         public FrmActivity()
         {
-            M3GV0MULSC = null;
+            dlg = null;
             // The colour map and palette must exist before InitDictItem runs below, which fills
             // the map from them.
-            P8hoknG4j8 = new System.Collections.Generic.Dictionary<string, System.Drawing.Color>();
-            U5eom5EfgA = new System.Collections.Generic.List<System.Drawing.Color>() { System.Drawing.Color.LightBlue, System.Drawing.Color.LightGreen, System.Drawing.Color.Tan, System.Drawing.Color.LightSeaGreen, System.Drawing.Color.LightCoral, System.Drawing.Color.LightCyan, System.Drawing.Color.Bisque, System.Drawing.Color.BurlyWood, System.Drawing.Color.PaleVioletRed, System.Drawing.Color.PaleGreen, System.Drawing.Color.LightGoldenrodYellow };
-            Ti4oeP17PX = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230814);
-            gw5oxHLncQ = "";
+            m_colorDic = new System.Collections.Generic.Dictionary<string, System.Drawing.Color>();
+            m_usedColorList = new System.Collections.Generic.List<System.Drawing.Color>() { System.Drawing.Color.LightBlue, System.Drawing.Color.LightGreen, System.Drawing.Color.Tan, System.Drawing.Color.LightSeaGreen, System.Drawing.Color.LightCoral, System.Drawing.Color.LightCyan, System.Drawing.Color.Bisque, System.Drawing.Color.BurlyWood, System.Drawing.Color.PaleVioletRed, System.Drawing.Color.PaleGreen, System.Drawing.Color.LightGoldenrodYellow };
+            moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230814);
+            treeConditionSql = "";
 
             InitializeComponent();
             // The colour map has to be filled before any row is painted, or RowCellStyle finds no
             // colours.
             InitDictItem();
 
-            ohtoEumiia.OnPageChanged += new System.EventHandler(winGridViewPager1_OnRefresh);
-            ohtoEumiia.OnStartExport += new System.EventHandler(exportButton_Click);
+            winGridViewPager1.OnPageChanged += new System.EventHandler(winGridViewPager1_OnRefresh);
+            winGridViewPager1.OnStartExport += new System.EventHandler(exportButton_Click);
             // Each handler is attached only when the user holds the matching function, so without
             // it the pager action has no handler.
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230830)) || HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230860)))
-                ohtoEumiia.OnEditSelected += new System.EventHandler(btnModify_Click);
+                winGridViewPager1.OnEditSelected += new System.EventHandler(btnModify_Click);
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230890)))
-                ohtoEumiia.OnAddNew += new System.EventHandler(pager_OnAddNew);
+                winGridViewPager1.OnAddNew += new System.EventHandler(pager_OnAddNew);
             if (HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230918)))
-                ohtoEumiia.OnDeleteSelected += new System.EventHandler(btnBatchDelete_Click);
-            ohtoEumiia.OnRefresh += new System.EventHandler(winGridViewPager1_OnRefresh);
-            ohtoEumiia.AppendedMenu = l9soDqAVNX;
-            ohtoEumiia.ShowLineNumber = true;
-            ohtoEumiia.BestFitColumnWith = false;
-            ohtoEumiia.gridView1.DataSourceChanged += new System.EventHandler(gridView1_DataSourceChanged);
-            ohtoEumiia.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            ohtoEumiia.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
+                winGridViewPager1.OnDeleteSelected += new System.EventHandler(btnBatchDelete_Click);
+            winGridViewPager1.OnRefresh += new System.EventHandler(winGridViewPager1_OnRefresh);
+            winGridViewPager1.AppendedMenu = contextMenuStrip1;
+            winGridViewPager1.ShowLineNumber = true;
+            winGridViewPager1.BestFitColumnWith = false;
+            winGridViewPager1.gridView1.DataSourceChanged += new System.EventHandler(gridView1_DataSourceChanged);
+            winGridViewPager1.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            winGridViewPager1.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
 
-            // Only direct children of ggxoXiaClf get the key handler; controls nested deeper are
+            // Only direct children of layoutControl1 get the key handler; controls nested deeper are
             // not hooked.
-            foreach (System.Windows.Forms.Control control in ggxoXiaClf.Controls)
+            foreach (System.Windows.Forms.Control control in layoutControl1.Controls)
             {
                 control.KeyDown += new System.Windows.Forms.KeyEventHandler(text_KeyDown);
             }
 
-            k4eV8C49gM.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230952));
-            QLoVr2WMZG.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230980));
+            btnAddNew.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230952));
+            btnImport.Enabled = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(230980));
             bool canExport = HasFunction(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231014));
-            CkdVzaLKm5.Enabled = canExport;
-            ohtoEumiia.ShowExportButton = canExport;
+            btnExport.Enabled = canExport;
+            winGridViewPager1.ShowExportButton = canExport;
         }
         private void gridView1_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
@@ -69,12 +69,12 @@ namespace MELNEMEX.CRM.UI
             if (e.Column.FieldName != In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231048))
                 return;
 
-            string value = ohtoEumiia.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231068)).ToString();
+            string value = winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231068)).ToString();
             System.Drawing.Color color = System.Drawing.Color.Empty;
             // A value with no mapped colour leaves Color.Empty, so the cell keeps its default
             // appearance.
-            if (P8hoknG4j8.ContainsKey(value))
-                color = P8hoknG4j8[value];
+            if (m_colorDic.ContainsKey(value))
+                color = m_colorDic[value];
 
             if (color != System.Drawing.Color.Empty)
             {
@@ -119,10 +119,10 @@ namespace MELNEMEX.CRM.UI
         private void gridView1_DataSourceChanged(object sender, System.EventArgs e)
         {
             // An empty grid keeps its current widths, since there are no rows to lay out.
-            if (ohtoEumiia.gridView1.Columns.Count <= 0 || ohtoEumiia.gridView1.RowCount <= 0)
+            if (winGridViewPager1.gridView1.Columns.Count <= 0 || winGridViewPager1.gridView1.RowCount <= 0)
                 return;
 
-            foreach (DevExpress.XtraGrid.Columns.GridColumn column in ohtoEumiia.gridView1.Columns)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn column in winGridViewPager1.gridView1.Columns)
             {
                 // Every column is first reset to 100 so that the wider settings below override it.
                 // Reversing the order would undo them.
@@ -136,7 +136,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void SetGridColumnWidth(string columnName, int width)
         {
-            DevExpress.XtraGrid.Columns.GridColumn column = ohtoEumiia.gridView1.Columns.ColumnByFieldName(columnName);
+            DevExpress.XtraGrid.Columns.GridColumn column = winGridViewPager1.gridView1.Columns.ColumnByFieldName(columnName);
             // A field missing from the current data source is ignored rather than treated as an
             // error.
             if (column == null)
@@ -146,7 +146,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void InitDictItem()
         {
-            eu2oCPiXct.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231294));
+            txtActivityType.BindDictItems(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(231294));
 
             // Colours are keyed by the dictionary's values, not its keys, because the grid cell
             // holds the value text.
@@ -158,10 +158,10 @@ namespace MELNEMEX.CRM.UI
                 // palette entry and at most ten distinct values get one; later values stay
                 // uncoloured. A value already mapped short-circuits the test, so it does not
                 // advance the index.
-                if (P8hoknG4j8.ContainsKey(dict[key]) || ++index >= U5eom5EfgA.Count)
+                if (m_colorDic.ContainsKey(dict[key]) || ++index >= m_usedColorList.Count)
                     continue;
 
-                P8hoknG4j8.Add(dict[key], U5eom5EfgA[index]);
+                m_colorDic.Add(dict[key], m_usedColorList[index]);
             }
         }
         /// <summary>

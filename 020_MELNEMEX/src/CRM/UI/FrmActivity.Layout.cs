@@ -10,32 +10,12 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 客户往来: the names the split files use for the designer's controls and state (FrmActivity.cs), the controls
-    /// that only those names stand for, and the designer code, which was not recovered.
+    /// 客户往来: the controls FrmActivity.cs does not declare, and the designer code, which was not recovered.
     /// </summary>
     public partial class FrmActivity
     {
-        private WinGridViewPager ohtoEumiia { get { return winGridViewPager1; } }
-        private TreeView zKkoZJf1Lg { get { return treeView1; } }
-        private LayoutControl ggxoXiaClf { get { return layoutControl1; } }
-        private ContextMenuStrip l9soDqAVNX { get { return contextMenuStrip1; } }
-        private ComboBoxEdit eu2oCPiXct { get { return txtActivityType; } }
-        private TextEdit zKVocl8SEV { get { return txtTitle; } }
-        private DateEdit qOaoicY9V2 { get { return txtStartDate1; } }
-        private DateEdit vfkoFwlNd3 { get { return txtStartDate2; } }
-        private TextEdit ghboHGLuqp { get { return txtCustomerName; } }
-        private TextEdit a9co5lIeAR { get { return txtNote; } }
-        private SimpleButton k4eV8C49gM { get { return btnAddNew; } }
-        private SimpleButton QLoVr2WMZG { get { return btnImport; } }
-        private SimpleButton CkdVzaLKm5 { get { return btnExport; } }
-        private Dictionary<string, Color> P8hoknG4j8 { get { return m_colorDic; } set { m_colorDic = value; } }
-        private List<Color> U5eom5EfgA { get { return m_usedColorList; } set { m_usedColorList = value; } }
-        private SearchCondition Mv4oOcQg8Z { get { return advanceCondition; } set { advanceCondition = value; } }
-        private string gw5oxHLncQ { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private FrmAdvanceSearch hUCosoKUkZ { get { return dlg; } set { dlg = value; } }
-        private FrmAdvanceSearch M3GV0MULSC { get { return dlg; } set { dlg = value; } }
         /// <summary>模块名称 (the import template and the export file are named after it)</summary>
-        private string Ti4oeP17PX;
+        private string moduleName;
         private SimpleButton btnImport;
         private SimpleButton btnExport;
 

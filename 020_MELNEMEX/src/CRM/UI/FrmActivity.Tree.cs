@@ -18,7 +18,7 @@ namespace MELNEMEX.CRM.UI
 
         private void ToExcelItemClick(object sender, EventArgs e)
         {
-            string saveFilePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", Ti4oeP17PX));
+            string saveFilePath = FileDialogHelper.SaveExcel(string.Format("{0}.xls", moduleName));
             if (string.IsNullOrEmpty(saveFilePath))
             {
                 return;
@@ -74,20 +74,20 @@ namespace MELNEMEX.CRM.UI
         {
             // The search form is built and subscribed only once and then reused, so
             // ConditionChanged never gets a second handler.
-            if (hUCosoKUkZ == null)
+            if (dlg == null)
             {
-                hUCosoKUkZ = new FrmAdvanceSearch();
-                hUCosoKUkZ.FieldTypeTable = BLLFactory<Activity>.Instance.GetFieldTypeList();
-                hUCosoKUkZ.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
-                                hUCosoKUkZ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_frmAdvanceSearch_ConditionChanged);
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = BLLFactory<Activity>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
+                                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(m_frmAdvanceSearch_ConditionChanged);
             }
-            hUCosoKUkZ.Show();
+            dlg.Show();
         }
 
         void m_frmAdvanceSearch_ConditionChanged(SearchCondition e)
         {
             // The new condition is stored before rebinding so BindData uses it.
-            Mv4oOcQg8Z = e;
+            advanceCondition = e;
             LoadData();
         }
 
@@ -97,12 +97,12 @@ namespace MELNEMEX.CRM.UI
             // everything.
             if (e.Node == null || e.Node.Tag == null)
             {
-                gw5oxHLncQ = "";
+                treeConditionSql = "";
                 LoadData();
             }
             else if (e.Node.Parent.Text != "历史调研记录")
             {
-                gw5oxHLncQ = e.Node.Tag.ToString();
+                treeConditionSql = e.Node.Tag.ToString();
                 LoadData();
             }
             else
@@ -119,19 +119,19 @@ namespace MELNEMEX.CRM.UI
 
                 // The "Where" keyword is stripped so this filter has the same bare-fragment shape
                 // as the theme node tags.
-                gw5oxHLncQ = condition.BuildConditionSql().Replace("Where", "");
+                treeConditionSql = condition.BuildConditionSql().Replace("Where", "");
                 LoadData();
             }
         }
 
         private void menuExpandAll_Click(object sender, EventArgs e)
         {
-            zKkoZJf1Lg.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menuCollapseAll_Click(object sender, EventArgs e)
         {
-            zKkoZJf1Lg.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menuRefreshTree_Click(object sender, EventArgs e)
@@ -154,19 +154,19 @@ namespace MELNEMEX.CRM.UI
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
 
             // BeginUpdate and EndUpdate suspend repainting while the nodes are rebuilt.
-            zKkoZJf1Lg.BeginUpdate();
+            treeView1.BeginUpdate();
             // Clearing first lets a refresh rebuild the tree without duplicating nodes.
-            zKkoZJf1Lg.Nodes.Clear();
+            treeView1.Nodes.Clear();
 
             TreeNode tn = new TreeNode("全部", 0, 0);
-            zKkoZJf1Lg.Nodes.Add(tn);
+            treeView1.Nodes.Add(tn);
 
             TreeNode tnWorkType = new TreeNode("调研主题", 2, 2);
-            zKkoZJf1Lg.Nodes.Add(tnWorkType);
+            treeView1.Nodes.Add(tnWorkType);
             InitTreeNode(tnWorkType, 0, "Category");
 
             TreeNode tnYear = new TreeNode("历史调研记录", 8, 8);
-            zKkoZJf1Lg.Nodes.Add(tnYear);
+            treeView1.Nodes.Add(tnYear);
 
             //年
             List<string> YearDateNodeList = BLLFactory<Activity>.Instance.GetYearList();
@@ -177,8 +177,8 @@ namespace MELNEMEX.CRM.UI
                 tnYear.Nodes.Add(yearChildNode);
             }
 
-            zKkoZJf1Lg.ExpandAll();
-            zKkoZJf1Lg.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         /// <summary>

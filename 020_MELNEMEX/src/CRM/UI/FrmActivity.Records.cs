@@ -48,15 +48,15 @@ namespace MELNEMEX.CRM.UI
         {
             // A preset condition object, when not null, takes the place of the search fields; it
             // is only rebuilt from the text boxes when it is null.
-            SearchCondition sc = Mv4oOcQg8Z;
+            SearchCondition sc = advanceCondition;
             if (sc == null)
             {
                 sc = new SearchCondition();
-                sc.Add("Category", eu2oCPiXct.Text.Trim(), SqlOperator.Like);
-                sc.Add("Title", zKVocl8SEV.Text.Trim(), SqlOperator.Like);
-                sc.AddDateCondition("StartTime", qOaoicY9V2, vfkoFwlNd3);
-                sc.Add("Contact", ghboHGLuqp.Text.Trim(), SqlOperator.Like);
-                sc.Add("Note", a9co5lIeAR.Text.Trim(), SqlOperator.Like);
+                sc.Add("Category", txtActivityType.Text.Trim(), SqlOperator.Like);
+                sc.Add("Title", txtTitle.Text.Trim(), SqlOperator.Like);
+                sc.AddDateCondition("StartTime", txtStartDate1, txtStartDate2);
+                sc.Add("Contact", txtCustomerName.Text.Trim(), SqlOperator.Like);
+                sc.Add("Note", txtNote.Text.Trim(), SqlOperator.Like);
             }
 
             // The keyword is removed so the result can be passed on as a bare condition. Replace
@@ -64,8 +64,8 @@ namespace MELNEMEX.CRM.UI
             string condition = sc.BuildConditionSql().Replace("Where", "");
             // A non-empty preset condition string replaces everything built above, including the
             // field filters.
-            if (!string.IsNullOrEmpty(gw5oxHLncQ))
-                condition = gw5oxHLncQ;
+            if (!string.IsNullOrEmpty(treeConditionSql))
+                condition = treeConditionSql;
 
             return condition;
         }
@@ -83,11 +83,11 @@ namespace MELNEMEX.CRM.UI
 
             // Row handles come from the current grid view, so only rows loaded on this page can be
             // selected and deleted.
-            int[] rowSelected = ohtoEumiia.GridView1.GetSelectedRows();
+            int[] rowSelected = winGridViewPager1.GridView1.GetSelectedRows();
             foreach (int rowHandle in rowSelected)
             {
                 // The ID is read as display text, so it is the column's formatted value.
-                string id = ohtoEumiia.GridView1.GetRowCellDisplayText(rowHandle, "ID");
+                string id = winGridViewPager1.GridView1.GetRowCellDisplayText(rowHandle, "ID");
                 BLLFactory<Activity>.Instance.Delete(id);
             }
             // Reload once, after every selected row has been processed, so the grid and pager
@@ -102,13 +102,13 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void LoadData()
         {
-            ohtoEumiia.DisplayColumns = "ID,HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Place,Creator";
-            ohtoEumiia.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
+            winGridViewPager1.DisplayColumns = "ID,HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Place,Creator";
+            winGridViewPager1.ColumnNameAlias = BLLFactory<Activity>.Instance.GetColumnNameAlias();
             string where = GetWhereCondition();
             // Paging uses the grid's own PagerInfo, so the current page and page size carry over
             // between reloads.
-            ohtoEumiia.DataSource = (new SortableBindingList<ActivityInfo>(BLLFactory<Activity>.Instance.FindWithPager(where, ohtoEumiia.PagerInfo)));
-            ohtoEumiia.PrintTitle = "活动登记管理";
+            winGridViewPager1.DataSource = (new SortableBindingList<ActivityInfo>(BLLFactory<Activity>.Instance.FindWithPager(where, winGridViewPager1.PagerInfo)));
+            winGridViewPager1.PrintTitle = "活动登记管理";
         }
 
         #endregion
@@ -118,7 +118,7 @@ namespace MELNEMEX.CRM.UI
             string Condition = GetWhereCondition();
             // Export uses the same condition as the list but FindAll ignores paging, so every
             // matching record is exported.
-            ohtoEumiia.AllToExport = BLLFactory<Activity>.Instance.FindToDataTable(Condition);
+            winGridViewPager1.AllToExport = BLLFactory<Activity>.Instance.FindToDataTable(Condition);
         }
 
         private void FrmActivity_Enter(object sender, EventArgs e)
@@ -130,8 +130,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Both presets are cleared so that the search fields become the only source of the
             // condition.
-            gw5oxHLncQ = "";
-            Mv4oOcQg8Z = null;
+            treeConditionSql = "";
+            advanceCondition = null;
             LoadData();
         }
 
@@ -147,12 +147,12 @@ namespace MELNEMEX.CRM.UI
         {
             // The focused ID is read before the loop, but the loop does not change focus; an empty
             // ID still returns after the list is built.
-            string id = ohtoEumiia.gridView1.GetFocusedRowCellDisplayText("ID");
+            string id = winGridViewPager1.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> idList = new List<string>();
             // IDs are collected in grid order for the rows currently loaded.
-            for (int i = 0; i < ohtoEumiia.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = ohtoEumiia.GridView1.GetRowCellDisplayText(i, "ID");
+                string rowId = winGridViewPager1.GridView1.GetRowCellDisplayText(i, "ID");
                 idList.Add(rowId);
             }
 
@@ -174,7 +174,7 @@ namespace MELNEMEX.CRM.UI
         private void btnImport_Click(object sender, EventArgs e)
         {
             // The template is expected as "<name>.xls" next to the executable.
-            string templateFile = string.Format("{0}.xls", Ti4oeP17PX);
+            string templateFile = string.Format("{0}.xls", moduleName);
             FrmImportExcelData importData = new FrmImportExcelData();
             importData.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
             importData.OnDataSave += new FrmImportExcelData.SaveDataHandler(importData_SaveDataToDB);
