@@ -10,38 +10,16 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 通讯录 (personal address book): the names the split files use for the controls and state declared in
-    /// FrmAddress.cs, the names they call their own methods by, and the designer code, which was not recovered.
+    /// 通讯录 (personal address book): the module name and the button FrmAddress.cs does not declare, the names
+    /// the split files call their own methods by, and the designer code, which was not recovered.
     /// </summary>
     public partial class FrmAddress
     {
-        private WinGridViewPager NoNE53ej4vg { get { return pagerControl; } }
-        private ContextMenuStrip YfTE5aA7GLw { get { return grdContextMenu; } }
-        private LayoutControl ByNE5B6MvOC { get { return layoutControl3; } }
-        private TreeView HrBEPcPOhLl { get { return treeViewLX; } }
-        private SimpleButton qsTE5tuk1Ax { get { return btnCompanyAddEdit; } }
-        private SimpleButton cAiE5YUTE25 { get { return btnImport; } }
-        private SimpleButton SIVE5Qjym3v { get { return btnExport; } }
-        private TextEdit tXNE5y6uwZp { get { return txtCompanyFName; } }
-        private TextEdit EcHE5NZp1Xk { get { return txtCompanyFWebUrl; } }
-        private TextEdit QKVE543My4C { get { return txtCompanyFaddress; } }
-        private TextEdit kW5E5VQSpPT { get { return txtCompanyFTel1; } }
-        private TextEdit vaSE5ldrrFM { get { return txtCompanyFPhone; } }
-        private TextEdit NZjE5d7539b { get { return txtFTel2; } }
-        private TextEdit GZrE5oZY6MW { get { return txtCompanyRemark; } }
-        private SearchCondition tNhEPw7dv98 { get { return advanceCondition; } set { advanceCondition = value; } }
-        private string FlJEPZBcS05 { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private FrmAdvanceSearch Mw2EPWamDuS { get { return dlg; } set { dlg = value; } }
-        private bool WiiEPRHUw5r { get { return isAdvanceSearch; } set { isAdvanceSearch = value; } }
         /// <summary>模块名称 (the export file and the import template are named after it)</summary>
-        private string EQ7EPCBISco = "通讯录";
+        private string moduleName = "通讯录";
         private SimpleButton btnAdvanceSearch;
 
-        private void ROXE5Te52p5() { InitData(); }
-        private void evvE51fkACU(string strGroupName) { InitFrmAdressData(strGroupName); }
-        private string AJsE5fs59rH() { return GetConstraint(); }
         private string GetSelectResultSQL() { return GetConstraint(); }
-        private void RcXE5gQgk9X(object sender, EventArgs e) { btnExport_Click(sender, e); }
         private void LoadPagerView() { InitTree(); }
         private void LoadData() { InitData(); }
         private void btnAddNew_Click(object sender, EventArgs e) { m_btnAdd_Click(sender, e); }

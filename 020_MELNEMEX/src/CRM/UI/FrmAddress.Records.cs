@@ -21,18 +21,18 @@ namespace MELNEMEX.CRM.UI
             SearchCondition sc;
             // A stored condition object replaces all the text-box filters; the search button
             // clears it so typed criteria take effect again.
-            if (tNhEPw7dv98 != null)
-                sc = tNhEPw7dv98;
+            if (advanceCondition != null)
+                sc = advanceCondition;
             else
             {
                 sc = new SearchCondition();
-                sc.AddCondition("OfficeAddress", QKVE543My4C.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Name", tXNE5y6uwZp.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Mobile", vaSE5ldrrFM.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("OfficeTelephone", kW5E5VQSpPT.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Dept", GZrE5oZY6MW.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Company", EcHE5NZp1Xk.Text.Trim(), SqlOperator.Like);
-                sc.AddCondition("Email", NZjE5d7539b.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficeAddress", txtCompanyFaddress.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Name", txtCompanyFName.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Mobile", txtCompanyFPhone.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("OfficeTelephone", txtCompanyFTel1.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Dept", txtCompanyRemark.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Company", txtCompanyFWebUrl.Text.Trim(), SqlOperator.Like);
+                sc.AddCondition("Email", txtFTel2.Text.Trim(), SqlOperator.Like);
             }
             // Both filters are added whether or not a stored condition was used, so every query
             // stays limited to personal entries created by the logged-in user.
@@ -43,37 +43,37 @@ namespace MELNEMEX.CRM.UI
             string result = sc.BuildConditionSql().Replace(" Where ", "");
             // A stored raw condition string wins over everything built above, including the user
             // and type filters, so whoever sets it must include those limits itself.
-            if (!string.IsNullOrEmpty(FlJEPZBcS05))
-                result = FlJEPZBcS05;
+            if (!string.IsNullOrEmpty(treeConditionSql))
+                result = treeConditionSql;
             return result;
         }
 
         void InitData()
         {
-            this.NoNE53ej4vg.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
-            this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+            this.pagerControl.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
+            this.pagerControl.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
             string strCondition = GetConstraint();
-            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindWithPager(strCondition, NoNE53ej4vg.PagerInfo, null);
-            this.NoNE53ej4vg.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
-            this.NoNE53ej4vg.PrintTitle = "Address List";
+            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindWithPager(strCondition, pagerControl.PagerInfo, null);
+            this.pagerControl.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
+            this.pagerControl.PrintTitle = "Address List";
         }
 
         private void InitFrmAdressData(string strGroupName)
         {
-            this.NoNE53ej4vg.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
-            this.NoNE53ej4vg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+            this.pagerControl.DisplayColumns = "Name,Company,OfficeAddress,OfficeTelephone,Email,Mobile,Dept,QQ,Position,Other,CreateTime";
+            this.pagerControl.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
             string strCondition = GetConstraint();
             // The condition computed above is not used here; this list is filtered only by the
             // user name and the group name.
-            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID.ToString(), strGroupName, NoNE53ej4vg.PagerInfo);
-            this.NoNE53ej4vg.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
-            this.NoNE53ej4vg.PrintTitle = "Address List";
+            List<AddressInfo> lstAddressInfo = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID.ToString(), strGroupName, pagerControl.PagerInfo);
+            this.pagerControl.DataSource = new SortableBindingList<AddressInfo>(lstAddressInfo);
+            this.pagerControl.PrintTitle = "Address List";
         }
 
         void m_btnSerach_Click(object sender, EventArgs e)
         {
-            FlJEPZBcS05 = null;
-            tNhEPw7dv98 = null;
+            treeConditionSql = null;
+            advanceCondition = null;
             InitData();
         }
 
@@ -103,7 +103,7 @@ namespace MELNEMEX.CRM.UI
 
         void m_btnImport_Click(object sender, EventArgs e)
         {
-            string templateFile = string.Format("{0}.xls", EQ7EPCBISco);
+            string templateFile = string.Format("{0}.xls", moduleName);
             FrmImportExcelData frmImportExcelData = new FrmImportExcelData();
             frmImportExcelData.SetTemplate(templateFile, System.IO.Path.Combine(Application.StartupPath, templateFile));
             // Runs once for each template row; the returned flag reports whether that row was

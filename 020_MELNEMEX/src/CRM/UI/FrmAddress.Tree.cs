@@ -20,19 +20,19 @@ namespace MELNEMEX.CRM.UI
     {
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string file = FileDialogHelper.SaveExcel(string.Concat("Address", EQ7EPCBISco));
+            string file = FileDialogHelper.SaveExcel(string.Concat("Address", moduleName));
             // An empty path means the save dialog was cancelled, so nothing is queried or written.
             if (string.IsNullOrEmpty(file))
             {
                 return;
             }
 
-            string where = AJsE5fs59rH();
+            string where = GetConstraint();
             List<AddressInfo> list = new List<AddressInfo>();
-            TreeNode selectedNode = this.HrBEPcPOhLl.SelectedNode;
+            TreeNode selectedNode = this.treeViewLX.SelectedNode;
             // The "org" root clears the flag; the "con" node sets it and is looked up with a null
             // group name, as when it is selected.
-            if (!WiiEPRHUw5r || selectedNode == null)
+            if (!isAdvanceSearch || selectedNode == null)
             {
                 // Without a group selection the export uses the same where clause as the list, so
                 // it matches the current search.
@@ -40,7 +40,7 @@ namespace MELNEMEX.CRM.UI
             }
             else
             {
-                string groupName = selectedNode.Name == "con" ? null : this.HrBEPcPOhLl.SelectedNode.Text;
+                string groupName = selectedNode.Name == "con" ? null : this.treeViewLX.SelectedNode.Text;
                 // Groups are looked up by name for the current user, so two groups with the same
                 // name are exported together.
                 list = BLLFactory<Address>.Instance.FindByGroupName(LoginUserInfo.ID.ToString(), groupName, null);
@@ -104,23 +104,23 @@ namespace MELNEMEX.CRM.UI
         {
             // The search form is built once and kept, so the handler is attached only once and
             // earlier conditions stay filled in between openings.
-            if (this.Mw2EPWamDuS == null)
+            if (this.dlg == null)
             {
-                this.Mw2EPWamDuS = new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch();
-                this.Mw2EPWamDuS.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
-                this.Mw2EPWamDuS.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
-                this.Mw2EPWamDuS.Text = "高级查询";
-                this.Mw2EPWamDuS.ConditionChanged += new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch.ConditionChangedEventHandler(this.frmAdvanceSearch_ConditionChanged);
+                this.dlg = new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch();
+                this.dlg.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
+                this.dlg.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+                this.dlg.Text = "高级查询";
+                this.dlg.ConditionChanged += new MELNEMEX.Framework.BaseUI.FrmAdvanceSearch.ConditionChangedEventHandler(this.frmAdvanceSearch_ConditionChanged);
             }
 
-            this.Mw2EPWamDuS.Show();
+            this.dlg.Show();
         }
 
         private void frmAdvanceSearch_ConditionChanged(SearchCondition condition)
         {
             // The condition is stored before the refresh so the reload reads the new filter.
-            this.tNhEPw7dv98 = condition;
-            this.ROXE5Te52p5();
+            this.advanceCondition = condition;
+            this.InitData();
         }
 
         private void InitTree()
@@ -129,17 +129,17 @@ namespace MELNEMEX.CRM.UI
             // below.
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
             // Repainting is suspended until EndUpdate so the rebuild doesn't flicker node by node.
-            this.HrBEPcPOhLl.BeginUpdate();
+            this.treeViewLX.BeginUpdate();
             // Clearing first keeps a refresh from adding the roots a second time.
-            this.HrBEPcPOhLl.Nodes.Clear();
+            this.treeViewLX.Nodes.Clear();
             TreeNode rootNode = new TreeNode("个人联系人数据", 0, 0) { Name = "org" };
-            this.HrBEPcPOhLl.Nodes.Add(rootNode);
-            this.HrBEPcPOhLl.Nodes.Add(new TreeNode("企业基础数据", 2, 2) { Name = "con" });
+            this.treeViewLX.Nodes.Add(rootNode);
+            this.treeViewLX.Nodes.Add(new TreeNode("企业基础数据", 2, 2) { Name = "con" });
             List<AddressGroupNodeInfo> list = BLLFactory<AddressGroup>.Instance.GetTree(AddressType.个人.ToString(), LoginUserInfo.ID.ToString());
             // Every group node at any depth gets image index 1.
             AddTree(list, rootNode, 1);
-            this.HrBEPcPOhLl.ExpandAll();
-            this.HrBEPcPOhLl.EndUpdate();
+            this.treeViewLX.ExpandAll();
+            this.treeViewLX.EndUpdate();
         }
 
         private void AddTree(List<AddressGroupNodeInfo> nodeList, TreeNode parentNode, int imageIndex)
@@ -165,19 +165,19 @@ namespace MELNEMEX.CRM.UI
             // The two root nodes are told apart by their names ("org", "con"); group nodes have none.
             if (e.Node.Name == "org")
             {
-                WiiEPRHUw5r = false;
-                FlJEPZBcS05 = "";
-                ROXE5Te52p5();
+                isAdvanceSearch = false;
+                treeConditionSql = "";
+                InitData();
             }
             else if (e.Node.Name == "con")
             {
-                WiiEPRHUw5r = true;
-                evvE51fkACU(null);
+                isAdvanceSearch = true;
+                InitFrmAdressData(null);
             }
             else
             {
-                WiiEPRHUw5r = true;
-                evvE51fkACU(e.Node.Text);
+                isAdvanceSearch = true;
+                InitFrmAdressData(e.Node.Text);
             }
         }
 
@@ -188,7 +188,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void menuExpandAll_Click(object sender, EventArgs e)
         {
-            this.HrBEPcPOhLl.ExpandAll();
+            this.treeViewLX.ExpandAll();
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace MELNEMEX.CRM.UI
         /// <param name="e"></param>
         private void menuCollapseAll_Click(object sender, EventArgs e)
         {
-            this.HrBEPcPOhLl.CollapseAll();
+            this.treeViewLX.CollapseAll();
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace MELNEMEX.CRM.UI
         private void menuExport_Click(object sender, EventArgs e)
         {
             // The export handler ignores its arguments, so nulls are passed.
-            RcXE5gQgk9X(null, null);
+            btnExport_Click(null, null);
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace MELNEMEX.CRM.UI
             // Groups may have been renamed or deleted, so the tree is rebuilt and the list
             // reloaded; the previous tree selection is lost.
             InitTree();
-            ROXE5Te52p5();
+            InitData();
         }
     }
 }

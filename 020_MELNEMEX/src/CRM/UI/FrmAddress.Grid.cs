@@ -23,42 +23,42 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             InitDictItem();
 
-            this.NoNE53ej4vg.OnPageChanged += new EventHandler(this.gridViewPager1_OnPageChanged);
-            this.NoNE53ej4vg.OnStartExport += new EventHandler(this.gridViewPager1_OnExprotAllClick);
+            this.pagerControl.OnPageChanged += new EventHandler(this.gridViewPager1_OnPageChanged);
+            this.pagerControl.OnStartExport += new EventHandler(this.gridViewPager1_OnExprotAllClick);
             // Edit and view both open the edit form, so either right enables the edit action; add
             // and delete are only wired when their rights are present.
             if (HasFunction("ADDRESS_EDIT") || HasFunction("ADDRESS_VIEW"))
             {
-                this.NoNE53ej4vg.OnEditSelected += new EventHandler(this.gridViewPager1_OnEditSelected);
+                this.pagerControl.OnEditSelected += new EventHandler(this.gridViewPager1_OnEditSelected);
             }
             if (HasFunction("ADDRESS_ADD"))
             {
-                this.NoNE53ej4vg.OnAddNew += new EventHandler(this.gridViewPager1_OnAddNew);
+                this.pagerControl.OnAddNew += new EventHandler(this.gridViewPager1_OnAddNew);
             }
             if (HasFunction("ADDRESS_DELETE"))
             {
-                this.NoNE53ej4vg.OnDeleteSelected += new EventHandler(this.gridViewPager1_OnDeleteSelected);
+                this.pagerControl.OnDeleteSelected += new EventHandler(this.gridViewPager1_OnDeleteSelected);
             }
-            this.NoNE53ej4vg.OnRefresh += new EventHandler(this.gridViewPager1_OnRefresh);
-            this.NoNE53ej4vg.AppendedMenu = this.YfTE5aA7GLw;
-            this.NoNE53ej4vg.ShowLineNumber = true;
-            this.NoNE53ej4vg.BestFitColumnWith = false;
-            this.NoNE53ej4vg.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
-            this.NoNE53ej4vg.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
-            this.NoNE53ej4vg.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView1_RowCellStyle);
+            this.pagerControl.OnRefresh += new EventHandler(this.gridViewPager1_OnRefresh);
+            this.pagerControl.AppendedMenu = this.grdContextMenu;
+            this.pagerControl.ShowLineNumber = true;
+            this.pagerControl.BestFitColumnWith = false;
+            this.pagerControl.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
+            this.pagerControl.gridView1.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            this.pagerControl.gridView1.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.gridView1_RowCellStyle);
 
             // Enter handling is attached to every control in the search panel, so a key press in
             // any of them is seen.
-            foreach (Control control in this.ByNE5B6MvOC.Controls)
+            foreach (Control control in this.layoutControl3.Controls)
             {
                 control.KeyUp += new KeyEventHandler(this.SearchControl_KeyUp);
             }
 
-            this.qsTE5tuk1Ax.Enabled = HasFunction("ADDRESS_ADD");
-            this.cAiE5YUTE25.Enabled = HasFunction("ADDRESS_IMPORT");
+            this.btnCompanyAddEdit.Enabled = HasFunction("ADDRESS_ADD");
+            this.btnImport.Enabled = HasFunction("ADDRESS_IMPORT");
             bool canExport = HasFunction("ADDRESS_EXPORT");
-            this.SIVE5Qjym3v.Enabled = canExport;
-            this.NoNE53ej4vg.ShowExportButton = canExport;
+            this.btnExport.Enabled = canExport;
+            this.pagerControl.ShowExportButton = canExport;
         }
         #endregion
 
@@ -103,9 +103,9 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are only reset when there are columns and at least one row, so an empty
             // result keeps the current widths.
-            if (this.NoNE53ej4vg.gridView1.Columns.Count > 0 && this.NoNE53ej4vg.gridView1.RowCount > 0)
+            if (this.pagerControl.gridView1.Columns.Count > 0 && this.pagerControl.gridView1.RowCount > 0)
             {
-                foreach (GridColumn column in this.NoNE53ej4vg.gridView1.Columns)
+                foreach (GridColumn column in this.pagerControl.gridView1.Columns)
                 {
                     // Every column gets 100 first, then the wider text fields get 200, so fields
                     // not named below stay at 100.
@@ -121,7 +121,7 @@ namespace MELNEMEX.CRM.UI
         private void SetGridColumWidth(string fieldName, int width)
         {
             // A field that is not in the grid gives no column, and it is skipped.
-            GridColumn column = this.NoNE53ej4vg.gridView1.Columns[fieldName];
+            GridColumn column = this.pagerControl.gridView1.Columns[fieldName];
             if (column != null)
             {
                 column.Width = width;
@@ -153,10 +153,10 @@ namespace MELNEMEX.CRM.UI
 
             // Each selected row is deleted one by one by the ID shown in its cell, and the grid is
             // reloaded once after all deletes.
-            int[] rowSelected = this.NoNE53ej4vg.GridView1.GetSelectedRows();
+            int[] rowSelected = this.pagerControl.GridView1.GetSelectedRows();
             foreach (int iRow in rowSelected)
             {
-                string strID = this.NoNE53ej4vg.GridView1.GetRowCellDisplayText(iRow, "ID");
+                string strID = this.pagerControl.GridView1.GetRowCellDisplayText(iRow, "ID");
                 BLLFactory<Address>.Instance.Delete(strID);
             }
             LoadData();
@@ -164,13 +164,13 @@ namespace MELNEMEX.CRM.UI
 
         private void gridViewPager1_OnEditSelected(object sender, EventArgs e)
         {
-            string strID = this.NoNE53ej4vg.gridView1.GetFocusedRowCellDisplayText("ID");
+            string strID = this.pagerControl.gridView1.GetFocusedRowCellDisplayText("ID");
             // The IDs of all rows on the current page are passed on, so the edit form can move
             // between records.
             System.Collections.Generic.List<string> idlist = new System.Collections.Generic.List<string>();
-            for (int irow = 0; irow < this.NoNE53ej4vg.gridView1.RowCount; irow++)
+            for (int irow = 0; irow < this.pagerControl.gridView1.RowCount; irow++)
             {
-                string rowID = this.NoNE53ej4vg.GridView1.GetRowCellDisplayText(irow, "ID");
+                string rowID = this.pagerControl.GridView1.GetRowCellDisplayText(irow, "ID");
                 idlist.Add(rowID);
             }
             // The list is built first, but nothing opens when the focused row has no ID.
@@ -206,7 +206,7 @@ namespace MELNEMEX.CRM.UI
             string sql = GetSelectResultSQL();
             // Export all runs the current search query and exports the whole list, not only the
             // page shown.
-            this.NoNE53ej4vg.AllToExport = MELNEMEX.Framework.ControlUtil.BLLFactory<Address>.Instance.GetList(sql);
+            this.pagerControl.AllToExport = MELNEMEX.Framework.ControlUtil.BLLFactory<Address>.Instance.GetList(sql);
         }
 
         private void gridViewPager1_OnPageChanged(object sender, EventArgs e)
