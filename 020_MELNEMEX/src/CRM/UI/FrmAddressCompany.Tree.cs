@@ -31,7 +31,7 @@ namespace MELNEMEX.CRM.UI
         private void ExportToolButton_Click(object e, EventArgs o)
         {
             //选取保存路径
-            string fileName = FileDialogHelper.SaveExcel(string.Format(Resources.ExportFileName, kDdnhcWHkL));
+            string fileName = FileDialogHelper.SaveExcel(string.Format(Resources.ExportFileName, moduleName));
             // An empty name means the user cancelled the save dialog.
             if (string.IsNullOrEmpty(fileName))
             {
@@ -43,18 +43,18 @@ namespace MELNEMEX.CRM.UI
             List<AddressInfo> currentAddresses = new List<AddressInfo>();//右方数据筛选用
             TreeNode tn;//左方树的选中节点
 
-            tn = (TreeNode)this.qN6nOuj1mF.SelectedNode;//左方树的选中节点
+            tn = (TreeNode)this.treeView1.SelectedNode;//左方树的选中节点
             // When the group filter flag is off or nothing is selected, the export uses the full
             // search condition including advanced search; otherwise it exports only the selected
             // group's contacts.
-            if (!UmsnIVyA7E || tn == null || tn.Text == Resources.AllContacts)
+            if (!groupSelected || tn == null || tn.Text == Resources.AllContacts)
             {
                 currentAddresses = BLLFactory<Address>.Instance.Find(condition);//获得全部检索的联系人(带高级查询)
             }
             else
             {
                 // The "Our company" node is looked up with a null group name, as when it is selected.
-                string groupName = tn.Text == Resources.OurCompany ? null : this.qN6nOuj1mF.SelectedNode.Text;
+                string groupName = tn.Text == Resources.OurCompany ? null : this.treeView1.SelectedNode.Text;
                 // The group lookup ignores the advanced search condition built above and is scoped
                 // to the logged-in user's ID.
                 currentAddresses = BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID.ToString(), groupName, null);//按分组获得联系人
@@ -147,16 +147,16 @@ namespace MELNEMEX.CRM.UI
         {
             // The search dialog is built once and reused, so its column data and event
             // subscription are set up only on first open and it keeps its state between openings.
-            if (this.c1tnSI2Y8H == null)
+            if (this.dlg == null)
             {
-                this.c1tnSI2Y8H = new FrmAdvanceSearch();
-                this.c1tnSI2Y8H.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
-                this.c1tnSI2Y8H.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.GetColumnNameAlias();
-                this.c1tnSI2Y8H.Text = "高级查询";
-                this.c1tnSI2Y8H.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearchControl_ConditionChanged);
+                this.dlg = new FrmAdvanceSearch();
+                this.dlg.FieldTypeTable = BLLFactory<Address>.Instance.GetFieldTypeList();
+                this.dlg.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.GetColumnNameAlias();
+                this.dlg.Text = "高级查询";
+                this.dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearchControl_ConditionChanged);
             }
 
-            this.c1tnSI2Y8H.ShowDialog();
+            this.dlg.ShowDialog();
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Stores the new condition before rebinding, since the bind reads it when building the
             // query.
-            ylmn2bdR98 = e;
+            advanceCondition = e;
             BindData();
         }
 
@@ -181,20 +181,20 @@ namespace MELNEMEX.CRM.UI
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
             // BeginUpdate and EndUpdate wrap the rebuild so the tree does not repaint for each
             // added node.
-            this.qN6nOuj1mF.BeginUpdate();
-            this.qN6nOuj1mF.Nodes.Clear();
+            this.treeView1.BeginUpdate();
+            this.treeView1.Nodes.Clear();
 
             TreeNode rootNode = new TreeNode(Resources.AllContacts, 0, 0);
-            this.qN6nOuj1mF.Nodes.Add(rootNode);
-            this.qN6nOuj1mF.Nodes.Add(new TreeNode(Resources.OurCompany, 2, 2));
+            this.treeView1.Nodes.Add(rootNode);
+            this.treeView1.Nodes.Add(new TreeNode(Resources.OurCompany, 2, 2));
 
             List<AddressGroupNodeInfo> groupList = BLLFactory<AddressGroup>.Instance.GetTree(AddressType.公共.ToString(), null);
             // Public groups hang under the "All contacts" root; "Our company" stays a leaf with
             // its own icon.
             AddTree(groupList, rootNode, 1);
 
-            this.qN6nOuj1mF.ExpandAll();
-            this.qN6nOuj1mF.EndUpdate();
+            this.treeView1.ExpandAll();
+            this.treeView1.EndUpdate();
         }
 
         /// <summary>
@@ -229,18 +229,18 @@ namespace MELNEMEX.CRM.UI
             {
                 // Selecting "All contacts" clears the filter text but leaves the group flag as it
                 // was.
-                this.xoSn9WQB8x = "";
+                this.treeConditionSql = "";
                 BindData();
             }
             else if (o.Node.Text == Resources.OurCompany)
             {
-                this.UmsnIVyA7E = true;
+                this.groupSelected = true;
                 // A null group name is passed to stand for the "Our company" node.
                 SearchByGroupName(null);
             }
             else//具体分组节点
             {
-                this.UmsnIVyA7E = true;
+                this.groupSelected = true;
                 SearchByGroupName(o.Node.Text);
             }
         }
@@ -250,7 +250,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void menuExpandAll_Click(object e, EventArgs o)
         {
-            this.qN6nOuj1mF.ExpandAll();
+            this.treeView1.ExpandAll();
         }
 
         /// <summary>
@@ -258,7 +258,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void menuCollapseAll_Click(object e, EventArgs o)
         {
-            this.qN6nOuj1mF.CollapseAll();
+            this.treeView1.CollapseAll();
         }
 
         /// <summary>

@@ -24,47 +24,47 @@ namespace MELNEMEX.CRM.UI
             InitDictItem();
 
             #region 获取数据列表
-            this.CDynP8Jcx4.OnPageChanged += new EventHandler(PagerPager_DataBindEvent);
-            this.CDynP8Jcx4.OnStartExport += new EventHandler(PagerPager_ExportClick);
+            this.winGridViewPager1.OnPageChanged += new EventHandler(PagerPager_DataBindEvent);
+            this.winGridViewPager1.OnStartExport += new EventHandler(PagerPager_ExportClick);
             // Either the general edit right or the narrower latest-edit right enables editing from
             // the grid.
             if (this.FindPermission("Button_Edit") || this.FindPermission("Edit-UpdateLatestEditAndContactPersons"))
             {
-                this.CDynP8Jcx4.OnEditSelected += new EventHandler(EditClick);
+                this.winGridViewPager1.OnEditSelected += new EventHandler(EditClick);
             }
             if (this.FindPermission("Button_Add"))
             {
-                this.CDynP8Jcx4.OnAddNew += new EventHandler(PagerPager_AddNew);
+                this.winGridViewPager1.OnAddNew += new EventHandler(PagerPager_AddNew);
             }
             if (this.FindPermission("Button_Delete"))
             {
-                this.CDynP8Jcx4.OnDeleteSelected += new EventHandler(PagerPager_DeleteSelected);
+                this.winGridViewPager1.OnDeleteSelected += new EventHandler(PagerPager_DeleteSelected);
             }
-            this.CDynP8Jcx4.OnRefresh += new EventHandler(btnOk_Click);
-            this.CDynP8Jcx4.AppendedMenu = this.QEHn5tGf74;
-            this.CDynP8Jcx4.ShowLineNumber = true;
-            this.CDynP8Jcx4.BestFitColumnWith = false;
-            this.CDynP8Jcx4.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            this.CDynP8Jcx4.gridView1.CustomColumnDisplayText +=
+            this.winGridViewPager1.OnRefresh += new EventHandler(btnOk_Click);
+            this.winGridViewPager1.AppendedMenu = this.contextMenuStrip1;
+            this.winGridViewPager1.ShowLineNumber = true;
+            this.winGridViewPager1.BestFitColumnWith = false;
+            this.winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.winGridViewPager1.gridView1.CustomColumnDisplayText +=
                new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            this.CDynP8Jcx4.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
+            this.winGridViewPager1.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
             #endregion
 
             // Every control in this panel shares one key handler, so controls added to the panel
             // after construction get none.
-            foreach(System.Windows.Forms.Control c in this.NdNnAPnXgP.Controls)
+            foreach(System.Windows.Forms.Control c in this.layoutControl1.Controls)
             {                
                 c.KeyDown += new KeyEventHandler(Control_KeyDown);
             }
 
             #region 工具栏添加按钮
-            this.V6dniQix79.Visible = this.FindPermission("Button_Add");
-            this.ORGnFybLdl.Visible = this.FindPermission("Button_Delete");
+            this.btnAdd.Visible = this.FindPermission("Button_Add");
+            this.btnDelete.Visible = this.FindPermission("Button_Delete");
             // The query right also governs export, so a user who cannot query cannot export
             // either.
             bool btnQuery = FindPermission("Button_Query");
-            this.yJvnHncvUV.Visible = btnQuery;
-            this.CDynP8Jcx4.ShowExportButton = btnQuery;
+            this.btnExport.Visible = btnQuery;
+            this.winGridViewPager1.ShowExportButton = btnQuery;
             #endregion
         }
         void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -107,9 +107,9 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are set only when columns and rows both exist, so an empty result leaves the
             // previous widths in place.
-            if (this.CDynP8Jcx4.gridView1.Columns.Count > 0 && this.CDynP8Jcx4.gridView1.RowCount > 0)
+            if (this.winGridViewPager1.gridView1.Columns.Count > 0 && this.winGridViewPager1.gridView1.RowCount > 0)
             {
-                foreach (GridColumn column in this.CDynP8Jcx4.gridView1.Columns)
+                foreach (GridColumn column in this.winGridViewPager1.gridView1.Columns)
                 {
                     // Every column starts at 150, then the text-heavy columns are widened to 200;
                     // a missing field name is skipped.
@@ -123,7 +123,7 @@ namespace MELNEMEX.CRM.UI
         }
         private void SetGridColumWidth(string columnName, int width)
         {
-            GridColumn column = this.CDynP8Jcx4.gridView1.Columns.ColumnByFieldName(columnName);
+            GridColumn column = this.winGridViewPager1.gridView1.Columns.ColumnByFieldName(columnName);
             if (column != null)
             {
                 column.Width = width;
@@ -160,7 +160,7 @@ namespace MELNEMEX.CRM.UI
             // record rather than just the visible page.
             whereString = this.GetConditionSql();
             //获取数据源
-            this.CDynP8Jcx4.AllToExport = BLLFactory<Address>.Instance.GetDataList(whereString, null);
+            this.winGridViewPager1.AllToExport = BLLFactory<Address>.Instance.GetDataList(whereString, null);
         }
         #endregion
         private void PagerPager_AddNew(object sender, EventArgs e)
@@ -176,25 +176,25 @@ namespace MELNEMEX.CRM.UI
 
             // Rows are deleted one by one with no transaction; if one delete fails, the earlier
             // ones have already taken effect.
-            int[] rowSelected = this.CDynP8Jcx4.GridView1.GetSelectedRows();
+            int[] rowSelected = this.winGridViewPager1.GridView1.GetSelectedRows();
             foreach (int iRow in rowSelected)
             {
                 // The ID column is cast straight to string, so this relies on the grid holding ID
                 // as text.
-                string id = (string)this.CDynP8Jcx4.GridView1.GetRowCellValue(iRow, "ID");
+                string id = (string)this.winGridViewPager1.GridView1.GetRowCellValue(iRow, "ID");
                 BLLFactory<Address>.Instance.Delete(id, null);
             }
             pagerControl1_PagerPager_DataBinding();
         }
         private void EditClick(object sender, EventArgs e)
         {
-            string ID = (string)this.CDynP8Jcx4.gridView1.GetFocusedRowCellValue("ID");
+            string ID = (string)this.winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             // All IDs on the current page are collected, in grid order, so the edit dialog can
             // step through every listed contact.
             List<string> idlist = new List<string>();
-            for (int i = 0; i < this.CDynP8Jcx4.gridView1.RowCount; i++)
+            for (int i = 0; i < this.winGridViewPager1.gridView1.RowCount; i++)
             {
-                string id = (string)this.CDynP8Jcx4.GridView1.GetRowCellValue(i, "ID");
+                string id = (string)this.winGridViewPager1.GridView1.GetRowCellValue(i, "ID");
                 idlist.Add(id);
             }
             // This check comes after the list is built, so with no focused row nothing opens.

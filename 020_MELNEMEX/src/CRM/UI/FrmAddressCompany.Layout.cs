@@ -14,8 +14,8 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 公司通讯录 (the public address book): the controls and state FrmAddressCompany.2.cs/.4.cs use under
-    /// their scrambled names, the list binding and search they call, their captions, and the designer code,
+    /// 公司通讯录 (the public address book): the controls and state the list and tree pieces use, the list
+    /// binding and search they call, their captions, and the designer code,
     /// none of which was recovered (FrmAddressCompany.cs declares the controls but its InitializeComponent3 is in
     /// no file; .2.Designer.cs and .5.cs are another product's company screen).
     /// </summary>
@@ -40,22 +40,15 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton btnExport;
         private WinGridViewPager winGridViewPager1;
 
-        private WinGridViewPager CDynP8Jcx4 { get { return winGridViewPager1; } }
-        private ContextMenuStrip QEHn5tGf74 { get { return contextMenuStrip1; } }
-        private LayoutControl NdNnAPnXgP { get { return layoutControl1; } }
-        private TreeView qN6nOuj1mF { get { return treeView1; } }
-        private SimpleButton V6dniQix79 { get { return btnAdd; } }
-        private SimpleButton ORGnFybLdl { get { return btnDelete; } }
-        private SimpleButton yJvnHncvUV { get { return btnExport; } }
         /// <summary>模块名称 (the export file is named after it)</summary>
-        private string kDdnhcWHkL = "公司通讯录";
+        private string moduleName = "公司通讯录";
         /// <summary>True once a group node was chosen: the list and the export then follow the group.</summary>
-        private bool UmsnIVyA7E;
+        private bool groupSelected;
         /// <summary>A ready condition that replaces the search fields' one (empty: none).</summary>
-        private string xoSn9WQB8x;
+        private string treeConditionSql;
         /// <summary>The advanced search's condition (null: the search fields').</summary>
-        private SearchCondition ylmn2bdR98;
-        private FrmAdvanceSearch c1tnSI2Y8H;
+        private SearchCondition advanceCondition;
+        private FrmAdvanceSearch dlg;
 
         /// <summary>The captions of the tree's fixed nodes, the export's columns and its messages.</summary>
         private static class Resources
@@ -113,7 +106,7 @@ namespace MELNEMEX.CRM.UI
         /// <summary>The public entries matching the search fields, the advanced search or the ready condition.</summary>
         private string CombinCondition()
         {
-            SearchCondition condition = ylmn2bdR98;
+            SearchCondition condition = advanceCondition;
             if (condition == null)
             {
                 condition = new SearchCondition();
@@ -124,8 +117,8 @@ namespace MELNEMEX.CRM.UI
             }
             condition.AddCondition("AddressType", AddressType.公共.ToString(), SqlOperator.Equal);
             string where = condition.BuildConditionSql().Replace(" Where ", "");
-            if (!string.IsNullOrEmpty(xoSn9WQB8x))
-                where = xoSn9WQB8x;
+            if (!string.IsNullOrEmpty(treeConditionSql))
+                where = treeConditionSql;
             return where;
         }
 
@@ -137,15 +130,15 @@ namespace MELNEMEX.CRM.UI
         /// <summary>One page of the entries the search finds.</summary>
         private void BindData()
         {
-            ShowList(BLLFactory<Address>.Instance.FindWithPager(CombinCondition(), this.CDynP8Jcx4.PagerInfo));
+            ShowList(BLLFactory<Address>.Instance.FindWithPager(CombinCondition(), this.winGridViewPager1.PagerInfo));
         }
 
         private void ShowList(List<AddressInfo> list)
         {
-            this.CDynP8Jcx4.DisplayColumns = "Name,Sex,Company,Dept,Position,Mobile,OfficeTelephone,Email,OfficeAddress,Note,Creator,CreateTime";
-            this.CDynP8Jcx4.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
-            this.CDynP8Jcx4.DataSource = new SortableBindingList<AddressInfo>(list);
-            this.CDynP8Jcx4.PrintTitle = kDdnhcWHkL;
+            this.winGridViewPager1.DisplayColumns = "Name,Sex,Company,Dept,Position,Mobile,OfficeTelephone,Email,OfficeAddress,Note,Creator,CreateTime";
+            this.winGridViewPager1.ColumnNameAlias = BLLFactory<Address>.Instance.GetColumnNameAlias();
+            this.winGridViewPager1.DataSource = new SortableBindingList<AddressInfo>(list);
+            this.winGridViewPager1.PrintTitle = moduleName;
         }
 
         private void pagerControl1_PagerPager_DataBinding()
@@ -156,13 +149,13 @@ namespace MELNEMEX.CRM.UI
         /// <summary>The entries of one group (null: every entry the user keeps).</summary>
         private void SearchByGroupName(string name)
         {
-            ShowList(BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID, name, this.CDynP8Jcx4.PagerInfo));
+            ShowList(BLLFactory<Address>.Instance.FindByGroupName(this.LoginUserInfo.ID, name, this.winGridViewPager1.PagerInfo));
         }
 
         private void SearchToolButton_Click(object sender, EventArgs e)
         {
-            xoSn9WQB8x = null;
-            ylmn2bdR98 = null;
+            treeConditionSql = null;
+            advanceCondition = null;
             BindData();
         }
 
