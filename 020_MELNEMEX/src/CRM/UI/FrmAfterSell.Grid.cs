@@ -24,50 +24,50 @@ namespace MELNEMEX.CRM.UI
         {
             // The colour map and palette are created before InitializeForm, which fills the map
             // from them.
-            this.cvkaTOgD5i = new Dictionary<string, Color>();
-            this.NgFa1BJSDY = new List<Color> { Color.Aqua, Color.Beige, Color.Aquamarine, Color.BlanchedAlmond, Color.BlueViolet, Color.Bisque, Color.Black, Color.Brown, Color.BurlyWood, Color.CadetBlue, Color.Chartreuse };
-            this.Gicag5lIjj = "DEFAULT_KEY";
-            this.foTakmwLy3 = "";
+            this.colorCache = new Dictionary<string, Color>();
+            this.colorList = new List<Color> { Color.Aqua, Color.Beige, Color.Aquamarine, Color.BlanchedAlmond, Color.BlueViolet, Color.Bisque, Color.Black, Color.Brown, Color.BurlyWood, Color.CadetBlue, Color.Chartreuse };
+            this.moduleName = "DEFAULT_KEY";
+            this.treeConditionSql = "";
             this.InitializeComponent();
             // Must follow InitializeComponent, because it binds dictionary items to controls that
             // the designer code creates.
             this.InitializeForm();
-            this.q5JQoq34qD.OnPageChanged += new EventHandler(this.winGridViewPager1_OnPageChanged);
-            this.q5JQoq34qD.OnStartExport += new EventHandler(this.btnQuery_Click);
+            this.winGridViewPager1.OnPageChanged += new EventHandler(this.winGridViewPager1_OnPageChanged);
+            this.winGridViewPager1.OnStartExport += new EventHandler(this.btnQuery_Click);
             // Edit, add and delete handlers are attached only with the matching permission, so
             // without it the pager action does nothing.
             if (base.HasFunction("EDIT_FUNCTION_ID_1") || base.HasFunction("EDIT_FUNCTION_ID_2"))
             {
-                this.q5JQoq34qD.OnEditSelected += new EventHandler(this.btnEdit_Click);
+                this.winGridViewPager1.OnEditSelected += new EventHandler(this.btnEdit_Click);
             }
             if (base.HasFunction("ADD_FUNCTION_ID"))
             {
-                this.q5JQoq34qD.OnAddNew += new EventHandler(this.winGridViewPager1_OnAddNew);
+                this.winGridViewPager1.OnAddNew += new EventHandler(this.winGridViewPager1_OnAddNew);
             }
             if (base.HasFunction("DELETE_FUNCTION_ID"))
             {
-                this.q5JQoq34qD.OnDeleteSelected += new EventHandler(this.btnDel_Click);
+                this.winGridViewPager1.OnDeleteSelected += new EventHandler(this.btnDel_Click);
             }
-            this.q5JQoq34qD.OnRefresh += new EventHandler(this.gridViewPager_OnRefresh);
-            this.q5JQoq34qD.ContextMenuStrip = this.L0mQVw4nHG;
-            this.q5JQoq34qD.ShowLineNumber = true;
-            this.q5JQoq34qD.BestFitColumnWith = false;
-            this.q5JQoq34qD.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
-            this.q5JQoq34qD.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
-            this.q5JQoq34qD.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
+            this.winGridViewPager1.OnRefresh += new EventHandler(this.gridViewPager_OnRefresh);
+            this.winGridViewPager1.ContextMenuStrip = this.contextMenuStrip1;
+            this.winGridViewPager1.ShowLineNumber = true;
+            this.winGridViewPager1.BestFitColumnWith = false;
+            this.winGridViewPager1.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
+            this.winGridViewPager1.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            this.winGridViewPager1.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
             // Every control in the search panel gets the same key-up handler, so controls added to
             // that panel later are covered too.
-            foreach (Control control in this.N25QN8Yy6A.Controls)
+            foreach (Control control in this.layoutControl1.Controls)
             {
                 control.KeyUp += new KeyEventHandler(this.txt_KeyUp);
             }
-            this.f6AQ4gL4yI.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_1");
-            this.AvnQyEpqeF.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_2");
+            this.btnAddNew.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_1");
+            this.btnImport.Enabled = base.HasFunction("BUTTON_FUNCTION_ID_2");
             // One export permission controls both the menu item and the pager's export button, so
             // the two stay in step.
             bool flag = base.HasFunction("EXPORT_FUNCTION_ID");
-            this.HcUQl6Y6fI.Enabled = flag;
-            this.q5JQoq34qD.ShowExportButton = flag;
+            this.btnExport.Enabled = flag;
+            this.winGridViewPager1.ShowExportButton = flag;
         }
 
         private void gridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
@@ -115,11 +115,11 @@ namespace MELNEMEX.CRM.UI
             {
                 return;
             }
-            str = this.q5JQoq34qD.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
+            str = this.winGridViewPager1.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
             Color color = Color.White;
-            if (this.cvkaTOgD5i.ContainsKey(str))
+            if (this.colorCache.ContainsKey(str))
             {
-                color = this.cvkaTOgD5i[str];
+                color = this.colorCache[str];
             }
             // White means the value has no entry in the map, so the cell keeps its default look.
             if (color != Color.White)
@@ -134,9 +134,9 @@ namespace MELNEMEX.CRM.UI
             // The width reset runs only when the new data has rows. Setting every column to 100
             // first keeps earlier widths from carrying over, and the four named captions are then
             // widened to 200.
-            if ((this.q5JQoq34qD.gridView1.Columns.Count > 0) && (this.q5JQoq34qD.gridView1.RowCount > 0))
+            if ((this.winGridViewPager1.gridView1.Columns.Count > 0) && (this.winGridViewPager1.gridView1.RowCount > 0))
             {
-                foreach (GridColumn column in this.q5JQoq34qD.gridView1.Columns)
+                foreach (GridColumn column in this.winGridViewPager1.gridView1.Columns)
                 {
                     column.Width = 100;
                 }
@@ -149,26 +149,26 @@ namespace MELNEMEX.CRM.UI
 
         private void InitializeForm()
         {
-            this.aVja5avqU1.BindDictItems("FIfRead");
-            this.oAxaH0FB1v.BindDictItems("Flag");
+            this.txtStatus.BindDictItems("FIfRead");
+            this.txtServiceType.BindDictItems("Flag");
             Dictionary<string, string> dictDictByDictType = BLLFactory<DictData>.Instance.GetDictByDictType("IfRead");
             int num = 0;
             // Each distinct IfRead text gets the next palette colour, and repeated texts keep
             // their first colour.
             foreach (string str in dictDictByDictType.Keys)
             {
-                if (this.cvkaTOgD5i.ContainsKey(dictDictByDictType[str]))
+                if (this.colorCache.ContainsKey(dictDictByDictType[str]))
                 {
                     continue;
                 }
                 // The counter goes up before it is used, so palette entry 0 (Aqua) is never
                 // assigned. With three texts they get Beige, Aquamarine and BlanchedAlmond. After
                 // ten distinct texts the palette runs out, and later texts get no colour.
-                if (++num >= this.NgFa1BJSDY.Count)
+                if (++num >= this.colorList.Count)
                 {
                     continue;
                 }
-                this.cvkaTOgD5i.Add(dictDictByDictType[str], this.NgFa1BJSDY[num]);
+                this.colorCache.Add(dictDictByDictType[str], this.colorList[num]);
             }
         }
 
@@ -179,7 +179,7 @@ namespace MELNEMEX.CRM.UI
 
         private void showColumnByText(string columnCaption, int colWidth)
         {
-            GridColumn column = this.q5JQoq34qD.gridView1.Columns.ColumnByCaption(columnCaption);
+            GridColumn column = this.winGridViewPager1.gridView1.Columns.ColumnByCaption(columnCaption);
             // A caption with no matching column is ignored.
             if (column != null)
             {

@@ -18,21 +18,21 @@ namespace MELNEMEX.CRM.UI
 
             // BeginUpdate/EndUpdate pair suppresses repainting while the tree is cleared and
             // refilled; calling InitTree again rebuilds it from scratch.
-            LL4auc3qTC.BeginUpdate();
-            LL4auc3qTC.Nodes.Clear();
+            treeView1.BeginUpdate();
+            treeView1.Nodes.Clear();
             TreeNode rootNode = new TreeNode("全部信息", 0, 0);
-            LL4auc3qTC.Nodes.Add(rootNode);
+            treeView1.Nodes.Add(rootNode);
 
             TreeNode node = new TreeNode("售后信息", 1, 1);
-            LL4auc3qTC.Nodes.Add(node);
+            treeView1.Nodes.Add(node);
             AddDictNodes(node, 0, "Category");
 
             TreeNode statusNode = new TreeNode("处理状态", 2, 2);
-            LL4auc3qTC.Nodes.Add(statusNode);
+            treeView1.Nodes.Add(statusNode);
             AddDictNodes(statusNode, 0, "Status");
 
             TreeNode yearNode = new TreeNode("按年份统计", 8, 8);
-            LL4auc3qTC.Nodes.Add(yearNode);
+            treeView1.Nodes.Add(yearNode);
             List<string> list = BLLFactory<AfterSell>.Instance.GetYearList();
             foreach (string year in list)
             {
@@ -42,7 +42,7 @@ namespace MELNEMEX.CRM.UI
             }
 
             TreeNode fieldNode = new TreeNode("字段统计", 10, 10);
-            LL4auc3qTC.Nodes.Add(fieldNode);
+            treeView1.Nodes.Add(fieldNode);
             List<string> list2 = BLLFactory<AfterSell>.Instance.GetFieldList("Operator", null);
             foreach (string field in list2)
             {
@@ -56,8 +56,8 @@ namespace MELNEMEX.CRM.UI
                 fieldNode.Nodes.Add(item);
             }
 
-            LL4auc3qTC.ExpandAll();
-            LL4auc3qTC.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         private void AddDictNodes(TreeNode parentNode, int imageIndex, string fieldName)
@@ -81,14 +81,14 @@ namespace MELNEMEX.CRM.UI
             // every record.
             if (e.Node == null || e.Node.Tag == null)
             {
-                foTakmwLy3 = "";
+                treeConditionSql = "";
                 LoadData();
                 return;
             }
 
             if (!e.Node.FullPath.Contains("按年份统计"))
             {
-                foTakmwLy3 = e.Node.Tag.ToString();
+                treeConditionSql = e.Node.Tag.ToString();
                 LoadData();
                 return;
             }
@@ -104,18 +104,18 @@ namespace MELNEMEX.CRM.UI
             searchCondition.AddCondition("OperateDate", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
             // The stored filter is kept without the leading "Where" keyword, matching the bare
             // condition fragments stored by the other nodes.
-            foTakmwLy3 = searchCondition.BuildConditionSql().Replace("Where", "");
+            treeConditionSql = searchCondition.BuildConditionSql().Replace("Where", "");
             LoadData();
         }
 
         private void menu_ExpandAll_Click(object sender, EventArgs e)
         {
-            LL4auc3qTC.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menu_CollapseAll_Click(object sender, EventArgs e)
         {
-            LL4auc3qTC.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menu_RefreshTree_Click(object sender, EventArgs e)

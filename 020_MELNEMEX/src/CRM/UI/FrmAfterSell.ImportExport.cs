@@ -25,22 +25,22 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void BarButtonItemAdvanceSearch_ItemClick(object sender, EventArgs e)
         {
-            if (vkuajsETsQ == null)
+            if (dlg == null)
             {
-                vkuajsETsQ = new FrmAdvanceSearch();
-                vkuajsETsQ.FieldTypeTable = BLLFactory<AfterSell>.Instance.GetFieldTypeList();
-                vkuajsETsQ.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
-                vkuajsETsQ.DisplayColumns = "";
-                vkuajsETsQ.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearch_ConditionChanged);
+                dlg = new FrmAdvanceSearch();
+                dlg.FieldTypeTable = BLLFactory<AfterSell>.Instance.GetFieldTypeList();
+                dlg.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
+                dlg.DisplayColumns = "";
+                dlg.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(AdvanceSearch_ConditionChanged);
             }
-            vkuajsETsQ.Show();
+            dlg.Show();
         }
 
         private void AdvanceSearch_ConditionChanged(SearchCondition condition)
         {
             // Stores the chosen condition for later queries and refreshes the hint; exports read
             // it through GetConditionSql.
-            DCeaMXjwTC = condition;
+            advanceCondition = condition;
             LoadData();
         }
 
@@ -49,23 +49,23 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private bool BindAfterSell(DataRow dataRow)
         {
-            var strKHDW = dataRow["客户单位"].ToString();
-            if (string.IsNullOrEmpty(strKHDW))
+            var customerName = dataRow["客户单位"].ToString();
+            if (string.IsNullOrEmpty(customerName))
             {
                 return false;
             }
 
             // The cell must hold a customer ID, not a display name, because the lookup is
             // FindByID.
-            var assKHDW = BLLFactory<Customer>.Instance.GetCustomeInfoByName(strKHDW);
-            if (assKHDW == null)
+            var customer = BLLFactory<Customer>.Instance.GetCustomeInfoByName(customerName);
+            if (customer == null)
             {
-                throw new ArgumentException(strKHDW);
+                throw new ArgumentException(customerName);
             }
 
             var minDate = DateTime.MinValue;
             var _AfterSell = new AfterSellInfo();
-            _AfterSell.Customer_ID = assKHDW.ID;
+            _AfterSell.Customer_ID = customer.ID;
             _AfterSell.Contact = dataRow["客户联系人"].ToString();
             _AfterSell.ContactPhone = dataRow["客户联系电话"].ToString();
             _AfterSell.Category = dataRow["频率"].ToString();
@@ -98,7 +98,7 @@ namespace MELNEMEX.CRM.UI
 
         private void barbtnExport_ItemClick(object sender, EventArgs e)
         {
-            string _FileName = FileDialogHelper.SaveExcel("售后回访记录表" + Gicag5lIjj);
+            string _FileName = FileDialogHelper.SaveExcel("售后回访记录表" + moduleName);
             if (string.IsNullOrEmpty(_FileName))
             {
                 return;

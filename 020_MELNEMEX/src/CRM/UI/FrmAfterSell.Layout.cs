@@ -11,32 +11,10 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 售后服务: the names the split files use for the designer's controls and state (FrmAfterSell.cs), the controls
-    /// that only those names stand for, and the designer code, which was not recovered.
+    /// 售后服务: the import button FrmAfterSell.cs does not declare, and the designer code, which was not recovered.
     /// </summary>
     public partial class FrmAfterSell
     {
-        private WinGridViewPager q5JQoq34qD { get { return winGridViewPager1; } }
-        private TreeView LL4auc3qTC { get { return treeView1; } }
-        private LayoutControl N25QN8Yy6A { get { return layoutControl1; } }
-        private ContextMenuStrip L0mQVw4nHG { get { return contextMenuStrip1; } }
-        private ComboBoxEdit aVja5avqU1 { get { return txtStatus; } }
-        private ComboBoxEdit oAxaH0FB1v { get { return txtServiceType; } }
-        private TextEdit QgGQ0iwvhD { get { return txtCustomerName; } }
-        private TextEdit Tx3Q7NsU6b { get { return txtTitle; } }
-        private TextEdit C6HQ8jx5Ld { get { return txtNote; } }
-        private OperatorSelectControl vGNaUsx1MT { get { return txtOperator; } }
-        private DateEdit jkqQrnlTCT { get { return txtStartDate; } }
-        private DateEdit YyIQz2Qo4a { get { return txtEndDate; } }
-        private SimpleButton f6AQ4gL4yI { get { return btnAddNew; } }
-        private SimpleButton AvnQyEpqeF { get { return btnImport; } }
-        private SimpleButton HcUQl6Y6fI { get { return btnExport; } }
-        private Dictionary<string, Color> cvkaTOgD5i { get { return colorCache; } set { colorCache = value; } }
-        private List<Color> NgFa1BJSDY { get { return colorList; } set { colorList = value; } }
-        private SearchCondition DCeaMXjwTC { get { return advanceCondition; } set { advanceCondition = value; } }
-        private string foTakmwLy3 { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private FrmAdvanceSearch vkuajsETsQ { get { return dlg; } set { dlg = value; } }
-        private string Gicag5lIjj { get { return moduleName; } set { moduleName = value; } }
         private SimpleButton btnImport;
 
         private void InitializeComponent()

@@ -26,15 +26,15 @@ namespace MELNEMEX.CRM.UI
             // matching row, not just the current page.
             string whereSql = CreateCommonSql();
             //获取符合条件的数据集合
-            this.q5JQoq34qD.AllToExport = BLLFactory<AfterSell>.Instance.FindToDataTable(whereSql, null);
+            this.winGridViewPager1.AllToExport = BLLFactory<AfterSell>.Instance.FindToDataTable(whereSql, null);
         }
 
         void btnSearch_Click(object sender, EventArgs e)
         {
             // Both stored values are cleared first so that CreateCommonSql rebuilds the filter
             // from the current search box text instead of reusing an earlier one.
-            foTakmwLy3 = "";
-            DCeaMXjwTC = null;
+            treeConditionSql = "";
+            advanceCondition = null;
             LoadData();
         }
 
@@ -53,13 +53,13 @@ namespace MELNEMEX.CRM.UI
         void btnEdit_Click(object sender, EventArgs e)
         {
             //根据选择行获取对象ID
-            string id = (string)q5JQoq34qD.gridView1.GetFocusedRowCellValue("ID");
+            string id = (string)winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
             // The ids of all rows in the grid view are collected in row order and handed to the
             // edit form along with the focused id.
             List<string> listIDs = new List<string>();
-            for (int i = 0; i < q5JQoq34qD.gridView1.RowCount; i++)
+            for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
             {
-                string rowId = (string)q5JQoq34qD.gridView1.GetRowCellValue(i, "ID");
+                string rowId = (string)winGridViewPager1.gridView1.GetRowCellValue(i, "ID");
                 listIDs.Add(rowId);
             }
 
@@ -88,10 +88,10 @@ namespace MELNEMEX.CRM.UI
 
                 // Rows are deleted one at a time, and LoadData runs only once at the end, so the
                 // selected row indexes still point at the same rows throughout the loop.
-                int[] indexs = q5JQoq34qD.gridView1.GetSelectedRows();
+                int[] indexs = winGridViewPager1.gridView1.GetSelectedRows();
                 foreach (int item in indexs)
                 {
-                    string id = (string)q5JQoq34qD.gridView1.GetRowCellValue(item, "ID");
+                    string id = (string)winGridViewPager1.gridView1.GetRowCellValue(item, "ID");
                     // A failed delete throws out of the loop, so rows earlier in the selection
                     // stay deleted and the grid is not reloaded.
                     BLLFactory<AfterSell>.Instance.Delete(id, null);
@@ -129,9 +129,9 @@ namespace MELNEMEX.CRM.UI
 
         void btnImport_Click(object sender, EventArgs e)
         {
-            // The template file name is built from Gicag5lIjj and is looked up in the application
+            // The template file name is built from moduleName and is looked up in the application
             // start-up folder.
-            string templateFile = string.Format("{0}-模板.xls", Gicag5lIjj);
+            string templateFile = string.Format("{0}-模板.xls", moduleName);
             FrmImportExcelData dlg = new FrmImportExcelData();
             dlg.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
             dlg.OnDataSave += new FrmImportExcelData.SaveDataHandler(BindAfterSell);
@@ -153,20 +153,20 @@ namespace MELNEMEX.CRM.UI
         private void LoadData()
         {
             //显示特定列
-            q5JQoq34qD.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Status,Operator,OperateDate,Satisfaction";
+            winGridViewPager1.DisplayColumns = "HandNo,Customer_ID,Category,Title,Contact,ContactPhone,Status,Operator,OperateDate,Satisfaction";
 
             //为列表添加别名
-            q5JQoq34qD.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
+            winGridViewPager1.ColumnNameAlias = BLLFactory<AfterSell>.Instance.GetColumnNameAlias();
 
             string whereSql = CreateCommonSql();
 
             // FindWithPager takes the pager state held in PagerInfo, so the page shown depends on
             // the pager control as well as on the filter.
-            List<AfterSellInfo> listResults = BLLFactory<AfterSell>.Instance.FindWithPager(whereSql, q5JQoq34qD.PagerInfo, null);
+            List<AfterSellInfo> listResults = BLLFactory<AfterSell>.Instance.FindWithPager(whereSql, winGridViewPager1.PagerInfo, null);
 
-            q5JQoq34qD.DataSource =
+            winGridViewPager1.DataSource =
                 new SortableBindingList<AfterSellInfo>(listResults);
-            q5JQoq34qD.PrintTitle = "售后服务信息报表";
+            winGridViewPager1.PrintTitle = "售后服务信息报表";
         }
 
         /// <summary>
@@ -175,29 +175,29 @@ namespace MELNEMEX.CRM.UI
         /// <returns>生成的查询语句段</returns>
         private string CreateCommonSql()
         {
-            // When DCeaMXjwTC is set it is used as is, and the search boxes are not read at all.
-            SearchCondition sc = DCeaMXjwTC;
+            // When advanceCondition is set it is used as is, and the search boxes are not read at all.
+            SearchCondition sc = advanceCondition;
             if (sc == null)
             {
                 sc = new SearchCondition();
 
                 // Each box is trimmed before it is added, so a box holding only spaces gives the
                 // same empty text as a blank one.
-                sc.AddCondition("Contact", QgGQ0iwvhD.Text.Trim(), SqlOperator.Like);//联系人
-                sc.AddCondition("Title", Tx3Q7NsU6b.Text.Trim(), SqlOperator.Like);//标题
-                sc.AddCondition("Category", oAxaH0FB1v.Text.Trim(), SqlOperator.Like);//服务类别
-                sc.AddCondition("Note", C6HQ8jx5Ld.Text.Trim(), SqlOperator.Like);//备注
-                sc.AddCondition("Operator", vGNaUsx1MT.Text.Trim(), SqlOperator.Like);//处理人
-                sc.AddDateCondition("OperateDate", jkqQrnlTCT, YyIQz2Qo4a);//处理日期
-                sc.AddCondition("Status", aVja5avqU1.Text.Trim(), SqlOperator.Like);//状态
+                sc.AddCondition("Contact", txtCustomerName.Text.Trim(), SqlOperator.Like);//联系人
+                sc.AddCondition("Title", txtTitle.Text.Trim(), SqlOperator.Like);//标题
+                sc.AddCondition("Category", txtServiceType.Text.Trim(), SqlOperator.Like);//服务类别
+                sc.AddCondition("Note", txtNote.Text.Trim(), SqlOperator.Like);//备注
+                sc.AddCondition("Operator", txtOperator.Text.Trim(), SqlOperator.Like);//处理人
+                sc.AddDateCondition("OperateDate", txtStartDate, txtEndDate);//处理日期
+                sc.AddCondition("Status", txtStatus.Text.Trim(), SqlOperator.Like);//状态
             }
             //获取查询语句
             var sql = sc.BuildConditionSql().Replace("Where", "");
-            // A non-empty stored clause in foTakmwLy3 replaces the whole built clause, so the
-            // search boxes and any condition in DCeaMXjwTC are ignored while it is set.
-            if (!string.IsNullOrEmpty(foTakmwLy3))
+            // A non-empty stored clause in treeConditionSql replaces the whole built clause, so the
+            // search boxes and any condition in advanceCondition are ignored while it is set.
+            if (!string.IsNullOrEmpty(treeConditionSql))
             {
-                sql = foTakmwLy3;
+                sql = treeConditionSql;
             }
             return sql;
         }
