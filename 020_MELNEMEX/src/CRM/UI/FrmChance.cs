@@ -21,8 +21,8 @@ namespace MELNEMEX.CRM.UI
     {
         public FrmChance()
         {
-            x9T6LPiYkR = new Dictionary<string, Color>();
-            zow66Qhg4l = new List<Color>
+            treeNodeColor = new Dictionary<string, Color>();
+            custemColor = new List<Color>
             {
                 Color.LightGreen,
                 Color.LightSkyBlue,
@@ -36,8 +36,8 @@ namespace MELNEMEX.CRM.UI
                 Color.Plum,
                 Color.Wheat
             };
-            suO6CJLGMo = "机会管理";
-            gA66RmvUCi = "";
+            moduleName = "机会管理";
+            currentKey = "";
 
             InitializeComponent();
 
@@ -45,47 +45,47 @@ namespace MELNEMEX.CRM.UI
             // needs the colour list and map built above.
             InitStateColor();
 
-            this.M4ELyyqfkM.OnPageChanged += new EventHandler(Pager_AfterTurnPage);
-            this.M4ELyyqfkM.OnStartExport += new EventHandler(Pager_OnStartExport);
+            this.grdMaster.OnPageChanged += new EventHandler(Pager_AfterTurnPage);
+            this.grdMaster.OnStartExport += new EventHandler(Pager_OnStartExport);
             // Handlers are attached only when the user has the permission, so without it the
             // matching grid action does nothing.
             if (HasFunction("Chance/View") || HasFunction("Chance/Edit"))
             {
-                this.M4ELyyqfkM.OnEditSelected += new EventHandler(btnEdit_Click);
+                this.grdMaster.OnEditSelected += new EventHandler(btnEdit_Click);
             }
             if (HasFunction("Chance/Add"))
             {
-                this.M4ELyyqfkM.OnAddNew += new EventHandler(Pager_OnAddNew);
+                this.grdMaster.OnAddNew += new EventHandler(Pager_OnAddNew);
             }
             if (HasFunction("Chance/Delete"))
             {
-                this.M4ELyyqfkM.OnDeleteSelected += new EventHandler(tsBtnDel_Click);
+                this.grdMaster.OnDeleteSelected += new EventHandler(tsBtnDel_Click);
             }
-            this.M4ELyyqfkM.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
+            this.grdMaster.OnRefresh += new EventHandler(winGridViewPager1_OnRefresh);
 
             //右键菜单
-            this.M4ELyyqfkM.AppendedMenu = this.Dt1L4EyQbU;
-            this.M4ELyyqfkM.ShowLineNumber = true;
-            this.M4ELyyqfkM.BestFitColumnWith = false;
-            this.M4ELyyqfkM.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
-            this.M4ELyyqfkM.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
-            this.M4ELyyqfkM.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
+            this.grdMaster.AppendedMenu = this.mnu;
+            this.grdMaster.ShowLineNumber = true;
+            this.grdMaster.BestFitColumnWith = false;
+            this.grdMaster.gridView1.DataSourceChanged += new EventHandler(gridView1_DataSourceChanged);
+            this.grdMaster.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            this.grdMaster.gridView1.RowCellStyle += new RowCellStyleEventHandler(gridView1_RowCellStyle);
 
             //关联回车键进行查询
-            foreach (Control control in this.st1Ll3hWtC.Controls)
+            foreach (Control control in this.layoutControl1.Controls)
             {
                 // Every control in the search panel runs the query on Enter through the shared
                 // key-up handler.
                 control.KeyUp += new KeyEventHandler(FrmChance_KeyDown);
             }
 
-            this.E3ZL39t1iF.Enabled = HasFunction("Chance/Add");
-            this.o3kLBpPyKM.Enabled = HasFunction("Chance/Import");
+            this.btnAdd.Enabled = HasFunction("Chance/Add");
+            this.btnImport.Enabled = HasFunction("Chance/Import");
             bool canExport = HasFunction("Chance/Export");
-            this.QceLqjUCJj.Enabled = canExport;
+            this.btnExport.Enabled = canExport;
             // The export menu item and the pager's own export button are controlled by the same
             // permission.
-            this.M4ELyyqfkM.ShowExportButton = canExport;
+            this.grdMaster.ShowExportButton = canExport;
         }
 
         //按机会状态设置行颜色
@@ -98,11 +98,11 @@ namespace MELNEMEX.CRM.UI
             // normal appearance.
             if (e.Column.FieldName == "Status" || e.Column.FieldName == "SalePossibility")
             {
-                state = M4ELyyqfkM.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
+                state = grdMaster.gridView1.GetRowCellValue(e.RowHandle, "Status").ToString();
                 color = Color.Empty;
-                if (x9T6LPiYkR.ContainsKey(state))
+                if (treeNodeColor.ContainsKey(state))
                 {
-                    color = x9T6LPiYkR[state];
+                    color = treeNodeColor[state];
                 }
                 // A state with no assigned colour leaves the cell appearance unchanged.
                 if (color != Color.Empty)
@@ -166,10 +166,10 @@ namespace MELNEMEX.CRM.UI
         {
             // Widths are reset only when the new source has both columns and rows, so an empty
             // result keeps the previous widths.
-            if (M4ELyyqfkM.gridView1.Columns.Count > 0 && M4ELyyqfkM.gridView1.RowCount > 0)
+            if (grdMaster.gridView1.Columns.Count > 0 && grdMaster.gridView1.RowCount > 0)
             {
                 //统一设置100宽度
-                foreach (DevExpress.XtraGrid.Columns.GridColumn column in M4ELyyqfkM.gridView1.Columns)
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in grdMaster.gridView1.Columns)
                 {
                     // Every column is set to 100 first, so the wider settings below must come
                     // after this loop.
@@ -189,7 +189,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void SetGridColumWidth(string columnName, int width)
         {
-            DevExpress.XtraGrid.Columns.GridColumn column = M4ELyyqfkM.gridView1.Columns.ColumnByFieldName(columnName);
+            DevExpress.XtraGrid.Columns.GridColumn column = grdMaster.gridView1.Columns.ColumnByFieldName(columnName);
             if (column != null)
             {
                 column.Width = width;
@@ -212,10 +212,10 @@ namespace MELNEMEX.CRM.UI
         //绑定字典项，并为机会状态分配颜色
         private void InitStateColor()
         {
-            aiG6EYejyj.BindDictItems("DictSourceType");
-            OUFLzKURqw.BindDictItems("DictChanceStatus");
-            VegLrfn8Y5.BindDictItems("DictChanceCategory");
-            WVt6Dccga8.BindDictItems("DictImportance");
+            ctbCompetitor2.BindDictItems("DictSourceType");
+            ctbChanceEventSubType.BindDictItems("DictChanceStatus");
+            ctbChanceEvent.BindDictItems("DictChanceCategory");
+            ctbCompetitor1.BindDictItems("DictImportance");
 
             Dictionary<string, string> dict = BLLFactory<DictData>.Instance.GetDictByDictType("DictChanceStatus");
             int index = 0;
@@ -225,9 +225,9 @@ namespace MELNEMEX.CRM.UI
                 // palette's first entry, so the first new state gets LightSkyBlue. A repeated
                 // value uses no colour. With 11 colours, only the first 10 distinct states are
                 // coloured; the rest keep the default look.
-                if (!x9T6LPiYkR.ContainsKey(dict[key]) && ++index < zow66Qhg4l.Count)
+                if (!treeNodeColor.ContainsKey(dict[key]) && ++index < custemColor.Count)
                 {
-                    x9T6LPiYkR.Add(dict[key], zow66Qhg4l[index]);
+                    treeNodeColor.Add(dict[key], custemColor[index]);
                 }
             }
         }

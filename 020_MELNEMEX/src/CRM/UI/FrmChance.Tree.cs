@@ -32,31 +32,31 @@ namespace MELNEMEX.CRM.UI
             this.LoginUserInfo = Cache.Instance["LoginUserInfo"] as LoginUserInfo;
 
             // Updates are suspended until EndUpdate so the many node additions redraw once.
-            v0K6c2KcDg.BeginUpdate();
+            treeView1.BeginUpdate();
             // Clearing first lets a tree refresh rebuild the nodes without duplicating them.
-            v0K6c2KcDg.Nodes.Clear();
+            treeView1.Nodes.Clear();
 
             TreeNode root = new TreeNode("全部商机", 0, 0);
-            v0K6c2KcDg.Nodes.Add(root);
+            treeView1.Nodes.Add(root);
 
             TreeNode splitChance = new TreeNode("商机类型", 1, 1);
-            v0K6c2KcDg.Nodes.Add(splitChance);
+            treeView1.Nodes.Add(splitChance);
             DictDataTreeNodeHelper(splitChance, 0, "Category");
 
             TreeNode phaseChance = new TreeNode("商机阶段", 2, 2);
-            v0K6c2KcDg.Nodes.Add(phaseChance);
+            treeView1.Nodes.Add(phaseChance);
             DictDataTreeNodeHelper(phaseChance, 0, "Status");
 
             TreeNode indusChance = new TreeNode("所属行业", 3, 3);
-            v0K6c2KcDg.Nodes.Add(indusChance);
+            treeView1.Nodes.Add(indusChance);
             DictDataTreeNodeHelper(indusChance, 0, "Industry");
 
             TreeNode source = new TreeNode("商机来源", 4, 4);
-            v0K6c2KcDg.Nodes.Add(source);
+            treeView1.Nodes.Add(source);
             DictDataTreeNodeHelper(source, 0, "Source");
 
             TreeNode yearChance = new TreeNode("商机年份", 8, 8);
-            v0K6c2KcDg.Nodes.Add(yearChance);
+            treeView1.Nodes.Add(yearChance);
 
             //年份
             List<string> convertYearList = BLLFactory<Chance>.Instance.GetYearList();
@@ -67,8 +67,8 @@ namespace MELNEMEX.CRM.UI
                 yearChance.Nodes.Add(subroot);
             }
 
-            v0K6c2KcDg.ExpandAll();
-            v0K6c2KcDg.EndUpdate();
+            treeView1.ExpandAll();
+            treeView1.EndUpdate();
         }
 
         private void DictDataTreeNodeHelper(TreeNode root, int code, string fieldName)
@@ -95,7 +95,7 @@ namespace MELNEMEX.CRM.UI
             // filter and lists everything.
             if (e.Node == null || e.Node.Tag == null)
             {
-                this.gA66RmvUCi = "";
+                this.currentKey = "";
                 RefreshGridPager();
                 return;
             }
@@ -104,7 +104,7 @@ namespace MELNEMEX.CRM.UI
             // header keeping its caption.
             if (!e.Node.FullPath.StartsWith("商机年份"))
             {
-                this.gA66RmvUCi = e.Node.Tag.ToString();
+                this.currentKey = e.Node.Tag.ToString();
                 RefreshGridPager();
                 return;
             }
@@ -119,18 +119,18 @@ namespace MELNEMEX.CRM.UI
             sc.AddCondition("SaleTime", Convert.ToDateTime(string.Format("{0}-01-01", year + 1)), SqlOperator.LessThan);
 
             // The leading " Where" is removed so that only the condition text remains.
-            this.gA66RmvUCi = sc.BuildConditionSql().Replace(" Where", "");
+            this.currentKey = sc.BuildConditionSql().Replace(" Where", "");
             RefreshGridPager();
         }
 
         private void menuExpandAll_Click(object sender, EventArgs e)
         {
-            v0K6c2KcDg.ExpandAll();
+            treeView1.ExpandAll();
         }
 
         private void menuCollapseAll_Click(object sender, EventArgs e)
         {
-            v0K6c2KcDg.CollapseAll();
+            treeView1.CollapseAll();
         }
 
         private void menuRefreshTree_Click(object sender, EventArgs e)

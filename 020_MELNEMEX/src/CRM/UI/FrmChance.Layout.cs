@@ -10,30 +10,16 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 机会管理: the names the split files use for the designer's controls and state (FrmChance.Designer.cs), the
-    /// controls that only those names stand for, and the designer code, which was not recovered.
+    /// 机会管理: the module name and the buttons FrmChance.Designer.cs does not declare, and the designer code,
+    /// which was not recovered.
     /// </summary>
     public partial class FrmChance
     {
-        private WinGridViewPager M4ELyyqfkM { get { return grdMaster; } }
-        private ContextMenuStrip Dt1L4EyQbU { get { return mnu; } }
-        private LayoutControl st1Ll3hWtC { get { return layoutControl1; } }
-        private TreeView v0K6c2KcDg { get { return treeView1; } }
-        private TextEdit SlILoVG27Y { get { return txtChangeStageDesc; } }
-        private ComboBoxEdit VegLrfn8Y5 { get { return ctbChanceEvent; } }
-        private ComboBoxEdit OUFLzKURqw { get { return ctbChanceEventSubType; } }
-        private ComboBoxEdit WVt6Dccga8 { get { return ctbCompetitor1; } }
-        private ComboBoxEdit aiG6EYejyj { get { return ctbCompetitor2; } }
-        private Dictionary<string, Color> x9T6LPiYkR { get { return treeNodeColor; } set { treeNodeColor = value; } }
-        private List<Color> zow66Qhg4l { get { return custemColor; } set { custemColor = value; } }
-        private SearchCondition W7a6wsXohP { get { return sc; } set { sc = value; } }
-        private string gA66RmvUCi { get { return currentKey; } set { currentKey = value; } }
-        private FrmAdvanceSearch XB36WMCQfL { get { return advSearch; } set { advSearch = value; } }
         /// <summary>模块名称 (the export file and import template are named after it)</summary>
-        private string suO6CJLGMo;
-        private SimpleButton E3ZL39t1iF;
-        private SimpleButton o3kLBpPyKM;
-        private SimpleButton QceLqjUCJj;
+        private string moduleName;
+        private SimpleButton btnAdd;
+        private SimpleButton btnImport;
+        private SimpleButton btnExport;
         private SimpleButton btnAdvQuery;
 
         private void InitializeComponent()
@@ -63,11 +49,11 @@ namespace MELNEMEX.CRM.UI
             this.ItemtxtAuditOpinion = new LayoutControlItem();
             this.btnSearch = new SimpleButton();
             this.btnAdvQuery = new SimpleButton();
-            this.E3ZL39t1iF = new SimpleButton();
+            this.btnAdd = new SimpleButton();
             this.btnEdit = new SimpleButton();
             this.btnDelete = new SimpleButton();
-            this.o3kLBpPyKM = new SimpleButton();
-            this.QceLqjUCJj = new SimpleButton();
+            this.btnImport = new SimpleButton();
+            this.btnExport = new SimpleButton();
             this.mnu = new ContextMenuStrip(this.components);
             this.grdMaster = new WinGridViewPager();
             this.SuspendLayout();
@@ -107,7 +93,7 @@ namespace MELNEMEX.CRM.UI
             AddItem(this.ItemtxtExportUID, this.ctbCompetitor1, "重要程度", 540, 0, 170);
             AddItem(this.ItemtxtAuditOpinion, this.ctbCompetitor2, "商机来源", 710, 0, 170);
             int x = 0;
-            foreach (SimpleButton button in new SimpleButton[] { btnSearch, btnAdvQuery, E3ZL39t1iF, btnEdit, btnDelete, o3kLBpPyKM, QceLqjUCJj })
+            foreach (SimpleButton button in new SimpleButton[] { btnSearch, btnAdvQuery, btnAdd, btnEdit, btnDelete, btnImport, btnExport })
             {
                 LayoutControlItem item = new LayoutControlItem();
                 item.TextVisible = false;
@@ -118,16 +104,16 @@ namespace MELNEMEX.CRM.UI
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             this.btnAdvQuery.Text = "高级查询";
             this.btnAdvQuery.Click += new System.EventHandler(this.btnAdvQuery_Click);
-            this.E3ZL39t1iF.Text = "新建";
-            this.E3ZL39t1iF.Click += new System.EventHandler(this.tsBtnAdd_Click);
+            this.btnAdd.Text = "新建";
+            this.btnAdd.Click += new System.EventHandler(this.tsBtnAdd_Click);
             this.btnEdit.Text = "编辑";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
             this.btnDelete.Text = "删除";
             this.btnDelete.Click += new System.EventHandler(this.tsBtnDel_Click);
-            this.o3kLBpPyKM.Text = "导入";
-            this.o3kLBpPyKM.Click += new System.EventHandler(this.btnImportExcel_Click);
-            this.QceLqjUCJj.Text = "导出";
-            this.QceLqjUCJj.Click += new System.EventHandler(this.btnExport_Click);
+            this.btnImport.Text = "导入";
+            this.btnImport.Click += new System.EventHandler(this.btnImportExcel_Click);
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
 
             // the list
             this.grdMaster.Dock = DockStyle.Fill;

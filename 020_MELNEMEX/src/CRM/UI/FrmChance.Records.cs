@@ -27,12 +27,12 @@ namespace MELNEMEX.CRM.UI
             if (MELNEMEX.Framework.Commons.MessageUtil.ShowYesNoAndTips("确定要删除吗？") == DialogResult.No)
                 return;
 
-            int[] selectedRows = this.M4ELyyqfkM.GridView1.GetSelectedRows();
+            int[] selectedRows = this.grdMaster.GridView1.GetSelectedRows();
             foreach (int selectedRow in selectedRows)
             {
                 // Each ID is read from its grid row before the deletes, and the ID cell is
                 // expected to hold a string.
-                string id = (string)this.M4ELyyqfkM.GridView1.GetRowCellValue(selectedRow, "ID");
+                string id = (string)this.grdMaster.GridView1.GetRowCellValue(selectedRow, "ID");
                 BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.Delete(id, null);
             }
 
@@ -60,7 +60,7 @@ namespace MELNEMEX.CRM.UI
             string where = this.GetWhere();
             // Export takes every match for the current filter, not just the visible page, so it
             // uses Find rather than FindWithPager.
-            this.M4ELyyqfkM.AllToExport = BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.Find(where, null);
+            this.grdMaster.AllToExport = BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.Find(where, null);
         }
         #endregion
 
@@ -69,23 +69,23 @@ namespace MELNEMEX.CRM.UI
         {
             // A condition object stored on the form is used as it stands; the search box values
             // are read only when none is stored.
-            MELNEMEX.Framework.Commons.SearchCondition condition = this.W7a6wsXohP;
+            MELNEMEX.Framework.Commons.SearchCondition condition = this.sc;
             if (condition == null)
             {
                 condition = new MELNEMEX.Framework.Commons.SearchCondition();
-                condition.AddCondition("Category", this.VegLrfn8Y5.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Title", this.SlILoVG27Y.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Status", this.OUFLzKURqw.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Importance", this.WVt6Dccga8.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
-                condition.AddCondition("Source", this.aiG6EYejyj.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Category", this.ctbChanceEvent.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Title", this.txtChangeStageDesc.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Status", this.ctbChanceEventSubType.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Importance", this.ctbCompetitor1.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
+                condition.AddCondition("Source", this.ctbCompetitor2.Text.Trim(), MELNEMEX.Framework.Commons.SqlOperator.Like);
             }
             // The leading "Where" keyword is stripped so the result can be passed as a bare
             // filter.
             string str = condition.BuildConditionSql().Replace("Where", "");
             // A non-empty stored clause overrides the clause built from the search boxes.
-            if (!string.IsNullOrEmpty(this.gA66RmvUCi))
+            if (!string.IsNullOrEmpty(this.currentKey))
             {
-                str = this.gA66RmvUCi;
+                str = this.currentKey;
             }
             return str;
         }
@@ -93,15 +93,15 @@ namespace MELNEMEX.CRM.UI
         private void RefreshGridPager()
         {
             // Column names here must match the property names of ChanceInfo.
-            this.M4ELyyqfkM.DisplayColumns = "Customer_ID,HandNo,Category,Title,Source,Importance,SaleMoney,SaleTime,SalePossibility,Contact,ContactPhone,Status,Creator,CreateTime";
-            this.M4ELyyqfkM.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.GetColumnNameAlias();
+            this.grdMaster.DisplayColumns = "Customer_ID,HandNo,Category,Title,Source,Importance,SaleMoney,SaleTime,SalePossibility,Contact,ContactPhone,Status,Creator,CreateTime";
+            this.grdMaster.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.GetColumnNameAlias();
             string where = this.GetWhere();
 
             // The pager control supplies the page number and size and takes back the total count.
-            System.Collections.Generic.List<MELNEMEX.CRM.Entity.ChanceInfo> list2 = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.FindWithPager(where, this.M4ELyyqfkM.Pager, null);
+            System.Collections.Generic.List<MELNEMEX.CRM.Entity.ChanceInfo> list2 = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Chance>.Instance.FindWithPager(where, this.grdMaster.Pager, null);
             
-            this.M4ELyyqfkM.DataSource = (new MELNEMEX.Pager.WinControl.SortableBindingList<MELNEMEX.CRM.Entity.ChanceInfo>(list2));
-            this.M4ELyyqfkM.PrintTitle = "机会管理";
+            this.grdMaster.DataSource = (new MELNEMEX.Pager.WinControl.SortableBindingList<MELNEMEX.CRM.Entity.ChanceInfo>(list2));
+            this.grdMaster.PrintTitle = "机会管理";
         }
         #endregion
 
@@ -118,8 +118,8 @@ namespace MELNEMEX.CRM.UI
         {
             // Clearing both stored conditions makes GetWhere rebuild the filter from the search
             // box text.
-            gA66RmvUCi = "";
-            W7a6wsXohP = null;
+            currentKey = "";
+            sc = null;
             RefreshGridPager();
         }
 
@@ -136,14 +136,14 @@ namespace MELNEMEX.CRM.UI
 
         private void btnEdit_Click(object sender, EventArgs e)
         {
-            string ID = (string)this.M4ELyyqfkM.gridView1.GetFocusedRowCellValue("ID");
+            string ID = (string)this.grdMaster.gridView1.GetFocusedRowCellValue("ID");
 
             // Every row in the grid view (the current page) is gathered so the edit dialog can
             // step between records.
             List<string> IDList = new List<string>();
-            for (int i = 0; i < M4ELyyqfkM.gridView1.RowCount; i++)
+            for (int i = 0; i < grdMaster.gridView1.RowCount; i++)
             {
-                string id = (string)this.M4ELyyqfkM.GridView1.GetRowCellValue(i, "ID");
+                string id = (string)this.grdMaster.GridView1.GetRowCellValue(i, "ID");
                 IDList.Add(id);
             }
 
@@ -174,7 +174,7 @@ namespace MELNEMEX.CRM.UI
 
         private void btnImportExcel_Click(object sender, EventArgs e)
         {
-            string templateFile = string.Format("{0}.xls", suO6CJLGMo);
+            string templateFile = string.Format("{0}.xls", moduleName);
 
             MELNEMEX.Framework.BaseUI.FrmImportExcelData win = new MELNEMEX.Framework.BaseUI.FrmImportExcelData();
             // The template is looked for in the application's startup folder.

@@ -82,7 +82,7 @@ namespace MELNEMEX.CRM.UI
         //导出报表
         private void btnExport_Click(object sender, EventArgs e)
         {
-            string file = FileDialogHelper.SaveExcel(string.Format(HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55724), suO6CJLGMo));
+            string file = FileDialogHelper.SaveExcel(string.Format(HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(55724), moduleName));
             if (string.IsNullOrEmpty(file))
             {
                 return;
@@ -146,22 +146,22 @@ namespace MELNEMEX.CRM.UI
         {
             // The dialog is built once and reused, so the event handler is attached only once and
             // earlier conditions stay in the dialog between openings.
-            if (XB36WMCQfL == null)
+            if (advSearch == null)
             {
-                XB36WMCQfL = new FrmAdvanceSearch();
-                XB36WMCQfL.FieldTypeTable = BLLFactory<Chance>.Instance.GetFieldTypeList();
-                XB36WMCQfL.ColumnNameAlias = BLLFactory<Chance>.Instance.GetColumnNameAlias();
-                XB36WMCQfL.DisplayColumns = HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56190);
-                XB36WMCQfL.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
+                advSearch = new FrmAdvanceSearch();
+                advSearch.FieldTypeTable = BLLFactory<Chance>.Instance.GetFieldTypeList();
+                advSearch.ColumnNameAlias = BLLFactory<Chance>.Instance.GetColumnNameAlias();
+                advSearch.DisplayColumns = HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(56190);
+                advSearch.ConditionChanged += new FrmAdvanceSearch.ConditionChangedEventHandler(dlg_ConditionChanged);
             }
-            XB36WMCQfL.ShowDialog();
+            advSearch.ShowDialog();
         }
 
         private void dlg_ConditionChanged(SearchCondition condition)
         {
             // The condition is stored before rebinding so that BindData, and later exports through
             // GetConditionSql, see the new filter.
-            W7a6wsXohP = condition;
+            sc = condition;
             RefreshGridPager();
         }
     }
