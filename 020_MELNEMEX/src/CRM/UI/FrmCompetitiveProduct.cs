@@ -15,53 +15,53 @@ namespace MELNEMEX.CRM.UI
     {
         public FrmCompetitiveProduct()
         {
-            TP0EHS7vZI2 = null;
-            je7E5c6rD5h = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297476);
-            PFPE5FDVSf1 = "";
+            components = null;
+            moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297476);
+            treeConditionSql = "";
 
-            j5hEHAuN9vm();
-            pZoEHW16TAY();
+            InitializeComponent();
+            InitProductCateComboBoxEdit();
 
-            KEtifLSy97Mb96rqRl5u(qmeEHaw53sL, new EventHandler(YPbEHM34qT2));
-            yK7fJaSyTm6iQIBjDBTS(qmeEHaw53sL, new EventHandler(HZqEH1muFOu));
+            AddPageChangedHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnPageChanged));
+            AddStartExportHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnStartExport));
             // Either of these two rights is enough to attach this handler. Without the handler,
             // the action is simply not wired.
-            if (ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297496)) || ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297546)))
+            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297496)) || HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297546)))
             {
-                hqkRk9SyexmjYJtBE094(qmeEHaw53sL, new EventHandler(FFWEHUid0Uc));
+                AddEditSelectedHandler(winGridViewPager1, new EventHandler(btnEdit_Click));
             }
             // Handlers gated by a right are never attached when the right is missing, so the
             // action does nothing for that user.
-            if (ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297596)))
+            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297596)))
             {
-                vPRm60Sy1RxxEXypkJok(qmeEHaw53sL, new EventHandler(dFPEHTtiH6i));
+                AddAddNewHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnAddNew));
             }
-            if (ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297644)))
+            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297644)))
             {
-                jg5hMKSyIeQbXk9LhwE6(qmeEHaw53sL, new EventHandler(nb3EHZnEeGr));
+                AddDeleteSelectedHandler(winGridViewPager1, new EventHandler(btnDel_Click));
             }
-            IgwInrSykEHTEAUY2Wf3(qmeEHaw53sL, new EventHandler(zgoEHRvExog));
-            UnjA4GSAQU6yxuabTMSs(qmeEHaw53sL, kKqEHQsXcJI);
-            qmeEHaw53sL.ShowLineNumber = true;
-            qmeEHaw53sL.BestFitColumnWith = false;
-            eKft76SybUQfAEimvnPZ(qmeEHaw53sL.gridView1, new EventHandler(gridView1_DataSourceChanged));
-            m3w9GpSytiuNoiGi85Se(qmeEHaw53sL.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
-            OF7WIbSyZ1G9q0007DuN(qmeEHaw53sL.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
+            AddRefreshHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnRefresh));
+            SetAppendedMenu(winGridViewPager1, contextMenuStrip1);
+            winGridViewPager1.ShowLineNumber = true;
+            winGridViewPager1.BestFitColumnWith = false;
+            AddDataSourceChangedHandler(winGridViewPager1.gridView1, new EventHandler(gridView1_DataSourceChanged));
+            AddCustomColumnDisplayTextHandler(winGridViewPager1.gridView1, new CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText));
+            AddRowCellStyleHandler(winGridViewPager1.gridView1, new RowCellStyleEventHandler(gridView1_RowCellStyle));
 
             // Every control in this panel gets the same key handler, so a key press works in any
             // of its fields.
-            foreach (System.Windows.Forms.Control control in FAYEH3mbKVr.Controls)
+            foreach (System.Windows.Forms.Control control in layoutControl1.Controls)
             {
-                Q71a4MSy4pEM4oOCmgUW(control, new System.Windows.Forms.KeyEventHandler(f2bEHOeFd7x));
+                AddKeyUpHandler(control, new System.Windows.Forms.KeyEventHandler(FrmCompetitiveProduct_KeyDown));
             }
 
-            s7YNrGSyM8w0KdZWFnI2(OSHEH9A817C, ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297698)));
-            s7YNrGSyM8w0KdZWFnI2(V00EHtjWBa5, ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297746)));
+            SetEnabled(btnImport, HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297698)));
+            SetEnabled(btnPrint, HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297746)));
             // One right governs both the export button and the grid's own export, so the two
             // cannot disagree.
-            bool canExport = ow4GBhSyX6nYqEY9qHRC(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297800));
-            s7YNrGSyM8w0KdZWFnI2(zPjEHYGmBec, canExport);
-            cW8jLASAKuQfskSQUGhZ(qmeEHaw53sL, canExport);
+            bool canExport = HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297800));
+            SetEnabled(btnExport, canExport);
+            SetShowExportButton(winGridViewPager1, canExport);
         }
 
         /// <summary>
@@ -69,28 +69,28 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void gridView1_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
         {
-            string fieldName = (string)QlDPknSyq5DMP22ltp4k(e.Column);
+            string fieldName = (string)GetFieldName(e.Column);
             // Two fields share one rule: they are coloured only when another field of the same row
             // holds one particular value.
-            if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297854)) || sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297870)))
+            if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297854)) || StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297870)))
             {
                 // The value is read from the row itself, not from the cell being styled.
-                string value = XO4oW5SjCVuLHNboXflp(qmeEHaw53sL.gridView1, e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297886)).ToString();
-                if (sjFrX9SyvKKEmWiFZ6f4(value, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297902)))
+                string value = GetRowCellValue(winGridViewPager1.gridView1, e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297886)).ToString();
+                if (StringEquals(value, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297902)))
                 {
-                    P6KtndSjSNVdftVR90Ek(e.Appearance, XCN0wCSjnMXRrmKHLG64());
-                    C7XUy7SjmLsv0rTNdpWo(e.Appearance, DULHlmSjfqgfjJUBtZvP());
+                    SetBackColor(e.Appearance, GetCornflowerBlueColor());
+                    SetForeColor(e.Appearance, GetWhiteColor());
                 }
             }
-            else if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297908)))
+            else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297908)))
             {
-                P6KtndSjSNVdftVR90Ek(e.Appearance, qgfhlrSjDO0QpOxexew0());
-                C7XUy7SjmLsv0rTNdpWo(e.Appearance, DwhxZCSjGcDyVM1onoRS());
+                SetBackColor(e.Appearance, GetYellowColor());
+                SetForeColor(e.Appearance, GetBlackColor());
             }
-            else if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297938)))
+            else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297938)))
             {
-                P6KtndSjSNVdftVR90Ek(e.Appearance, lMpmp0SjOZx2DVfergEl());
-                C7XUy7SjmLsv0rTNdpWo(e.Appearance, DwhxZCSjGcDyVM1onoRS());
+                SetBackColor(e.Appearance, GetLightGreenColor());
+                SetForeColor(e.Appearance, GetBlackColor());
             }
         }
         /// <summary>
@@ -100,7 +100,7 @@ namespace MELNEMEX.CRM.UI
         {
             // Columns picked by their value type take this path and return early, so the
             // field-name checks below never see them.
-            if (HVqS8dSjwsWoZpoLISpo(MhLps0Sjs26DEjsYwISh(e.Column), a6sjOnSAH7Rk59S6kjAI(evSf2eSA8VwQckvAo7D5(16777284))))
+            if (TypeEquals(GetColumnType(e.Column), GetTypeFromHandle(GetTypeHandleFromToken(16777284))))
             {
                 // A null leaves the grid's default text.
                 if (e.Value == null)
@@ -109,28 +109,28 @@ namespace MELNEMEX.CRM.UI
                 }
                 // A value equal to this parsed constant is shown blank rather than formatted, so a
                 // placeholder never shows as a real value.
-                if (iq7b46Sjjs98D9c9YmJX(F2KJniSjANX79n79t6re(e.Value), BY0LjVSjy6bydwrZsWVg(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297960))))
+                if (IsEarlierOrEqual(ToDateTime(e.Value), StringToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297960))))
                 {
                     e.DisplayText = "";
                 }
                 else
                 {
-                    e.DisplayText = F2KJniSjANX79n79t6re(e.Value).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297980));
+                    e.DisplayText = ToDateTime(e.Value).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297980));
                 }
                 return;
             }
 
-            string fieldName = (string)QlDPknSyq5DMP22ltp4k(e.Column);
-            if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298016)))
+            string fieldName = (string)GetFieldName(e.Column);
+            if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298016)))
             {
                 if (e.Value != null)
                 {
                     // A stored code is shown as one of two fixed texts. Any value other than the
                     // matched one gets the second text.
-                    e.DisplayText = sjFrX9SyvKKEmWiFZ6f4(e.Value.ToString(), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298032)) ? In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298050) : In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298038);
+                    e.DisplayText = StringEquals(e.Value.ToString(), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298032)) ? In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298050) : In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298038);
                 }
             }
-            else if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298060)))
+            else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298060)))
             {
                 if (e.Value != null)
                 {
@@ -139,21 +139,21 @@ namespace MELNEMEX.CRM.UI
                     e.DisplayText = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Competitor>.Instance.GetNameById(e.Value.ToString(), null);
                 }
             }
-            else if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298090)) || sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298112)))
+            else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298090)) || StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298112)))
             {
                 if (e.Value != null)
                 {
                     // Text that cannot be read as a number shows as 0 in the fixed format, not as
                     // the raw text.
-                    e.DisplayText = yBBNojSjHSiZQCk7GEHG(e.Value.ToString(), new decimal(0)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298134));
+                    e.DisplayText = ToDecimal(e.Value.ToString(), new decimal(0)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298134));
                 }
             }
-            else if (sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298140)) || sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298160)) || sjFrX9SyvKKEmWiFZ6f4(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298176)))
+            else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298140)) || StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298160)) || StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(298176)))
             {
                 if (e.Value != null)
                 {
                     // Coded values are shown as readable text. Null keeps the grid's default.
-                    e.DisplayText = XL1J3jSjJVONlyUW8EXJ(e.Value.ToString());
+                    e.DisplayText = GetUserFullName(e.Value.ToString());
                 }
             }
         }
@@ -163,14 +163,14 @@ namespace MELNEMEX.CRM.UI
         private void gridView1_DataSourceChanged(object sender, EventArgs e)
         {
             // An empty grid or a view with no columns keeps its current widths.
-            if (qmeEHaw53sL.gridView1.RowCount <= 0 || qmeEHaw53sL.gridView1.Columns.Count <= 0)
+            if (winGridViewPager1.gridView1.RowCount <= 0 || winGridViewPager1.gridView1.Columns.Count <= 0)
             {
                 return;
             }
 
             // All columns are reset to 100 first, so the three wider columns below must be set
             // after this loop or they would be overwritten.
-            foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in qmeEHaw53sL.gridView1.Columns)
+            foreach (DevExpress.XtraGrid.Columns.GridColumn gridColumn in winGridViewPager1.gridView1.Columns)
             {
                 gridColumn.Width = 100;
             }
@@ -185,7 +185,7 @@ namespace MELNEMEX.CRM.UI
         private void SetGridColumWidth(string columnName, int width)
         {
             // Columns are matched by field name, not caption.
-            DevExpress.XtraGrid.Columns.GridColumn column = qmeEHaw53sL.gridView1.Columns.ColumnByFieldName(columnName);
+            DevExpress.XtraGrid.Columns.GridColumn column = winGridViewPager1.gridView1.Columns.ColumnByFieldName(columnName);
             // A field absent from the current data source is skipped silently, so a missing column
             // cannot throw here.
             if ((object)column == null)
@@ -197,8 +197,8 @@ namespace MELNEMEX.CRM.UI
 
         public override void FormOnLoad()
         {
-            mjGEHC1KC2s();
-            gY5EHjO00bF();
+            InitList();
+            LoadData();
         }
     }
 }

@@ -18,8 +18,8 @@ using MELNEMEX.Pager.WinControl;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 竞争产品: the names the split files use for the screen's controls and state, the one-line helpers that
-    /// FrmCompetitiveProduct.cs calls, and the designer code, none of which was recovered. FrmCompetitiveProduct.3/.4/.5
+    /// 竞争产品: the screen's controls and state, the one-line helpers that FrmCompetitiveProduct.cs calls, and the
+    /// designer code, none of which was recovered. FrmCompetitiveProduct.3/.4/.5
     /// are other products' versions of this screen (their entity fields are not in CompetitiveProductInfo) and stay out.
     /// </summary>
     public partial class FrmCompetitiveProduct
@@ -50,72 +50,42 @@ namespace MELNEMEX.CRM.UI
         private string moduleName;
         private string treeConditionSql;
 
-        private System.ComponentModel.IContainer TP0EHS7vZI2 { get { return components; } set { components = value; } }
-        private string je7E5c6rD5h { get { return moduleName; } set { moduleName = value; } }
-        private string PFPE5FDVSf1 { get { return treeConditionSql; } set { treeConditionSql = value; } }
-        private SearchCondition G1OE5p8ZZRT { get { return advanceCondition; } set { advanceCondition = value; } }
-        private WinGridViewPager qmeEHaw53sL { get { return winGridViewPager1; } }
-        private TreeView wZaEHdcBFtj { get { return treeView1; } }
-        private LayoutControl FAYEH3mbKVr { get { return layoutControl1; } }
-        private ComboBoxEdit K7xEHonk8e9 { get { return cmbCompetitor; } }
-        private TextEdit Q91EHqms0dt { get { return txtProductName; } }
-        private TextEdit yJCEH47w8kJ { get { return txtModel; } }
-        private ContextMenuStrip kKqEHQsXcJI { get { return contextMenuStrip1; } }
-        private SimpleButton OSHEH9A817C { get { return btnImport; } }
-        private SimpleButton V00EHtjWBa5 { get { return btnPrint; } }
-        private SimpleButton zPjEHYGmBec { get { return btnExport; } }
-
-        // the constructor's and FormOnLoad's steps
-        private void j5hEHAuN9vm() { InitializeComponent(); }
-        private void pZoEHW16TAY() { InitProductCateComboBoxEdit(); }
-        private void mjGEHC1KC2s() { InitList(); }
-        private void gY5EHjO00bF() { LoadData(); }
-
-        // the list's handlers
-        private void YPbEHM34qT2(object sender, EventArgs e) { winGridViewPager1_OnPageChanged(sender, e); }
-        private void HZqEH1muFOu(object sender, EventArgs e) { winGridViewPager1_OnStartExport(sender, e); }
-        private void FFWEHUid0Uc(object sender, EventArgs e) { btnEdit_Click(sender, e); }
-        private void dFPEHTtiH6i(object sender, EventArgs e) { winGridViewPager1_OnAddNew(sender, e); }
-        private void nb3EHZnEeGr(object sender, EventArgs e) { btnDel_Click(sender, e); }
-        private void zgoEHRvExog(object sender, EventArgs e) { winGridViewPager1_OnRefresh(sender, e); }
-        private void f2bEHOeFd7x(object sender, KeyEventArgs e) { FrmCompetitiveProduct_KeyDown(sender, e); }
-
         // one-line helpers of FrmCompetitiveProduct.cs
-        private static void KEtifLSy97Mb96rqRl5u(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
-        private static void yK7fJaSyTm6iQIBjDBTS(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
-        private static void hqkRk9SyexmjYJtBE094(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
-        private static void vPRm60Sy1RxxEXypkJok(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
-        private static void jg5hMKSyIeQbXk9LhwE6(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
-        private static void IgwInrSykEHTEAUY2Wf3(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
-        private static void UnjA4GSAQU6yxuabTMSs(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
-        private static void cW8jLASAKuQfskSQUGhZ(WinGridViewPager pager, bool show) { pager.ShowExportButton = show; }
-        private static bool ow4GBhSyX6nYqEY9qHRC(BaseDock form, string controlId) { return form.HasFunction(controlId); }
-        private static void eKft76SybUQfAEimvnPZ(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
-        private static void m3w9GpSytiuNoiGi85Se(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
-        private static void OF7WIbSyZ1G9q0007DuN(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
-        private static void Q71a4MSy4pEM4oOCmgUW(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
-        private static void s7YNrGSyM8w0KdZWFnI2(Control control, bool enabled) { control.Enabled = enabled; }
-        private static object QlDPknSyq5DMP22ltp4k(GridColumn column) { return column.FieldName; }
-        private static bool sjFrX9SyvKKEmWiFZ6f4(string a, string b) { return a == b; }
-        private static object XO4oW5SjCVuLHNboXflp(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
-        private static void P6KtndSjSNVdftVR90Ek(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
-        private static void C7XUy7SjmLsv0rTNdpWo(AppearanceObject appearance, Color color) { appearance.ForeColor = color; }
+        private static void AddPageChangedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
+        private static void AddStartExportHandler(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
+        private static void AddEditSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
+        private static void AddAddNewHandler(WinGridViewPager pager, EventHandler handler) { pager.OnAddNew += handler; }
+        private static void AddDeleteSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnDeleteSelected += handler; }
+        private static void AddRefreshHandler(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
+        private static void SetAppendedMenu(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
+        private static void SetShowExportButton(WinGridViewPager pager, bool show) { pager.ShowExportButton = show; }
+        private static bool HasDockFunction(BaseDock form, string controlId) { return form.HasFunction(controlId); }
+        private static void AddDataSourceChangedHandler(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
+        private static void AddCustomColumnDisplayTextHandler(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
+        private static void AddRowCellStyleHandler(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
+        private static void AddKeyUpHandler(Control control, KeyEventHandler handler) { control.KeyUp += handler; }
+        private static void SetEnabled(Control control, bool enabled) { control.Enabled = enabled; }
+        private static object GetFieldName(GridColumn column) { return column.FieldName; }
+        private static bool StringEquals(string a, string b) { return a == b; }
+        private static object GetRowCellValue(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
+        private static void SetBackColor(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
+        private static void SetForeColor(AppearanceObject appearance, Color color) { appearance.ForeColor = color; }
         // the cell colours of the sibling product list (FrmProduct.gridView1_RowCellStyle)
-        private static Color XCN0wCSjnMXRrmKHLG64() { return Color.CornflowerBlue; }
-        private static Color DULHlmSjfqgfjJUBtZvP() { return Color.White; }
-        private static Color qgfhlrSjDO0QpOxexew0() { return Color.Yellow; }
-        private static Color DwhxZCSjGcDyVM1onoRS() { return Color.Black; }
-        private static Color lMpmp0SjOZx2DVfergEl() { return Color.LightGreen; }
-        private static bool HVqS8dSjwsWoZpoLISpo(Type a, Type b) { return a == b; }
-        private static Type MhLps0Sjs26DEjsYwISh(GridColumn column) { return column.ColumnType; }
-        private static Type a6sjOnSAH7Rk59S6kjAI(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
+        private static Color GetCornflowerBlueColor() { return Color.CornflowerBlue; }
+        private static Color GetWhiteColor() { return Color.White; }
+        private static Color GetYellowColor() { return Color.Yellow; }
+        private static Color GetBlackColor() { return Color.Black; }
+        private static Color GetLightGreenColor() { return Color.LightGreen; }
+        private static bool TypeEquals(Type a, Type b) { return a == b; }
+        private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
+        private static Type GetTypeFromHandle(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
         /// <summary>The token names a type in the original build's metadata; it is not resolved, so no column matches it.</summary>
-        private static RuntimeTypeHandle evSf2eSA8VwQckvAo7D5(int token) { return default(RuntimeTypeHandle); }
-        private static bool iq7b46Sjjs98D9c9YmJX(DateTime a, DateTime b) { return a <= b; }
-        private static DateTime F2KJniSjANX79n79t6re(object value) { return Convert.ToDateTime(value); }
-        private static DateTime BY0LjVSjy6bydwrZsWVg(string value) { return Convert.ToDateTime(value); }
-        private static decimal yBBNojSjHSiZQCk7GEHG(string value, decimal defaultValue) { return ConvertHelper.ToDecimal(value, defaultValue); }
-        private static string XL1J3jSjJVONlyUW8EXJ(string userId) { return SecurityHelper.GetUserFullName(userId); }
+        private static RuntimeTypeHandle GetTypeHandleFromToken(int token) { return default(RuntimeTypeHandle); }
+        private static bool IsEarlierOrEqual(DateTime a, DateTime b) { return a <= b; }
+        private static DateTime ToDateTime(object value) { return Convert.ToDateTime(value); }
+        private static DateTime StringToDateTime(string value) { return Convert.ToDateTime(value); }
+        private static decimal ToDecimal(string value, decimal defaultValue) { return ConvertHelper.ToDecimal(value, defaultValue); }
+        private static string GetUserFullName(string userId) { return SecurityHelper.GetUserFullName(userId); }
 
         /// <summary>绑定下拉列表: the combo's items from the dictionary type.</summary>
         private void wbSetCmbDataSources(ComboBoxEdit combo, string dictTypeName)
@@ -127,7 +97,7 @@ namespace MELNEMEX.CRM.UI
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
             string competitorID = e.Node == null ? null : e.Node.Tag as string;
-            PFPE5FDVSf1 = string.IsNullOrEmpty(competitorID) ? "" : new SearchCondition().AddCondition("Competitor_ID", competitorID, SqlOperator.Equal).BuildConditionSql().Replace("Where", "");
+            treeConditionSql = string.IsNullOrEmpty(competitorID) ? "" : new SearchCondition().AddCondition("Competitor_ID", competitorID, SqlOperator.Equal).BuildConditionSql().Replace("Where", "");
             LoadData();
         }
 

@@ -18,10 +18,10 @@ namespace MELNEMEX.CRM.UI
 			// BeginUpdate here is paired with EndUpdate at the end, so the tree redraws once after
 			// it is rebuilt.
 			treeView1BeginUpdate();
-			wZaEHdcBFtj.Nodes.Clear();
+			treeView1.Nodes.Clear();
 			var comlist = BLLFactory<Competitor>.Instance.GetAll(null);
 			TreeNode rootTreeNode = new TreeNode("Competitors", 0, 0);
-			wZaEHdcBFtj.Nodes.Add(rootTreeNode);
+			treeView1.Nodes.Add(rootTreeNode);
 
 			foreach (var com in comlist)
 			{
@@ -33,18 +33,18 @@ namespace MELNEMEX.CRM.UI
 				rootTreeNode.Nodes.Add(tnode);
 			}
 
-			wZaEHdcBFtj.ExpandAll();
-			wZaEHdcBFtj.EndUpdate();
+			treeView1.ExpandAll();
+			treeView1.EndUpdate();
 		}
 
 		private void treeView1BeginUpdate()
 		{
-			wZaEHdcBFtj.BeginUpdate();
+			treeView1.BeginUpdate();
 		}
 
 		private void InitProductCateComboBoxEdit()
 		{
-			wbSetCmbDataSources(this.K7xEHonk8e9, "Competitor");
+			wbSetCmbDataSources(this.cmbCompetitor, "Competitor");
 		}
 
 		private void winGridViewPager1_OnPageChanged(object sender, EventArgs e)
@@ -55,7 +55,7 @@ namespace MELNEMEX.CRM.UI
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			string competitorID = "";
-			TreeNode selectedNode = wZaEHdcBFtj.SelectedNode;
+			TreeNode selectedNode = treeView1.SelectedNode;
 			if (selectedNode != null)
 			{
 				competitorID = (string)selectedNode.Tag;
@@ -86,7 +86,7 @@ namespace MELNEMEX.CRM.UI
 			string where = GetWhere();
 			// The export uses the same filter as the displayed page, but through GetAllToExport it
 			// covers all matching rows and not just the current page.
-			qmeEHaw53sL.AllToExport = BLLFactory<CompetitiveProduct>.Instance.GetAllToExport(where, null);
+			winGridViewPager1.AllToExport = BLLFactory<CompetitiveProduct>.Instance.GetAllToExport(where, null);
 		}
 
 		private void winGridViewPager1_OnRefresh(object sender, EventArgs e)
@@ -102,17 +102,17 @@ namespace MELNEMEX.CRM.UI
 
 		private string GetWhere()
 		{
-			SearchCondition sc = G1OE5p8ZZRT;
+			SearchCondition sc = advanceCondition;
 			string str = null;
 
-			// G1OE5p8ZZRT, when set, is used as it stands and the three search boxes are ignored.
+			// advanceCondition, when set, is used as it stands and the three search boxes are ignored.
 			// The three conditions are built only when it is null.
 			if (sc == null)
 			{
 				sc = new SearchCondition();
-				sc.AddCondition("Competitor_ID", K7xEHonk8e9.Text.Trim(), SqlOperator.Like);
-				sc.AddCondition("ProductName", Q91EHqms0dt.Text.Trim(), SqlOperator.Like);
-				sc.AddCondition("Model", yJCEH47w8kJ.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition("Competitor_ID", cmbCompetitor.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition("ProductName", txtProductName.Text.Trim(), SqlOperator.Like);
+				sc.AddCondition("Model", txtModel.Text.Trim(), SqlOperator.Like);
 			}
 
 			// BuildConditionSql returns a clause that starts with "Where", and the pager and
@@ -120,11 +120,11 @@ namespace MELNEMEX.CRM.UI
 			// appears inside a typed search value.
 			str = sc.BuildConditionSql().Replace("Where", "");
 
-			// A non-empty PFPE5FDVSf1 overrides every condition built above, the typed fields
+			// A non-empty treeConditionSql overrides every condition built above, the typed fields
 			// included. btnSearch_Click clears it so that the search boxes apply again.
-			if (!string.IsNullOrEmpty(PFPE5FDVSf1))
+			if (!string.IsNullOrEmpty(treeConditionSql))
 			{
-				str = PFPE5FDVSf1;
+				str = treeConditionSql;
 			}
 
 			return str;
@@ -132,20 +132,20 @@ namespace MELNEMEX.CRM.UI
 
 		private void LoadData()
 		{
-			qmeEHaw53sL.DisplayColumns = "ProductName,Model,Competitor_ID,EditTime";
-			qmeEHaw53sL.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.CompetitiveProduct>.Instance.GetColumnNameAlias();
+			winGridViewPager1.DisplayColumns = "ProductName,Model,Competitor_ID,EditTime";
+			winGridViewPager1.ColumnNameAlias = BLLFactory<MELNEMEX.CRM.BLL.CompetitiveProduct>.Instance.GetColumnNameAlias();
 
 			string where = GetWhere();
 			List<CompetitiveProductInfo> list = BLLFactory<CompetitiveProduct>.Instance.FindWithPager(
-				where, qmeEHaw53sL.PagerInfo, null);
-			qmeEHaw53sL.DataSource = new SortableBindingList<CompetitiveProductInfo>(list);
-			qmeEHaw53sL.PrintTitle = "Competitive Products";
+				where, winGridViewPager1.PagerInfo, null);
+			winGridViewPager1.DataSource = new SortableBindingList<CompetitiveProductInfo>(list);
+			winGridViewPager1.PrintTitle = "Competitive Products";
 		}
 
 		private void btnSearch_Click(object sender, EventArgs e)
 		{
-			PFPE5FDVSf1 = null;
-			G1OE5p8ZZRT = null;
+			treeConditionSql = null;
+			advanceCondition = null;
 			LoadData();
 		}
 
@@ -153,12 +153,12 @@ namespace MELNEMEX.CRM.UI
 		{
 			if (MessageDxUtil.ShowYesNoAndTips("Are you sure you want to delete the selected records?") == DialogResult.No) return;
 
-			int[] myindex = qmeEHaw53sL.GridView1.GetSelectedRows();
+			int[] myindex = winGridViewPager1.GridView1.GetSelectedRows();
 			// The selected row handles are read once before deleting anything. The grid is
 			// reloaded only after the last delete.
 			foreach (var num in myindex)
 			{
-				string id = (string)qmeEHaw53sL.GridView1.GetRowCellValue(num, "ID");
+				string id = (string)winGridViewPager1.GridView1.GetRowCellValue(num, "ID");
 				BLLFactory<CompetitiveProduct>.Instance.Delete(id);
 			}
 
@@ -167,13 +167,13 @@ namespace MELNEMEX.CRM.UI
 
 		private void btnEdit_Click(object sender, EventArgs e)
 		{
-			string id = (string)qmeEHaw53sL.gridView1.GetFocusedRowCellValue("ID");
+			string id = (string)winGridViewPager1.gridView1.GetFocusedRowCellValue("ID");
 			// Every row's ID is collected in the grid's current row order for the edit form. When
 			// no row is focused this still runs before the early return.
 			List<string> idList = new List<string>();
-			for (int i = 0; i < qmeEHaw53sL.gridView1.RowCount; i++)
+			for (int i = 0; i < winGridViewPager1.gridView1.RowCount; i++)
 			{
-				string rowId = (string)qmeEHaw53sL.GridView1.GetRowCellValue(i, "ID");
+				string rowId = (string)winGridViewPager1.GridView1.GetRowCellValue(i, "ID");
 				idList.Add(rowId);
 			}
 
@@ -195,7 +195,7 @@ namespace MELNEMEX.CRM.UI
 
 		private void btnImportFromExcel_Click(object sender, EventArgs e)
 		{
-			string templateFile = "ExcelTemplate\\" + je7E5c6rD5h;
+			string templateFile = "ExcelTemplate\\" + moduleName;
 			FrmImportExcelData frmImportExcel = new FrmImportExcelData();
 			frmImportExcel.SetTemplate(templateFile, Path.Combine(Application.StartupPath, templateFile));
 			frmImportExcel.OnDataSave += new FrmImportExcelData.SaveDataHandler(ExcelData_OnDataSave);
