@@ -96,9 +96,9 @@ namespace Enterprise.Tests.CRM
             using (FrmAddress form = new FrmAddress())
             using (CrmScreen.AnswerDialogs(form, dialog =>
             {
-                Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "carol";
-                Field<TextEdit>(dialog, "DHRr8BdJus").Text = "13900000000";
-                Field<CheckedListBox>(dialog, "yKGznLKglh").SetItemChecked(0, true);
+                Field<TextEdit>(dialog, "txtName").Text = "carol";
+                Field<TextEdit>(dialog, "txtMobile").Text = "13900000000";
+                Field<CheckedListBox>(dialog, "lstGroups").SetItemChecked(0, true);
             }))
             {
                 form.Show();
@@ -123,9 +123,9 @@ namespace Enterprise.Tests.CRM
                 dialog.ID = amy.ID;
                 dialog.InitFunction(user, null);
                 dialog.FormOnLoad();
-                Assert.Equal("amy", Field<TextEdit>(dialog, "Abfro5cZ4T").Text);
-                Field<TextEdit>(dialog, "JUMzXC7c3f").Text = "manager";
-                Field<TextEdit>(dialog, "MewzeYC5UB").Text = "1 Main Street";
+                Assert.Equal("amy", Field<TextEdit>(dialog, "txtName").Text);
+                Field<TextEdit>(dialog, "txtPosition").Text = "manager";
+                Field<TextEdit>(dialog, "txtOfficeAddress").Text = "1 Main Street";
                 Assert.True(dialog.SaveUpdated());
             }
             AddressInfo saved = BLLFactory<Address>.Instance.FindByID(amy.ID);
@@ -189,7 +189,7 @@ namespace Enterprise.Tests.CRM
             BLLFactory<Address>.Instance.ModifyAddressGroup(support.ID, new List<string> { suppliers.ID });
 
             using (FrmAddressCompany form = new FrmAddressCompany())
-            using (CrmScreen.AnswerDialogs(form, dialog => Field<TextEdit>(dialog, "Abfro5cZ4T").Text = "acme billing " + user.ID))
+            using (CrmScreen.AnswerDialogs(form, dialog => Field<TextEdit>(dialog, "txtName").Text = "acme billing " + user.ID))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");

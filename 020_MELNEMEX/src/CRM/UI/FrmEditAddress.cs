@@ -23,7 +23,7 @@ namespace MELNEMEX.CRM.UI
             InitializeComponent();
             // The entity is created up front so SaveAddNew always has an instance to fill, even
             // when DisplayData loads nothing.
-            qCVz9lVgJl = new AddressInfo();
+            addressInfo = new AddressInfo();
             AddressType = AddressType.个人;
         }
         /// <summary>
@@ -34,10 +34,10 @@ namespace MELNEMEX.CRM.UI
             bool IsOk = true;
             // Trim makes a name of only spaces count as empty, but GetData saves the untrimmed
             // text.
-            if (string.IsNullOrEmpty(Abfro5cZ4T.Text.Trim()))
+            if (string.IsNullOrEmpty(txtName.Text.Trim()))
             {
                 MessageDxUtil.ShowTips("请输入用户名!");
-                Abfro5cZ4T.Focus();
+                txtName.Focus();
                 IsOk = false;
             }
             return IsOk;
@@ -66,27 +66,27 @@ namespace MELNEMEX.CRM.UI
                 {
                     // Keeping the loaded entity means a later SaveAddNew would reuse this instance
                     // rather than a fresh one.
-                    this.qCVz9lVgJl = entity;
-                    Abfro5cZ4T.Text = entity.Name;
-                    EQDzm198ZE.Text = entity.Sex;
-                    HqBrNPUwee.EditValue = entity.Birthdate;
-                    YyHrdyILku.Text = entity.Email;
-                    gUKr0jtvrC.Text = entity.QQ;
-                    gjOr7BGRQX.Text = entity.OfficeTelephone;
-                    DHRr8BdJus.Text = entity.Mobile;
-                    M8Orr8bGvM.Text = entity.Fax;
-                    SY7rzR4k0M.Text = entity.HomeAddress;
-                    jQ9zDi0KcA.Text = entity.Company;
-                    r48zET9ve5.Text = entity.Dept;
-                    JUMzXC7c3f.Text = entity.Position;
-                    QZ7zpINQJG.Text = entity.Other;
-                    uDizOeXcI0.Text = entity.Note;
-                    MewzeYC5UB.Text = entity.OfficeAddress;
+                    this.addressInfo = entity;
+                    txtName.Text = entity.Name;
+                    txtSex.Text = entity.Sex;
+                    txtBirthdate.EditValue = entity.Birthdate;
+                    txtEmail.Text = entity.Email;
+                    txtQQ.Text = entity.QQ;
+                    txtOfficeTelephone.Text = entity.OfficeTelephone;
+                    txtMobile.Text = entity.Mobile;
+                    txtFax.Text = entity.Fax;
+                    txtHomeAddress.Text = entity.HomeAddress;
+                    txtCompany.Text = entity.Company;
+                    txtDept.Text = entity.Dept;
+                    txtPosition.Text = entity.Position;
+                    txtOther.Text = entity.Other;
+                    txtNote.Text = entity.Note;
+                    txtOfficeAddress.Text = entity.OfficeAddress;
                     // Creator and editor are stored as user IDs and shown as full names here.
-                    ktZzcYiovt.Text = SecurityHelper.GetFullNameByID(entity.Creator);
-                    XKNziQkUVZ.EditValue = entity.CreateTime;
-                    VPXzFY9rKw.Text = SecurityHelper.GetFullNameByID(entity.Editor);
-                    wXbzHaFoLP.EditValue = entity.EditTime;
+                    txtCreator.Text = SecurityHelper.GetFullNameByID(entity.Creator);
+                    txtCreateTime.EditValue = entity.CreateTime;
+                    txtEditor.Text = SecurityHelper.GetFullNameByID(entity.Editor);
+                    txtEditTime.EditValue = entity.EditTime;
                 }
                 // Either the OK or the Add permission enables saving an existing entry.
                 btnOK.Enabled = (this.IsPermitOperation("btnOK") || this.IsPermitOperation("btnAdd"));
@@ -95,10 +95,10 @@ namespace MELNEMEX.CRM.UI
             {
                 // A new entry shows the logged-in user and the current time as both creator and
                 // last editor until it is saved.
-                ktZzcYiovt.Text = this.LoginUserInfo.FullName;
-                XKNziQkUVZ.DateTime = DateTime.Now;
-                VPXzFY9rKw.Text = this.LoginUserInfo.FullName;
-                wXbzHaFoLP.DateTime = DateTime.Now;
+                txtCreator.Text = this.LoginUserInfo.FullName;
+                txtCreateTime.DateTime = DateTime.Now;
+                txtEditor.Text = this.LoginUserInfo.FullName;
+                txtEditTime.DateTime = DateTime.Now;
                 btnOK.Enabled = (this.IsPermitOperation("btnOK") || this.IsPermitOperation("btnAdd"));
                 // Add is only toggled for new entries; for existing ones its state is left as it
                 // was.
@@ -113,7 +113,7 @@ namespace MELNEMEX.CRM.UI
         {
             // A fresh entity is needed because SaveAddNew fills whatever instance this field
             // holds.
-            this.qCVz9lVgJl = new AddressInfo();
+            this.addressInfo = new AddressInfo();
             ClearControl(this);
         }
         /// <summary>
@@ -122,23 +122,23 @@ namespace MELNEMEX.CRM.UI
         /// <param name="entity"></param>
         private void GetData(MELNEMEX.CRM.Entity.AddressInfo entity)
         {
-            entity.Name = Abfro5cZ4T.Text;
-            entity.Sex = EQDzm198ZE.Text;
+            entity.Name = txtName.Text;
+            entity.Sex = txtSex.Text;
             // Reading DateTime rather than EditValue means an empty birthday editor still yields a
             // date value.
-            entity.Birthdate = HqBrNPUwee.DateTime;
-            entity.Email = YyHrdyILku.Text;
-            entity.QQ = gUKr0jtvrC.Text;
-            entity.OfficeTelephone = gjOr7BGRQX.Text;
-            entity.Mobile = DHRr8BdJus.Text;
-            entity.Fax = M8Orr8bGvM.Text;
-            entity.HomeAddress = SY7rzR4k0M.Text;
-            entity.Company = jQ9zDi0KcA.Text;
-            entity.Dept = r48zET9ve5.Text;
-            entity.Position = JUMzXC7c3f.Text;
-            entity.Other = QZ7zpINQJG.Text;
-            entity.Note = uDizOeXcI0.Text;
-            entity.OfficeAddress = MewzeYC5UB.Text;
+            entity.Birthdate = txtBirthdate.DateTime;
+            entity.Email = txtEmail.Text;
+            entity.QQ = txtQQ.Text;
+            entity.OfficeTelephone = txtOfficeTelephone.Text;
+            entity.Mobile = txtMobile.Text;
+            entity.Fax = txtFax.Text;
+            entity.HomeAddress = txtHomeAddress.Text;
+            entity.Company = txtCompany.Text;
+            entity.Dept = txtDept.Text;
+            entity.Position = txtPosition.Text;
+            entity.Other = txtOther.Text;
+            entity.Note = txtNote.Text;
+            entity.OfficeAddress = txtOfficeAddress.Text;
             // Every save stamps the editor and modify time, so both change even when no field was
             // edited.
             entity.EditTime = DateTime.Now;
@@ -151,7 +151,7 @@ namespace MELNEMEX.CRM.UI
         public override bool SaveAddNew()
         {
 
-            MELNEMEX.CRM.Entity.AddressInfo entity = this.qCVz9lVgJl;
+            MELNEMEX.CRM.Entity.AddressInfo entity = this.addressInfo;
             GetData(entity);
             // Creator, registration time, department, company and type are set only on insert, so
             // updates never overwrite them.

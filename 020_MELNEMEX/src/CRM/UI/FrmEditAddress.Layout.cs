@@ -9,37 +9,37 @@ using MELNEMEX.CRM.Entity;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 通讯录编辑: the controls the split files use (under their scrambled names), the address type and the
+    /// 通讯录编辑: the controls the split files use, the address type and the
     /// group list the callers set and read, and the designer code, which was not recovered.
     /// </summary>
     public partial class FrmEditAddress
     {
         private readonly TableLayoutPanel panel = new TableLayoutPanel();
-        private readonly TextEdit Abfro5cZ4T = new TextEdit();
-        private readonly ComboBoxEdit EQDzm198ZE = new ComboBoxEdit();
-        private readonly DateEdit HqBrNPUwee = new DateEdit();
-        private readonly TextEdit DHRr8BdJus = new TextEdit();
-        private readonly TextEdit YyHrdyILku = new TextEdit();
-        private readonly TextEdit gUKr0jtvrC = new TextEdit();
-        private readonly TextEdit gjOr7BGRQX = new TextEdit();
-        private readonly TextEdit M8Orr8bGvM = new TextEdit();
-        private readonly TextEdit jQ9zDi0KcA = new TextEdit();
-        private readonly TextEdit r48zET9ve5 = new TextEdit();
-        private readonly TextEdit JUMzXC7c3f = new TextEdit();
-        private readonly TextEdit MewzeYC5UB = new TextEdit();
-        private readonly TextEdit SY7rzR4k0M = new TextEdit();
-        private readonly TextEdit QZ7zpINQJG = new TextEdit();
-        private readonly MemoEdit uDizOeXcI0 = new MemoEdit();
-        private readonly TextEdit ktZzcYiovt = new TextEdit();
-        private readonly DateEdit XKNziQkUVZ = new DateEdit();
-        private readonly TextEdit VPXzFY9rKw = new TextEdit();
-        private readonly DateEdit wXbzHaFoLP = new DateEdit();
-        private readonly CheckedListBoxControl yKGznLKglh = new CheckedListBoxControl();
+        private readonly TextEdit txtName = new TextEdit();
+        private readonly ComboBoxEdit txtSex = new ComboBoxEdit();
+        private readonly DateEdit txtBirthdate = new DateEdit();
+        private readonly TextEdit txtMobile = new TextEdit();
+        private readonly TextEdit txtEmail = new TextEdit();
+        private readonly TextEdit txtQQ = new TextEdit();
+        private readonly TextEdit txtOfficeTelephone = new TextEdit();
+        private readonly TextEdit txtFax = new TextEdit();
+        private readonly TextEdit txtCompany = new TextEdit();
+        private readonly TextEdit txtDept = new TextEdit();
+        private readonly TextEdit txtPosition = new TextEdit();
+        private readonly TextEdit txtOfficeAddress = new TextEdit();
+        private readonly TextEdit txtHomeAddress = new TextEdit();
+        private readonly TextEdit txtOther = new TextEdit();
+        private readonly MemoEdit txtNote = new MemoEdit();
+        private readonly TextEdit txtCreator = new TextEdit();
+        private readonly DateEdit txtCreateTime = new DateEdit();
+        private readonly TextEdit txtEditor = new TextEdit();
+        private readonly DateEdit txtEditTime = new DateEdit();
+        private readonly CheckedListBoxControl lstGroups = new CheckedListBoxControl();
         private readonly SimpleButton simpleButton7 = new SimpleButton();
         private readonly SimpleButton btnMailTo = new SimpleButton();
         private readonly SimpleButton btnSendMail = new SimpleButton();
         /// <summary>The record being edited (a new one until DisplayData finds the ID's record).</summary>
-        private AddressInfo qCVz9lVgJl;
+        private AddressInfo addressInfo;
 
         /// <summary>个人 or 公共: the kind of entry added, and whose groups are offered.</summary>
         public AddressType AddressType { get; set; }
@@ -56,20 +56,20 @@ namespace MELNEMEX.CRM.UI
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
             panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-            EQDzm198ZE.Properties.Items.AddRange(new object[] { "男", "女" });
-            foreach (BaseEdit edit in new BaseEdit[] { ktZzcYiovt, XKNziQkUVZ, VPXzFY9rKw, wXbzHaFoLP })
+            txtSex.Properties.Items.AddRange(new object[] { "男", "女" });
+            foreach (BaseEdit edit in new BaseEdit[] { txtCreator, txtCreateTime, txtEditor, txtEditTime })
                 edit.Properties.ReadOnly = true;
-            Add("姓名", Abfro5cZ4T, "性别", EQDzm198ZE);
-            Add("生日", HqBrNPUwee, "手机", DHRr8BdJus);
-            Add("邮箱", YyHrdyILku, "QQ", gUKr0jtvrC);
-            Add("工作电话", gjOr7BGRQX, "传真", M8Orr8bGvM);
-            Add("公司", jQ9zDi0KcA, "部门", r48zET9ve5);
-            Add("职位", JUMzXC7c3f, "公司地址", MewzeYC5UB);
-            Add("家庭地址", SY7rzR4k0M, "扩展信息", QZ7zpINQJG);
-            Add("创建人", ktZzcYiovt, "创建时间", XKNziQkUVZ);
-            Add("编辑人", VPXzFY9rKw, "编辑时间", wXbzHaFoLP);
-            AddSpan("备注", uDizOeXcI0, 50);
-            AddSpan("所属分组", yKGznLKglh, 90);
+            Add("姓名", txtName, "性别", txtSex);
+            Add("生日", txtBirthdate, "手机", txtMobile);
+            Add("邮箱", txtEmail, "QQ", txtQQ);
+            Add("工作电话", txtOfficeTelephone, "传真", txtFax);
+            Add("公司", txtCompany, "部门", txtDept);
+            Add("职位", txtPosition, "公司地址", txtOfficeAddress);
+            Add("家庭地址", txtHomeAddress, "扩展信息", txtOther);
+            Add("创建人", txtCreator, "创建时间", txtCreateTime);
+            Add("编辑人", txtEditor, "编辑时间", txtEditTime);
+            AddSpan("备注", txtNote, 50);
+            AddSpan("所属分组", lstGroups, 90);
             FlowLayoutPanel buttons = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill };
             simpleButton7.Text = "分组管理";
             simpleButton7.Click += new EventHandler(this.simpleButton7_Click);
@@ -94,7 +94,7 @@ namespace MELNEMEX.CRM.UI
             CrmScreenHelper.AddEditorRow(panel, caption1, editor1, caption2, editor2);
         }
 
-        /// <summary>The groups of the entry's kind, the entry's own ticked (FrmEditAddress.2's InitTree).</summary>
+        /// <summary>The groups of the entry's kind, the entry's own ticked (InitTree in FrmEditAddress.Groups.cs).</summary>
         private void RefreshGroupList()
         {
             InitTree();

@@ -19,7 +19,7 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void InitTree()
         {
-            List<AddressGroupInfo> addressGroupInfos = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetByContact(qCVz9lVgJl.ID);
+            List<AddressGroupInfo> addressGroupInfos = MELNEMEX.Framework.ControlUtil.BLLFactory<AddressGroup>.Instance.GetByContact(addressInfo.ID);
             List<string> addressGroupCodes = new List<string>();
             foreach (AddressGroupInfo addressGroupInfo in addressGroupInfos)
             {
@@ -40,8 +40,8 @@ namespace MELNEMEX.CRM.UI
 
             // BeginUpdate defers redrawing while the list is cleared and refilled; every
             // BeginUpdate must be matched by the EndUpdate below or the list stays frozen.
-            this.yKGznLKglh.BeginUpdate();
-            this.yKGznLKglh.Items.Clear();
+            this.lstGroups.BeginUpdate();
+            this.lstGroups.Items.Clear();
 
             foreach (AddressGroupNodeInfo addressGroupInfo in addressGroups)
             {
@@ -49,9 +49,9 @@ namespace MELNEMEX.CRM.UI
                 // so reopening the form shows what was saved.
                 bool flag = addressGroupCodes.Contains(addressGroupInfo.ID);
                 MELNEMEX.Framework.Commons.CListItem node = new CListItem(addressGroupInfo.Name, addressGroupInfo.ID);
-                this.yKGznLKglh.Items.Add(node, flag);
+                this.lstGroups.Items.Add(node, flag);
             }
-            this.yKGznLKglh.EndUpdate();
+            this.lstGroups.EndUpdate();
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace MELNEMEX.CRM.UI
         {
             List<string> addressGroupCodes = new List<string>();
 
-            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.yKGznLKglh.Items)
+            foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in this.lstGroups.Items)
             {
                 // Only fully checked items count, so an unchecked or indeterminate item never
                 // becomes a membership.
@@ -81,13 +81,13 @@ namespace MELNEMEX.CRM.UI
             }
             // The full list of ticked codes is passed, so an empty list is still sent when nothing
             // is ticked.
-            bool flag = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.ModifyAddressGroup(qCVz9lVgJl.ID, addressGroupCodes);
+            bool flag = MELNEMEX.Framework.ControlUtil.BLLFactory<MELNEMEX.CRM.BLL.Address>.Instance.ModifyAddressGroup(addressInfo.ID, addressGroupCodes);
             return flag;
         }
 
         private void CbMail_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string mail = this.YyHrdyILku.Text.Trim();
+            string mail = this.txtEmail.Text.Trim();
             // Empty or malformed addresses return silently, so no mail window opens for them.
             if (string.IsNullOrEmpty(mail))
             {
@@ -102,7 +102,7 @@ namespace MELNEMEX.CRM.UI
 
         private void CbMsn_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string mail = this.YyHrdyILku.Text.Trim();
+            string mail = this.txtEmail.Text.Trim();
             if (string.IsNullOrEmpty(mail))
             {
                 return;
