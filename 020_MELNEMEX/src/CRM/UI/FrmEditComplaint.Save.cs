@@ -20,7 +20,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The model comes from a form field; only values set below are stamped here,
             // everything else is filled from the controls by InitEntityValue.
-            ComplaintInfo model = XcGIfQcjuB;
+            ComplaintInfo model = _currentModel;
             SetInfo(model);
             // Creator fields are set only on insert, so an update never changes who created the
             // record.
@@ -79,9 +79,9 @@ namespace MELNEMEX.CRM.UI
         {
             // A number is generated only for a new record whose number box is still empty, so a
             // typed or existing number is kept.
-            if (string.IsNullOrEmpty(ID) && string.IsNullOrEmpty(JMQIjFDlW0.Text))
+            if (string.IsNullOrEmpty(ID) && string.IsNullOrEmpty(txtComplaintNo.Text))
             {
-                JMQIjFDlW0.Text = BLLFactory<Complaint>.Instance.GetHandNo(Convert.ToInt32(LoginUserInfo.ID));
+                txtComplaintNo.Text = BLLFactory<Complaint>.Instance.GetHandNo(Convert.ToInt32(LoginUserInfo.ID));
             }
         }
 
@@ -103,9 +103,9 @@ namespace MELNEMEX.CRM.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (YgDITVEdxp != null))
+            if (disposing && (components != null))
             {
-                YgDITVEdxp.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

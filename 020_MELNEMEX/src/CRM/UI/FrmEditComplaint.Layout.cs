@@ -10,15 +10,10 @@ using MELNEMEX.CRM.UI.Controls;
 namespace MELNEMEX.CRM.UI
 {
     /// <summary>
-    /// 客户投诉 dialog: the names FrmEditComplaint.2.cs uses for the fields of FrmEditComplaint.cs, and the designer
-    /// code, which was not recovered.
+    /// 客户投诉 dialog: the designer code, which was not recovered.
     /// </summary>
     public partial class FrmEditComplaint
     {
-        private ComplaintInfo XcGIfQcjuB { get { return _currentModel; } }
-        private TextEdit JMQIjFDlW0 { get { return txtComplaintNo; } }
-        private IContainer YgDITVEdxp { get { return components; } }
-
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
