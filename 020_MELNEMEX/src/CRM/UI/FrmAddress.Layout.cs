@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using MELNEMEX.Framework.BaseUI;
-using MELNEMEX.Framework.Commons;
 using MELNEMEX.Pager.WinControl;
 
 namespace MELNEMEX.CRM.UI

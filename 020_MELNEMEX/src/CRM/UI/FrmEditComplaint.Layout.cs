@@ -1,10 +1,8 @@
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using MELNEMEX.Attachment.UI;
-using MELNEMEX.CRM.Entity;
 using MELNEMEX.CRM.UI.Controls;
 
 namespace MELNEMEX.CRM.UI
