@@ -81,7 +81,7 @@ namespace MELNEMEX.CRM.UI
         {
             FrmEditAddress frm = new FrmEditAddress();
             frm.OnDataSaved += new EventHandler(frm_OnSavedData);
-            frm.InitFunction((LoginUserInfo)this.LoginUserInfo, FunctionDict);
+            frm.InitFunction(this.LoginUserInfo, FunctionDict);
             // The grid reloads only when the dialog closes with OK.
             if (DialogResult.OK != frm.ShowDialog())
                 return;

@@ -209,7 +209,7 @@ namespace MELNEMEX.CRM.UI
             frm.AddressType = AddressType.公共;
             frm.IDList = idlist;
             frm.OnDataSaved += new EventHandler(frm_OnDataSaved);
-            frm.InitFunction((LoginUserInfo)base.LoginUserInfo, base.FunctionDict);
+            frm.InitFunction(base.LoginUserInfo, base.FunctionDict);
 
             // The grid is reloaded both on each save and when the dialog closes with OK, so it may
             // refresh twice.

@@ -43,7 +43,7 @@ namespace MELNEMEX.CRM.UI
             List<AddressInfo> currentAddresses = new List<AddressInfo>();//右方数据筛选用
             TreeNode tn;//左方树的选中节点
 
-            tn = (TreeNode)this.treeView1.SelectedNode;//左方树的选中节点
+            tn = this.treeView1.SelectedNode;//左方树的选中节点
             // When the group filter flag is off or nothing is selected, the export uses the full
             // search condition including advanced search; otherwise it exports only the selected
             // group's contacts.
