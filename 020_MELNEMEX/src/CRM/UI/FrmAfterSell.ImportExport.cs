@@ -55,8 +55,6 @@ namespace MELNEMEX.CRM.UI
                 return false;
             }
 
-            // The cell must hold a customer ID, not a display name, because the lookup is
-            // FindByID.
             var customer = BLLFactory<Customer>.Instance.GetCustomeInfoByName(customerName);
             if (customer == null)
             {
