@@ -133,7 +133,7 @@ namespace MELNEMEX.Framework.Starter
         #endregion
 
         #region 功能按钮
-        private void restoreItem_ItemClick(object sender, ItemClickEventArgs e)
+        private void showWindowItem_ItemClick(object sender, ItemClickEventArgs e)
         {
             ShowWindow();
         }
@@ -235,12 +235,12 @@ namespace MELNEMEX.Framework.Starter
             toolsPageGroup = new RibbonPageGroup();
             viewPageGroup = new RibbonPageGroup();
             sharedPageGroup = new RibbonPageGroup();
-            restoreItem = new BarButtonItem();
+            firstPageItem = new BarButtonItem();
             closeItem = new BarButtonItem();
             aboutItem = new BarButtonItem();
             helpItem = new BarButtonItem();
-            settingsItem = new BarButtonItem();
-            refreshItem = new BarButtonItem();
+            showWindowItem = new BarButtonItem();
+            closeAllItem = new BarButtonItem();
             galleryBarItem = new RibbonGalleryBarItem();
             statusBar = new RibbonStatusBar();
             userStaticItem = new BarStaticItem();
@@ -266,7 +266,7 @@ namespace MELNEMEX.Framework.Starter
             // ribbonControl
             //
             ribbonControl.ApplicationButtonDropDownControl = applicationMenu;
-            AddBarItemsRange(GetRibbonItems(ribbonControl), new BarItem[] { restoreItem, closeItem, aboutItem, helpItem, settingsItem, refreshItem, galleryBarItem,
+            AddBarItemsRange(GetRibbonItems(ribbonControl), new BarItem[] { firstPageItem, closeItem, aboutItem, helpItem, showWindowItem, closeAllItem, galleryBarItem,
                 userStaticItem, statusStaticItem, infoStaticItem, progressEditItem, memoryEditItem, diskEditItem });
             SetRibbonMaxItemId(ribbonControl, 13);
             SetControlName(ribbonControl, "ribbonControl");
@@ -275,15 +275,15 @@ namespace MELNEMEX.Framework.Starter
             SetRibbonStyle(ribbonControl, RibbonControlStyle.Office2010);
             SetRibbonStatusBar(ribbonControl, statusBar);
             AddBarItemLink(GetQuickAccessToolbarItemLinks(GetRibbonToolbar(ribbonControl)), aboutItem);
-            AddBarItemLink(GetPopupMenuItemLinks(applicationMenu), restoreItem);
+            AddBarItemLink(GetPopupMenuItemLinks(applicationMenu), firstPageItem);
             AddBarItemLinkBeginGroup(GetPopupMenuItemLinks(applicationMenu), closeItem, true);
             SetPopupMenuRibbon(applicationMenu, ribbonControl);
             //
             // items
             //
-            SetBarItemCaption(restoreItem, "首页");
-            SetBarItemName(restoreItem, "restoreItem");
-            SubscribeBarItemClick(restoreItem, new ItemClickEventHandler(firstPageItem_ItemClick));
+            SetBarItemCaption(firstPageItem, "首页");
+            SetBarItemName(firstPageItem, "restoreItem");
+            SubscribeBarItemClick(firstPageItem, new ItemClickEventHandler(firstPageItem_ItemClick));
             SetBarItemCaption(closeItem, "退出系统");
             SetBarItemName(closeItem, "closeItem");
             SubscribeBarItemClick(closeItem, new ItemClickEventHandler(closeItem_ItemClick));
@@ -293,12 +293,12 @@ namespace MELNEMEX.Framework.Starter
             SetBarItemCaption(helpItem, "帮助");
             SetBarItemName(helpItem, "helpItem");
             SubscribeBarItemClick(helpItem, new ItemClickEventHandler(helpItem_ItemClick));
-            SetBarItemCaption(settingsItem, "显示窗口");
-            SetBarItemName(settingsItem, "settingsItem");
-            SubscribeBarItemClick(settingsItem, new ItemClickEventHandler(restoreItem_ItemClick));
-            SetBarItemCaption(refreshItem, "关闭所有");
-            SetBarItemName(refreshItem, "refreshItem");
-            SubscribeBarItemClick(refreshItem, new ItemClickEventHandler(closeAllItem_ItemClick));
+            SetBarItemCaption(showWindowItem, "显示窗口");
+            SetBarItemName(showWindowItem, "settingsItem");
+            SubscribeBarItemClick(showWindowItem, new ItemClickEventHandler(showWindowItem_ItemClick));
+            SetBarItemCaption(closeAllItem, "关闭所有");
+            SetBarItemName(closeAllItem, "refreshItem");
+            SubscribeBarItemClick(closeAllItem, new ItemClickEventHandler(closeAllItem_ItemClick));
             SetBarItemCaption(galleryBarItem, "皮肤");
             SetBarItemName(galleryBarItem, "galleryBarItem");
             SetBarItemName(userStaticItem, "userStaticItem");
@@ -327,8 +327,8 @@ namespace MELNEMEX.Framework.Starter
             AddRibbonPageGroupsRange(GetRibbonPageGroups(homePage), new RibbonPageGroup[] { generalPageGroup, viewPageGroup, toolsPageGroup });
             SetRibbonPageName(homePage, "homePage");
             SetRibbonPageText(homePage, "系统");
-            AddBarItemLink(GetRibbonPageGroupItemLinks(generalPageGroup), restoreItem);
-            AddBarItemLink(GetRibbonPageGroupItemLinks(generalPageGroup), refreshItem);
+            AddBarItemLink(GetRibbonPageGroupItemLinks(generalPageGroup), firstPageItem);
+            AddBarItemLink(GetRibbonPageGroupItemLinks(generalPageGroup), closeAllItem);
             SetRibbonPageGroupName(generalPageGroup, "generalPageGroup");
             SetRibbonPageGroupText(generalPageGroup, "窗口");
             AddBarItemLink(GetRibbonPageGroupItemLinks(viewPageGroup), galleryBarItem);

@@ -30,7 +30,7 @@ namespace MELNEMEX.Framework.Starter
         /// closes.
         /// </summary>
         private System.Windows.Forms.NotifyIcon trayIcon;
-        private DevExpress.XtraBars.BarButtonItem restoreItem;
+        private DevExpress.XtraBars.BarButtonItem firstPageItem;
         private System.Windows.Forms.ContextMenuStrip trayContextMenu;
         private System.Windows.Forms.ToolStripMenuItem showMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hideMenuItem;
@@ -59,7 +59,7 @@ namespace MELNEMEX.Framework.Starter
         private DevExpress.XtraBars.BarButtonItem helpItem;
         private DevExpress.XtraBars.BarStaticItem infoStaticItem;
         private DevExpress.Utils.ImageCollection imageCollection;
-        private DevExpress.XtraBars.BarButtonItem settingsItem;
+        private DevExpress.XtraBars.BarButtonItem showWindowItem;
         private DevExpress.XtraBars.BarButtonItem aboutItem;
         private DevExpress.XtraBars.Ribbon.RibbonPage toolsPage;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup viewPageGroup;
@@ -75,7 +75,7 @@ namespace MELNEMEX.Framework.Starter
         private DevExpress.XtraBars.BarButtonItem gridItem;
         private DevExpress.XtraBars.BarButtonItem listItem;
         private DevExpress.XtraBars.BarButtonItem detailsItem;
-        private DevExpress.XtraBars.BarButtonItem refreshItem;
+        private DevExpress.XtraBars.BarButtonItem closeAllItem;
         private DevExpress.XtraBars.BarStaticItem selectionStaticItem;
         private DevExpress.XtraBars.BarButtonItem findItem;
         private DevExpress.XtraBars.BarButtonItem replaceItem;
