@@ -28,13 +28,13 @@ namespace MELNEMEX.Security.UI
         private DevExpress.XtraEditors.CheckEdit chkIsOpen;
         private IContainer components = null;
         private DevExpress.XtraEditors.ComboBoxEdit comboxAuth;
-        private DevExpress.XtraEditors.SimpleButton memEdit1;
-        private DevExpress.XtraEditors.SimpleButton memEdit2;
+        private DevExpress.XtraEditors.SimpleButton btnSearch;
+        private DevExpress.XtraEditors.SimpleButton btnAddNew;
         private ContextMenuStrip menuStrip;
-        private WinGridView table1View;
-        private LayoutControl textboxCode;
-        private LayoutControlGroup txtPassword;
-        private TextEdit txtPwd;
+        private WinGridView blackIPGrid;
+        private LayoutControl searchLayout;
+        private LayoutControlGroup searchLayoutRoot;
+        private TextEdit txtIP;
         private LayoutControlItem xtraTabControl1_Page_0;
         private LayoutControlItem xtraTabControl1_Page_1;
         private LayoutControlItem xtraTabControl1_Page_2;
@@ -48,21 +48,21 @@ namespace MELNEMEX.Security.UI
             this.initCtrl();
             // The type combo is filled after initCtrl so that comboxAuth exists.
             this.LoadAuthType();
-            this.table1View.OnStartExport += new EventHandler(this.OnStartExport);
-            this.table1View.OnEditSelected += new EventHandler(this.OnEdit);
-            this.table1View.OnAddNew += new EventHandler(this.OnAdd);
-            this.table1View.OnDeleteSelected += new EventHandler(this.OnDelete);
-            this.table1View.OnRefresh += new EventHandler(this.OnRefresh);
-            this.table1View.AppendedMenu = this.menuStrip;
-            this.table1View.ShowLineNumber = true;
-            this.table1View.BestFitColumnWith = false;
+            this.blackIPGrid.OnStartExport += new EventHandler(this.OnStartExport);
+            this.blackIPGrid.OnEditSelected += new EventHandler(this.OnEdit);
+            this.blackIPGrid.OnAddNew += new EventHandler(this.OnAdd);
+            this.blackIPGrid.OnDeleteSelected += new EventHandler(this.OnDelete);
+            this.blackIPGrid.OnRefresh += new EventHandler(this.OnRefresh);
+            this.blackIPGrid.AppendedMenu = this.menuStrip;
+            this.blackIPGrid.ShowLineNumber = true;
+            this.blackIPGrid.BestFitColumnWith = false;
             // Column widths are set again each time a new data source is bound.
-            this.table1View.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
-            this.table1View.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
-            this.table1View.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
+            this.blackIPGrid.gridView1.DataSourceChanged += new EventHandler(this.gridView1_DataSourceChanged);
+            this.blackIPGrid.gridView1.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            this.blackIPGrid.gridView1.RowCellStyle += new RowCellStyleEventHandler(this.gridView1_RowCellStyle);
             // Pressing Enter in any filter control runs the search. The hookup covers only
             // controls already inside the layout, so it must run after initCtrl has created them.
-            foreach (Control control in this.textboxCode.Controls)
+            foreach (Control control in this.searchLayout.Controls)
             {
                 control.KeyUp += new KeyEventHandler(this.TextBoxToQuery_KeyUp);
             }
@@ -107,15 +107,15 @@ namespace MELNEMEX.Security.UI
         {
             // Widths are reset only when the new source has both columns and rows. An empty result
             // keeps the previous widths.
-            if ((this.table1View.gridView1.Columns.Count > 0) && (this.table1View.gridView1.RowCount > 0))
+            if ((this.blackIPGrid.gridView1.Columns.Count > 0) && (this.blackIPGrid.gridView1.RowCount > 0))
             {
-                foreach (GridColumn column in this.table1View.gridView1.Columns)
+                foreach (GridColumn column in this.blackIPGrid.gridView1.Columns)
                 {
                     // Every column is first set to 100, then IP and Description are widened to 200
                     // for their longer text.
                     column.Width = 100;
                 }
-                GridView gridView1 = this.table1View.gridView1;
+                GridView gridView1 = this.blackIPGrid.gridView1;
                 if (gridView1 != null)
                 {
                     gridView1.SetGridColumWidth("IP", 200);
@@ -182,10 +182,10 @@ namespace MELNEMEX.Security.UI
                 // Each selected row is deleted one at a time by the display text of its ID cell. A
                 // failure part way leaves the earlier rows already deleted, and the grid is
                 // refreshed only after the loop finishes.
-                int[] selectedRows = this.table1View.GridView1.GetSelectedRows();
+                int[] selectedRows = this.blackIPGrid.GridView1.GetSelectedRows();
                 foreach (int num in selectedRows)
                 {
-                    string s = this.table1View.GridView1.GetRowCellDisplayText(num, "ID");
+                    string s = this.blackIPGrid.GridView1.GetRowCellDisplayText(num, "ID");
                     BLLFactory<BlackIP>.Instance.Delete(s, null);
                 }
                 this.RefreshData();
@@ -200,13 +200,13 @@ namespace MELNEMEX.Security.UI
         private void OnEdit(object sender, EventArgs e)
         {
             // Nothing opens when no row is focused, because the ID text is then empty.
-            string id = this.table1View.gridView1.GetFocusedRowCellDisplayText("ID");
+            string id = this.blackIPGrid.gridView1.GetFocusedRowCellDisplayText("ID");
             List<string> list = new List<string>();
             // The IDs of all visible rows are gathered in grid order and handed to the dialog as
             // IDList along with the current ID.
-            for (int i = 0; i < this.table1View.gridView1.RowCount; i++)
+            for (int i = 0; i < this.blackIPGrid.gridView1.RowCount; i++)
             {
-                string item = this.table1View.GridView1.GetRowCellDisplayText(i, "ID");
+                string item = this.blackIPGrid.GridView1.GetRowCellDisplayText(i, "ID");
                 list.Add(item);
             }
             if (!string.IsNullOrEmpty(id))
@@ -252,7 +252,7 @@ namespace MELNEMEX.Security.UI
             // The export loads every matching row from the database under the current filter, not
             // only the rows the grid shows.
             string conditionSql = this.BuildConditionSql();
-            this.table1View.AllToExport = BLLFactory<BlackIP>.Instance.FindToDataTable(conditionSql);
+            this.blackIPGrid.AllToExport = BLLFactory<BlackIP>.Instance.FindToDataTable(conditionSql);
         }
 
         protected override void Dispose(bool disposing)
@@ -277,27 +277,27 @@ namespace MELNEMEX.Security.UI
         {
             System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(FrmBlackIP));
             this.components = new Container();
-            this.memEdit2 = new DevExpress.XtraEditors.SimpleButton();
-            this.textboxCode = new DevExpress.XtraLayout.LayoutControl();
-            this.memEdit1 = new DevExpress.XtraEditors.SimpleButton();
-            this.txtPwd = new DevExpress.XtraEditors.TextEdit();
+            this.btnAddNew = new DevExpress.XtraEditors.SimpleButton();
+            this.searchLayout = new DevExpress.XtraLayout.LayoutControl();
+            this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
+            this.txtIP = new DevExpress.XtraEditors.TextEdit();
             this.comboxAuth = new DevExpress.XtraEditors.ComboBoxEdit();
             this.chkIsOpen = new DevExpress.XtraEditors.CheckEdit();
-            this.txtPassword = new LayoutControlGroup();
+            this.searchLayoutRoot = new LayoutControlGroup();
             this.xtraTabControl1_Page_0 = new LayoutControlItem();
             this.xtraTabControl1_Page_1 = new LayoutControlItem();
             this.xtraTabControl1_Page_2 = new LayoutControlItem();
             this.xtraTabControl1_Page_3 = new LayoutControlItem();
             this.xtraTabControl1_Page_4 = new LayoutControlItem();
             this.xtraTabControl1_Page_5 = new EmptySpaceItem();
-            this.table1View = new WinGridView();
+            this.blackIPGrid = new WinGridView();
             this.menuStrip = new ContextMenuStrip(this.components);
-            this.textboxCode.BeginInit();
-            this.textboxCode.SuspendLayout();
-            this.txtPwd.Properties.BeginInit();
+            this.searchLayout.BeginInit();
+            this.searchLayout.SuspendLayout();
+            this.txtIP.Properties.BeginInit();
             this.comboxAuth.Properties.BeginInit();
             this.chkIsOpen.Properties.BeginInit();
-            this.txtPassword.BeginInit();
+            this.searchLayoutRoot.BeginInit();
             this.xtraTabControl1_Page_0.BeginInit();
             this.xtraTabControl1_Page_1.BeginInit();
             this.xtraTabControl1_Page_2.BeginInit();
@@ -305,40 +305,40 @@ namespace MELNEMEX.Security.UI
             this.xtraTabControl1_Page_4.BeginInit();
             this.xtraTabControl1_Page_5.BeginInit();
             base.SuspendLayout();
-            this.memEdit2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.memEdit2.Location = new Point(0x238, 12);
-            this.memEdit2.Name = "memEdit2";
-            this.memEdit2.Size = new Size(0x45, 0x16);
-            this.memEdit2.StyleController = this.textboxCode;
-            this.memEdit2.TabIndex = 15;
-            this.memEdit2.Text = "新增";
-            this.memEdit2.Click += new System.EventHandler(this.OnCreateNew);
-            this.textboxCode.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            this.textboxCode.Controls.Add(this.memEdit1);
-            this.textboxCode.Controls.Add(this.memEdit2);
-            this.textboxCode.Controls.Add(this.txtPwd);
-            this.textboxCode.Controls.Add(this.comboxAuth);
-            this.textboxCode.Controls.Add(this.chkIsOpen);
-            this.textboxCode.Location = new Point(12, 8);
-            this.textboxCode.Name = "textboxCode";
-            this.textboxCode.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle(70, 0xb9, 250, 350);
-            this.textboxCode.Root = this.txtPassword;
-            this.textboxCode.Size = new Size(0x3d4, 0x2e);
-            this.textboxCode.TabIndex = 12;
-            this.textboxCode.Text = "textboxCode";
-            this.memEdit1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.memEdit1.Location = new Point(0x1ef, 12);
-            this.memEdit1.Name = "memEdit1";
-            this.memEdit1.Size = new Size(0x45, 0x16);
-            this.memEdit1.StyleController = this.textboxCode;
-            this.memEdit1.TabIndex = 14;
-            this.memEdit1.Text = "查询";
-            this.memEdit1.Click += new System.EventHandler(this.btnSearch_Click);
-            this.txtPwd.Location = new Point(0x3f, 12);
-            this.txtPwd.Name = "txtPwd";
-            this.txtPwd.Size = new Size(0x87, 20);
-            this.txtPwd.StyleController = this.textboxCode;
-            this.txtPwd.TabIndex = 1;
+            this.btnAddNew.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnAddNew.Location = new Point(0x238, 12);
+            this.btnAddNew.Name = "memEdit2";
+            this.btnAddNew.Size = new Size(0x45, 0x16);
+            this.btnAddNew.StyleController = this.searchLayout;
+            this.btnAddNew.TabIndex = 15;
+            this.btnAddNew.Text = "新增";
+            this.btnAddNew.Click += new System.EventHandler(this.OnCreateNew);
+            this.searchLayout.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.searchLayout.Controls.Add(this.btnSearch);
+            this.searchLayout.Controls.Add(this.btnAddNew);
+            this.searchLayout.Controls.Add(this.txtIP);
+            this.searchLayout.Controls.Add(this.comboxAuth);
+            this.searchLayout.Controls.Add(this.chkIsOpen);
+            this.searchLayout.Location = new Point(12, 8);
+            this.searchLayout.Name = "textboxCode";
+            this.searchLayout.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle(70, 0xb9, 250, 350);
+            this.searchLayout.Root = this.searchLayoutRoot;
+            this.searchLayout.Size = new Size(0x3d4, 0x2e);
+            this.searchLayout.TabIndex = 12;
+            this.searchLayout.Text = "textboxCode";
+            this.btnSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btnSearch.Location = new Point(0x1ef, 12);
+            this.btnSearch.Name = "memEdit1";
+            this.btnSearch.Size = new Size(0x45, 0x16);
+            this.btnSearch.StyleController = this.searchLayout;
+            this.btnSearch.TabIndex = 14;
+            this.btnSearch.Text = "查询";
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+            this.txtIP.Location = new Point(0x3f, 12);
+            this.txtIP.Name = "txtPwd";
+            this.txtIP.Size = new Size(0x87, 20);
+            this.txtIP.StyleController = this.searchLayout;
+            this.txtIP.TabIndex = 1;
             this.comboxAuth.ImeMode = ImeMode.Off;
             this.comboxAuth.Location = new Point(0xfd, 12);
             this.comboxAuth.Name = "comboxAuth";
@@ -346,7 +346,7 @@ namespace MELNEMEX.Security.UI
             // Only the listed items can be chosen; free text cannot be typed in.
             this.comboxAuth.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             this.comboxAuth.Size = new Size(0x85, 20);
-            this.comboxAuth.StyleController = this.textboxCode;
+            this.comboxAuth.StyleController = this.searchLayout;
             this.comboxAuth.TabIndex = 2;
             this.chkIsOpen.EditValue = null;
             this.chkIsOpen.ImeMode = ImeMode.Off;
@@ -355,18 +355,18 @@ namespace MELNEMEX.Security.UI
             this.chkIsOpen.Properties.BorderStyle = BorderStyles.Default;
             this.chkIsOpen.Properties.Caption = "仅预览";
             this.chkIsOpen.Size = new Size(0x65, 0x13);
-            this.chkIsOpen.StyleController = this.textboxCode;
+            this.chkIsOpen.StyleController = this.searchLayout;
             this.chkIsOpen.TabIndex = 4;
             this.chkIsOpen.CheckedChanged += new System.EventHandler(this.chkIsOpen_CheckedChanged);
-            this.txtPassword.CustomizationFormText = "txtPassword";
-            this.txtPassword.EnableIndentsWithoutBorders = DefaultBoolean.True;
-            this.txtPassword.Items.AddRange(new BaseLayoutItem[] { this.xtraTabControl1_Page_0, this.xtraTabControl1_Page_1, this.xtraTabControl1_Page_2, this.xtraTabControl1_Page_3, this.xtraTabControl1_Page_4, this.xtraTabControl1_Page_5 });
-            this.txtPassword.Location = new Point(0, 0);
-            this.txtPassword.Name = "txtPassword";
-            this.txtPassword.Size = new Size(0x3d4, 0x2e);
-            this.txtPassword.Text = "txtPassword";
-            this.txtPassword.TextVisible = false;
-            this.xtraTabControl1_Page_0.Control = this.txtPwd;
+            this.searchLayoutRoot.CustomizationFormText = "txtPassword";
+            this.searchLayoutRoot.EnableIndentsWithoutBorders = DefaultBoolean.True;
+            this.searchLayoutRoot.Items.AddRange(new BaseLayoutItem[] { this.xtraTabControl1_Page_0, this.xtraTabControl1_Page_1, this.xtraTabControl1_Page_2, this.xtraTabControl1_Page_3, this.xtraTabControl1_Page_4, this.xtraTabControl1_Page_5 });
+            this.searchLayoutRoot.Location = new Point(0, 0);
+            this.searchLayoutRoot.Name = "txtPassword";
+            this.searchLayoutRoot.Size = new Size(0x3d4, 0x2e);
+            this.searchLayoutRoot.Text = "txtPassword";
+            this.searchLayoutRoot.TextVisible = false;
+            this.xtraTabControl1_Page_0.Control = this.txtIP;
             this.xtraTabControl1_Page_0.CustomizationFormText = "IP地址";
             this.xtraTabControl1_Page_0.Location = new Point(0, 0);
             this.xtraTabControl1_Page_0.Name = "xtraTabControl1_Page_0";
@@ -392,7 +392,7 @@ namespace MELNEMEX.Security.UI
             this.xtraTabControl1_Page_2.TextSize = new Size(0, 0);
             this.xtraTabControl1_Page_2.TextToControlDistance = 0;
             this.xtraTabControl1_Page_2.TextVisible = false;
-            this.xtraTabControl1_Page_3.Control = this.memEdit1;
+            this.xtraTabControl1_Page_3.Control = this.btnSearch;
             this.xtraTabControl1_Page_3.CustomizationFormText = "xtraTabControl1_Page_3";
             this.xtraTabControl1_Page_3.Location = new Point(0x1e3, 0);
             this.xtraTabControl1_Page_3.MaxSize = new Size(0x49, 0x1a);
@@ -404,7 +404,7 @@ namespace MELNEMEX.Security.UI
             this.xtraTabControl1_Page_3.TextSize = new Size(0, 0);
             this.xtraTabControl1_Page_3.TextToControlDistance = 0;
             this.xtraTabControl1_Page_3.TextVisible = false;
-            this.xtraTabControl1_Page_4.Control = this.memEdit2;
+            this.xtraTabControl1_Page_4.Control = this.btnAddNew;
             this.xtraTabControl1_Page_4.CustomizationFormText = "xtraTabControl1_Page_4";
             this.xtraTabControl1_Page_4.Location = new Point(0x22c, 0);
             this.xtraTabControl1_Page_4.MaxSize = new Size(0x49, 0x1a);
@@ -423,36 +423,36 @@ namespace MELNEMEX.Security.UI
             this.xtraTabControl1_Page_5.Size = new Size(0x14b, 0x1a);
             this.xtraTabControl1_Page_5.Text = "xtraTabControl1_Page_5";
             this.xtraTabControl1_Page_5.TextSize = new Size(0, 0);
-            this.table1View.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right) | (AnchorStyles.Top | AnchorStyles.Left);
-            this.table1View.AppendedMenu = null;
+            this.blackIPGrid.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right) | (AnchorStyles.Top | AnchorStyles.Left);
+            this.blackIPGrid.AppendedMenu = null;
             // The starting column aliases come from the form resources; RefreshData replaces them
             // on every load.
-            this.table1View.ColumnNameAlias = (Dictionary<string, string>)manager.GetObject("table1View.ColumnNameAlias");
-            this.table1View.DataSource = null;
-            this.table1View.DisplayColumns = "";
-            this.table1View.Location = new Point(12, 60);
-            this.table1View.MinimumSize = new Size(540, 0);
-            this.table1View.Name = "table1View";
-            this.table1View.PrintTitle = "";
-            this.table1View.ShowCheckBox = false;
-            this.table1View.ShowExportButton = true;
-            this.table1View.Size = new Size(980, 615);
-            this.table1View.TabIndex = 11;
+            this.blackIPGrid.ColumnNameAlias = (Dictionary<string, string>)manager.GetObject("table1View.ColumnNameAlias");
+            this.blackIPGrid.DataSource = null;
+            this.blackIPGrid.DisplayColumns = "";
+            this.blackIPGrid.Location = new Point(12, 60);
+            this.blackIPGrid.MinimumSize = new Size(540, 0);
+            this.blackIPGrid.Name = "table1View";
+            this.blackIPGrid.PrintTitle = "";
+            this.blackIPGrid.ShowCheckBox = false;
+            this.blackIPGrid.ShowExportButton = true;
+            this.blackIPGrid.Size = new Size(980, 615);
+            this.blackIPGrid.TabIndex = 11;
             this.menuStrip.Name = "menuStrip1";
             this.menuStrip.Size = new Size(0x3d, 4);
             base.AutoScaleDimensions = new SizeF(7f, 14f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(0x3ec, 680);
-            base.Controls.Add(this.textboxCode);
-            base.Controls.Add(this.table1View);
+            base.Controls.Add(this.searchLayout);
+            base.Controls.Add(this.blackIPGrid);
             base.Name = "FrmSecrit";
             this.Text = "黑名单列表";
-            this.textboxCode.EndInit();
-            this.textboxCode.ResumeLayout(false);
-            this.txtPwd.Properties.EndInit();
+            this.searchLayout.EndInit();
+            this.searchLayout.ResumeLayout(false);
+            this.txtIP.Properties.EndInit();
             this.comboxAuth.Properties.EndInit();
             this.chkIsOpen.Properties.EndInit();
-            this.txtPassword.EndInit();
+            this.searchLayoutRoot.EndInit();
             this.xtraTabControl1_Page_0.EndInit();
             this.xtraTabControl1_Page_1.EndInit();
             this.xtraTabControl1_Page_2.EndInit();
@@ -482,13 +482,13 @@ namespace MELNEMEX.Security.UI
         /// </summary>
         private void RefreshData()
         {
-            ((WinGridView) this.table1View).DisplayColumns = "IP,Auth,Description";
-            this.table1View.ColumnNameAlias = BLLFactory<BlackIP>.Instance.GetColumnNameAlias();
+            this.blackIPGrid.DisplayColumns = "IP,Auth,Description";
+            this.blackIPGrid.ColumnNameAlias = BLLFactory<BlackIP>.Instance.GetColumnNameAlias();
             string conditionSql = this.BuildConditionSql();
             List<BlackIPInfo> list = BLLFactory<BlackIP>.Instance.Find(conditionSql);
             // The result is wrapped in a SortableBindingList so the bound grid can sort the list.
-            this.table1View.DataSource = new SortableBindingList<BlackIPInfo>(list);
-            ((WinGridView) this.table1View).PrintTitle = "黑名单列表";
+            this.blackIPGrid.DataSource = new SortableBindingList<BlackIPInfo>(list);
+            this.blackIPGrid.PrintTitle = "黑名单列表";
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ namespace MELNEMEX.Security.UI
             SearchCondition condition = new SearchCondition();
             // The IP filter is always added, even when the box is empty, so an empty box gives a
             // Like condition on an empty string rather than no IP condition.
-            condition.AddCondition("IP", this.txtPwd.Text.Trim(), SqlOperator.Like);
+            condition.AddCondition("IP", this.txtIP.Text.Trim(), SqlOperator.Like);
             // The type filter applies only when the combo shows text. With no selection the Auth
             // column is not filtered. If the selected value does not parse, ToInt32 falls back to
             // 0 and the list is filtered on Auth = 0.

@@ -24,7 +24,7 @@ namespace Enterprise.Tests.Starter
             using (Timer confirm = new Timer { Interval = 100 })
             {
                 form.FormOnLoad();
-                WinGridView list = Field<WinGridView>(form, "table1View");
+                WinGridView list = Field<WinGridView>(form, "blackIPGrid");
                 Assert.StartsWith("共 2 条记录", Field<Label>(list, "pagerLabel").Text);
 
                 list.dataGridView1.Rows[0].Selected = true;
