@@ -190,11 +190,11 @@ namespace MELNEMEX.Security.UI
         {
             SearchCondition sc = new SearchCondition();
 
-            sc.AddCondition(OperationLogAttribute.Note, this.My_TextEdit_Title.Text.Trim(), SqlOperator.Contains);
+            sc.AddCondition(OperationLogAttribute.Note, this.My_TextEdit_Note.Text.Trim(), SqlOperator.Contains);
 
             sc.AddCondition(OperationLogAttribute.TableName, this.My_TextEdit_ModuleName.Text.Trim(), SqlOperator.Contains);
 
-            sc.AddCondition(OperationLog_.Level, this.comboBoxEdit2.Text.Trim(), SqlOperator.Contains);
+            sc.AddCondition(OperationLog_.Level, this.comboBoxEdit_Level.Text.Trim(), SqlOperator.Contains);
 
             sc.AddDateCondition(OperationLogAttribute.CreateTime, dateEdit_WatchingStartTime, dateEdit_WatchingEndTime);
 
@@ -489,11 +489,11 @@ namespace MELNEMEX.Security.UI
             this.winGridViewPager1 = new MELNEMEX.Pager.WinControl.WinGridViewPager();
             this.contextMenu_Search = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.LayoutControl1 = new DevExpress.XtraLayout.LayoutControl();
-            this.My_TextEdit_Title = new DevExpress.XtraEditors.TextEdit();
+            this.My_TextEdit_Note = new DevExpress.XtraEditors.TextEdit();
             this.My_TextEdit_ModuleName = new DevExpress.XtraEditors.TextEdit();
             this.dateEdit_WatchingStartTime = new DevExpress.XtraEditors.DateEdit();
             this.dateEdit_WatchingEndTime = new DevExpress.XtraEditors.DateEdit();
-            this.comboBoxEdit2 = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.comboBoxEdit_Level = new DevExpress.XtraEditors.ComboBoxEdit();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem_OperatorName = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem_ObjectName = new DevExpress.XtraLayout.LayoutControlItem();
@@ -511,13 +511,13 @@ namespace MELNEMEX.Security.UI
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.LayoutControl1)).BeginInit();
             this.LayoutControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_Title.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_Note.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_ModuleName.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingStartTime.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingStartTime.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingEndTime.Properties.CalendarTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingEndTime.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Level.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_OperatorName)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_ObjectName)).BeginInit();
@@ -578,11 +578,11 @@ namespace MELNEMEX.Security.UI
             // 
             this.LayoutControl1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.LayoutControl1.Controls.Add(this.My_TextEdit_Title);
+            this.LayoutControl1.Controls.Add(this.My_TextEdit_Note);
             this.LayoutControl1.Controls.Add(this.My_TextEdit_ModuleName);
             this.LayoutControl1.Controls.Add(this.dateEdit_WatchingStartTime);
             this.LayoutControl1.Controls.Add(this.dateEdit_WatchingEndTime);
-            this.LayoutControl1.Controls.Add(this.comboBoxEdit2);
+            this.LayoutControl1.Controls.Add(this.comboBoxEdit_Level);
             this.LayoutControl1.Location = new System.Drawing.Point(8, 8);
             this.LayoutControl1.Name = "LayoutControl1";
             this.LayoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(70, 185, 250, 350);
@@ -591,13 +591,13 @@ namespace MELNEMEX.Security.UI
             this.LayoutControl1.TabIndex = 12;
             this.LayoutControl1.Text = "LayoutControl1";
             // 
-            // My_TextEdit_Title
+            // My_TextEdit_Note
             // 
-            this.My_TextEdit_Title.Location = new System.Drawing.Point(75, 12);
-            this.My_TextEdit_Title.Name = "My_TextEdit_Title";
-            this.My_TextEdit_Title.Size = new System.Drawing.Size(66, 20);
-            this.My_TextEdit_Title.StyleController = this.LayoutControl1;
-            this.My_TextEdit_Title.TabIndex = 1;
+            this.My_TextEdit_Note.Location = new System.Drawing.Point(75, 12);
+            this.My_TextEdit_Note.Name = "My_TextEdit_Title";
+            this.My_TextEdit_Note.Size = new System.Drawing.Size(66, 20);
+            this.My_TextEdit_Note.StyleController = this.LayoutControl1;
+            this.My_TextEdit_Note.TabIndex = 1;
             // 
             // My_TextEdit_ModuleName
             // 
@@ -645,19 +645,19 @@ namespace MELNEMEX.Security.UI
             this.dateEdit_WatchingEndTime.StyleController = this.LayoutControl1;
             this.dateEdit_WatchingEndTime.TabIndex = 5;
             // 
-            // comboBoxEdit2
+            // comboBoxEdit_Level
             // 
-            this.comboBoxEdit2.Location = new System.Drawing.Point(366, 12);
-            this.comboBoxEdit2.Name = "comboBoxEdit2";
-            this.comboBoxEdit2.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.comboBoxEdit_Level.Location = new System.Drawing.Point(366, 12);
+            this.comboBoxEdit_Level.Name = "comboBoxEdit2";
+            this.comboBoxEdit_Level.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.comboBoxEdit2.Properties.Items.AddRange(new object[] {
+            this.comboBoxEdit_Level.Properties.Items.AddRange(new object[] {
             "普通",
             "一般",
             "重要"});
-            this.comboBoxEdit2.Size = new System.Drawing.Size(100, 20);
-            this.comboBoxEdit2.StyleController = this.LayoutControl1;
-            this.comboBoxEdit2.TabIndex = 3;
+            this.comboBoxEdit_Level.Size = new System.Drawing.Size(100, 20);
+            this.comboBoxEdit_Level.StyleController = this.LayoutControl1;
+            this.comboBoxEdit_Level.TabIndex = 3;
             // 
             // layoutControlGroup1
             // 
@@ -677,7 +677,7 @@ namespace MELNEMEX.Security.UI
             // 
             // layoutControlItem_OperatorName
             // 
-            this.layoutControlItem_OperatorName.Control = this.My_TextEdit_Title;
+            this.layoutControlItem_OperatorName.Control = this.My_TextEdit_Note;
             this.layoutControlItem_OperatorName.CustomizationFormText = "操作标题";
             this.layoutControlItem_OperatorName.Location = new System.Drawing.Point(0, 0);
             this.layoutControlItem_OperatorName.MaxSize = new System.Drawing.Size(217, 24);
@@ -703,7 +703,7 @@ namespace MELNEMEX.Security.UI
             // 
             // layoutControlItem_Category
             // 
-            this.layoutControlItem_Category.Control = this.comboBoxEdit2;
+            this.layoutControlItem_Category.Control = this.comboBoxEdit_Level;
             this.layoutControlItem_Category.CustomizationFormText = "表单事件";
             this.layoutControlItem_Category.Location = new System.Drawing.Point(291, 0);
             this.layoutControlItem_Category.MaxSize = new System.Drawing.Size(217, 25);
@@ -879,13 +879,13 @@ namespace MELNEMEX.Security.UI
             this.Text = "操作日志";
             ((System.ComponentModel.ISupportInitialize)(this.LayoutControl1)).EndInit();
             this.LayoutControl1.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_Title.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_Note.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.My_TextEdit_ModuleName.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingStartTime.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingStartTime.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingEndTime.Properties.CalendarTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dateEdit_WatchingEndTime.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.comboBoxEdit_Level.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlGroup1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_OperatorName)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem_ObjectName)).EndInit();
@@ -913,7 +913,7 @@ namespace MELNEMEX.Security.UI
         MELNEMEX.Pager.WinControl.WinGridViewPager winGridViewPager1;
         DevExpress.XtraLayout.LayoutControl LayoutControl1;
         DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        DevExpress.XtraEditors.TextEdit My_TextEdit_Title;
+        DevExpress.XtraEditors.TextEdit My_TextEdit_Note;
         DevExpress.XtraEditors.TextEdit My_TextEdit_ModuleName;
         DevExpress.XtraEditors.DateEdit dateEdit_WatchingStartTime;
         DevExpress.XtraEditors.DateEdit dateEdit_WatchingEndTime;
@@ -923,7 +923,7 @@ namespace MELNEMEX.Security.UI
         DevExpress.XtraLayout.LayoutControlItem layoutControlItem_WatchingStartTime;
         DevExpress.XtraLayout.LayoutControlItem layoutControlItem_WatchingEndTime;
         DevExpress.XtraEditors.SimpleButton btnNormalQuery;
-        DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit2;
+        DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Level;
         DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;
         DevExpress.XtraEditors.GroupControl treeViewMenu1;
         System.Windows.Forms.TreeView treeView1;

@@ -50,7 +50,7 @@ namespace Enterprise.Tests.Starter
             using (FrmOperationLog form = new FrmOperationLog())
             {
                 form.FormOnLoad();
-                Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEdit2").SelectedItem = "重要";
+                Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEdit_Level").SelectedItem = "重要";
                 Click(form, "btnSearch_Click");
                 WinGridViewPager list = Field<WinGridViewPager>(form, "winGridViewPager1");
                 Assert.Equal(1, list.PagerInfo.RecordCount);
