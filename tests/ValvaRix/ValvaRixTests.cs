@@ -110,7 +110,7 @@ namespace Enterprise.Tests.ValvaRix
 
                 // A new search made on page 2 starts on page 1.
                 grid.PagerInfo.CurrenetPageIndex = 2;
-                Field<CheckBox>(form, "includeArchivedCheck").Checked = true;
+                Field<CheckBox>(form, "admissionRangeCheck").Checked = true;
                 Field<DateTimePicker>(form, "reportStartPicker").Value = new DateTime(2026, 3, 5);
                 Field<DateTimePicker>(form, "reportEndPicker").Value = new DateTime(2026, 3, 10);
                 Invoke(form, "ResetSearch", null, null);

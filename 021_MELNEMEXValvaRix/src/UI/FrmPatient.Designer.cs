@@ -58,28 +58,28 @@ namespace MELNEMEX.ValvaRix.UI
             this.districtLabel = new System.Windows.Forms.Label();
             this.doctorLabel = new System.Windows.Forms.Label();
             this.ageGroupLabel = new System.Windows.Forms.Label();
-            this.phoneBox = new System.Windows.Forms.TextBox();
-            this.idCardBox = new System.Windows.Forms.TextBox();
+            this.pathologyNoBox = new System.Windows.Forms.TextBox();
+            this.patientIdBox = new System.Windows.Forms.TextBox();
             this.patientNameBox = new System.Windows.Forms.TextBox();
-            this.hospitalBox = new System.Windows.Forms.TextBox();
-            this.caseNoBox = new System.Windows.Forms.TextBox();
+            this.admissionDiagnosisBox = new System.Windows.Forms.TextBox();
+            this.hospitalNoBox = new System.Windows.Forms.TextBox();
             this.addressBox = new System.Windows.Forms.TextBox();
             this.remarkBox = new System.Windows.Forms.TextBox();
             this.searchButton = new System.Windows.Forms.Button();
             this.exportButton = new System.Windows.Forms.Button();
-            this.includeArchivedCheck = new System.Windows.Forms.CheckBox();
+            this.admissionRangeCheck = new System.Windows.Forms.CheckBox();
             this.endRangeCheck = new System.Windows.Forms.CheckBox();
-            this.isActiveCheck = new System.Windows.Forms.CheckBox();
-            this.hasImagesCheck = new System.Windows.Forms.CheckBox();
-            this.hasSurgeryCheck = new System.Windows.Forms.CheckBox();
-            this.hasPathologyCheck = new System.Windows.Forms.CheckBox();
+            this.noHospitalNoCheck = new System.Windows.Forms.CheckBox();
+            this.hasPreOpCtMriCheck = new System.Windows.Forms.CheckBox();
+            this.hasAdmissionsCheck = new System.Windows.Forms.CheckBox();
+            this.isArchivedCheck = new System.Windows.Forms.CheckBox();
             this.hasRecurrenceCheck = new System.Windows.Forms.CheckBox();
             this.reportEndPicker = new System.Windows.Forms.DateTimePicker();
             this.reportStartPicker = new System.Windows.Forms.DateTimePicker();
             this.endToPicker = new System.Windows.Forms.DateTimePicker();
             this.endFromPicker = new System.Windows.Forms.DateTimePicker();
             this.doctorComboBox = new System.Windows.Forms.ComboBox();
-            this.districtCombo = new System.Windows.Forms.ComboBox();
+            this.tumorPartCombo = new System.Windows.Forms.ComboBox();
             this.genderCombo = new System.Windows.Forms.ComboBox();
             this.tumorTypeCombo = new System.Windows.Forms.ComboBox();
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -439,14 +439,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.patientNoLabel.Text = "住院号：";
             this.patientNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // caseNoBox
+            // hospitalNoBox
             // 
-            this.caseNoBox.Location = new System.Drawing.Point(306, 22);
-            this.caseNoBox.Name = "caseNoBox";
-            this.caseNoBox.Size = new System.Drawing.Size(150, 21);
-            this.caseNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.hospitalNoBox.Location = new System.Drawing.Point(306, 22);
+            this.hospitalNoBox.Name = "caseNoBox";
+            this.hospitalNoBox.Size = new System.Drawing.Size(150, 21);
+            this.hospitalNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             this.searchGroupBox.Controls.Add(this.patientNoLabel);
-            this.searchGroupBox.Controls.Add(this.caseNoBox);
+            this.searchGroupBox.Controls.Add(this.hospitalNoBox);
             // 
             // idCardLabel
             // 
@@ -456,14 +456,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.idCardLabel.Text = "病人ID号：";
             this.idCardLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // idCardBox
+            // patientIdBox
             // 
-            this.idCardBox.Location = new System.Drawing.Point(536, 22);
-            this.idCardBox.Name = "idCardBox";
-            this.idCardBox.Size = new System.Drawing.Size(150, 21);
-            this.idCardBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.patientIdBox.Location = new System.Drawing.Point(536, 22);
+            this.patientIdBox.Name = "idCardBox";
+            this.patientIdBox.Size = new System.Drawing.Size(150, 21);
+            this.patientIdBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             this.searchGroupBox.Controls.Add(this.idCardLabel);
-            this.searchGroupBox.Controls.Add(this.idCardBox);
+            this.searchGroupBox.Controls.Add(this.patientIdBox);
             // 
             // phoneLabel
             // 
@@ -473,14 +473,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.phoneLabel.Text = "病理号：";
             this.phoneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // phoneBox
+            // pathologyNoBox
             // 
-            this.phoneBox.Location = new System.Drawing.Point(766, 22);
-            this.phoneBox.Name = "phoneBox";
-            this.phoneBox.Size = new System.Drawing.Size(150, 21);
-            this.phoneBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.pathologyNoBox.Location = new System.Drawing.Point(766, 22);
+            this.pathologyNoBox.Name = "phoneBox";
+            this.pathologyNoBox.Size = new System.Drawing.Size(150, 21);
+            this.pathologyNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             this.searchGroupBox.Controls.Add(this.phoneLabel);
-            this.searchGroupBox.Controls.Add(this.phoneBox);
+            this.searchGroupBox.Controls.Add(this.pathologyNoBox);
             // 
             // genderLabel
             // 
@@ -507,14 +507,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.districtLabel.Text = "肿瘤部位：";
             this.districtLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // districtCombo
+            // tumorPartCombo
             // 
-            this.districtCombo.Location = new System.Drawing.Point(306, 52);
-            this.districtCombo.Name = "districtCombo";
-            this.districtCombo.Size = new System.Drawing.Size(150, 21);
-            this.districtCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.tumorPartCombo.Location = new System.Drawing.Point(306, 52);
+            this.tumorPartCombo.Name = "districtCombo";
+            this.tumorPartCombo.Size = new System.Drawing.Size(150, 21);
+            this.tumorPartCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
             this.searchGroupBox.Controls.Add(this.districtLabel);
-            this.searchGroupBox.Controls.Add(this.districtCombo);
+            this.searchGroupBox.Controls.Add(this.tumorPartCombo);
             // 
             // addressLabel
             // 
@@ -541,14 +541,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.ageGroupLabel.Text = "入院诊断：";
             this.ageGroupLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // hospitalBox
+            // admissionDiagnosisBox
             // 
-            this.hospitalBox.Location = new System.Drawing.Point(766, 52);
-            this.hospitalBox.Name = "hospitalBox";
-            this.hospitalBox.Size = new System.Drawing.Size(150, 21);
-            this.hospitalBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.admissionDiagnosisBox.Location = new System.Drawing.Point(766, 52);
+            this.admissionDiagnosisBox.Name = "hospitalBox";
+            this.admissionDiagnosisBox.Size = new System.Drawing.Size(150, 21);
+            this.admissionDiagnosisBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
             this.searchGroupBox.Controls.Add(this.ageGroupLabel);
-            this.searchGroupBox.Controls.Add(this.hospitalBox);
+            this.searchGroupBox.Controls.Add(this.admissionDiagnosisBox);
             // 
             // remarkLabel
             // 
@@ -601,14 +601,14 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.titleLabel);
             this.searchGroupBox.Controls.Add(this.tumorTypeCombo);
             // 
-            // includeArchivedCheck
+            // admissionRangeCheck
             // 
-            this.includeArchivedCheck.AutoSize = true;
-            this.includeArchivedCheck.Location = new System.Drawing.Point(10, 115);
-            this.includeArchivedCheck.Name = "includeArchivedCheck";
-            this.includeArchivedCheck.Text = "入院日期";
-            this.includeArchivedCheck.CheckedChanged += new System.EventHandler(this.OnStartRangeCheckChanged);
-            this.searchGroupBox.Controls.Add(this.includeArchivedCheck);
+            this.admissionRangeCheck.AutoSize = true;
+            this.admissionRangeCheck.Location = new System.Drawing.Point(10, 115);
+            this.admissionRangeCheck.Name = "includeArchivedCheck";
+            this.admissionRangeCheck.Text = "入院日期";
+            this.admissionRangeCheck.CheckedChanged += new System.EventHandler(this.OnStartRangeCheckChanged);
+            this.searchGroupBox.Controls.Add(this.admissionRangeCheck);
             // 
             // reportStartPicker
             // 
@@ -667,37 +667,37 @@ namespace MELNEMEX.ValvaRix.UI
             this.endToPicker.Size = new System.Drawing.Size(105, 21);
             this.searchGroupBox.Controls.Add(this.endToPicker);
             // 
-            // isActiveCheck
+            // noHospitalNoCheck
             // 
-            this.isActiveCheck.AutoSize = true;
-            this.isActiveCheck.Location = new System.Drawing.Point(10, 145);
-            this.isActiveCheck.Name = "isActiveCheck";
-            this.isActiveCheck.Text = "无住院号";
-            this.searchGroupBox.Controls.Add(this.isActiveCheck);
+            this.noHospitalNoCheck.AutoSize = true;
+            this.noHospitalNoCheck.Location = new System.Drawing.Point(10, 145);
+            this.noHospitalNoCheck.Name = "isActiveCheck";
+            this.noHospitalNoCheck.Text = "无住院号";
+            this.searchGroupBox.Controls.Add(this.noHospitalNoCheck);
             // 
-            // hasSurgeryCheck
+            // hasAdmissionsCheck
             // 
-            this.hasSurgeryCheck.AutoSize = true;
-            this.hasSurgeryCheck.Location = new System.Drawing.Point(110, 145);
-            this.hasSurgeryCheck.Name = "hasSurgeryCheck";
-            this.hasSurgeryCheck.Text = "入院次数大于0";
-            this.searchGroupBox.Controls.Add(this.hasSurgeryCheck);
+            this.hasAdmissionsCheck.AutoSize = true;
+            this.hasAdmissionsCheck.Location = new System.Drawing.Point(110, 145);
+            this.hasAdmissionsCheck.Name = "hasSurgeryCheck";
+            this.hasAdmissionsCheck.Text = "入院次数大于0";
+            this.searchGroupBox.Controls.Add(this.hasAdmissionsCheck);
             // 
-            // hasImagesCheck
+            // hasPreOpCtMriCheck
             // 
-            this.hasImagesCheck.AutoSize = true;
-            this.hasImagesCheck.Location = new System.Drawing.Point(240, 145);
-            this.hasImagesCheck.Name = "hasImagesCheck";
-            this.hasImagesCheck.Text = "有术前CT/MRI";
-            this.searchGroupBox.Controls.Add(this.hasImagesCheck);
+            this.hasPreOpCtMriCheck.AutoSize = true;
+            this.hasPreOpCtMriCheck.Location = new System.Drawing.Point(240, 145);
+            this.hasPreOpCtMriCheck.Name = "hasImagesCheck";
+            this.hasPreOpCtMriCheck.Text = "有术前CT/MRI";
+            this.searchGroupBox.Controls.Add(this.hasPreOpCtMriCheck);
             // 
-            // hasPathologyCheck
+            // isArchivedCheck
             // 
-            this.hasPathologyCheck.AutoSize = true;
-            this.hasPathologyCheck.Location = new System.Drawing.Point(370, 145);
-            this.hasPathologyCheck.Name = "hasPathologyCheck";
-            this.hasPathologyCheck.Text = "已归档";
-            this.searchGroupBox.Controls.Add(this.hasPathologyCheck);
+            this.isArchivedCheck.AutoSize = true;
+            this.isArchivedCheck.Location = new System.Drawing.Point(370, 145);
+            this.isArchivedCheck.Name = "hasPathologyCheck";
+            this.isArchivedCheck.Text = "已归档";
+            this.searchGroupBox.Controls.Add(this.isArchivedCheck);
             // 
             // hasRecurrenceCheck
             // 

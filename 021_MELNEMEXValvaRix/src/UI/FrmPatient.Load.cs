@@ -52,8 +52,8 @@ namespace MELNEMEX.ValvaRix.UI
             doctorComboBox.Items.AddRange(list.ToArray());
 
             list = BLLFactory<PatientCase>.Instance.GetParts();
-            districtCombo.Items.Clear();
-            districtCombo.Items.AddRange(list.ToArray());
+            tumorPartCombo.Items.Clear();
+            tumorPartCombo.Items.AddRange(list.ToArray());
         }
 
         private void CheckExpiration()
@@ -211,8 +211,8 @@ namespace MELNEMEX.ValvaRix.UI
 
         private void OnStartRangeCheckChanged(object sender, EventArgs e)
         {
-            SetPickerEnabled(reportStartPicker, includeArchivedCheck.Checked);
-            SetPickerEnabled(reportEndPicker, includeArchivedCheck.Checked);
+            SetPickerEnabled(reportStartPicker, admissionRangeCheck.Checked);
+            SetPickerEnabled(reportEndPicker, admissionRangeCheck.Checked);
         }
 
         private void OnEndRangeCheckChanged(object sender, EventArgs e)

@@ -67,7 +67,7 @@ namespace MELNEMEX.ValvaRix.UI
 
             // These two flags cannot be used together with the form's own filter. An advanced
             // condition skips this check because BuildQueryCondition then ignores the checkboxes.
-            if (_sc == null && hasPathologyCheck.Checked && hasRecurrenceCheck.Checked)
+            if (_sc == null && isArchivedCheck.Checked && hasRecurrenceCheck.Checked)
             {
                 MessageUtil.ShowTips("The selected filter options cannot be combined.");
                 return;
@@ -104,17 +104,17 @@ namespace MELNEMEX.ValvaRix.UI
                 // Each text or combo value becomes a LIKE term, and the form does not check for
                 // empty values here.
                 searchCondition.AddCondition(PatientCaseInfo.FieldName, patientNameBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, caseNoBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldPatientId, idCardBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyNo, phoneBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, hospitalNoBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPatientId, patientIdBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyNo, pathologyNoBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldSex, genderCombo.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldTumorPart, districtCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTumorPart, tumorPartCombo.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldAddress, addressBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDiagnosis, hospitalBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDiagnosis, admissionDiagnosisBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldBasicInfoNote, remarkBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldAttendingDoctor, doctorComboBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldPathologyDiagnosis, tumorTypeCombo.Text, SqlOperator.Like);
-                if (this.includeArchivedCheck.Checked)
+                if (this.admissionRangeCheck.Checked)
                 {
                     searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
                     // The end date is pushed one day later so cases on the chosen last day still
@@ -129,13 +129,13 @@ namespace MELNEMEX.ValvaRix.UI
                     // included.
                     searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
                 }
-                if (this.isActiveCheck.Checked)
+                if (this.noHospitalNoCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, "", SqlOperator.Equal, false);
-                if (this.hasSurgeryCheck.Checked)
+                if (this.hasAdmissionsCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionCount, "0", SqlOperator.MoreThan, true);
-                if (this.hasImagesCheck.Checked)
+                if (this.hasPreOpCtMriCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldPreCtMri, "0", SqlOperator.MoreThan, true);
-                if (this.hasPathologyCheck.Checked)
+                if (this.isArchivedCheck.Checked)
                 {
                    // Only cases whose status equals "1" are kept when this box is checked.
                    searchCondition.AddCondition(PatientCaseInfo.FieldArchived, "1", SqlOperator.Equal, true);
