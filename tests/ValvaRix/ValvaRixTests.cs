@@ -111,8 +111,8 @@ namespace Enterprise.Tests.ValvaRix
                 // A new search made on page 2 starts on page 1.
                 grid.PagerInfo.CurrenetPageIndex = 2;
                 Field<CheckBox>(form, "admissionRangeCheck").Checked = true;
-                Field<DateTimePicker>(form, "reportStartPicker").Value = new DateTime(2026, 3, 5);
-                Field<DateTimePicker>(form, "reportEndPicker").Value = new DateTime(2026, 3, 10);
+                Field<DateTimePicker>(form, "admissionFromPicker").Value = new DateTime(2026, 3, 5);
+                Field<DateTimePicker>(form, "admissionToPicker").Value = new DateTime(2026, 3, 10);
                 Invoke(form, "ResetSearch", null, null);
                 Assert.Equal(1, grid.PagerInfo.RecordCount);
                 Assert.Equal("2002", ((IList<PatientCaseInfo>)grid.DataSource)[0].住院号);

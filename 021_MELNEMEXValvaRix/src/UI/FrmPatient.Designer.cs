@@ -68,16 +68,16 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchButton = new System.Windows.Forms.Button();
             this.exportButton = new System.Windows.Forms.Button();
             this.admissionRangeCheck = new System.Windows.Forms.CheckBox();
-            this.endRangeCheck = new System.Windows.Forms.CheckBox();
+            this.surgeryRangeCheck = new System.Windows.Forms.CheckBox();
             this.noHospitalNoCheck = new System.Windows.Forms.CheckBox();
             this.hasPreOpCtMriCheck = new System.Windows.Forms.CheckBox();
             this.hasAdmissionsCheck = new System.Windows.Forms.CheckBox();
             this.isArchivedCheck = new System.Windows.Forms.CheckBox();
             this.hasRecurrenceCheck = new System.Windows.Forms.CheckBox();
-            this.reportEndPicker = new System.Windows.Forms.DateTimePicker();
-            this.reportStartPicker = new System.Windows.Forms.DateTimePicker();
-            this.endToPicker = new System.Windows.Forms.DateTimePicker();
-            this.endFromPicker = new System.Windows.Forms.DateTimePicker();
+            this.admissionToPicker = new System.Windows.Forms.DateTimePicker();
+            this.admissionFromPicker = new System.Windows.Forms.DateTimePicker();
+            this.surgeryToPicker = new System.Windows.Forms.DateTimePicker();
+            this.surgeryFromPicker = new System.Windows.Forms.DateTimePicker();
             this.doctorComboBox = new System.Windows.Forms.ComboBox();
             this.tumorPartCombo = new System.Windows.Forms.ComboBox();
             this.genderCombo = new System.Windows.Forms.ComboBox();
@@ -607,16 +607,16 @@ namespace MELNEMEX.ValvaRix.UI
             this.admissionRangeCheck.Location = new System.Drawing.Point(10, 115);
             this.admissionRangeCheck.Name = "includeArchivedCheck";
             this.admissionRangeCheck.Text = "入院日期";
-            this.admissionRangeCheck.CheckedChanged += new System.EventHandler(this.OnStartRangeCheckChanged);
+            this.admissionRangeCheck.CheckedChanged += new System.EventHandler(this.OnAdmissionRangeCheckChanged);
             this.searchGroupBox.Controls.Add(this.admissionRangeCheck);
             // 
-            // reportStartPicker
+            // admissionFromPicker
             // 
-            this.reportStartPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.reportStartPicker.Location = new System.Drawing.Point(96, 112);
-            this.reportStartPicker.Name = "reportStartPicker";
-            this.reportStartPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.reportStartPicker);
+            this.admissionFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.admissionFromPicker.Location = new System.Drawing.Point(96, 112);
+            this.admissionFromPicker.Name = "reportStartPicker";
+            this.admissionFromPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.admissionFromPicker);
             // 
             // birthRangeLabel
             // 
@@ -626,30 +626,30 @@ namespace MELNEMEX.ValvaRix.UI
             this.birthRangeLabel.Text = "至";
             this.searchGroupBox.Controls.Add(this.birthRangeLabel);
             // 
-            // reportEndPicker
+            // admissionToPicker
             // 
-            this.reportEndPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.reportEndPicker.Location = new System.Drawing.Point(224, 112);
-            this.reportEndPicker.Name = "reportEndPicker";
-            this.reportEndPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.reportEndPicker);
+            this.admissionToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.admissionToPicker.Location = new System.Drawing.Point(224, 112);
+            this.admissionToPicker.Name = "reportEndPicker";
+            this.admissionToPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.admissionToPicker);
             // 
-            // endRangeCheck
+            // surgeryRangeCheck
             // 
-            this.endRangeCheck.AutoSize = true;
-            this.endRangeCheck.Location = new System.Drawing.Point(350, 115);
-            this.endRangeCheck.Name = "endRangeCheck";
-            this.endRangeCheck.Text = "手术日期";
-            this.endRangeCheck.CheckedChanged += new System.EventHandler(this.OnEndRangeCheckChanged);
-            this.searchGroupBox.Controls.Add(this.endRangeCheck);
+            this.surgeryRangeCheck.AutoSize = true;
+            this.surgeryRangeCheck.Location = new System.Drawing.Point(350, 115);
+            this.surgeryRangeCheck.Name = "endRangeCheck";
+            this.surgeryRangeCheck.Text = "手术日期";
+            this.surgeryRangeCheck.CheckedChanged += new System.EventHandler(this.OnSurgeryRangeCheckChanged);
+            this.searchGroupBox.Controls.Add(this.surgeryRangeCheck);
             // 
-            // endFromPicker
+            // surgeryFromPicker
             // 
-            this.endFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.endFromPicker.Location = new System.Drawing.Point(436, 112);
-            this.endFromPicker.Name = "endFromPicker";
-            this.endFromPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.endFromPicker);
+            this.surgeryFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.surgeryFromPicker.Location = new System.Drawing.Point(436, 112);
+            this.surgeryFromPicker.Name = "endFromPicker";
+            this.surgeryFromPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.surgeryFromPicker);
             // 
             // visitRangeLabel
             // 
@@ -659,13 +659,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.visitRangeLabel.Text = "至";
             this.searchGroupBox.Controls.Add(this.visitRangeLabel);
             // 
-            // endToPicker
+            // surgeryToPicker
             // 
-            this.endToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.endToPicker.Location = new System.Drawing.Point(564, 112);
-            this.endToPicker.Name = "endToPicker";
-            this.endToPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.endToPicker);
+            this.surgeryToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.surgeryToPicker.Location = new System.Drawing.Point(564, 112);
+            this.surgeryToPicker.Name = "endToPicker";
+            this.surgeryToPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.surgeryToPicker);
             // 
             // noHospitalNoCheck
             // 

@@ -197,10 +197,10 @@ namespace MELNEMEX.ValvaRix.UI
 
         private void SetDateRangeEnabled(bool value)
         {
-            SetPickerEnabled(reportStartPicker, value);
-            SetPickerEnabled(reportEndPicker, value);
-            SetPickerEnabled(endFromPicker, value);
-            SetPickerEnabled(endToPicker, value);
+            SetPickerEnabled(admissionFromPicker, value);
+            SetPickerEnabled(admissionToPicker, value);
+            SetPickerEnabled(surgeryFromPicker, value);
+            SetPickerEnabled(surgeryToPicker, value);
         }
 
         private void SetPickerEnabled(DateTimePicker dt,bool value)
@@ -209,16 +209,16 @@ namespace MELNEMEX.ValvaRix.UI
             dt.Enabled = value;
         }
 
-        private void OnStartRangeCheckChanged(object sender, EventArgs e)
+        private void OnAdmissionRangeCheckChanged(object sender, EventArgs e)
         {
-            SetPickerEnabled(reportStartPicker, admissionRangeCheck.Checked);
-            SetPickerEnabled(reportEndPicker, admissionRangeCheck.Checked);
+            SetPickerEnabled(admissionFromPicker, admissionRangeCheck.Checked);
+            SetPickerEnabled(admissionToPicker, admissionRangeCheck.Checked);
         }
 
-        private void OnEndRangeCheckChanged(object sender, EventArgs e)
+        private void OnSurgeryRangeCheckChanged(object sender, EventArgs e)
         {
-            SetPickerEnabled(endFromPicker, endRangeCheck.Checked);
-            SetPickerEnabled(endToPicker, endRangeCheck.Checked);
+            SetPickerEnabled(surgeryFromPicker, surgeryRangeCheck.Checked);
+            SetPickerEnabled(surgeryToPicker, surgeryRangeCheck.Checked);
         }
 
         private void OnFilterChanged(object sender, EventArgs e)

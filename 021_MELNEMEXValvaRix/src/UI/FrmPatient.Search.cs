@@ -116,18 +116,18 @@ namespace MELNEMEX.ValvaRix.UI
                 searchCondition.AddCondition(PatientCaseInfo.FieldPathologyDiagnosis, tumorTypeCombo.Text, SqlOperator.Like);
                 if (this.admissionRangeCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, admissionFromPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
                     // The end date is pushed one day later so cases on the chosen last day still
                     // match even when their stored time is after midnight, e.g. an end of 10 March
                     // becomes a bound of 11 March.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportEndPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, admissionToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
                 }
-                if (this.endRangeCheck.Checked)
+                if (this.surgeryRangeCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, surgeryFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
                     // The same one-day extension as the admission date range, so the whole last day is
                     // included.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, surgeryToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
                 }
                 if (this.noHospitalNoCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, "", SqlOperator.Equal, false);
