@@ -45,19 +45,19 @@ namespace MELNEMEX.ValvaRix.UI
             this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
             this.mainMenu = new System.Windows.Forms.MenuStrip();
             this.toolBar = new System.Windows.Forms.ToolStrip();
-            this.titleLabel = new System.Windows.Forms.Label();
+            this.pathologyDiagnosisLabel = new System.Windows.Forms.Label();
             this.nameLabel = new System.Windows.Forms.Label();
-            this.patientNoLabel = new System.Windows.Forms.Label();
-            this.idCardLabel = new System.Windows.Forms.Label();
-            this.phoneLabel = new System.Windows.Forms.Label();
+            this.hospitalNoLabel = new System.Windows.Forms.Label();
+            this.patientIdLabel = new System.Windows.Forms.Label();
+            this.pathologyNoLabel = new System.Windows.Forms.Label();
             this.addressLabel = new System.Windows.Forms.Label();
-            this.birthRangeLabel = new System.Windows.Forms.Label();
+            this.admissionRangeLabel = new System.Windows.Forms.Label();
             this.genderLabel = new System.Windows.Forms.Label();
             this.remarkLabel = new System.Windows.Forms.Label();
-            this.visitRangeLabel = new System.Windows.Forms.Label();
-            this.districtLabel = new System.Windows.Forms.Label();
+            this.surgeryRangeLabel = new System.Windows.Forms.Label();
+            this.tumorPartLabel = new System.Windows.Forms.Label();
             this.doctorLabel = new System.Windows.Forms.Label();
-            this.ageGroupLabel = new System.Windows.Forms.Label();
+            this.admissionDiagnosisLabel = new System.Windows.Forms.Label();
             this.pathologyNoBox = new System.Windows.Forms.TextBox();
             this.patientIdBox = new System.Windows.Forms.TextBox();
             this.patientNameBox = new System.Windows.Forms.TextBox();
@@ -431,13 +431,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.nameLabel);
             this.searchGroupBox.Controls.Add(this.patientNameBox);
             // 
-            // patientNoLabel
+            // hospitalNoLabel
             // 
-            this.patientNoLabel.Location = new System.Drawing.Point(240, 25);
-            this.patientNoLabel.Name = "patientNoLabel";
-            this.patientNoLabel.Size = new System.Drawing.Size(64, 18);
-            this.patientNoLabel.Text = "住院号：";
-            this.patientNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.hospitalNoLabel.Location = new System.Drawing.Point(240, 25);
+            this.hospitalNoLabel.Name = "patientNoLabel";
+            this.hospitalNoLabel.Size = new System.Drawing.Size(64, 18);
+            this.hospitalNoLabel.Text = "住院号：";
+            this.hospitalNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // hospitalNoBox
             // 
@@ -445,16 +445,16 @@ namespace MELNEMEX.ValvaRix.UI
             this.hospitalNoBox.Name = "caseNoBox";
             this.hospitalNoBox.Size = new System.Drawing.Size(150, 21);
             this.hospitalNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.patientNoLabel);
+            this.searchGroupBox.Controls.Add(this.hospitalNoLabel);
             this.searchGroupBox.Controls.Add(this.hospitalNoBox);
             // 
-            // idCardLabel
+            // patientIdLabel
             // 
-            this.idCardLabel.Location = new System.Drawing.Point(470, 25);
-            this.idCardLabel.Name = "idCardLabel";
-            this.idCardLabel.Size = new System.Drawing.Size(64, 18);
-            this.idCardLabel.Text = "病人ID号：";
-            this.idCardLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.patientIdLabel.Location = new System.Drawing.Point(470, 25);
+            this.patientIdLabel.Name = "idCardLabel";
+            this.patientIdLabel.Size = new System.Drawing.Size(64, 18);
+            this.patientIdLabel.Text = "病人ID号：";
+            this.patientIdLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // patientIdBox
             // 
@@ -462,16 +462,16 @@ namespace MELNEMEX.ValvaRix.UI
             this.patientIdBox.Name = "idCardBox";
             this.patientIdBox.Size = new System.Drawing.Size(150, 21);
             this.patientIdBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.idCardLabel);
+            this.searchGroupBox.Controls.Add(this.patientIdLabel);
             this.searchGroupBox.Controls.Add(this.patientIdBox);
             // 
-            // phoneLabel
+            // pathologyNoLabel
             // 
-            this.phoneLabel.Location = new System.Drawing.Point(700, 25);
-            this.phoneLabel.Name = "phoneLabel";
-            this.phoneLabel.Size = new System.Drawing.Size(64, 18);
-            this.phoneLabel.Text = "病理号：";
-            this.phoneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.pathologyNoLabel.Location = new System.Drawing.Point(700, 25);
+            this.pathologyNoLabel.Name = "phoneLabel";
+            this.pathologyNoLabel.Size = new System.Drawing.Size(64, 18);
+            this.pathologyNoLabel.Text = "病理号：";
+            this.pathologyNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // pathologyNoBox
             // 
@@ -479,7 +479,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.pathologyNoBox.Name = "phoneBox";
             this.pathologyNoBox.Size = new System.Drawing.Size(150, 21);
             this.pathologyNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.phoneLabel);
+            this.searchGroupBox.Controls.Add(this.pathologyNoLabel);
             this.searchGroupBox.Controls.Add(this.pathologyNoBox);
             // 
             // genderLabel
@@ -499,13 +499,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.genderLabel);
             this.searchGroupBox.Controls.Add(this.genderCombo);
             // 
-            // districtLabel
+            // tumorPartLabel
             // 
-            this.districtLabel.Location = new System.Drawing.Point(240, 55);
-            this.districtLabel.Name = "districtLabel";
-            this.districtLabel.Size = new System.Drawing.Size(64, 18);
-            this.districtLabel.Text = "肿瘤部位：";
-            this.districtLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tumorPartLabel.Location = new System.Drawing.Point(240, 55);
+            this.tumorPartLabel.Name = "districtLabel";
+            this.tumorPartLabel.Size = new System.Drawing.Size(64, 18);
+            this.tumorPartLabel.Text = "肿瘤部位：";
+            this.tumorPartLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tumorPartCombo
             // 
@@ -513,7 +513,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.tumorPartCombo.Name = "districtCombo";
             this.tumorPartCombo.Size = new System.Drawing.Size(150, 21);
             this.tumorPartCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.searchGroupBox.Controls.Add(this.districtLabel);
+            this.searchGroupBox.Controls.Add(this.tumorPartLabel);
             this.searchGroupBox.Controls.Add(this.tumorPartCombo);
             // 
             // addressLabel
@@ -533,13 +533,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.addressLabel);
             this.searchGroupBox.Controls.Add(this.addressBox);
             // 
-            // ageGroupLabel
+            // admissionDiagnosisLabel
             // 
-            this.ageGroupLabel.Location = new System.Drawing.Point(700, 55);
-            this.ageGroupLabel.Name = "ageGroupLabel";
-            this.ageGroupLabel.Size = new System.Drawing.Size(64, 18);
-            this.ageGroupLabel.Text = "入院诊断：";
-            this.ageGroupLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.admissionDiagnosisLabel.Location = new System.Drawing.Point(700, 55);
+            this.admissionDiagnosisLabel.Name = "ageGroupLabel";
+            this.admissionDiagnosisLabel.Size = new System.Drawing.Size(64, 18);
+            this.admissionDiagnosisLabel.Text = "入院诊断：";
+            this.admissionDiagnosisLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // admissionDiagnosisBox
             // 
@@ -547,7 +547,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.admissionDiagnosisBox.Name = "hospitalBox";
             this.admissionDiagnosisBox.Size = new System.Drawing.Size(150, 21);
             this.admissionDiagnosisBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.ageGroupLabel);
+            this.searchGroupBox.Controls.Add(this.admissionDiagnosisLabel);
             this.searchGroupBox.Controls.Add(this.admissionDiagnosisBox);
             // 
             // remarkLabel
@@ -584,13 +584,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.doctorLabel);
             this.searchGroupBox.Controls.Add(this.doctorComboBox);
             // 
-            // titleLabel
+            // pathologyDiagnosisLabel
             // 
-            this.titleLabel.Location = new System.Drawing.Point(470, 85);
-            this.titleLabel.Name = "titleLabel";
-            this.titleLabel.Size = new System.Drawing.Size(64, 18);
-            this.titleLabel.Text = "病理诊断：";
-            this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.pathologyDiagnosisLabel.Location = new System.Drawing.Point(470, 85);
+            this.pathologyDiagnosisLabel.Name = "titleLabel";
+            this.pathologyDiagnosisLabel.Size = new System.Drawing.Size(64, 18);
+            this.pathologyDiagnosisLabel.Text = "病理诊断：";
+            this.pathologyDiagnosisLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tumorTypeCombo
             // 
@@ -598,7 +598,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.tumorTypeCombo.Name = "tumorTypeCombo";
             this.tumorTypeCombo.Size = new System.Drawing.Size(150, 21);
             this.tumorTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.searchGroupBox.Controls.Add(this.titleLabel);
+            this.searchGroupBox.Controls.Add(this.pathologyDiagnosisLabel);
             this.searchGroupBox.Controls.Add(this.tumorTypeCombo);
             // 
             // admissionRangeCheck
@@ -618,13 +618,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.admissionFromPicker.Size = new System.Drawing.Size(105, 21);
             this.searchGroupBox.Controls.Add(this.admissionFromPicker);
             // 
-            // birthRangeLabel
+            // admissionRangeLabel
             // 
-            this.birthRangeLabel.AutoSize = true;
-            this.birthRangeLabel.Location = new System.Drawing.Point(204, 116);
-            this.birthRangeLabel.Name = "birthRangeLabel";
-            this.birthRangeLabel.Text = "至";
-            this.searchGroupBox.Controls.Add(this.birthRangeLabel);
+            this.admissionRangeLabel.AutoSize = true;
+            this.admissionRangeLabel.Location = new System.Drawing.Point(204, 116);
+            this.admissionRangeLabel.Name = "birthRangeLabel";
+            this.admissionRangeLabel.Text = "至";
+            this.searchGroupBox.Controls.Add(this.admissionRangeLabel);
             // 
             // admissionToPicker
             // 
@@ -651,13 +651,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.surgeryFromPicker.Size = new System.Drawing.Size(105, 21);
             this.searchGroupBox.Controls.Add(this.surgeryFromPicker);
             // 
-            // visitRangeLabel
+            // surgeryRangeLabel
             // 
-            this.visitRangeLabel.AutoSize = true;
-            this.visitRangeLabel.Location = new System.Drawing.Point(544, 116);
-            this.visitRangeLabel.Name = "visitRangeLabel";
-            this.visitRangeLabel.Text = "至";
-            this.searchGroupBox.Controls.Add(this.visitRangeLabel);
+            this.surgeryRangeLabel.AutoSize = true;
+            this.surgeryRangeLabel.Location = new System.Drawing.Point(544, 116);
+            this.surgeryRangeLabel.Name = "visitRangeLabel";
+            this.surgeryRangeLabel.Text = "至";
+            this.searchGroupBox.Controls.Add(this.surgeryRangeLabel);
             // 
             // surgeryToPicker
             // 

@@ -22,13 +22,13 @@ namespace MELNEMEX.ValvaRix.UI
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox searchGroupBox;
         private System.Windows.Forms.StatusStrip statusBar;
-        private System.Windows.Forms.Label titleLabel;
+        private System.Windows.Forms.Label pathologyDiagnosisLabel;
         private System.Windows.Forms.TextBox pathologyNoBox;
         private System.Windows.Forms.Label nameLabel;
-        private System.Windows.Forms.Label patientNoLabel;
+        private System.Windows.Forms.Label hospitalNoLabel;
         private System.Windows.Forms.TextBox patientIdBox;
-        private System.Windows.Forms.Label idCardLabel;
-        private System.Windows.Forms.Label phoneLabel;
+        private System.Windows.Forms.Label patientIdLabel;
+        private System.Windows.Forms.Label pathologyNoLabel;
         private System.Windows.Forms.TextBox patientNameBox;
         private System.Windows.Forms.Label addressLabel;
         private System.Windows.Forms.Button searchButton;
@@ -39,7 +39,7 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.CheckBox admissionRangeCheck;
         private System.Windows.Forms.DateTimePicker admissionToPicker;
         private System.Windows.Forms.DateTimePicker admissionFromPicker;
-        private System.Windows.Forms.Label birthRangeLabel;
+        private System.Windows.Forms.Label admissionRangeLabel;
         private System.Windows.Forms.Label genderLabel;
         private System.Windows.Forms.TextBox admissionDiagnosisBox;
         private System.Windows.Forms.Label remarkLabel;
@@ -48,8 +48,8 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.CheckBox surgeryRangeCheck;
         private System.Windows.Forms.DateTimePicker surgeryToPicker;
         private System.Windows.Forms.DateTimePicker surgeryFromPicker;
-        private System.Windows.Forms.Label visitRangeLabel;
-        private System.Windows.Forms.Label districtLabel;
+        private System.Windows.Forms.Label surgeryRangeLabel;
+        private System.Windows.Forms.Label tumorPartLabel;
         private System.Windows.Forms.Label doctorLabel;
         private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
         private System.Windows.Forms.ComboBox doctorComboBox;
@@ -98,7 +98,7 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.CheckBox isArchivedCheck;
         private System.Windows.Forms.ToolStripButton refreshToolButton;
         private System.Windows.Forms.ComboBox tumorTypeCombo;
-        private System.Windows.Forms.Label ageGroupLabel;
+        private System.Windows.Forms.Label admissionDiagnosisLabel;
         private System.Windows.Forms.CheckBox hasRecurrenceCheck;
         private System.Windows.Forms.ToolStripButton helpToolButton;
         private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
