@@ -85,12 +85,12 @@ namespace MELNEMEX.ValvaRix.UI
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.registerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.remindMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.skinMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -101,22 +101,22 @@ namespace MELNEMEX.ValvaRix.UI
             this.toolSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.editToolButton = new System.Windows.Forms.ToolStripButton();
             this.newMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.filterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.columnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.advancedSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.briefColumnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.columnsSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.exportExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportPdfMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printToolButton = new System.Windows.Forms.ToolStripButton();
             this.exportToolButton = new System.Windows.Forms.ToolStripButton();
-            this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pictureSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolButton = new System.Windows.Forms.ToolStripButton();
             this.helpToolButton = new System.Windows.Forms.ToolStripButton();
-            this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.scanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importToolButton = new System.Windows.Forms.ToolStripButton();
             this.passwordToolButton = new System.Windows.Forms.ToolStripButton();
             this.txtImportExcelPath = new System.Windows.Forms.ToolStripTextBox();
@@ -137,7 +137,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             // mainMenu
             // 
-            this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.viewMenuItem, this.registerMenuItem, this.helpMenuItem });
+            this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.toolsMenuItem, this.registerMenuItem, this.helpMenuItem });
             this.mainMenu.Location = new System.Drawing.Point(0, 0);
             this.mainMenu.Name = "mainMenu";
             // 
@@ -145,7 +145,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.fileMenuItem.Name = "fileMenuItem";
             this.fileMenuItem.Text = "文件(&F)";
-            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.newMenuItem, this.openMenuItem, this.saveMenuItem, this.deleteMenuItem, this.fileSeparator, this.printMenuItem, this.exitSeparator, this.exitMenuItem });
+            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.newMenuItem, this.importExcelMenuItem, this.backupMenuItem, this.deleteMenuItem, this.fileSeparator, this.printMenuItem, this.exitSeparator, this.exitMenuItem });
             // 
             // newMenuItem
             // 
@@ -153,17 +153,17 @@ namespace MELNEMEX.ValvaRix.UI
             this.newMenuItem.Text = "新增病例(&N)";
             this.newMenuItem.Click += new System.EventHandler(this.OnNewTumorClick);
             // 
-            // openMenuItem
+            // importExcelMenuItem
             // 
-            this.openMenuItem.Name = "openMenuItem";
-            this.openMenuItem.Text = "批量导入Excel(&I)";
-            this.openMenuItem.Click += new System.EventHandler(this.OnGcActionTwoClick);
+            this.importExcelMenuItem.Name = "openMenuItem";
+            this.importExcelMenuItem.Text = "批量导入Excel(&I)";
+            this.importExcelMenuItem.Click += new System.EventHandler(this.OnGcActionTwoClick);
             // 
-            // saveMenuItem
+            // backupMenuItem
             // 
-            this.saveMenuItem.Name = "saveMenuItem";
-            this.saveMenuItem.Text = "备份数据库(&B)";
-            this.saveMenuItem.Click += new System.EventHandler(this.OnPrimaryActionClick);
+            this.backupMenuItem.Name = "saveMenuItem";
+            this.backupMenuItem.Text = "备份数据库(&B)";
+            this.backupMenuItem.Click += new System.EventHandler(this.OnPrimaryActionClick);
             // 
             // deleteMenuItem
             // 
@@ -187,7 +187,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.editMenuItem.Name = "editMenuItem";
             this.editMenuItem.Text = "编辑(&E)";
-            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.refreshMenuItem, this.filterMenuItem, this.sortMenuItem, this.batchEditMenuItem, this.columnsMenuItem, this.columnsSeparator, this.exportExcelMenuItem, this.exportPdfMenuItem });
+            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.refreshMenuItem, this.advancedSearchMenuItem, this.clearSearchMenuItem, this.batchEditMenuItem, this.briefColumnsMenuItem, this.columnsSeparator, this.exportExcelMenuItem, this.copyListMenuItem });
             // 
             // refreshMenuItem
             // 
@@ -195,17 +195,17 @@ namespace MELNEMEX.ValvaRix.UI
             this.refreshMenuItem.Text = "刷新(&R)";
             this.refreshMenuItem.Click += new System.EventHandler(this.OnRefreshRequested);
             // 
-            // filterMenuItem
+            // advancedSearchMenuItem
             // 
-            this.filterMenuItem.Name = "filterMenuItem";
-            this.filterMenuItem.Text = "高级查询(&A)";
-            this.filterMenuItem.Click += new System.EventHandler(this.OnGcActionThreeClick);
+            this.advancedSearchMenuItem.Name = "filterMenuItem";
+            this.advancedSearchMenuItem.Text = "高级查询(&A)";
+            this.advancedSearchMenuItem.Click += new System.EventHandler(this.OnGcActionThreeClick);
             // 
-            // sortMenuItem
+            // clearSearchMenuItem
             // 
-            this.sortMenuItem.Name = "sortMenuItem";
-            this.sortMenuItem.Text = "清除查询条件(&C)";
-            this.sortMenuItem.Click += new System.EventHandler(this.ResetSearch);
+            this.clearSearchMenuItem.Name = "sortMenuItem";
+            this.clearSearchMenuItem.Text = "清除查询条件(&C)";
+            this.clearSearchMenuItem.Click += new System.EventHandler(this.ResetSearch);
             // 
             // batchEditMenuItem
             // 
@@ -213,13 +213,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.batchEditMenuItem.Text = "编辑选定病例(&E)";
             this.batchEditMenuItem.Click += new System.EventHandler(this.OnGcActionFourClick);
             // 
-            // columnsMenuItem
+            // briefColumnsMenuItem
             // 
-            this.columnsMenuItem.Name = "columnsMenuItem";
-            this.columnsMenuItem.Text = "简要列表(&L)";
-            this.columnsMenuItem.CheckOnClick = true;
-            this.columnsMenuItem.Checked = true;
-            this.columnsMenuItem.CheckedChanged += new System.EventHandler(this.OnColumnsCheckedChanged);
+            this.briefColumnsMenuItem.Name = "columnsMenuItem";
+            this.briefColumnsMenuItem.Text = "简要列表(&L)";
+            this.briefColumnsMenuItem.CheckOnClick = true;
+            this.briefColumnsMenuItem.Checked = true;
+            this.briefColumnsMenuItem.CheckedChanged += new System.EventHandler(this.OnColumnsCheckedChanged);
             // 
             // exportExcelMenuItem
             // 
@@ -227,35 +227,35 @@ namespace MELNEMEX.ValvaRix.UI
             this.exportExcelMenuItem.Text = "导出Excel(&X)";
             this.exportExcelMenuItem.Click += new System.EventHandler(this.OnExportExcelClick);
             // 
-            // exportPdfMenuItem
+            // copyListMenuItem
             // 
-            this.exportPdfMenuItem.Name = "exportPdfMenuItem";
-            this.exportPdfMenuItem.Text = "复制列表到剪贴板(&Y)";
-            this.exportPdfMenuItem.Click += new System.EventHandler(this.CopyGridToClipboard);
+            this.copyListMenuItem.Name = "exportPdfMenuItem";
+            this.copyListMenuItem.Text = "复制列表到剪贴板(&Y)";
+            this.copyListMenuItem.Click += new System.EventHandler(this.CopyGridToClipboard);
             // 
-            // viewMenuItem
+            // toolsMenuItem
             // 
-            this.viewMenuItem.Name = "viewMenuItem";
-            this.viewMenuItem.Text = "工具(&T)";
-            this.viewMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.reportMenuItem, this.settingsMenuItem, this.languageMenuItem, this.passwordMenuItem, this.skinMenuItem });
+            this.toolsMenuItem.Name = "viewMenuItem";
+            this.toolsMenuItem.Text = "工具(&T)";
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.remindMenuItem, this.pictureSearchMenuItem, this.scanMenuItem, this.passwordMenuItem, this.skinMenuItem });
             // 
-            // reportMenuItem
+            // remindMenuItem
             // 
-            this.reportMenuItem.Name = "reportMenuItem";
-            this.reportMenuItem.Text = "复诊提醒(&M)";
-            this.reportMenuItem.Click += new System.EventHandler(this.ShowRemindingNotifications);
+            this.remindMenuItem.Name = "reportMenuItem";
+            this.remindMenuItem.Text = "复诊提醒(&M)";
+            this.remindMenuItem.Click += new System.EventHandler(this.ShowRemindingNotifications);
             // 
-            // settingsMenuItem
+            // pictureSearchMenuItem
             // 
-            this.settingsMenuItem.Name = "settingsMenuItem";
-            this.settingsMenuItem.Text = "影像目录查找(&S)";
-            this.settingsMenuItem.Click += new System.EventHandler(this.OnSearchPictureClick);
+            this.pictureSearchMenuItem.Name = "settingsMenuItem";
+            this.pictureSearchMenuItem.Text = "影像目录查找(&S)";
+            this.pictureSearchMenuItem.Click += new System.EventHandler(this.OnSearchPictureClick);
             // 
-            // languageMenuItem
+            // scanMenuItem
             // 
-            this.languageMenuItem.Name = "languageMenuItem";
-            this.languageMenuItem.Text = "扫描(&C)";
-            this.languageMenuItem.Click += new System.EventHandler(this.OnScanClick);
+            this.scanMenuItem.Name = "languageMenuItem";
+            this.scanMenuItem.Text = "扫描(&C)";
+            this.scanMenuItem.Click += new System.EventHandler(this.OnScanClick);
             // 
             // passwordMenuItem
             // 
@@ -769,16 +769,16 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
         private void SetBriefColumnsChecked(bool briefColumns)
         {
-            this.columnsMenuItem.Checked = briefColumns;
+            this.briefColumnsMenuItem.Checked = briefColumns;
         }
 
         private void OnColumnsCheckedChanged(object sender, EventArgs e)
         {
-            if (this.isBindingSuspended == this.columnsMenuItem.Checked)
+            if (this.isBindingSuspended == this.briefColumnsMenuItem.Checked)
             {
                 return;
             }
-            this.isBindingSuspended = this.columnsMenuItem.Checked;
+            this.isBindingSuspended = this.briefColumnsMenuItem.Checked;
             BindData();
         }
 

@@ -58,12 +58,12 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.MenuStrip mainMenu;
         private System.Windows.Forms.ToolStripMenuItem fileMenuItem;
         private System.Windows.Forms.ToolStripMenuItem editMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsMenuItem;
         private System.Windows.Forms.ToolStripMenuItem registerMenuItem;
         private System.Windows.Forms.ToolStripSeparator fileSeparator;
         private System.Windows.Forms.ToolStripMenuItem printMenuItem;
         private System.Windows.Forms.ToolStripSeparator printSeparator;
-        private System.Windows.Forms.ToolStripMenuItem reportMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem remindMenuItem;
         private System.Windows.Forms.ToolStripMenuItem skinMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutMenuItem;
@@ -76,16 +76,16 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.ToolStripSeparator toolSeparator;
         private System.Windows.Forms.ToolStripButton editToolButton;
         private System.Windows.Forms.ToolStripMenuItem newMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem openMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem saveMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem importExcelMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem backupMenuItem;
         private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
         private System.Windows.Forms.ToolStripMenuItem refreshMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem filterMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sortMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem columnsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem advancedSearchMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearSearchMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem briefColumnsMenuItem;
         private System.Windows.Forms.ToolStripSeparator columnsSeparator;
         private System.Windows.Forms.ToolStripMenuItem exportExcelMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem exportPdfMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyListMenuItem;
         private System.Windows.Forms.ComboBox genderCombo;
         private System.Windows.Forms.Label pageSizeLabel;
         private System.Windows.Forms.CheckBox hasPreOpCtMriCheck;
@@ -94,14 +94,14 @@ namespace MELNEMEX.ValvaRix.UI
         private System.Windows.Forms.Label pageJumpLabel;
         private System.Windows.Forms.ToolStripButton printToolButton;
         private System.Windows.Forms.ToolStripButton exportToolButton;
-        private System.Windows.Forms.ToolStripMenuItem settingsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pictureSearchMenuItem;
         private System.Windows.Forms.CheckBox isArchivedCheck;
         private System.Windows.Forms.ToolStripButton refreshToolButton;
         private System.Windows.Forms.ComboBox tumorTypeCombo;
         private System.Windows.Forms.Label admissionDiagnosisLabel;
         private System.Windows.Forms.CheckBox hasRecurrenceCheck;
         private System.Windows.Forms.ToolStripButton helpToolButton;
-        private System.Windows.Forms.ToolStripMenuItem languageMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem scanMenuItem;
 
         /// <summary>
         /// 应用程序配置对象
