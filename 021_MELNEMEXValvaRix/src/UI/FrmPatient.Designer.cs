@@ -157,13 +157,13 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.importExcelMenuItem.Name = "openMenuItem";
             this.importExcelMenuItem.Text = "批量导入Excel(&I)";
-            this.importExcelMenuItem.Click += new System.EventHandler(this.OnGcActionTwoClick);
+            this.importExcelMenuItem.Click += new System.EventHandler(this.OnBatchImportClick);
             // 
             // backupMenuItem
             // 
             this.backupMenuItem.Name = "saveMenuItem";
             this.backupMenuItem.Text = "备份数据库(&B)";
-            this.backupMenuItem.Click += new System.EventHandler(this.OnPrimaryActionClick);
+            this.backupMenuItem.Click += new System.EventHandler(this.OnBackupClick);
             // 
             // deleteMenuItem
             // 
@@ -199,7 +199,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.advancedSearchMenuItem.Name = "filterMenuItem";
             this.advancedSearchMenuItem.Text = "高级查询(&A)";
-            this.advancedSearchMenuItem.Click += new System.EventHandler(this.OnGcActionThreeClick);
+            this.advancedSearchMenuItem.Click += new System.EventHandler(this.OnPatientSearchClick);
             // 
             // clearSearchMenuItem
             // 
@@ -211,7 +211,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.batchEditMenuItem.Name = "batchEditMenuItem";
             this.batchEditMenuItem.Text = "编辑选定病例(&E)";
-            this.batchEditMenuItem.Click += new System.EventHandler(this.OnGcActionFourClick);
+            this.batchEditMenuItem.Click += new System.EventHandler(this.OnBatchEditClick);
             // 
             // briefColumnsMenuItem
             // 
@@ -321,7 +321,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.homeMenuItem.Name = "homeMenuItem";
             this.homeMenuItem.Text = "首页(&H)";
-            this.homeMenuItem.Click += new System.EventHandler(this.OnGcActionOneClick);
+            this.homeMenuItem.Click += new System.EventHandler(this.OnHomeClick);
             // 
             // aboutMenuItem
             // 
@@ -352,7 +352,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.editToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.editToolButton.Name = "editToolButton";
             this.editToolButton.Text = "编辑";
-            this.editToolButton.Click += new System.EventHandler(this.OnGcActionFourClick);
+            this.editToolButton.Click += new System.EventHandler(this.OnBatchEditClick);
             // 
             // refreshToolButton
             // 
@@ -380,7 +380,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.importToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.importToolButton.Name = "importToolButton";
             this.importToolButton.Text = "导入";
-            this.importToolButton.Click += new System.EventHandler(this.OnSearchRequested);
+            this.importToolButton.Click += new System.EventHandler(this.OnImportExcelClick);
             // 
             // passwordToolButton
             // 
@@ -774,17 +774,17 @@ namespace MELNEMEX.ValvaRix.UI
 
         private void OnColumnsCheckedChanged(object sender, EventArgs e)
         {
-            if (this.isBindingSuspended == this.briefColumnsMenuItem.Checked)
+            if (this.showBriefColumns == this.briefColumnsMenuItem.Checked)
             {
                 return;
             }
-            this.isBindingSuspended = this.briefColumnsMenuItem.Checked;
+            this.showBriefColumns = this.briefColumnsMenuItem.Checked;
             BindData();
         }
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            OnGridSelectionChanged(this.gridPager.dataGridView1, e);
+            DeleteSelectedCases(this.gridPager.dataGridView1, e);
         }
 
         private void OnExitClick(object sender, EventArgs e)

@@ -168,7 +168,7 @@ namespace MELNEMEX.ValvaRix.UI
             BindData();
         }
 
-        private void OnPrimaryActionClick(object sender, EventArgs e)
+        private void OnBackupClick(object sender, EventArgs e)
         {
             // The backup runs against the main window's control rather than this form.
             InvokeSqliteBackup(Portal.MainControl);
@@ -179,9 +179,9 @@ namespace MELNEMEX.ValvaRix.UI
             InvokePrint(Portal.MainControl);
         }
 
-        private void OnSearchRequested(object sender, EventArgs e)
+        private void OnImportExcelClick(object sender, EventArgs e)
         {
-            // Search reuses the Excel import handler with null sender and args, so that handler
+            // The import button reuses the Excel import handler with null sender and args, so that handler
             // must not rely on either.
             ImportExcelData(null, null);
         }

@@ -22,7 +22,7 @@ namespace MELNEMEX.ValvaRix.UI
 		{
             // Set before the designer-generated setup runs; OnFormLoad later replaces it with the
             // value read from configuration.
-            this.isBindingSuspended = true;
+            this.showBriefColumns = true;
 			InitializeComponent();
             this.appConfig= new AppConfig();
 
@@ -92,8 +92,8 @@ namespace MELNEMEX.ValvaRix.UI
 
                     // Any failure reading these settings, including a missing key or an unparsable
                     // boolean, is swallowed, so the form still loads with the title unchanged.
-                    isBindingSuspended = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
-                    SetBriefColumnsChecked(isBindingSuspended);
+                    showBriefColumns = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
+                    SetBriefColumnsChecked(showBriefColumns);
                 }
                 catch
                 {
@@ -116,8 +116,8 @@ namespace MELNEMEX.ValvaRix.UI
             this.gridPager.OnRefresh += new EventHandler(OnRefreshClick);
             this.gridPager.OnStartExport += new EventHandler(PrepareExport);
             this.gridPager.OnEditSelected += new EventHandler(EditSelectedTumors);
-            this.gridPager.OnDeleteSelected += new EventHandler(OnGridSelectionChanged);
-            this.gridPager.OnPageChanged += new EventHandler(OnFilterChanged);
+            this.gridPager.OnDeleteSelected += new EventHandler(DeleteSelectedCases);
+            this.gridPager.OnPageChanged += new EventHandler(OnGridPageChanged);
             this.gridPager.OnAddNew += new EventHandler(OnAddTumorClick);
             this.gridPager.ContextMenuStrip = contextMenu;
 
@@ -221,12 +221,12 @@ namespace MELNEMEX.ValvaRix.UI
             SetPickerEnabled(surgeryToPicker, surgeryRangeCheck.Checked);
         }
 
-        private void OnFilterChanged(object sender, EventArgs e)
+        private void OnGridPageChanged(object sender, EventArgs e)
         {
             BindData();
         }
 
-        private void OnGridSelectionChanged(object sender, EventArgs e)
+        private void DeleteSelectedCases(object sender, EventArgs e)
         {
             if (MessageUtil.ShowYesNoAndWarning(StringTable.Strings.Fg2QNpJNL4(5938)) == DialogResult.No)
             {

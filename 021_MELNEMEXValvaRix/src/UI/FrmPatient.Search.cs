@@ -54,9 +54,9 @@ namespace MELNEMEX.ValvaRix.UI
       public void BindData()
         {
             AddIdColumnAlias();
-            if (!isBindingSuspended)
+            if (!showBriefColumns)
             {
-                // When binding is suspended the brief column set is shown; otherwise the full set.
+                // When brief columns are chosen the brief column set is shown; otherwise the full set.
                 gridPager.DisplayColumns = System.Configuration.ConfigurationManager.AppSettings["PatientCaseColumnsFull"];
             }
             else
@@ -257,19 +257,19 @@ namespace MELNEMEX.ValvaRix.UI
         #endregion
         #region 菜单命令事件
 
-        private void OnGcActionOneClick(object sender, EventArgs e)
+        private void OnHomeClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowHome();
         }
-        private void OnGcActionTwoClick(object sender, EventArgs e)
+        private void OnBatchImportClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowBatchImport();
         }
-        private void OnGcActionThreeClick(object sender, EventArgs e)
+        private void OnPatientSearchClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowPatientSearch();
         }
-        private void OnGcActionFourClick(object sender, EventArgs e)
+        private void OnBatchEditClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowBatchEdit();
         }

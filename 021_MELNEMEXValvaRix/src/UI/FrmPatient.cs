@@ -108,7 +108,7 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
         AppConfig appConfig;
 
-        private bool isBindingSuspended = false;
+        private bool showBriefColumns = false;
 
         /// <summary>
         /// 查询条件
