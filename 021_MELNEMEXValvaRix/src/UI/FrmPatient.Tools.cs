@@ -25,8 +25,8 @@ namespace MELNEMEX.ValvaRix.UI
             string days = cfg.Get("RemindBeforeDays");
             // Convert.ToInt32 throws FormatException on a non-numeric setting and returns 0 for a
             // null one, so a missing key gives a zero-day window.
-            int days1 = Convert.ToInt32(days);
-            List<PatientInfo> list = BLLFactory<Patient>.Instance.GetRemindingPatient(days1);
+            int remindBeforeDays = Convert.ToInt32(days);
+            List<PatientInfo> list = BLLFactory<Patient>.Instance.GetRemindingPatient(remindBeforeDays);
             int num = 0;
             foreach (PatientInfo p in list)
             {
@@ -56,10 +56,10 @@ namespace MELNEMEX.ValvaRix.UI
         {
             AppConfig cfg = new AppConfig();
             string days = cfg.Get("RemindBeforeDays");
-            int days1 = Convert.ToInt32(days);
+            int remindBeforeDays = Convert.ToInt32(days);
             // With RemindBeforeDays = 7 on the 20th, start is the 13th, so only cases last visited
             // on or before the 13th are listed.
-            DateTime start = DateTime.Now.AddDays(-days1);
+            DateTime start = DateTime.Now.AddDays(-remindBeforeDays);
             SearchCondition sc = new SearchCondition();
             sc.AddCondition("Remind", "1", SqlOperator.MoreThan);
             sc.AddCondition("LastVisitDate", start, SqlOperator.LessThanOrEqual).AddCondition("IsDeleted", "", SqlOperator.Equal, false);
