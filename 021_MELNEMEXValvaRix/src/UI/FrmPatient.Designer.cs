@@ -45,52 +45,52 @@ namespace MELNEMEX.ValvaRix.UI
             this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
             this.mainMenu = new System.Windows.Forms.MenuStrip();
             this.toolBar = new System.Windows.Forms.ToolStrip();
-            this.titleLabel = new System.Windows.Forms.Label();
+            this.pathologyDiagnosisLabel = new System.Windows.Forms.Label();
             this.nameLabel = new System.Windows.Forms.Label();
-            this.patientNoLabel = new System.Windows.Forms.Label();
-            this.idCardLabel = new System.Windows.Forms.Label();
-            this.phoneLabel = new System.Windows.Forms.Label();
+            this.hospitalNoLabel = new System.Windows.Forms.Label();
+            this.patientIdLabel = new System.Windows.Forms.Label();
+            this.pathologyNoLabel = new System.Windows.Forms.Label();
             this.addressLabel = new System.Windows.Forms.Label();
-            this.birthRangeLabel = new System.Windows.Forms.Label();
+            this.admissionRangeLabel = new System.Windows.Forms.Label();
             this.genderLabel = new System.Windows.Forms.Label();
             this.remarkLabel = new System.Windows.Forms.Label();
-            this.visitRangeLabel = new System.Windows.Forms.Label();
-            this.districtLabel = new System.Windows.Forms.Label();
+            this.surgeryRangeLabel = new System.Windows.Forms.Label();
+            this.tumorPartLabel = new System.Windows.Forms.Label();
             this.doctorLabel = new System.Windows.Forms.Label();
-            this.ageGroupLabel = new System.Windows.Forms.Label();
-            this.phoneBox = new System.Windows.Forms.TextBox();
-            this.idCardBox = new System.Windows.Forms.TextBox();
+            this.admissionDiagnosisLabel = new System.Windows.Forms.Label();
+            this.pathologyNoBox = new System.Windows.Forms.TextBox();
+            this.patientIdBox = new System.Windows.Forms.TextBox();
             this.patientNameBox = new System.Windows.Forms.TextBox();
-            this.hospitalBox = new System.Windows.Forms.TextBox();
-            this.caseNoBox = new System.Windows.Forms.TextBox();
+            this.admissionDiagnosisBox = new System.Windows.Forms.TextBox();
+            this.hospitalNoBox = new System.Windows.Forms.TextBox();
             this.addressBox = new System.Windows.Forms.TextBox();
             this.remarkBox = new System.Windows.Forms.TextBox();
             this.searchButton = new System.Windows.Forms.Button();
             this.exportButton = new System.Windows.Forms.Button();
-            this.includeArchivedCheck = new System.Windows.Forms.CheckBox();
-            this.endRangeCheck = new System.Windows.Forms.CheckBox();
-            this.isActiveCheck = new System.Windows.Forms.CheckBox();
-            this.hasImagesCheck = new System.Windows.Forms.CheckBox();
-            this.hasSurgeryCheck = new System.Windows.Forms.CheckBox();
-            this.hasPathologyCheck = new System.Windows.Forms.CheckBox();
+            this.admissionRangeCheck = new System.Windows.Forms.CheckBox();
+            this.surgeryRangeCheck = new System.Windows.Forms.CheckBox();
+            this.noHospitalNoCheck = new System.Windows.Forms.CheckBox();
+            this.hasPreOpCtMriCheck = new System.Windows.Forms.CheckBox();
+            this.hasAdmissionsCheck = new System.Windows.Forms.CheckBox();
+            this.isArchivedCheck = new System.Windows.Forms.CheckBox();
             this.hasRecurrenceCheck = new System.Windows.Forms.CheckBox();
-            this.reportEndPicker = new System.Windows.Forms.DateTimePicker();
-            this.reportStartPicker = new System.Windows.Forms.DateTimePicker();
-            this.endToPicker = new System.Windows.Forms.DateTimePicker();
-            this.endFromPicker = new System.Windows.Forms.DateTimePicker();
+            this.admissionToPicker = new System.Windows.Forms.DateTimePicker();
+            this.admissionFromPicker = new System.Windows.Forms.DateTimePicker();
+            this.surgeryToPicker = new System.Windows.Forms.DateTimePicker();
+            this.surgeryFromPicker = new System.Windows.Forms.DateTimePicker();
             this.doctorComboBox = new System.Windows.Forms.ComboBox();
-            this.districtCombo = new System.Windows.Forms.ComboBox();
+            this.tumorPartCombo = new System.Windows.Forms.ComboBox();
             this.genderCombo = new System.Windows.Forms.ComboBox();
             this.tumorTypeCombo = new System.Windows.Forms.ComboBox();
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.registerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.printMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.reportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.remindMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.skinMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -101,22 +101,22 @@ namespace MELNEMEX.ValvaRix.UI
             this.toolSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.editToolButton = new System.Windows.Forms.ToolStripButton();
             this.newMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backupMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.filterMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sortMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.columnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.advancedSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.briefColumnsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.columnsSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.exportExcelMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exportPdfMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyListMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.printToolButton = new System.Windows.Forms.ToolStripButton();
             this.exportToolButton = new System.Windows.Forms.ToolStripButton();
-            this.settingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pictureSearchMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.refreshToolButton = new System.Windows.Forms.ToolStripButton();
             this.helpToolButton = new System.Windows.Forms.ToolStripButton();
-            this.languageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.scanMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.importToolButton = new System.Windows.Forms.ToolStripButton();
             this.passwordToolButton = new System.Windows.Forms.ToolStripButton();
             this.txtImportExcelPath = new System.Windows.Forms.ToolStripTextBox();
@@ -137,7 +137,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             // mainMenu
             // 
-            this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.viewMenuItem, this.registerMenuItem, this.helpMenuItem });
+            this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.fileMenuItem, this.editMenuItem, this.toolsMenuItem, this.registerMenuItem, this.helpMenuItem });
             this.mainMenu.Location = new System.Drawing.Point(0, 0);
             this.mainMenu.Name = "mainMenu";
             // 
@@ -145,7 +145,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.fileMenuItem.Name = "fileMenuItem";
             this.fileMenuItem.Text = "文件(&F)";
-            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.newMenuItem, this.openMenuItem, this.saveMenuItem, this.deleteMenuItem, this.fileSeparator, this.printMenuItem, this.exitSeparator, this.exitMenuItem });
+            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.newMenuItem, this.importExcelMenuItem, this.backupMenuItem, this.deleteMenuItem, this.fileSeparator, this.printMenuItem, this.exitSeparator, this.exitMenuItem });
             // 
             // newMenuItem
             // 
@@ -153,17 +153,17 @@ namespace MELNEMEX.ValvaRix.UI
             this.newMenuItem.Text = "新增病例(&N)";
             this.newMenuItem.Click += new System.EventHandler(this.OnNewTumorClick);
             // 
-            // openMenuItem
+            // importExcelMenuItem
             // 
-            this.openMenuItem.Name = "openMenuItem";
-            this.openMenuItem.Text = "批量导入Excel(&I)";
-            this.openMenuItem.Click += new System.EventHandler(this.OnGcActionTwoClick);
+            this.importExcelMenuItem.Name = "openMenuItem";
+            this.importExcelMenuItem.Text = "批量导入Excel(&I)";
+            this.importExcelMenuItem.Click += new System.EventHandler(this.OnBatchImportClick);
             // 
-            // saveMenuItem
+            // backupMenuItem
             // 
-            this.saveMenuItem.Name = "saveMenuItem";
-            this.saveMenuItem.Text = "备份数据库(&B)";
-            this.saveMenuItem.Click += new System.EventHandler(this.OnPrimaryActionClick);
+            this.backupMenuItem.Name = "saveMenuItem";
+            this.backupMenuItem.Text = "备份数据库(&B)";
+            this.backupMenuItem.Click += new System.EventHandler(this.OnBackupClick);
             // 
             // deleteMenuItem
             // 
@@ -187,7 +187,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.editMenuItem.Name = "editMenuItem";
             this.editMenuItem.Text = "编辑(&E)";
-            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.refreshMenuItem, this.filterMenuItem, this.sortMenuItem, this.batchEditMenuItem, this.columnsMenuItem, this.columnsSeparator, this.exportExcelMenuItem, this.exportPdfMenuItem });
+            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.refreshMenuItem, this.advancedSearchMenuItem, this.clearSearchMenuItem, this.batchEditMenuItem, this.briefColumnsMenuItem, this.columnsSeparator, this.exportExcelMenuItem, this.copyListMenuItem });
             // 
             // refreshMenuItem
             // 
@@ -195,31 +195,31 @@ namespace MELNEMEX.ValvaRix.UI
             this.refreshMenuItem.Text = "刷新(&R)";
             this.refreshMenuItem.Click += new System.EventHandler(this.OnRefreshRequested);
             // 
-            // filterMenuItem
+            // advancedSearchMenuItem
             // 
-            this.filterMenuItem.Name = "filterMenuItem";
-            this.filterMenuItem.Text = "高级查询(&A)";
-            this.filterMenuItem.Click += new System.EventHandler(this.OnGcActionThreeClick);
+            this.advancedSearchMenuItem.Name = "filterMenuItem";
+            this.advancedSearchMenuItem.Text = "高级查询(&A)";
+            this.advancedSearchMenuItem.Click += new System.EventHandler(this.OnPatientSearchClick);
             // 
-            // sortMenuItem
+            // clearSearchMenuItem
             // 
-            this.sortMenuItem.Name = "sortMenuItem";
-            this.sortMenuItem.Text = "清除查询条件(&C)";
-            this.sortMenuItem.Click += new System.EventHandler(this.ResetSearch);
+            this.clearSearchMenuItem.Name = "sortMenuItem";
+            this.clearSearchMenuItem.Text = "清除查询条件(&C)";
+            this.clearSearchMenuItem.Click += new System.EventHandler(this.ResetSearch);
             // 
             // batchEditMenuItem
             // 
             this.batchEditMenuItem.Name = "batchEditMenuItem";
             this.batchEditMenuItem.Text = "编辑选定病例(&E)";
-            this.batchEditMenuItem.Click += new System.EventHandler(this.OnGcActionFourClick);
+            this.batchEditMenuItem.Click += new System.EventHandler(this.OnBatchEditClick);
             // 
-            // columnsMenuItem
+            // briefColumnsMenuItem
             // 
-            this.columnsMenuItem.Name = "columnsMenuItem";
-            this.columnsMenuItem.Text = "简要列表(&L)";
-            this.columnsMenuItem.CheckOnClick = true;
-            this.columnsMenuItem.Checked = true;
-            this.columnsMenuItem.CheckedChanged += new System.EventHandler(this.OnColumnsCheckedChanged);
+            this.briefColumnsMenuItem.Name = "columnsMenuItem";
+            this.briefColumnsMenuItem.Text = "简要列表(&L)";
+            this.briefColumnsMenuItem.CheckOnClick = true;
+            this.briefColumnsMenuItem.Checked = true;
+            this.briefColumnsMenuItem.CheckedChanged += new System.EventHandler(this.OnColumnsCheckedChanged);
             // 
             // exportExcelMenuItem
             // 
@@ -227,35 +227,35 @@ namespace MELNEMEX.ValvaRix.UI
             this.exportExcelMenuItem.Text = "导出Excel(&X)";
             this.exportExcelMenuItem.Click += new System.EventHandler(this.OnExportExcelClick);
             // 
-            // exportPdfMenuItem
+            // copyListMenuItem
             // 
-            this.exportPdfMenuItem.Name = "exportPdfMenuItem";
-            this.exportPdfMenuItem.Text = "复制列表到剪贴板(&Y)";
-            this.exportPdfMenuItem.Click += new System.EventHandler(this.CopyGridToClipboard);
+            this.copyListMenuItem.Name = "exportPdfMenuItem";
+            this.copyListMenuItem.Text = "复制列表到剪贴板(&Y)";
+            this.copyListMenuItem.Click += new System.EventHandler(this.CopyGridToClipboard);
             // 
-            // viewMenuItem
+            // toolsMenuItem
             // 
-            this.viewMenuItem.Name = "viewMenuItem";
-            this.viewMenuItem.Text = "工具(&T)";
-            this.viewMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.reportMenuItem, this.settingsMenuItem, this.languageMenuItem, this.passwordMenuItem, this.skinMenuItem });
+            this.toolsMenuItem.Name = "viewMenuItem";
+            this.toolsMenuItem.Text = "工具(&T)";
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.remindMenuItem, this.pictureSearchMenuItem, this.scanMenuItem, this.passwordMenuItem, this.skinMenuItem });
             // 
-            // reportMenuItem
+            // remindMenuItem
             // 
-            this.reportMenuItem.Name = "reportMenuItem";
-            this.reportMenuItem.Text = "复诊提醒(&M)";
-            this.reportMenuItem.Click += new System.EventHandler(this.ShowRemindingNotifications);
+            this.remindMenuItem.Name = "reportMenuItem";
+            this.remindMenuItem.Text = "复诊提醒(&M)";
+            this.remindMenuItem.Click += new System.EventHandler(this.ShowRemindingNotifications);
             // 
-            // settingsMenuItem
+            // pictureSearchMenuItem
             // 
-            this.settingsMenuItem.Name = "settingsMenuItem";
-            this.settingsMenuItem.Text = "影像目录查找(&S)";
-            this.settingsMenuItem.Click += new System.EventHandler(this.OnSearchPictureClick);
+            this.pictureSearchMenuItem.Name = "settingsMenuItem";
+            this.pictureSearchMenuItem.Text = "影像目录查找(&S)";
+            this.pictureSearchMenuItem.Click += new System.EventHandler(this.OnSearchPictureClick);
             // 
-            // languageMenuItem
+            // scanMenuItem
             // 
-            this.languageMenuItem.Name = "languageMenuItem";
-            this.languageMenuItem.Text = "扫描(&C)";
-            this.languageMenuItem.Click += new System.EventHandler(this.OnScanClick);
+            this.scanMenuItem.Name = "languageMenuItem";
+            this.scanMenuItem.Text = "扫描(&C)";
+            this.scanMenuItem.Click += new System.EventHandler(this.OnScanClick);
             // 
             // passwordMenuItem
             // 
@@ -321,7 +321,7 @@ namespace MELNEMEX.ValvaRix.UI
             // 
             this.homeMenuItem.Name = "homeMenuItem";
             this.homeMenuItem.Text = "首页(&H)";
-            this.homeMenuItem.Click += new System.EventHandler(this.OnGcActionOneClick);
+            this.homeMenuItem.Click += new System.EventHandler(this.OnHomeClick);
             // 
             // aboutMenuItem
             // 
@@ -352,7 +352,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.editToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.editToolButton.Name = "editToolButton";
             this.editToolButton.Text = "编辑";
-            this.editToolButton.Click += new System.EventHandler(this.OnGcActionFourClick);
+            this.editToolButton.Click += new System.EventHandler(this.OnBatchEditClick);
             // 
             // refreshToolButton
             // 
@@ -380,7 +380,7 @@ namespace MELNEMEX.ValvaRix.UI
             this.importToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.importToolButton.Name = "importToolButton";
             this.importToolButton.Text = "导入";
-            this.importToolButton.Click += new System.EventHandler(this.OnSearchRequested);
+            this.importToolButton.Click += new System.EventHandler(this.OnImportExcelClick);
             // 
             // passwordToolButton
             // 
@@ -431,56 +431,56 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.nameLabel);
             this.searchGroupBox.Controls.Add(this.patientNameBox);
             // 
-            // patientNoLabel
+            // hospitalNoLabel
             // 
-            this.patientNoLabel.Location = new System.Drawing.Point(240, 25);
-            this.patientNoLabel.Name = "patientNoLabel";
-            this.patientNoLabel.Size = new System.Drawing.Size(64, 18);
-            this.patientNoLabel.Text = "住院号：";
-            this.patientNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.hospitalNoLabel.Location = new System.Drawing.Point(240, 25);
+            this.hospitalNoLabel.Name = "patientNoLabel";
+            this.hospitalNoLabel.Size = new System.Drawing.Size(64, 18);
+            this.hospitalNoLabel.Text = "住院号：";
+            this.hospitalNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // caseNoBox
+            // hospitalNoBox
             // 
-            this.caseNoBox.Location = new System.Drawing.Point(306, 22);
-            this.caseNoBox.Name = "caseNoBox";
-            this.caseNoBox.Size = new System.Drawing.Size(150, 21);
-            this.caseNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.patientNoLabel);
-            this.searchGroupBox.Controls.Add(this.caseNoBox);
+            this.hospitalNoBox.Location = new System.Drawing.Point(306, 22);
+            this.hospitalNoBox.Name = "caseNoBox";
+            this.hospitalNoBox.Size = new System.Drawing.Size(150, 21);
+            this.hospitalNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.searchGroupBox.Controls.Add(this.hospitalNoLabel);
+            this.searchGroupBox.Controls.Add(this.hospitalNoBox);
             // 
-            // idCardLabel
+            // patientIdLabel
             // 
-            this.idCardLabel.Location = new System.Drawing.Point(470, 25);
-            this.idCardLabel.Name = "idCardLabel";
-            this.idCardLabel.Size = new System.Drawing.Size(64, 18);
-            this.idCardLabel.Text = "病人ID号：";
-            this.idCardLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.patientIdLabel.Location = new System.Drawing.Point(470, 25);
+            this.patientIdLabel.Name = "idCardLabel";
+            this.patientIdLabel.Size = new System.Drawing.Size(64, 18);
+            this.patientIdLabel.Text = "病人ID号：";
+            this.patientIdLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // idCardBox
+            // patientIdBox
             // 
-            this.idCardBox.Location = new System.Drawing.Point(536, 22);
-            this.idCardBox.Name = "idCardBox";
-            this.idCardBox.Size = new System.Drawing.Size(150, 21);
-            this.idCardBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.idCardLabel);
-            this.searchGroupBox.Controls.Add(this.idCardBox);
+            this.patientIdBox.Location = new System.Drawing.Point(536, 22);
+            this.patientIdBox.Name = "idCardBox";
+            this.patientIdBox.Size = new System.Drawing.Size(150, 21);
+            this.patientIdBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.searchGroupBox.Controls.Add(this.patientIdLabel);
+            this.searchGroupBox.Controls.Add(this.patientIdBox);
             // 
-            // phoneLabel
+            // pathologyNoLabel
             // 
-            this.phoneLabel.Location = new System.Drawing.Point(700, 25);
-            this.phoneLabel.Name = "phoneLabel";
-            this.phoneLabel.Size = new System.Drawing.Size(64, 18);
-            this.phoneLabel.Text = "病理号：";
-            this.phoneLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.pathologyNoLabel.Location = new System.Drawing.Point(700, 25);
+            this.pathologyNoLabel.Name = "phoneLabel";
+            this.pathologyNoLabel.Size = new System.Drawing.Size(64, 18);
+            this.pathologyNoLabel.Text = "病理号：";
+            this.pathologyNoLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // phoneBox
+            // pathologyNoBox
             // 
-            this.phoneBox.Location = new System.Drawing.Point(766, 22);
-            this.phoneBox.Name = "phoneBox";
-            this.phoneBox.Size = new System.Drawing.Size(150, 21);
-            this.phoneBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.phoneLabel);
-            this.searchGroupBox.Controls.Add(this.phoneBox);
+            this.pathologyNoBox.Location = new System.Drawing.Point(766, 22);
+            this.pathologyNoBox.Name = "phoneBox";
+            this.pathologyNoBox.Size = new System.Drawing.Size(150, 21);
+            this.pathologyNoBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.searchGroupBox.Controls.Add(this.pathologyNoLabel);
+            this.searchGroupBox.Controls.Add(this.pathologyNoBox);
             // 
             // genderLabel
             // 
@@ -499,22 +499,22 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.genderLabel);
             this.searchGroupBox.Controls.Add(this.genderCombo);
             // 
-            // districtLabel
+            // tumorPartLabel
             // 
-            this.districtLabel.Location = new System.Drawing.Point(240, 55);
-            this.districtLabel.Name = "districtLabel";
-            this.districtLabel.Size = new System.Drawing.Size(64, 18);
-            this.districtLabel.Text = "肿瘤部位：";
-            this.districtLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.tumorPartLabel.Location = new System.Drawing.Point(240, 55);
+            this.tumorPartLabel.Name = "districtLabel";
+            this.tumorPartLabel.Size = new System.Drawing.Size(64, 18);
+            this.tumorPartLabel.Text = "肿瘤部位：";
+            this.tumorPartLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // districtCombo
+            // tumorPartCombo
             // 
-            this.districtCombo.Location = new System.Drawing.Point(306, 52);
-            this.districtCombo.Name = "districtCombo";
-            this.districtCombo.Size = new System.Drawing.Size(150, 21);
-            this.districtCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.searchGroupBox.Controls.Add(this.districtLabel);
-            this.searchGroupBox.Controls.Add(this.districtCombo);
+            this.tumorPartCombo.Location = new System.Drawing.Point(306, 52);
+            this.tumorPartCombo.Name = "districtCombo";
+            this.tumorPartCombo.Size = new System.Drawing.Size(150, 21);
+            this.tumorPartCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
+            this.searchGroupBox.Controls.Add(this.tumorPartLabel);
+            this.searchGroupBox.Controls.Add(this.tumorPartCombo);
             // 
             // addressLabel
             // 
@@ -533,22 +533,22 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.addressLabel);
             this.searchGroupBox.Controls.Add(this.addressBox);
             // 
-            // ageGroupLabel
+            // admissionDiagnosisLabel
             // 
-            this.ageGroupLabel.Location = new System.Drawing.Point(700, 55);
-            this.ageGroupLabel.Name = "ageGroupLabel";
-            this.ageGroupLabel.Size = new System.Drawing.Size(64, 18);
-            this.ageGroupLabel.Text = "入院诊断：";
-            this.ageGroupLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.admissionDiagnosisLabel.Location = new System.Drawing.Point(700, 55);
+            this.admissionDiagnosisLabel.Name = "ageGroupLabel";
+            this.admissionDiagnosisLabel.Size = new System.Drawing.Size(64, 18);
+            this.admissionDiagnosisLabel.Text = "入院诊断：";
+            this.admissionDiagnosisLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // hospitalBox
+            // admissionDiagnosisBox
             // 
-            this.hospitalBox.Location = new System.Drawing.Point(766, 52);
-            this.hospitalBox.Name = "hospitalBox";
-            this.hospitalBox.Size = new System.Drawing.Size(150, 21);
-            this.hospitalBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-            this.searchGroupBox.Controls.Add(this.ageGroupLabel);
-            this.searchGroupBox.Controls.Add(this.hospitalBox);
+            this.admissionDiagnosisBox.Location = new System.Drawing.Point(766, 52);
+            this.admissionDiagnosisBox.Name = "hospitalBox";
+            this.admissionDiagnosisBox.Size = new System.Drawing.Size(150, 21);
+            this.admissionDiagnosisBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
+            this.searchGroupBox.Controls.Add(this.admissionDiagnosisLabel);
+            this.searchGroupBox.Controls.Add(this.admissionDiagnosisBox);
             // 
             // remarkLabel
             // 
@@ -584,13 +584,13 @@ namespace MELNEMEX.ValvaRix.UI
             this.searchGroupBox.Controls.Add(this.doctorLabel);
             this.searchGroupBox.Controls.Add(this.doctorComboBox);
             // 
-            // titleLabel
+            // pathologyDiagnosisLabel
             // 
-            this.titleLabel.Location = new System.Drawing.Point(470, 85);
-            this.titleLabel.Name = "titleLabel";
-            this.titleLabel.Size = new System.Drawing.Size(64, 18);
-            this.titleLabel.Text = "病理诊断：";
-            this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.pathologyDiagnosisLabel.Location = new System.Drawing.Point(470, 85);
+            this.pathologyDiagnosisLabel.Name = "titleLabel";
+            this.pathologyDiagnosisLabel.Size = new System.Drawing.Size(64, 18);
+            this.pathologyDiagnosisLabel.Text = "病理诊断：";
+            this.pathologyDiagnosisLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tumorTypeCombo
             // 
@@ -598,106 +598,106 @@ namespace MELNEMEX.ValvaRix.UI
             this.tumorTypeCombo.Name = "tumorTypeCombo";
             this.tumorTypeCombo.Size = new System.Drawing.Size(150, 21);
             this.tumorTypeCombo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFilterKeyDown);
-            this.searchGroupBox.Controls.Add(this.titleLabel);
+            this.searchGroupBox.Controls.Add(this.pathologyDiagnosisLabel);
             this.searchGroupBox.Controls.Add(this.tumorTypeCombo);
             // 
-            // includeArchivedCheck
+            // admissionRangeCheck
             // 
-            this.includeArchivedCheck.AutoSize = true;
-            this.includeArchivedCheck.Location = new System.Drawing.Point(10, 115);
-            this.includeArchivedCheck.Name = "includeArchivedCheck";
-            this.includeArchivedCheck.Text = "入院日期";
-            this.includeArchivedCheck.CheckedChanged += new System.EventHandler(this.OnStartRangeCheckChanged);
-            this.searchGroupBox.Controls.Add(this.includeArchivedCheck);
+            this.admissionRangeCheck.AutoSize = true;
+            this.admissionRangeCheck.Location = new System.Drawing.Point(10, 115);
+            this.admissionRangeCheck.Name = "includeArchivedCheck";
+            this.admissionRangeCheck.Text = "入院日期";
+            this.admissionRangeCheck.CheckedChanged += new System.EventHandler(this.OnAdmissionRangeCheckChanged);
+            this.searchGroupBox.Controls.Add(this.admissionRangeCheck);
             // 
-            // reportStartPicker
+            // admissionFromPicker
             // 
-            this.reportStartPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.reportStartPicker.Location = new System.Drawing.Point(96, 112);
-            this.reportStartPicker.Name = "reportStartPicker";
-            this.reportStartPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.reportStartPicker);
+            this.admissionFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.admissionFromPicker.Location = new System.Drawing.Point(96, 112);
+            this.admissionFromPicker.Name = "reportStartPicker";
+            this.admissionFromPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.admissionFromPicker);
             // 
-            // birthRangeLabel
+            // admissionRangeLabel
             // 
-            this.birthRangeLabel.AutoSize = true;
-            this.birthRangeLabel.Location = new System.Drawing.Point(204, 116);
-            this.birthRangeLabel.Name = "birthRangeLabel";
-            this.birthRangeLabel.Text = "至";
-            this.searchGroupBox.Controls.Add(this.birthRangeLabel);
+            this.admissionRangeLabel.AutoSize = true;
+            this.admissionRangeLabel.Location = new System.Drawing.Point(204, 116);
+            this.admissionRangeLabel.Name = "birthRangeLabel";
+            this.admissionRangeLabel.Text = "至";
+            this.searchGroupBox.Controls.Add(this.admissionRangeLabel);
             // 
-            // reportEndPicker
+            // admissionToPicker
             // 
-            this.reportEndPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.reportEndPicker.Location = new System.Drawing.Point(224, 112);
-            this.reportEndPicker.Name = "reportEndPicker";
-            this.reportEndPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.reportEndPicker);
+            this.admissionToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.admissionToPicker.Location = new System.Drawing.Point(224, 112);
+            this.admissionToPicker.Name = "reportEndPicker";
+            this.admissionToPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.admissionToPicker);
             // 
-            // endRangeCheck
+            // surgeryRangeCheck
             // 
-            this.endRangeCheck.AutoSize = true;
-            this.endRangeCheck.Location = new System.Drawing.Point(350, 115);
-            this.endRangeCheck.Name = "endRangeCheck";
-            this.endRangeCheck.Text = "手术日期";
-            this.endRangeCheck.CheckedChanged += new System.EventHandler(this.OnEndRangeCheckChanged);
-            this.searchGroupBox.Controls.Add(this.endRangeCheck);
+            this.surgeryRangeCheck.AutoSize = true;
+            this.surgeryRangeCheck.Location = new System.Drawing.Point(350, 115);
+            this.surgeryRangeCheck.Name = "endRangeCheck";
+            this.surgeryRangeCheck.Text = "手术日期";
+            this.surgeryRangeCheck.CheckedChanged += new System.EventHandler(this.OnSurgeryRangeCheckChanged);
+            this.searchGroupBox.Controls.Add(this.surgeryRangeCheck);
             // 
-            // endFromPicker
+            // surgeryFromPicker
             // 
-            this.endFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.endFromPicker.Location = new System.Drawing.Point(436, 112);
-            this.endFromPicker.Name = "endFromPicker";
-            this.endFromPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.endFromPicker);
+            this.surgeryFromPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.surgeryFromPicker.Location = new System.Drawing.Point(436, 112);
+            this.surgeryFromPicker.Name = "endFromPicker";
+            this.surgeryFromPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.surgeryFromPicker);
             // 
-            // visitRangeLabel
+            // surgeryRangeLabel
             // 
-            this.visitRangeLabel.AutoSize = true;
-            this.visitRangeLabel.Location = new System.Drawing.Point(544, 116);
-            this.visitRangeLabel.Name = "visitRangeLabel";
-            this.visitRangeLabel.Text = "至";
-            this.searchGroupBox.Controls.Add(this.visitRangeLabel);
+            this.surgeryRangeLabel.AutoSize = true;
+            this.surgeryRangeLabel.Location = new System.Drawing.Point(544, 116);
+            this.surgeryRangeLabel.Name = "visitRangeLabel";
+            this.surgeryRangeLabel.Text = "至";
+            this.searchGroupBox.Controls.Add(this.surgeryRangeLabel);
             // 
-            // endToPicker
+            // surgeryToPicker
             // 
-            this.endToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.endToPicker.Location = new System.Drawing.Point(564, 112);
-            this.endToPicker.Name = "endToPicker";
-            this.endToPicker.Size = new System.Drawing.Size(105, 21);
-            this.searchGroupBox.Controls.Add(this.endToPicker);
+            this.surgeryToPicker.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.surgeryToPicker.Location = new System.Drawing.Point(564, 112);
+            this.surgeryToPicker.Name = "endToPicker";
+            this.surgeryToPicker.Size = new System.Drawing.Size(105, 21);
+            this.searchGroupBox.Controls.Add(this.surgeryToPicker);
             // 
-            // isActiveCheck
+            // noHospitalNoCheck
             // 
-            this.isActiveCheck.AutoSize = true;
-            this.isActiveCheck.Location = new System.Drawing.Point(10, 145);
-            this.isActiveCheck.Name = "isActiveCheck";
-            this.isActiveCheck.Text = "无住院号";
-            this.searchGroupBox.Controls.Add(this.isActiveCheck);
+            this.noHospitalNoCheck.AutoSize = true;
+            this.noHospitalNoCheck.Location = new System.Drawing.Point(10, 145);
+            this.noHospitalNoCheck.Name = "isActiveCheck";
+            this.noHospitalNoCheck.Text = "无住院号";
+            this.searchGroupBox.Controls.Add(this.noHospitalNoCheck);
             // 
-            // hasSurgeryCheck
+            // hasAdmissionsCheck
             // 
-            this.hasSurgeryCheck.AutoSize = true;
-            this.hasSurgeryCheck.Location = new System.Drawing.Point(110, 145);
-            this.hasSurgeryCheck.Name = "hasSurgeryCheck";
-            this.hasSurgeryCheck.Text = "入院次数大于0";
-            this.searchGroupBox.Controls.Add(this.hasSurgeryCheck);
+            this.hasAdmissionsCheck.AutoSize = true;
+            this.hasAdmissionsCheck.Location = new System.Drawing.Point(110, 145);
+            this.hasAdmissionsCheck.Name = "hasSurgeryCheck";
+            this.hasAdmissionsCheck.Text = "入院次数大于0";
+            this.searchGroupBox.Controls.Add(this.hasAdmissionsCheck);
             // 
-            // hasImagesCheck
+            // hasPreOpCtMriCheck
             // 
-            this.hasImagesCheck.AutoSize = true;
-            this.hasImagesCheck.Location = new System.Drawing.Point(240, 145);
-            this.hasImagesCheck.Name = "hasImagesCheck";
-            this.hasImagesCheck.Text = "有术前CT/MRI";
-            this.searchGroupBox.Controls.Add(this.hasImagesCheck);
+            this.hasPreOpCtMriCheck.AutoSize = true;
+            this.hasPreOpCtMriCheck.Location = new System.Drawing.Point(240, 145);
+            this.hasPreOpCtMriCheck.Name = "hasImagesCheck";
+            this.hasPreOpCtMriCheck.Text = "有术前CT/MRI";
+            this.searchGroupBox.Controls.Add(this.hasPreOpCtMriCheck);
             // 
-            // hasPathologyCheck
+            // isArchivedCheck
             // 
-            this.hasPathologyCheck.AutoSize = true;
-            this.hasPathologyCheck.Location = new System.Drawing.Point(370, 145);
-            this.hasPathologyCheck.Name = "hasPathologyCheck";
-            this.hasPathologyCheck.Text = "已归档";
-            this.searchGroupBox.Controls.Add(this.hasPathologyCheck);
+            this.isArchivedCheck.AutoSize = true;
+            this.isArchivedCheck.Location = new System.Drawing.Point(370, 145);
+            this.isArchivedCheck.Name = "hasPathologyCheck";
+            this.isArchivedCheck.Text = "已归档";
+            this.searchGroupBox.Controls.Add(this.isArchivedCheck);
             // 
             // hasRecurrenceCheck
             // 
@@ -769,22 +769,22 @@ namespace MELNEMEX.ValvaRix.UI
         /// </summary>
         private void SetBriefColumnsChecked(bool briefColumns)
         {
-            this.columnsMenuItem.Checked = briefColumns;
+            this.briefColumnsMenuItem.Checked = briefColumns;
         }
 
         private void OnColumnsCheckedChanged(object sender, EventArgs e)
         {
-            if (this.isBindingSuspended == this.columnsMenuItem.Checked)
+            if (this.showBriefColumns == this.briefColumnsMenuItem.Checked)
             {
                 return;
             }
-            this.isBindingSuspended = this.columnsMenuItem.Checked;
+            this.showBriefColumns = this.briefColumnsMenuItem.Checked;
             BindData();
         }
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            OnGridSelectionChanged(this.gridPager.dataGridView1, e);
+            DeleteSelectedCases(this.gridPager.dataGridView1, e);
         }
 
         private void OnExitClick(object sender, EventArgs e)

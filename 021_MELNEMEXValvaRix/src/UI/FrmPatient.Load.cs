@@ -22,7 +22,7 @@ namespace MELNEMEX.ValvaRix.UI
 		{
             // Set before the designer-generated setup runs; OnFormLoad later replaces it with the
             // value read from configuration.
-            this.isBindingSuspended = true;
+            this.showBriefColumns = true;
 			InitializeComponent();
             this.appConfig= new AppConfig();
 
@@ -52,8 +52,8 @@ namespace MELNEMEX.ValvaRix.UI
             doctorComboBox.Items.AddRange(list.ToArray());
 
             list = BLLFactory<PatientCase>.Instance.GetParts();
-            districtCombo.Items.Clear();
-            districtCombo.Items.AddRange(list.ToArray());
+            tumorPartCombo.Items.Clear();
+            tumorPartCombo.Items.AddRange(list.ToArray());
         }
 
         private void CheckExpiration()
@@ -92,8 +92,8 @@ namespace MELNEMEX.ValvaRix.UI
 
                     // Any failure reading these settings, including a missing key or an unparsable
                     // boolean, is swallowed, so the form still loads with the title unchanged.
-                    isBindingSuspended = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
-                    SetBriefColumnsChecked(isBindingSuspended);
+                    showBriefColumns = Convert.ToBoolean(appConfig[StringTable.Strings.Fg2QNpJNL4(5842)]);
+                    SetBriefColumnsChecked(showBriefColumns);
                 }
                 catch
                 {
@@ -116,8 +116,8 @@ namespace MELNEMEX.ValvaRix.UI
             this.gridPager.OnRefresh += new EventHandler(OnRefreshClick);
             this.gridPager.OnStartExport += new EventHandler(PrepareExport);
             this.gridPager.OnEditSelected += new EventHandler(EditSelectedTumors);
-            this.gridPager.OnDeleteSelected += new EventHandler(OnGridSelectionChanged);
-            this.gridPager.OnPageChanged += new EventHandler(OnFilterChanged);
+            this.gridPager.OnDeleteSelected += new EventHandler(DeleteSelectedCases);
+            this.gridPager.OnPageChanged += new EventHandler(OnGridPageChanged);
             this.gridPager.OnAddNew += new EventHandler(OnAddTumorClick);
             this.gridPager.ContextMenuStrip = contextMenu;
 
@@ -197,10 +197,10 @@ namespace MELNEMEX.ValvaRix.UI
 
         private void SetDateRangeEnabled(bool value)
         {
-            SetPickerEnabled(reportStartPicker, value);
-            SetPickerEnabled(reportEndPicker, value);
-            SetPickerEnabled(endFromPicker, value);
-            SetPickerEnabled(endToPicker, value);
+            SetPickerEnabled(admissionFromPicker, value);
+            SetPickerEnabled(admissionToPicker, value);
+            SetPickerEnabled(surgeryFromPicker, value);
+            SetPickerEnabled(surgeryToPicker, value);
         }
 
         private void SetPickerEnabled(DateTimePicker dt,bool value)
@@ -209,24 +209,24 @@ namespace MELNEMEX.ValvaRix.UI
             dt.Enabled = value;
         }
 
-        private void OnStartRangeCheckChanged(object sender, EventArgs e)
+        private void OnAdmissionRangeCheckChanged(object sender, EventArgs e)
         {
-            SetPickerEnabled(reportStartPicker, includeArchivedCheck.Checked);
-            SetPickerEnabled(reportEndPicker, includeArchivedCheck.Checked);
+            SetPickerEnabled(admissionFromPicker, admissionRangeCheck.Checked);
+            SetPickerEnabled(admissionToPicker, admissionRangeCheck.Checked);
         }
 
-        private void OnEndRangeCheckChanged(object sender, EventArgs e)
+        private void OnSurgeryRangeCheckChanged(object sender, EventArgs e)
         {
-            SetPickerEnabled(endFromPicker, endRangeCheck.Checked);
-            SetPickerEnabled(endToPicker, endRangeCheck.Checked);
+            SetPickerEnabled(surgeryFromPicker, surgeryRangeCheck.Checked);
+            SetPickerEnabled(surgeryToPicker, surgeryRangeCheck.Checked);
         }
 
-        private void OnFilterChanged(object sender, EventArgs e)
+        private void OnGridPageChanged(object sender, EventArgs e)
         {
             BindData();
         }
 
-        private void OnGridSelectionChanged(object sender, EventArgs e)
+        private void DeleteSelectedCases(object sender, EventArgs e)
         {
             if (MessageUtil.ShowYesNoAndWarning(StringTable.Strings.Fg2QNpJNL4(5938)) == DialogResult.No)
             {

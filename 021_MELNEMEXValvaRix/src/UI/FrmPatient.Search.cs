@@ -54,9 +54,9 @@ namespace MELNEMEX.ValvaRix.UI
       public void BindData()
         {
             AddIdColumnAlias();
-            if (!isBindingSuspended)
+            if (!showBriefColumns)
             {
-                // When binding is suspended the brief column set is shown; otherwise the full set.
+                // When brief columns are chosen the brief column set is shown; otherwise the full set.
                 gridPager.DisplayColumns = System.Configuration.ConfigurationManager.AppSettings["PatientCaseColumnsFull"];
             }
             else
@@ -67,7 +67,7 @@ namespace MELNEMEX.ValvaRix.UI
 
             // These two flags cannot be used together with the form's own filter. An advanced
             // condition skips this check because BuildQueryCondition then ignores the checkboxes.
-            if (_sc == null && hasPathologyCheck.Checked && hasRecurrenceCheck.Checked)
+            if (_sc == null && isArchivedCheck.Checked && hasRecurrenceCheck.Checked)
             {
                 MessageUtil.ShowTips("The selected filter options cannot be combined.");
                 return;
@@ -104,38 +104,38 @@ namespace MELNEMEX.ValvaRix.UI
                 // Each text or combo value becomes a LIKE term, and the form does not check for
                 // empty values here.
                 searchCondition.AddCondition(PatientCaseInfo.FieldName, patientNameBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, caseNoBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldPatientId, idCardBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyNo, phoneBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, hospitalNoBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPatientId, patientIdBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldPathologyNo, pathologyNoBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldSex, genderCombo.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldTumorPart, districtCombo.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldTumorPart, tumorPartCombo.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldAddress, addressBox.Text, SqlOperator.Like);
-                searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDiagnosis, hospitalBox.Text, SqlOperator.Like);
+                searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDiagnosis, admissionDiagnosisBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldBasicInfoNote, remarkBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldAttendingDoctor, doctorComboBox.Text, SqlOperator.Like);
                 searchCondition.AddCondition(PatientCaseInfo.FieldPathologyDiagnosis, tumorTypeCombo.Text, SqlOperator.Like);
-                if (this.includeArchivedCheck.Checked)
+                if (this.admissionRangeCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportStartPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, admissionFromPicker.Value, SqlOperator.MoreThanOrEqual, true);// 大于或等于
                     // The end date is pushed one day later so cases on the chosen last day still
                     // match even when their stored time is after midnight, e.g. an end of 10 March
                     // becomes a bound of 11 March.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, reportEndPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
+                    searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionDate, admissionToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);// 小于或等于
                 }
-                if (this.endRangeCheck.Checked)
+                if (this.surgeryRangeCheck.Checked)
                 {
-                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, surgeryFromPicker.Value, SqlOperator.MoreThanOrEqual, true);
                     // The same one-day extension as the admission date range, so the whole last day is
                     // included.
-                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, endToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
+                    searchCondition.AddCondition(PatientCaseInfo.FieldSurgeryDate, surgeryToPicker.Value.AddDays(1), SqlOperator.LessThanOrEqual, true);
                 }
-                if (this.isActiveCheck.Checked)
+                if (this.noHospitalNoCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldHospitalNo, "", SqlOperator.Equal, false);
-                if (this.hasSurgeryCheck.Checked)
+                if (this.hasAdmissionsCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldAdmissionCount, "0", SqlOperator.MoreThan, true);
-                if (this.hasImagesCheck.Checked)
+                if (this.hasPreOpCtMriCheck.Checked)
                     searchCondition.AddCondition(PatientCaseInfo.FieldPreCtMri, "0", SqlOperator.MoreThan, true);
-                if (this.hasPathologyCheck.Checked)
+                if (this.isArchivedCheck.Checked)
                 {
                    // Only cases whose status equals "1" are kept when this box is checked.
                    searchCondition.AddCondition(PatientCaseInfo.FieldArchived, "1", SqlOperator.Equal, true);
@@ -257,19 +257,19 @@ namespace MELNEMEX.ValvaRix.UI
         #endregion
         #region 菜单命令事件
 
-        private void OnGcActionOneClick(object sender, EventArgs e)
+        private void OnHomeClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowHome();
         }
-        private void OnGcActionTwoClick(object sender, EventArgs e)
+        private void OnBatchImportClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowBatchImport();
         }
-        private void OnGcActionThreeClick(object sender, EventArgs e)
+        private void OnPatientSearchClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowPatientSearch();
         }
-        private void OnGcActionFourClick(object sender, EventArgs e)
+        private void OnBatchEditClick(object sender, EventArgs e)
         {
             Portal.MainControl.ShowBatchEdit();
         }
