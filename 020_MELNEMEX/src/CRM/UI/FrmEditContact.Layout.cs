@@ -10,20 +10,17 @@ namespace MELNEMEX.CRM.UI
 {
     /// <summary>
     /// 联系人信息: the controls that the split files (.Display, .Save, .Events) name, laid out here because
-    /// the designer code was not recovered. The fields of FrmEditContact.cs that its CheckInput and InitDictItem
-    /// read are the same controls (textEdit2: name, textEdit3: number, textEdit1: customer; the combo boxes the
-    /// lists the dictionary fills).
+    /// the designer code was not recovered. The customer, name, number, hobby, focus, demand, note and
+    /// introduction boxes are declared in FrmEditContact.cs.
     /// </summary>
     public partial class FrmEditContact
     {
-        private TextEdit txtCustomer, txtName, txtHandNo, txtIDCarNo, txtOfficePhone, txtHomePhone, txtMobile, txtFax,
+        private TextEdit txtIDCarNo, txtOfficePhone, txtHomePhone, txtMobile, txtFax,
             txtAddress, txtZipCode, txtEmail, txtQq, txtResponseDemand, txtGraduateSchool, txtTitles, txtDepartment, txtCity,
             txtHeight, txtWeight, txtVision, txtCreator, txtEditor;
         private ComboBoxEdit txtSex, txtImportance, txtRecognition, txtRelationShip, txtEduction, txtHealthCondition, txtSmoking, txtDrink,
             txtNationality, txtHometown, txtBodyType, txtAnimal, txtConstellation, txtMarriageStatus, txtJobType, txtRank;
-        private CheckedComboBoxEdit txtHobby, txtCareFocus, txtInterestDemand;
         private DateEdit txtBirthday, txtCreateTime, txtEditTime;
-        private MemoEdit txtNote, txtIntroduce;
         /// <summary>选择客户 (shown when the contact has no customer yet)</summary>
         private LayoutControlItem itemSelectCustomer;
         /// <summary>the name's caption, marked when the contact is deleted</summary>
@@ -55,7 +52,7 @@ namespace MELNEMEX.CRM.UI
             this.layoutControl1.Size = new Size(780, 595);
             this.layoutControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 
-            textEdit1 = txtCustomer = new TextEdit();
+            txtCustomer = new TextEdit();
             txtCustomer.Properties.ReadOnly = true;
             simpleButton1 = new SimpleButton();
             simpleButton1.Text = "选择客户";
@@ -65,9 +62,9 @@ namespace MELNEMEX.CRM.UI
             itemSelectCustomer.TextVisible = false;
             itemSelectCustomer.ContentVisible = false;
             NextRow();
-            textEdit2 = txtName = new TextEdit();
+            txtName = new TextEdit();
             itemName = Add("姓名", txtName, 0);
-            textEdit3 = txtHandNo = new TextEdit();
+            txtHandNo = new TextEdit();
             Add("编号", txtHandNo, 1);
             comboBoxEdit1 = txtSex = Combo();
             Add("性别", txtSex, 2);
@@ -137,19 +134,19 @@ namespace MELNEMEX.CRM.UI
             Add("体重", txtWeight = new TextEdit(), 1);
             Add("视力", txtVision = new TextEdit(), 2);
             NextRow();
-            checkedComboBoxEdit1 = txtHobby = new CheckedComboBoxEdit();
+            txtHobby = new CheckedComboBoxEdit();
             Add("爱好", txtHobby, 0);
-            checkedComboBoxEdit2 = txtCareFocus = new CheckedComboBoxEdit();
+            txtCareFocus = new CheckedComboBoxEdit();
             Add("关心重点", txtCareFocus, 1);
-            checkedComboBoxEdit3 = txtInterestDemand = new CheckedComboBoxEdit();
+            txtInterestDemand = new CheckedComboBoxEdit();
             Add("兴趣需求", txtInterestDemand, 2);
             NextRow();
             Add("反馈需求", txtResponseDemand = new TextEdit(), 0, 3);
             NextRow();
-            memoEdit1 = txtNote = new MemoEdit();
+            txtNote = new MemoEdit();
             Add("备注", txtNote, 0, 3, 44);
             NextRow(44);
-            memoEdit2 = txtIntroduce = new MemoEdit();
+            txtIntroduce = new MemoEdit();
             Add("介绍", txtIntroduce, 0, 3, 44);
             NextRow(44);
             Add("所属分组", this.checkedListBoxControl1, 0, 2, 60);

@@ -32,9 +32,9 @@ namespace MELNEMEX.CRM.UI
         private System.ComponentModel.IContainer components = null;
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
-        private TextEdit textEdit1;
-        private TextEdit textEdit2;
-        private TextEdit textEdit3;
+        private TextEdit txtCustomer;
+        private TextEdit txtName;
+        private TextEdit txtHandNo;
         private TextEdit textEdit4;
         private DateEdit dateEdit1;
         private TextEdit textEdit5;
@@ -72,7 +72,7 @@ namespace MELNEMEX.CRM.UI
         private LayoutControlItem layoutControlItem24;
         private AttachmentControl attachmentControl1;
         private LayoutControlItem layoutControlItem25;
-        private MemoEdit memoEdit1;
+        private MemoEdit txtNote;
         private ComboBoxEdit comboBoxEdit1;
         private ComboBoxEdit comboBoxEdit2;
         private SimpleButton simpleButton1;
@@ -80,9 +80,9 @@ namespace MELNEMEX.CRM.UI
         private SimpleButton simpleButton2;
         private LayoutControlItem layoutControlItem27;
         private ComboBoxEdit comboBoxEdit3;
-        private CheckedComboBoxEdit checkedComboBoxEdit1;
-        private CheckedComboBoxEdit checkedComboBoxEdit2;
-        private CheckedComboBoxEdit checkedComboBoxEdit3;
+        private CheckedComboBoxEdit txtHobby;
+        private CheckedComboBoxEdit txtCareFocus;
+        private CheckedComboBoxEdit txtInterestDemand;
         private ComboBoxEdit comboBoxEdit4;
         private ComboBoxEdit comboBoxEdit5;
         private XtraTabControl xtraTabControl1;
@@ -112,7 +112,7 @@ namespace MELNEMEX.CRM.UI
         private ComboBoxEdit comboBoxEdit14;
         private ComboBoxEdit comboBoxEdit15;
         private ComboBoxEdit comboBoxEdit16;
-        private MemoEdit memoEdit2;
+        private MemoEdit txtIntroduce;
         private ComboBoxEdit comboBoxEdit17;
         private LayoutControlGroup layoutControlGroup2;
         private LayoutControlItem layoutControlItem28;
@@ -183,7 +183,7 @@ namespace MELNEMEX.CRM.UI
         }
 
         /// <summary>
-        /// Validates the three required fields in the order textEdit2, textEdit3, textEdit1. The
+        /// Validates the three required fields in the order txtName, txtHandNo, txtCustomer. The
         /// else-if chain stops at the first empty field, so only one tip is shown and focus lands
         /// on that field rather than on a later one. A field holding only spaces counts as empty
         /// because of the Trim. Returns false as soon as any one of the three is blank; the other
@@ -193,26 +193,26 @@ namespace MELNEMEX.CRM.UI
         {
             bool result = true;
 
-            // Order matters: if both textEdit2 and textEdit1 are blank, the user is sent to
-            // textEdit2 first and sees the textEdit1 tip only on the next attempt.
-            if (this.textEdit2.Text.Trim().Length == 0)
+            // Order matters: if both txtName and txtCustomer are blank, the user is sent to
+            // txtName first and sees the txtCustomer tip only on the next attempt.
+            if (this.txtName.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("");
                 // Focus is moved after the tip is shown, so the cursor is in the missing field
                 // once the message closes.
-                this.textEdit2.Focus();
+                this.txtName.Focus();
                 result = false;
             }
-            else if (this.textEdit3.Text.Trim().Length == 0)
+            else if (this.txtHandNo.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("");
-                this.textEdit3.Focus();
+                this.txtHandNo.Focus();
                 result = false;
             }
-            else if (this.textEdit1.Text.Trim().Length == 0)
+            else if (this.txtCustomer.Text.Trim().Length == 0)
             {
                 MessageDxUtil.ShowTips("");
-                this.textEdit1.Focus();
+                this.txtCustomer.Focus();
                 result = false;
             }
 
@@ -232,9 +232,9 @@ namespace MELNEMEX.CRM.UI
             comboBoxEdit2.BindDictItems("");
             comboBoxEdit4.BindDictItems("");
             comboBoxEdit5.BindDictItems("");
-            checkedComboBoxEdit3.BindDictItems("");
-            checkedComboBoxEdit2.BindDictItems("");
-            checkedComboBoxEdit1.BindDictItems("");
+            txtInterestDemand.BindDictItems("");
+            txtCareFocus.BindDictItems("");
+            txtHobby.BindDictItems("");
             comboBoxEdit3.BindDictItems("");
             comboBoxEdit9.BindDictItems("");
             comboBoxEdit6.BindDictItems("");
