@@ -59,7 +59,7 @@ namespace MELNEMEX.CRM.UI
         private static void AddRefreshHandler(WinGridViewPager pager, EventHandler handler) { pager.OnRefresh += handler; }
         private static void SetAppendedMenu(WinGridViewPager pager, ContextMenuStrip menu) { pager.AppendedMenu = menu; }
         private static void SetShowExportButton(WinGridViewPager pager, bool show) { pager.ShowExportButton = show; }
-        private static bool HasDockFunction(BaseDock form, string controlId) { return form.HasFunction(controlId); }
+        private static bool FormHasFunction(BaseDock form, string controlId) { return form.HasFunction(controlId); }
         private static void AddDataSourceChangedHandler(GridView view, EventHandler handler) { view.DataSourceChanged += handler; }
         private static void AddCustomColumnDisplayTextHandler(GridView view, CustomColumnDisplayTextEventHandler handler) { view.CustomColumnDisplayText += handler; }
         private static void AddRowCellStyleHandler(GridView view, RowCellStyleEventHandler handler) { view.RowCellStyle += handler; }
@@ -71,19 +71,19 @@ namespace MELNEMEX.CRM.UI
         private static void SetBackColor(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
         private static void SetForeColor(AppearanceObject appearance, Color color) { appearance.ForeColor = color; }
         // the cell colours of the sibling product list (FrmProduct.gridView1_RowCellStyle)
-        private static Color GetCornflowerBlueColor() { return Color.CornflowerBlue; }
-        private static Color GetWhiteColor() { return Color.White; }
-        private static Color GetYellowColor() { return Color.Yellow; }
-        private static Color GetBlackColor() { return Color.Black; }
-        private static Color GetLightGreenColor() { return Color.LightGreen; }
+        private static Color CornflowerBlueColor() { return Color.CornflowerBlue; }
+        private static Color WhiteColor() { return Color.White; }
+        private static Color YellowColor() { return Color.Yellow; }
+        private static Color BlackColor() { return Color.Black; }
+        private static Color LightGreenColor() { return Color.LightGreen; }
         private static bool TypeEquals(Type a, Type b) { return a == b; }
         private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
         private static Type GetTypeFromHandle(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
         /// <summary>The token names a type in the original build's metadata; it is not resolved, so no column matches it.</summary>
         private static RuntimeTypeHandle GetTypeHandleFromToken(int token) { return default(RuntimeTypeHandle); }
-        private static bool IsEarlierOrEqual(DateTime a, DateTime b) { return a <= b; }
+        private static bool IsOnOrBefore(DateTime a, DateTime b) { return a <= b; }
         private static DateTime ToDateTime(object value) { return Convert.ToDateTime(value); }
-        private static DateTime StringToDateTime(string value) { return Convert.ToDateTime(value); }
+        private static DateTime ToDateTime(string value) { return Convert.ToDateTime(value); }
         private static decimal ToDecimal(string value, decimal defaultValue) { return ConvertHelper.ToDecimal(value, defaultValue); }
         private static string GetUserFullName(string userId) { return SecurityHelper.GetUserFullName(userId); }
 

@@ -26,17 +26,17 @@ namespace MELNEMEX.CRM.UI
             AddStartExportHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnStartExport));
             // Either of these two rights is enough to attach this handler. Without the handler,
             // the action is simply not wired.
-            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297496)) || HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297546)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297496)) || FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297546)))
             {
                 AddEditSelectedHandler(winGridViewPager1, new EventHandler(btnEdit_Click));
             }
             // Handlers gated by a right are never attached when the right is missing, so the
             // action does nothing for that user.
-            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297596)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297596)))
             {
                 AddAddNewHandler(winGridViewPager1, new EventHandler(winGridViewPager1_OnAddNew));
             }
-            if (HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297644)))
+            if (FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297644)))
             {
                 AddDeleteSelectedHandler(winGridViewPager1, new EventHandler(btnDel_Click));
             }
@@ -55,11 +55,11 @@ namespace MELNEMEX.CRM.UI
                 AddKeyUpHandler(control, new System.Windows.Forms.KeyEventHandler(FrmCompetitiveProduct_KeyDown));
             }
 
-            SetEnabled(btnImport, HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297698)));
-            SetEnabled(btnPrint, HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297746)));
+            SetEnabled(btnImport, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297698)));
+            SetEnabled(btnPrint, FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297746)));
             // One right governs both the export button and the grid's own export, so the two
             // cannot disagree.
-            bool canExport = HasDockFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297800));
+            bool canExport = FormHasFunction(this, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297800));
             SetEnabled(btnExport, canExport);
             SetShowExportButton(winGridViewPager1, canExport);
         }
@@ -78,19 +78,19 @@ namespace MELNEMEX.CRM.UI
                 string value = GetRowCellValue(winGridViewPager1.gridView1, e.RowHandle, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297886)).ToString();
                 if (StringEquals(value, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297902)))
                 {
-                    SetBackColor(e.Appearance, GetCornflowerBlueColor());
-                    SetForeColor(e.Appearance, GetWhiteColor());
+                    SetBackColor(e.Appearance, CornflowerBlueColor());
+                    SetForeColor(e.Appearance, WhiteColor());
                 }
             }
             else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297908)))
             {
-                SetBackColor(e.Appearance, GetYellowColor());
-                SetForeColor(e.Appearance, GetBlackColor());
+                SetBackColor(e.Appearance, YellowColor());
+                SetForeColor(e.Appearance, BlackColor());
             }
             else if (StringEquals(fieldName, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297938)))
             {
-                SetBackColor(e.Appearance, GetLightGreenColor());
-                SetForeColor(e.Appearance, GetBlackColor());
+                SetBackColor(e.Appearance, LightGreenColor());
+                SetForeColor(e.Appearance, BlackColor());
             }
         }
         /// <summary>
@@ -109,7 +109,7 @@ namespace MELNEMEX.CRM.UI
                 }
                 // A value equal to this parsed constant is shown blank rather than formatted, so a
                 // placeholder never shows as a real value.
-                if (IsEarlierOrEqual(ToDateTime(e.Value), StringToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297960))))
+                if (IsOnOrBefore(ToDateTime(e.Value), ToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(297960))))
                 {
                     e.DisplayText = "";
                 }

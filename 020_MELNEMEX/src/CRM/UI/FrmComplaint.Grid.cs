@@ -100,13 +100,13 @@ namespace MELNEMEX.CRM.UI
 		/// </summary>
 		private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
 		{
-			if (!TextEquals(GetFieldName(GetStyleColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292848))
-				&& !TextEquals(GetFieldName(GetStyleColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292864)))
+			if (!StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292848))
+				&& !StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292864)))
 			{
 				return;
 			}
 
-			string key = GetCellValue(winGridViewPager1.gridView1, GetStyleRowHandle(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292880)).ToString();
+			string key = GetRowCellValue(winGridViewPager1.gridView1, GetRowHandle(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292880)).ToString();
 
 			Color color = EmptyColor();
 			if (statusColors.ContainsKey(key))
@@ -116,10 +116,10 @@ namespace MELNEMEX.CRM.UI
 
 			// A status with no map entry keeps the default colour, and then the cell style is left
 			// unchanged, so unmapped rows look like ordinary rows.
-			if (ColorDiffers(EmptyColor(), color))
+			if (ColorsDiffer(EmptyColor(), color))
 			{
-				SetBackColor(GetStyleAppearance(e), color);
-				SetBackColor2(GetStyleAppearance(e), GradientEndColor());
+				SetBackColor(GetAppearance(e), color);
+				SetBackColor2(GetAppearance(e), LightCyanColor());
 			}
 		}
 
@@ -129,45 +129,45 @@ namespace MELNEMEX.CRM.UI
 		/// </summary>
 		private void gridView1_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
-			if (TypeEquals(GetColumnType(GetDisplayTextColumn(e)), typeof(DateTime)))
+			if (TypeEquals(GetColumnType(GetColumn(e)), typeof(DateTime)))
 			{
-				if (GetDisplayTextValue(e) == null)
+				if (GetValue(e) == null)
 				{
 					return;
 				}
 
 				// A value equal to this fixed date shows as blank rather than as that date.
-				if (DateEquals(ValueToDateTime(GetDisplayTextValue(e)), TextToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292896))))
+				if (DateEquals(ToDateTime(GetValue(e)), ToDateTime(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292896))))
 				{
 					SetDisplayText(e, "");
 				}
 				else
 				{
-					SetDisplayText(e, ValueToDateTime(GetDisplayTextValue(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292916)));
+					SetDisplayText(e, ToDateTime(GetValue(e)).ToString(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292916)));
 				}
 				return;
 			}
 
-			if (TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292952)))
+			if (StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292952)))
 			{
-				if (GetDisplayTextValue(e) == null)
+				if (GetValue(e) == null)
 				{
 					return;
 				}
 				// Every formatted cell of this column makes one customer-name lookup by id.
-				SetDisplayText(e, BLLFactory<Customer>.Instance.GetCustomerName(GetDisplayTextValue(e).ToString(), null));
+				SetDisplayText(e, BLLFactory<Customer>.Instance.GetCustomerName(GetValue(e).ToString(), null));
 				return;
 			}
 
-			if (TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292978))
-				|| TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292998))
-				|| TextEquals(GetFieldName(GetDisplayTextColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293014)))
+			if (StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292978))
+				|| StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(292998))
+				|| StringEquals(GetFieldName(GetColumn(e)), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(293014)))
 			{
-				if (GetDisplayTextValue(e) == null)
+				if (GetValue(e) == null)
 				{
 					return;
 				}
-				SetDisplayText(e, GetUserFullName(GetDisplayTextValue(e).ToString()));
+				SetDisplayText(e, GetUserFullName(GetValue(e).ToString()));
 			}
 		}
 
@@ -194,7 +194,7 @@ namespace MELNEMEX.CRM.UI
 
 		private void SetGridColumWidth(string columnName, int width)
 		{
-			GridColumn column = (GridColumn)FindColumnByFieldName(GetColumns(winGridViewPager1.gridView1), columnName);
+			GridColumn column = (GridColumn)ColumnByFieldName(GetColumns(winGridViewPager1.gridView1), columnName);
 			// A name missing from the current data source is skipped, so the width list may name
 			// columns that are absent.
 			if (column == null)

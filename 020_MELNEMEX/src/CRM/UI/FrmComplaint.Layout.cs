@@ -68,7 +68,6 @@ namespace MELNEMEX.CRM.UI
         private static Color PaleGreenColor() { return Color.PaleGreen; }
         private static Color LightGoldenrodYellowColor() { return Color.LightGoldenrodYellow; }
         private static Color EmptyColor() { return Color.Empty; }
-        private static Color GradientEndColor() { return Color.LightCyan; }
 
         private static void AddPageChangedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
         private static void AddStartExportHandler(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
@@ -87,23 +86,23 @@ namespace MELNEMEX.CRM.UI
         private static bool FormHasFunction(BaseDock form, string functionId) { return form.HasFunction(functionId); }
         private static void BindComboDictItems(ComboBoxEdit combo, string dictType) { combo.BindDictItems(dictType); }
 
-        private static bool TextEquals(string a, string b) { return a == b; }
+        private static bool StringEquals(string a, string b) { return a == b; }
         private static string GetFieldName(GridColumn column) { return column.FieldName; }
-        private static GridColumn GetStyleColumn(RowCellStyleEventArgs e) { return e.Column; }
-        private static int GetStyleRowHandle(RowCellStyleEventArgs e) { return e.RowHandle; }
-        private static AppearanceObject GetStyleAppearance(RowCellStyleEventArgs e) { return e.Appearance; }
-        private static object GetCellValue(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
-        private static bool ColorDiffers(Color a, Color b) { return a != b; }
+        private static GridColumn GetColumn(RowCellStyleEventArgs e) { return e.Column; }
+        private static int GetRowHandle(RowCellStyleEventArgs e) { return e.RowHandle; }
+        private static AppearanceObject GetAppearance(RowCellStyleEventArgs e) { return e.Appearance; }
+        private static object GetRowCellValue(GridView view, int rowHandle, string fieldName) { return view.GetRowCellValue(rowHandle, fieldName); }
+        private static bool ColorsDiffer(Color a, Color b) { return a != b; }
         private static void SetBackColor(AppearanceObject appearance, Color color) { appearance.BackColor = color; }
         private static void SetBackColor2(AppearanceObject appearance, Color color) { appearance.BackColor2 = color; }
 
-        private static GridColumn GetDisplayTextColumn(CustomColumnDisplayTextEventArgs e) { return e.Column; }
+        private static GridColumn GetColumn(CustomColumnDisplayTextEventArgs e) { return e.Column; }
         private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
         private static bool TypeEquals(Type a, Type b) { return a == b; }
-        private static object GetDisplayTextValue(CustomColumnDisplayTextEventArgs e) { return e.Value; }
+        private static object GetValue(CustomColumnDisplayTextEventArgs e) { return e.Value; }
         private static void SetDisplayText(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
-        private static DateTime ValueToDateTime(object value) { return Convert.ToDateTime(value); }
-        private static DateTime TextToDateTime(string value) { return Convert.ToDateTime(value); }
+        private static DateTime ToDateTime(object value) { return Convert.ToDateTime(value); }
+        private static DateTime ToDateTime(string value) { return Convert.ToDateTime(value); }
         private static bool DateEquals(DateTime a, DateTime b) { return a == b; }
         private static string GetUserFullName(string userId) { return SecurityHelper.GetFullNameByID(userId); }
 
@@ -111,7 +110,7 @@ namespace MELNEMEX.CRM.UI
         private static int GetColumnCount(GridColumnCollection columns) { return columns.Count; }
         private static int GetRowCount(GridView view) { return view.RowCount; }
         private static void SetColumnWidth(GridColumn column, int width) { column.Width = width; }
-        private static object FindColumnByFieldName(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
+        private static object ColumnByFieldName(GridColumnCollection columns, string fieldName) { return columns.ColumnByFieldName(fieldName); }
 
         private static void SetLoginUserInfo(BaseDock form, LoginUserInfo user) { form.LoginUserInfo = user; }
         private static Cache GetCache() { return Cache.Instance; }

@@ -146,8 +146,8 @@ namespace MELNEMEX.CRM.UI
             // The year becomes a half-open range: from the start of the year inclusive to the
             // start of the next year exclusive, so a 2019 node matches records on or after 2019's
             // start and before 2020's, with no gap at year end.
-            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295324), TextToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295354), year)), SqlOperator.MoreThanOrEqual);
-            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295376), TextToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295406), year + 1)), SqlOperator.LessThan);
+            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295324), ToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295354), year)), SqlOperator.MoreThanOrEqual);
+            AddSearchCondition(condition, In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295376), ToDateTime(string.Format(In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295406), year + 1)), SqlOperator.LessThan);
             treeConditionSql = ReplaceText(BuildWhereSql(condition), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(295428), "");
             GetData();
         }

@@ -47,19 +47,19 @@ namespace MELNEMEX.CRM.UI
 
         // one-line helpers of FrmInvoice.cs
         // the row colours of the sibling contract list (FrmContract's constructor)
-        private static Color ColorGreen() { return Color.Green; }
-        private static Color ColorOrange() { return Color.Orange; }
-        private static Color ColorGray() { return Color.Gray; }
-        private static Color ColorPink() { return Color.Pink; }
-        private static Color ColorPurple() { return Color.Purple; }
-        private static Color ColorRed() { return Color.Red; }
-        private static Color ColorSilver() { return Color.Silver; }
-        private static Color ColorTeal() { return Color.Teal; }
-        private static Color ColorTomato() { return Color.Tomato; }
-        private static Color ColorYellow() { return Color.Yellow; }
-        private static Color ColorWhite() { return Color.White; }
-        private static Color ColorEmpty() { return Color.Empty; }
-        private static Color ColorLightCyan() { return Color.LightCyan; }
+        private static Color GreenColor() { return Color.Green; }
+        private static Color OrangeColor() { return Color.Orange; }
+        private static Color GrayColor() { return Color.Gray; }
+        private static Color PinkColor() { return Color.Pink; }
+        private static Color PurpleColor() { return Color.Purple; }
+        private static Color RedColor() { return Color.Red; }
+        private static Color SilverColor() { return Color.Silver; }
+        private static Color TealColor() { return Color.Teal; }
+        private static Color TomatoColor() { return Color.Tomato; }
+        private static Color YellowColor() { return Color.Yellow; }
+        private static Color WhiteColor() { return Color.White; }
+        private static Color EmptyColor() { return Color.Empty; }
+        private static Color LightCyanColor() { return Color.LightCyan; }
         private static void AddPageChangedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnPageChanged += handler; }
         private static void AddStartExportHandler(WinGridViewPager pager, EventHandler handler) { pager.OnStartExport += handler; }
         private static void AddEditSelectedHandler(WinGridViewPager pager, EventHandler handler) { pager.OnEditSelected += handler; }
@@ -93,9 +93,9 @@ namespace MELNEMEX.CRM.UI
         private static void SetDisplayText(CustomColumnDisplayTextEventArgs e, string text) { e.DisplayText = text; }
         private static bool TypeEquals(Type a, Type b) { return a == b; }
         private static Type GetColumnType(GridColumn column) { return column.ColumnType; }
-        private static Type TypeFromHandle(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
+        private static Type GetTypeFromHandle(RuntimeTypeHandle handle) { return handle.Value == IntPtr.Zero ? null : Type.GetTypeFromHandle(handle); }
         /// <summary>The token names a type in the original build's metadata; it is not resolved, so no column matches it.</summary>
-        private static RuntimeTypeHandle TypeHandleFromToken(int token) { return default(RuntimeTypeHandle); }
+        private static RuntimeTypeHandle GetTypeHandleFromToken(int token) { return default(RuntimeTypeHandle); }
         private static bool IsOnOrBefore(DateTime a, DateTime b) { return a <= b; }
         private static DateTime ToDateTime(object value) { return Convert.ToDateTime(value); }
         private static DateTime ToDateTime(string value) { return Convert.ToDateTime(value); }

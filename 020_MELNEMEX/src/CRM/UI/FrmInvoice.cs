@@ -65,17 +65,17 @@ namespace MELNEMEX.CRM.UI
                 // colorDict starts empty, so rows get no highlight until entries are added to it.
                 colorDict = new Dictionary<string, Color>();
                 colorList = new List<Color>();
-                colorList.Add(ColorGreen());
-                colorList.Add(ColorOrange());
-                colorList.Add(ColorGray());
-                colorList.Add(ColorPink());
-                colorList.Add(ColorPurple());
-                colorList.Add(ColorRed());
-                colorList.Add(ColorSilver());
-                colorList.Add(ColorTeal());
-                colorList.Add(ColorTomato());
-                colorList.Add(ColorYellow());
-                colorList.Add(ColorWhite());
+                colorList.Add(GreenColor());
+                colorList.Add(OrangeColor());
+                colorList.Add(GrayColor());
+                colorList.Add(PinkColor());
+                colorList.Add(PurpleColor());
+                colorList.Add(RedColor());
+                colorList.Add(SilverColor());
+                colorList.Add(TealColor());
+                colorList.Add(TomatoColor());
+                colorList.Add(YellowColor());
+                colorList.Add(WhiteColor());
                 moduleName = In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(364848);
                 // An empty tree condition means no category filter applies until a tree node
                 // supplies one.
@@ -225,7 +225,7 @@ namespace MELNEMEX.CRM.UI
             string colorName = GetRowCellValue(winGridViewPager1.gridView1, GetRowHandle(e), In28rvCdvVXOCNyOG5.HbVOfimZ1tbrGxdslc.EBIEx4iDA6a(365100)).ToString();
             // The colour starts at a default value and stays there when the key is not in
             // colorDict.
-            Color color = ColorEmpty();
+            Color color = EmptyColor();
             if (colorDict.ContainsKey(colorName))
             {
                 color = colorDict[colorName];
@@ -233,10 +233,10 @@ namespace MELNEMEX.CRM.UI
 
             // The cell is restyled only when the looked-up colour differs from the default, which
             // means a dictionary miss leaves the cell untouched.
-            if (ColorsDiffer(ColorEmpty(), color))
+            if (ColorsDiffer(EmptyColor(), color))
             {
                 SetBackColor(GetAppearance(e), color);
-                SetBackColor2(GetAppearance(e), ColorLightCyan());
+                SetBackColor2(GetAppearance(e), LightCyanColor());
             }
         }
 
@@ -249,7 +249,7 @@ namespace MELNEMEX.CRM.UI
 
             // The first branch selects columns by data type. The later branches select by column
             // name.
-            if (TypeEquals(GetColumnType(GetColumn(e)), TypeFromHandle(TypeHandleFromToken(16777284))))
+            if (TypeEquals(GetColumnType(GetColumn(e)), GetTypeFromHandle(GetTypeHandleFromToken(16777284))))
             {
                 if (GetValue(e) != null)
                 {
