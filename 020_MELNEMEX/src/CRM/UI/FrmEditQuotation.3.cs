@@ -159,13 +159,13 @@ namespace MELNEMEX.CRM.UI
             try
             {
                 bool flg = BLLFactory<Quotation>.Instance.Insert(avfBJTZElr.Text, this.currentUser.Base_UserInfo.ID);
-                // A false result from Insert returns without a message or refresh.
+                // A false result from Insert shows the credit message and returns without a refresh.
                 if (!flg)
                 {
+                    MessageDialog.ShowErrorMessage("信用度不足无法创建");
                     return;
                 }
                 proceedRefresh(null, null);
-                MessageDialog.ShowErrorMessage("信用度不足无法创建");
             }
             catch (Exception ex)
             {
