@@ -26,8 +26,8 @@ namespace MELNEMEX.CRM.UI
             // The template file name here matches the default name offered by the template
             // download, so a saved template is the one the import dialog expects.
             FrmImportExcelData frm = new FrmImportExcelData();
-            frm.SetTemplate(System.Windows.Forms.Application.StartupPath,
-                            "客户档案数据模板.xls");
+            frm.SetTemplate("客户档案数据模板.xls",
+                            System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "客户档案数据模板.xls"));
             
             // ImportSave receives the parsed rows; Init is wired so the grid reloads when the
             // dialog asks for a refresh.
