@@ -150,7 +150,7 @@ namespace MELNEMEX.CRM.UI
         private void sbtnDownLoadExecel_Click(object sender, EventArgs e)
         {
             // The template is found relative to the application's startup folder.
-            imtExcel.SetTemplate(Path.Combine(Application.StartupPath, @"Template\CRM\AfterSellTemplate.xls"), "AfterSell");
+            imtExcel.SetTemplate("AfterSell", Path.Combine(Application.StartupPath, @"Template\CRM\AfterSellTemplate.xls"));
 
         }
 

@@ -109,7 +109,7 @@ namespace MELNEMEX.CRM.UI
             // ExcelTemplate folder must ship beside the executable.
             excelTemplate = Path.Combine(excelTemplate, @"ExcelTemplate\TemplateFinanceInvoice.xls");
             //设置开始行和结束行
-            imp.SetTemplate(excelTemplate, "TemplateFinanceInvoice$;");
+            imp.SetTemplate("TemplateFinanceInvoice$;", excelTemplate);
             // Each imported row is handed to SaveInvoice, and RefreshData reloads the list once
             // the import finishes.
             imp.OnDataSave += new FrmImportExcelData.SaveDataHandler(SaveInvoice);
