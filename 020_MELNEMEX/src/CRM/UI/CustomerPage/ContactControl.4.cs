@@ -174,10 +174,9 @@ namespace MELNEMEX.CRM.UI.CustomerPage
             {
                 return;
             }
-            // The loaded contactInfo is never handed to the form, so the edit dialog opens with
-            // only CustomerID set.
             MELNEMEX.CRM.Entity.ContactInfo contactInfo = BLLFactory<Contact>.Instance.GetModel(selectedDataRow["ID"].ToString());
             FrmEditContact frmEditContact = new FrmEditContact();
+            frmEditContact.ID = contactInfo.ID;
             frmEditContact.CustomerID = CustomerID;
             frmEditContact.OnDataSaved += new EventHandler(frmEdit_OnDataSaved);
             frmEditContact.ShowDialog();
