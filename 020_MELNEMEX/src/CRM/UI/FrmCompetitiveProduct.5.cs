@@ -277,7 +277,7 @@ namespace MELNEMEX.CRM.UI
 
             // Any result of 0 or more counts as success, so deleting no rows still shows the
             // success message.
-            if (bllField.delete(strWhere) >= 0)
+            if (new CompetitiveProduct().delete(strWhere) >= 0)
             {
                 MELNEMEX.Framework.BaseUI.MessageDxUtil.ShowTips("删除数据成功");
                 this.QueryData(this.QB.BusinessData.ToString());
