@@ -235,10 +235,12 @@ namespace MELNEMEX.EmailPorter.UI
                         //标记为已读
                         gridPager1.GridView.SetRowCellValue(gridPager1.GridView.FocusedRowHandle, Mails_Out.F_IsRead, 1);
                         gridPager1.GridView.RefreshData();
+                        mailInfo.CurObj().IsRead = 1;
+                        mailInfo.Update();
                         //发送回执
                         MailManager.MailManagerInstance.GenReceiptMail(ref mailOutInfo);
-                        // A new receipt row is added each time an unread received row gets focus
-                        // and its IsRead value is still "0".
+                        // A receipt row is added when an unread received row gets focus; the read
+                        // flag saved above keeps it from being added again.
                         mailOutInfo.Add();
                     }
                     if (mailInfo.CurObj().Status == StaticMailState.STATE_SENDED)
@@ -246,6 +248,8 @@ namespace MELNEMEX.EmailPorter.UI
                         //标记为已读
                         gridPager1.GridView.SetRowCellValue(gridPager1.GridView.FocusedRowHandle, Mails_Out.F_IsRead, 1);
                         gridPager1.GridView.RefreshData();
+                        mailInfo.CurObj().IsRead = 1;
+                        mailInfo.Update();
                     }
 
                     // Relabels every child folder named STATE_RECEIVED as "name[count]". For
