@@ -38,9 +38,8 @@ namespace MELNEMEX.EmailPorter.UI
 
             List<AttachInfo> nRows =  mi.GetAttachInfoList(strCond);
            
-            // When no rows come back, the previous list is left in place, so the control can still
-            // show another item's files.
-            if (nRows.Count > 0)
+            // An empty result is shown too, so the control drops the previous item's files.
+            if (nRows != null)
             {
                 glRelativeFiles.AttachmentList = nRows;
             }
@@ -166,8 +165,8 @@ namespace MELNEMEX.EmailPorter.UI
                     attachment.AttachUrl = string.Format("/Attachment/Download.ashx?ItemId={0}&AttType=Mails_Att&&AttName={1}", itemID, path);
                     lisAttachmentInfo.Add(attachment);
                 }
-                attachmentControlEmail.AttachmentList = lisAttachmentInfo;
             }
+            attachmentControlEmail.AttachmentList = lisAttachmentInfo;
 
                 // These columns are hidden whether or not any rows were found. A missing column
                 // makes the lookup null and this line throws.
