@@ -56,6 +56,7 @@ namespace MELNEMEX.EmailPorter.UI
             this.selfMailList = CreateLocalMailBox();
 
             System.Windows.Forms.ImageList iList = new System.Windows.Forms.ImageList();
+            iList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             iList.TransparentColor = System.Drawing.Color.Transparent;
             iList.Images.SetKeyName(0, "office_input.ico");
             iList.Images.SetKeyName(1, "EmailDown_5.ico");
