@@ -129,8 +129,8 @@ namespace MELNEMEX.Hotel.UI
 		private void SetInfo(KTVCaculteTypeInfo info)
 		{
 			info.Name = (this.textBoxName.Text ?? "").Trim();
-			// Convert.ToDecimal throws FormatException on non-numeric text; this call sits outside
-			// the try blocks, so such an exception is not caught here.
+			// This call sits outside the try blocks, so buttonOk_Click checks first that the text
+			// converts.
 			info.Price = Convert.ToDecimal(this.numEditPrice.Text);
 		}
 		private void buttonOk_Click(object sender, EventArgs e)
@@ -141,6 +141,13 @@ namespace MELNEMEX.Hotel.UI
 			{
 				MessageUtil.ShowTips("类型名称不能为空");
 				this.textBoxName.Focus();
+				return;
+			}
+			decimal price;
+			if (!decimal.TryParse(this.numEditPrice.Text, out price))
+			{
+				MessageUtil.ShowTips("请输入正确的单价");
+				this.numEditPrice.Focus();
 				return;
 			}
 			KTVCaculteTypeInfo kTVCaculteTypeInfo;

@@ -118,13 +118,21 @@ namespace MELNEMEX.Hotel.UI
                 txtName.Focus();
                 return;
             }
+            decimal price, unitCost;
+            int stock, alarm;
+            double duralDays;
+            if (!decimal.TryParse(txtPrice.Text, out price) || !decimal.TryParse(txtUnitCost.Text, out unitCost) || !int.TryParse(txtStock.Text, out stock)
+                || !double.TryParse(txtDuralDays.Text, out duralDays) || !int.TryParse(txtAlarm.Text, out alarm))
+            {
+                MessageUtil.ShowTips("请输入正确的数字");
+                return;
+            }
 
             if (string.IsNullOrEmpty(ID))
             {
                 KTVGoodsInfo model = new KTVGoodsInfo();
                 BindModel(model);
-                // BindModel runs before the try, so a Convert failure on a numeric field is not
-                // caught here.
+                // BindModel runs before the try, so its numeric fields are checked above.
                 try
                 {
                     bool result = BLLFactory<KTVGoods>.Instance.Insert(model);
@@ -188,7 +196,7 @@ namespace MELNEMEX.Hotel.UI
             model.ItemNo = txtItemNo.Text;
             model.Note= txtNote.Text;
             // Convert throws FormatException on empty or non-numeric text and OverflowException on
-            // values out of range of the target type.
+            // values out of range of the target type; btnNew_Click checks the text first.
             model.Price=Convert.ToDecimal(txtPrice.Text);
             model.UnitCost = Convert.ToDecimal(txtUnitCost.Text);
             model.StockQuantity = Convert.ToInt32(txtStock.Text);

@@ -1,6 +1,10 @@
+using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
+using MELNEMEX.Hotel.UI;
 using Xunit;
+using static Enterprise.Tests.Hotel.KTVCheckOutTests;
+using static Enterprise.Tests.Privates;
 
 namespace Enterprise.Tests.Hotel
 {
@@ -28,6 +32,31 @@ namespace Enterprise.Tests.Hotel
             Assert.Equal(KTVSuiteStatus.Free, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01").Status);
             Assert.Equal(KTVSuiteStatus.Occupy, BLLFactory<KTVSuite>.Instance.FindByRoomNo("K02").Status);
             Assert.Equal("K02", BLLFactory<KTVConsumerList>.Instance.Find("Order_ID=" + id)[0].RoomNo);
+        }
+
+        [Fact]
+        public void ANumberLeftEmptyOrTooLargeIsReportedAndNothingIsSaved()
+        {
+            using (FrmEditKTVCaculate form = new FrmEditKTVCaculate())
+            {
+                Field<TextBox>(form, "textBoxName").Text = "按小时";
+                Field<NumEdit>(form, "numEditPrice").Text = "";
+                AnswerDialogs(() => Click(form, "buttonOk_Click"), null);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            using (FrmEditKTVGoods form = new FrmEditKTVGoods())
+            {
+                Field<ComboBox>(form, "cboGoodsType").Text = "酒水";
+                Field<TextBox>(form, "txtItemNo").Text = "KG09";
+                Field<TextBox>(form, "txtName").Text = "果汁";
+                form.txtStock.Text = "";
+                AnswerDialogs(() => Click(form, "btnNew_Click"), null);
+                form.txtStock.Text = "0";
+                form.txtAlarm.Text = "99999999999";
+                AnswerDialogs(() => Click(form, "btnNew_Click"), null);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            Assert.Empty(BLLFactory<KTVGoods>.Instance.FindByName("果汁"));
         }
     }
 }
