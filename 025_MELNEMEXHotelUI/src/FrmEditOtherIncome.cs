@@ -54,8 +54,8 @@ namespace MELNEMEX.Hotel.UI
             info.Project = this.txtProject.Text;
             info.OperateType = this.cmbOperateType.Text;
             info.Unit = this.txtUnit.Text;
-            // Quantity is not checked before save, so an empty quantity box makes Convert.ToInt32
-            // throw here, outside the try blocks in the save handler.
+            // Quantity is checked before save, since Convert.ToInt32 here sits outside the try
+            // blocks in the save handler.
             info.Quantity = Convert.ToInt32(this.txtQuantity.Text);
             info.Price = Convert.ToDecimal(this.txtPrice.Text);
             info.Amount = Convert.ToDecimal(this.txtAmount.Text);
@@ -81,6 +81,13 @@ namespace MELNEMEX.Hotel.UI
             {
                 MessageUtil.ShowTips("操作类别不能为空");
                 this.cmbOperateType.Focus();
+                return;
+            }
+            int quantity;
+            if (!int.TryParse(this.txtQuantity.Text, out quantity))
+            {
+                MessageUtil.ShowTips("请输入正确的数量");
+                this.txtQuantity.Focus();
                 return;
             }
             if (this.txtPrice.Text == "")

@@ -100,6 +100,12 @@ namespace MELNEMEX.Hotel.UI
 				this.txtName.Focus();
 				return;
 			}
+			decimal atLeaseMoney, buyOutPrice;
+			if (!decimal.TryParse(this.txtAtLeaseMoney.Text, out atLeaseMoney) || !decimal.TryParse(this.txtBuyOutPrice.Text, out buyOutPrice))
+			{
+				MessageUtil.ShowTips("请输入正确的金额");
+				return;
+			}
 
 			if (string.IsNullOrEmpty(this.ID) == false)
 			{

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
@@ -103,6 +104,27 @@ namespace Enterprise.Tests.Hotel
             Assert.True(BLLFactory<Goods>.Instance.UpdateStock("G003", "牙具", 10));
             Assert.True(BLLFactory<Goods>.Instance.RsyncStockNumber("G003", "牙具", -4));
             Assert.Equal(56, BLLFactory<Goods>.Instance.FindByName("牙具")[0].StockQuantity);
+        }
+
+        [Fact]
+        public void ANumberLeftEmptyIsReportedAndNothingIsSaved()
+        {
+            using (FrmEditOtherIncome form = new FrmEditOtherIncome())
+            {
+                Privates.Field<TextBox>(form, "txtProject").Text = "洗衣";
+                form.cmbOperateType.Text = "收入";
+                Privates.Field<NumEdit>(form, "txtPrice").Text = "20";
+                KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "btnNext_Click"), null);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            using (FrmEditSuiteType form = new FrmEditSuiteType())
+            {
+                Privates.Field<TextBox>(form, "txtName").Text = "雅间";
+                form.txtAtLeaseMoney.Text = "";
+                KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "btnSave_Click"), null);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            Assert.Empty(BLLFactory<OtherIncome>.Instance.GetAll());
         }
     }
 }
