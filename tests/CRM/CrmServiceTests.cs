@@ -350,6 +350,37 @@ namespace Enterprise.Tests.CRM
         }
     
         [Fact]
+        public void AStoredComplaintTakesAnotherPickedCustomerAndKeepsTheEdits()
+        {
+            CustomerInfo first = Login();
+            CustomerInfo other = CrmScreen.NewCustomer("other");
+            ComplaintInfo stored = new ComplaintInfo { Customer_ID = first.ID, HandNo = "TS-pick", Title = "old", ComplaintDate = DateTime.Now, CreateTime = DateTime.Now };
+            BLLFactory<Complaint>.Instance.Insert(stored);
+            using (FrmEditComplaint dialog = new FrmEditComplaint { ID = stored.ID })
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (SelectCustomer open in Application.OpenForms.OfType<SelectCustomer>().Where(f => f.Visible).ToList())
+                    {
+                        Field<TextBox>(open, "txtSearch").Text = other.Name;
+                        Invoke(open, "BindData");
+                        Invoke(open, "Choose");
+                    }
+                };
+                timer.Start();
+                dialog.InitFunction((LoginUserInfo)Cache.Instance["LoginUserInfo"], (Dictionary<string, string>)Cache.Instance["FunctionDict"]);
+                dialog.DisplayData();
+                Field<TextEdit>(dialog, "txtTitle").Text = "new";
+                Click(dialog, "btnSelectCustomer_Click");
+                Assert.Equal(other.Name, Field<TextEdit>(dialog, "txtCustomer").Text);
+                Assert.Equal("new", Field<TextEdit>(dialog, "txtTitle").Text);
+                Assert.True(dialog.SaveUpdated());
+            }
+            Assert.Equal(other.ID, BLLFactory<Complaint>.Instance.FindByID(stored.ID).Customer_ID);
+        }
+    
+        [Fact]
         public void ImportedActivityVisitAndComplaintRowsAreSavedForTheirCustomer()
         {
             CustomerInfo customer = Login();

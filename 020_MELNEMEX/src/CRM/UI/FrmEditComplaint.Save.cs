@@ -94,10 +94,12 @@ namespace MELNEMEX.CRM.UI
             SelectCustomer from = new SelectCustomer();
             if (from.ShowDialog() != DialogResult.OK)
                 return;
-            // The dialog result is cast straight to string; DisplayData then refreshes the form
-            // for that customer.
+            // Only the contact list, the customer name and the attachment folder follow the new
+            // customer; the other fields keep what the user has entered.
             CustomerID = from.CustomerID;//界面上的客户ID
-            DisplayData();
+            txtContact.CustomerID = CustomerID;
+            txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID, null);
+            SetAttachInfo(_currentModel);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
