@@ -68,8 +68,10 @@ namespace MELNEMEX.CRM.UI
             if (frm.ShowDialog() != DialogResult.OK)
                 return;
             // CustomerID changes only when the dialog returns OK; cancelling keeps the previous
-            // customer.
+            // customer. The customer name and the contact selector follow the new customer.
             CustomerID = (string)frm.CustomerID;
+            this.txtCustomer.Text = BLLFactory<Customer>.Instance.GetCustomerName(CustomerID);
+            this.TS_LINKMANS.CustomerID = CustomerID;
         }
     }
 }
