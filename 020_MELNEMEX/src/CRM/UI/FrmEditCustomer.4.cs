@@ -43,11 +43,14 @@ namespace MELNEMEX.CRM.UI
             entity.Stage = (string)cmbStage.SelectedItem;
             entity.Status = (string)cmbStatus.SelectedItem;
             entity.OwnerUser = (string)cmbOwnerUser.SelectedItem;
-            entity.Editor = entity.Creator;
+            entity.Editor = curLoginUserInfo.ID.ToString();
             entity.EditTime = DateTime.Now;
-            entity.CurrentLoginUserId = curLoginUserInfo.DeptId;
-            entity.Creator = curLoginUserInfo.CompanyId;
-            entity.CreateTime = DateTime.Now;
+            entity.CurrentLoginUserId = curLoginUserInfo.ID.ToString();
+            if (this.InputType != InputTypeEnum.Editable)  //修改时保留原创建人
+            {
+                entity.Creator = curLoginUserInfo.ID.ToString();
+                entity.CreateTime = DateTime.Now;
+            }
             entity.Dept_ID = curLoginUserInfo.DeptId;
             entity.Company_ID = curLoginUserInfo.CompanyId;
 
