@@ -90,8 +90,8 @@ namespace MELNEMEX.CRM.UI
                     }
                     if (this.Callback != null)
                     {
-                        // The caller gets DataID as a string. SaveOPR copies it from the new
-                        // entity's ID, so it holds whatever value a fresh ProductInfo carries.
+                        // The caller gets DataID as a string. SaveOPR copies it from the saved
+                        // entity's ID: the new product's own ID, or the edited record's ID.
                         Callback(this.DataID.ToString());
                     }
                 }
@@ -235,6 +235,10 @@ namespace MELNEMEX.CRM.UI
                 entity.CreateTime = System.DateTime.Now;
                 entity.Dept_ID = LoginUserInfo.DeptId;
                 entity.Company_ID = LoginUserInfo.CompanyId;
+            }
+            else
+            {
+                entity.ID = this.ID;   //修改时沿用所编辑记录的主键
             }
 
             this.DataID = entity.ID;   //用作增删改操作之后的关键字，多为编码
