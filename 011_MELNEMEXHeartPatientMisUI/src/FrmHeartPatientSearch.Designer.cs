@@ -281,72 +281,72 @@ namespace MELNEMEX.HeartPatientMis.UI
             // 
             // colInHospitalNumber
             // 
-            this.colInHospitalNumber.Caption = "身份证号";
+            this.colInHospitalNumber.Caption = "住院号";
             this.colInHospitalNumber.Width = 100;
             // 
             // colStay
             // 
-            this.colStay.Caption = "身份证";
+            this.colStay.Caption = "住院天数";
             this.colStay.Width = 100;
             // 
             // colDeadDate
             // 
-            this.colDeadDate.Caption = "家庭地址";
+            this.colDeadDate.Caption = "死亡时间";
             this.colDeadDate.Width = 100;
             // 
             // colIDNumber
             // 
-            this.colIDNumber.Caption = "电话";
+            this.colIDNumber.Caption = "身份证号";
             this.colIDNumber.Width = 100;
             // 
             // colIdentityCard
             // 
-            this.colIdentityCard.Caption = "进ICU时间";
+            this.colIdentityCard.Caption = "身份证";
             this.colIdentityCard.Width = 100;
             // 
             // colAddress
             // 
-            this.colAddress.Caption = "心跳骤停时间";
+            this.colAddress.Caption = "家庭地址";
             this.colAddress.Width = 100;
             // 
             // colTelephone
             // 
-            this.colTelephone.Caption = "入室日期";
+            this.colTelephone.Caption = "电话";
             this.colTelephone.Width = 100;
             // 
             // colEnterICUDate
             // 
-            this.colEnterICUDate.Caption = "出室日期";
+            this.colEnterICUDate.Caption = "进ICU时间";
             this.colEnterICUDate.Width = 100;
             // 
             // colHeartStop
             // 
-            this.colHeartStop.Caption = "转归日期";
+            this.colHeartStop.Caption = "心跳骤停时间";
             this.colHeartStop.Width = 100;
             // 
             // colTransferDate
             // 
-            this.colTransferDate.Caption = "死亡时间";
+            this.colTransferDate.Caption = "转归日期";
             this.colTransferDate.Width = 100;
             // 
             // colLeaveDate
             // 
-            this.colLeaveDate.Caption = "心跳骤停到CPR时间";
+            this.colLeaveDate.Caption = "出室日期";
             this.colLeaveDate.Width = 100;
             // 
             // colHeartStopToCPR
             // 
-            this.colHeartStopToCPR.Caption = "CPR到ROSC时间";
+            this.colHeartStopToCPR.Caption = "心跳骤停到CPR时间";
             this.colHeartStopToCPR.Width = 100;
             // 
             // colCPRToROSC
             // 
-            this.colCPRToROSC.Caption = "CPR达到目标条件";
+            this.colCPRToROSC.Caption = "CPR到ROSC时间";
             this.colCPRToROSC.Width = 100;
             // 
             // colReachTarget
             // 
-            this.colReachTarget.Caption = "停跳持续时间";
+            this.colReachTarget.Caption = "CPR达到目标条件";
             this.colReachTarget.Width = 100;
             // 
             // colCoolingMethod
