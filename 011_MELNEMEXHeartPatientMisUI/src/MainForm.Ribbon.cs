@@ -40,8 +40,12 @@ namespace MELNEMEX.HeartPatientMis.UI {
                 return;
             }
             // The selected page and its hosted form are read before the loop. The type of that
-            // form decides which documents survive.
+            // form decides which documents survive; with no selected tab, or a tab that hosts no
+            // form, the click is ignored.
             XtraMdiTabPage selectedPage = (XtraMdiTabPage)GetSelectedTabPage(MdiManager);
+            if (selectedPage == null || GetMdiChild(selectedPage) == null) {
+                return;
+            }
             Type selectedType = GetMdiChild(selectedPage).GetType();
             // Walk the pages from last to first, because closing a form removes its page from
             // MdiManager.Pages. Counting upward would skip the page that slides into the freed
