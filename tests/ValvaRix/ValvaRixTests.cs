@@ -137,12 +137,13 @@ namespace Enterprise.Tests.ValvaRix
             visit.随访者 = "nurse A";
             Assert.True(follow.Insert(visit));
 
+            // a visit a month ago with a three-month period is not yet due; one four months ago is overdue
             Assert.True(follow.Exist("3001"));
-            Assert.True(follow.CheckFollowNeeded("3001"));
+            Assert.False(follow.CheckFollowNeeded("3001"));
             visit.随访日期 = DateTime.Now.AddMonths(-4);
             visit.住院号 = "3002";
             follow.Insert(visit);
-            Assert.False(follow.CheckFollowNeeded("3002"));
+            Assert.True(follow.CheckFollowNeeded("3002"));
             Assert.Equal(new[] { "nurse A" }, follow.GetSFPerson().ToArray());
         }
 

@@ -14,7 +14,7 @@ namespace MELNEMEX.ValvaRix.BLL
 
         /// <summary>
         /// Returns true when no follow-up record exists or its period is zero or less; otherwise
-        /// true only while the period after the latest visit date has not yet passed.
+        /// true once the period after the latest visit date has passed.
         /// </summary>
         public bool CheckFollowNeeded(string hospitalNo)
         {
@@ -31,8 +31,8 @@ namespace MELNEMEX.ValvaRix.BLL
                     DateTime dtFollowDate = info.随访日期;
 
                     // Example: a visit on March 10 with a period of 3 gives June 10, so this is
-                    // true before then and false from that moment on.
-                    needFollow = !(dtFollowDate.AddMonths(followPeriod) <= DateTime.Now);
+                    // false before then and true from that moment on.
+                    needFollow = dtFollowDate.AddMonths(followPeriod) <= DateTime.Now;
                 }
                 else
                     needFollow = true;
