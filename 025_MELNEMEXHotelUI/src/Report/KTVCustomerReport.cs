@@ -28,6 +28,11 @@ namespace MELNEMEX.Hotel.UI.Report
         private ContextMenuStrip memu;
         private ToolStripMenuItem tsmiPrint;
 
+        public KTVCustomerReport()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
