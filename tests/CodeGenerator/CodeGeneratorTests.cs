@@ -265,6 +265,27 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void TheMasterFormNamesItsListColumnsAsItsDesignerHalfDoes()
+        {
+            Assert.True(gc.SaveAlias("Customer", "Name", "FullName"));
+            Assert.True(gc.SaveAlias("OrderItem", "Amount", "Total"));
+            string code = Path.Combine(workDir, "code.vm"), designer = Path.Combine(workDir, "designer.vm");
+            File.WriteAllText(code, "$searchDisplay|$slaveSummaryFields");
+            File.WriteAllText(designer, "$DisplayNameOfAllDisplayFields|$DisplayNameOfAllSlaveDisplayFields");
+            List<string> none = new List<string>(), name = new List<string> { "Name" }, amount = new List<string> { "Amount" };
+            WinformUIProject.EditFieldDataClass edit = new WinformUIProject.EditFieldDataClass();
+
+            foreach (string listType in new[] { "DataSet", "Entity" })
+            {
+                string names = Assert.Single(new WinformUIProject.Adapter.MasterSearchFormAdapter(Sample(), "Customer", "Default", "Net40", none, name, listType,
+                    "OrderItem", "CustomerID", amount, false, none, edit, code).ExecuteString()).Code;
+                Assert.Equal(listType == "DataSet" ? "\"Name\"|\"Amount\"" : "\"FullName\"|\"Total\"", names);
+                Assert.Equal(names, Assert.Single(new WinformUIProject.Adapter.MasterSearchFormDesinerAdapter(Sample(), "Customer", "Default", "Net40", none, name, listType,
+                    "OrderItem", "CustomerID", amount, false, none, edit, designer).ExecuteString()).Code);
+            }
+        }
+
+        [Fact]
         public void WebGeneratorsWriteTheirPagesAndControllers()
         {
             DatabaseInfo database = Sample();

@@ -36,5 +36,19 @@ namespace Enterprise.Tests.SharedParts
             log.DeleteMonthLog();
             Assert.Equal(new[] { 1 }, log.GetAll().Select(i => i.ID).ToArray());
         }
+
+        [Fact]
+        public void SyncedRowsKeepTheirIDsSoTheNextSyncUpdatesThemInPlace()
+        {
+            LoginLog log = BLLFactory<LoginLog>.Instance;
+            log.SqlExecute("DROP TABLE IF EXISTS TB_LoginLog");
+            log.SqlExecute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "loginlog.sql")));
+            DateTime now = DateTime.Now;
+            log.InsertOrUpdate(new List<LoginLogInfo> { new LoginLogInfo { ID = 7, LoginName = "admin", Note = "first", LastUpdated = now.AddHours(-1) } });
+
+            log.InsertOrUpdate(new List<LoginLogInfo> { new LoginLogInfo { ID = 7, LoginName = "admin", Note = "newer", LastUpdated = now } });
+            Assert.Equal(new[] { 7 }, log.GetAll().Select(i => i.ID).ToArray());
+            Assert.Equal("newer", log.FindByID(7).Note);
+        }
     }
 }

@@ -376,10 +376,9 @@ namespace SpreadsheetExchange
                 Workbook book = new Workbook();
                 book.Open(filenames);
                 Worksheet worksheet = book.Worksheets[0];
-                // ExportDataTable takes a first row, first column, row count and column count.
-                // Here Left is passed as the row, Top as the column, and Right+1, Bottom+1 as
-                // counts, so callers must supply values in that meaning.
-                dataTable = worksheet.Cells.ExportDataTable(Left, Top, Right + 1, Bottom + 1);
+                // ExportDataTable takes a first row, first column, row count and column count:
+                // Top is the first row, Left the first column, and the edges are inclusive.
+                dataTable = worksheet.Cells.ExportDataTable(Top, Left, Bottom - Top + 1, Right - Left + 1);
                 return true;
             }
             catch (Exception ex)

@@ -60,12 +60,13 @@ namespace MELNEMEX.WareHouseMis.DALSQL
             LoginLogInfo model = obj;
 
             Hashtable hash = new Hashtable();
+            hash.Add("ID", model.ID);
             hash.Add("User_ID", model.User_ID);
             hash.Add("LoginName", model.LoginName);
             hash.Add("RealName", model.RealName);
             hash.Add("Note", model.Note);
-            // "ID" is left out of the hash, so inserts rely on the table to assign the key; keys
-            // must match column names.
+            // "ID" is in the hash, so a synced row keeps the ID it came with (updates skip the
+            // key); keys must match column names.
             hash.Add("LastUpdated", model.LastUpdated);
             return hash;
         }

@@ -81,10 +81,11 @@ namespace WinformUIProject.Adapter
             {
                 if (SearchDisplay.Contains(c.Name.Name.ToString()))
                 {
-                    if (listDataType.ToLower() == "dataset")
+                    if (listDataType.ToLower() == "entity")
                     {
-                        // In DataSet mode the grid columns are bound by alias, otherwise by column
-                        // name, so the quoted list must match how the template binds columns.
+                        // In Entity mode the grid columns are bound by alias, otherwise by column
+                        // name, as in the designer half, so the quoted list must match how the
+                        // template binds columns.
                         nameList = nameList + string.Format("\"{0}\",", c.Name.Alias);
                     }
                     else
@@ -114,7 +115,7 @@ namespace WinformUIProject.Adapter
             {
                 if (slaveSearchDisplay.Contains(c.Name.Name.ToString()))
                 {
-                    if (listDataType.ToLower() == "dataset")
+                    if (listDataType.ToLower() == "entity")
                     {
                         nameListSlave = nameListSlave + string.Format("\"{0}\",", c.Name.Alias);
                     }
