@@ -410,7 +410,8 @@ namespace MELNEMEX.Hotel.UI
                 // becomes 3.
                 quantity = Convert.ToInt32(System.Convert.ToInt32(double.Parse(txtQuantity.Text)));
             }
-            ConsumerInfo.Discount = System.Convert.ToDouble(txtDiscount.Text); //折扣
+            // An empty discount box is taken as no discount (1), as in ButAdd_Click.
+            ConsumerInfo.Discount = txtDiscount.Text == "" ? 1 : System.Convert.ToDouble(txtDiscount.Text); //折扣
             ConsumerInfo.Price = selectedNode.Price;
             ConsumerInfo.Quantity = System.Convert.ToDouble(quantity);
             ConsumerInfo.Amount = Convert.ToDecimal(Convert.ToInt32(ConsumerInfo.Quantity) * selectedNode.Price);

@@ -54,8 +54,8 @@ namespace MELNEMEX.Hotel.UI
             info.Project = this.txtProject.Text;
             info.OperateType = this.cmbOperateType.Text;
             info.Unit = this.txtUnit.Text;
-            // Quantity is checked before save, since Convert.ToInt32 here sits outside the try
-            // blocks in the save handler.
+            // Quantity, price and amount are checked before save, since these conversions sit
+            // outside the try blocks in the save handler.
             info.Quantity = Convert.ToInt32(this.txtQuantity.Text);
             info.Price = Convert.ToDecimal(this.txtPrice.Text);
             info.Amount = Convert.ToDecimal(this.txtAmount.Text);
@@ -90,15 +90,15 @@ namespace MELNEMEX.Hotel.UI
                 this.txtQuantity.Focus();
                 return;
             }
-            if (this.txtPrice.Text == "")
+            if (!ValidateUtil.IsNumeric(this.txtPrice.Text))
             {
-                MessageUtil.ShowTips("单价不能为空");
+                MessageUtil.ShowTips("请输入正确的单价");
                 this.txtPrice.Focus();
                 return;
             }
-            if (this.txtAmount.Text == "")
+            if (!ValidateUtil.IsNumeric(this.txtAmount.Text))
             {
-                MessageUtil.ShowTips("金额不能为空");
+                MessageUtil.ShowTips("请输入正确的金额");
                 this.txtAmount.Focus();
                 return;
             }

@@ -118,9 +118,9 @@ namespace MELNEMEX.Hotel.UI
                 this.cmbHourPrice.Items.Add(string.Format("{0}", selectedItem.HourPrice.ToString()));
                 this.cmbHourPrice.SelectedIndex = 0;
                 this.txtPrice.Text = selectedItem.HourPrice.ToString("F");
-                // Hourly mode forces the multiplier to zero, so calculationPrice yields 0.00
-                // whatever the hourly price is.
-                this.txtDiscount.Text = "0";
+                // Hourly mode takes no discount: the multiplier is 1, so the final price is the
+                // hourly price.
+                this.txtDiscount.Text = "1";
                 this.txtDiscountPrice.Text = this.calculationPrice().ToString("F");
                 this.txtDays.Text = "";
             }

@@ -116,6 +116,10 @@ namespace Enterprise.Tests.Hotel
                 Privates.Field<NumEdit>(form, "txtPrice").Text = "20";
                 KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "btnNext_Click"), null);
                 Assert.Equal(DialogResult.None, form.DialogResult);
+                Privates.Field<NumEdit>(form, "txtQuantity").Text = "2";
+                Privates.Field<NumEdit>(form, "txtPrice").Text = ".";
+                KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "btnNext_Click"), null);
+                Assert.Equal(DialogResult.None, form.DialogResult);
             }
             using (FrmEditSuiteType form = new FrmEditSuiteType())
             {
@@ -125,6 +129,37 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal(DialogResult.None, form.DialogResult);
             }
             Assert.Empty(BLLFactory<OtherIncome>.Instance.GetAll());
+        }
+
+        [Fact]
+        public void AnHourlyCheckInIsPricedByTheHourAndBackByTheDay()
+        {
+            using (FrmEditRoomOrder form = new FrmEditRoomOrder { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101") })
+            {
+                Privates.Click(form, "FrmEditRoomOrder_Load");
+                CheckBox hourly = Privates.Field<CheckBox>(form, "chkHourRoom");
+                hourly.Checked = true;
+                Assert.Equal(40m, Convert.ToDecimal(Privates.Field<TextBox>(form, "txtDiscountPrice").Text));
+                hourly.Checked = false;
+                Assert.Equal(180m, Convert.ToDecimal(Privates.Field<TextBox>(form, "txtDiscountPrice").Text));
+            }
+        }
+
+        [Fact]
+        public void GoodsPickedWithTheDiscountBoxEmptyAreAddedAtFullPrice()
+        {
+            CheckIn("102");
+            using (FrmAddConsume form = new FrmAddConsume { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102") })
+            {
+                Privates.Click(form, "FrmGoodsAdd_Load");
+                TreeView goods = Privates.Field<TreeView>(form, "tvGoodsList");
+                goods.SelectedNode = goods.Nodes[0].Nodes[0];
+                Privates.Field<TextBox>(form, "txtDiscount").Text = "";
+                Privates.Click(form, "tvGoodsList_DoubleClick");
+
+                ListViewItem line = Privates.Field<ListView>(form, "lvConsumerList").Items[0];
+                Assert.Equal(1d, ((ConsumerListInfo)line.Tag).Discount);
+            }
         }
     }
 }
