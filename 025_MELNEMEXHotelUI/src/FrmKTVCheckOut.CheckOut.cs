@@ -121,9 +121,28 @@ namespace MELNEMEX.Hotel.UI
                     info.Cash = decimal.Parse(txtAmount.Text);
                     info.CheckStatus = cmbCheckStatus.Text;
                     info.CustomerName = txtName.Text;
+                    List<KTVConsumerListInfo> list;
                     if (info.CheckStatus == CheckStatus.Credit.ToString())
                     {
-                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
+                        list = BLLFactory<KTVSuite>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
+                    }
+                    else
+                    {
+                        list = BLLFactory<KTVSuite>.Instance.GetConsumption(RoomInfo.RoomNo);
+                    }
+
+                    // The consumption rows are read while the order is open and written only after
+                    // the bill is saved, so a failed check-out leaves no rows or stock changes for a
+                    // retry to write again.
+                    bool result = BLLFactory<KTVSuiteBill>.Instance.CheckOutRoom(info, Order);
+                    if (!result)
+                    {
+                        MessageBoxShow("????");
+
+                        return;
+                    }
+                    if (info.CheckStatus == CheckStatus.Credit.ToString())
+                    {
                         foreach (KTVConsumerListInfo cInfo in list)
                         {
                             int goodscount = Convert.ToInt32(cInfo.Quantity);
@@ -143,21 +162,10 @@ namespace MELNEMEX.Hotel.UI
                     }
                     else
                     {
-                        List<KTVConsumerListInfo> list = BLLFactory<KTVSuite>.Instance.GetConsumption(RoomInfo.RoomNo);
                         foreach (KTVConsumerListInfo cInfo in list)
                         {
                             BLLFactory<KTVConsumerList>.Instance.Insert(cInfo);
                         }
-                    }
-
-                    // Consumption rows are written before the bill. If the bill insert fails here,
-                    // those rows stay saved and no money movement is recorded.
-                    bool result = BLLFactory<KTVSuiteBill>.Instance.CheckOutRoom(info, Order);
-                    if (!result)
-                    {
-                        MessageBoxShow("????");
-
-                        return;
                     }
                     string op_log = "??????" + (chkCash.Checked ? "KTV" : "");
                     decimal profit = this.Amount - this.Order.DepositMoney;

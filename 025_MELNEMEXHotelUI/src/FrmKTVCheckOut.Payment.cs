@@ -160,7 +160,10 @@ namespace MELNEMEX.Hotel.UI
             decimal zero = 0.00m;
             txtPay.Text = zero.ToString(ComStr.FormatToPriceDecimal);
             txtPay.Focus();
-            decimal amount = Convert.ToDecimal(txtAmount.Text);
+            // The amount due is the one kept in txtAmount.Tag, as the options that zero txtAmount
+            // leave the tag alone.
+            decimal amount = Convert.ToDecimal(txtAmount.Tag);
+            txtAmount.Text = amount.ToString(ComStr.FormatToPriceDecimal);
             txtPay.Text = amount.ToString(ComStr.FormatToPriceDecimal);
             label43.Text = "";
             // Called directly with null arguments to recompute the dependent fields; the handler
@@ -201,8 +204,8 @@ namespace MELNEMEX.Hotel.UI
             chkFree.Checked = false;
             chkMSCard.Checked = false;
             chkPoint.Checked = false;
-            // A signed bill sets both pay and total to zero; because unchecking runs ResetPayment,
-            // which reads txtAmount, the total stays at zero until it is set again elsewhere.
+            // A signed bill sets both pay and total to zero; unchecking runs ResetPayment, which
+            // puts the amount due back.
             chkCash.Checked = true;
             txtPay.Text = "0.00";
             txtAmount.Text = "0.00";

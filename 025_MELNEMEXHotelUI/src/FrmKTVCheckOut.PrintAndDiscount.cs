@@ -10,7 +10,7 @@ namespace MELNEMEX.Hotel.UI
     {
         /// <summary>
         /// Handles the free-bill checkbox. Checking it forces one option on and three off and
-        /// clears both money boxes; unchecking hands the reset to ResetPayment.
+        /// zeroes both money boxes; unchecking hands the reset to ResetPayment.
         /// </summary>
         private void cb_paid_CheckedChanged(object sender, EventArgs e)
         {
@@ -24,9 +24,9 @@ namespace MELNEMEX.Hotel.UI
             this.chkMSCard.Checked = false;
             this.chkBill.Checked = false;
             this.chkCash.Checked = true;
-            this.txtPay.Text = "";
-            this.txtAmount.Text = "";
-            // Runs the same routine as btnCalculate_Click after the boxes are cleared, so totals
+            this.txtPay.Text = "0.00";
+            this.txtAmount.Text = "0.00";
+            // Runs the same routine as btnCalculate_Click after the boxes are zeroed, so totals
             // are rebuilt from the new state rather than the old amounts.
             this.txtPay_TextChanged(null, null);
             // The label shows the checkbox's own caption, so its text is what appears as the
@@ -73,9 +73,8 @@ namespace MELNEMEX.Hotel.UI
 
             sb.AppendFormat("\x1d㖭氱墳㔨㓪睡敵摬噷敚㶡歌獹打汦」");
             sb.AppendFormat("攟捬義岫", Convert.ToDecimal(this.label31.Tag).ToString(""));
-            // Convert.ToDecimal throws on an empty or non-numeric box, and the free-bill handler
-            // empties txtAmount and txtPay, so printing right after it fails unless the totals
-            // routine refills them.
+            // Convert.ToDecimal throws on an empty or non-numeric box; the free-bill handler
+            // leaves txtAmount and txtPay at 0.00.
             sb.AppendFormat("攟潜歷ㆱ널", Convert.ToDecimal(this.txtAmount.Text).ToString("嗬范捤\x16㐫椥"));
             sb.AppendFormat("㢭", Convert.ToDecimal(this.txtAmount.Text));
             sb.AppendFormat("⑱楨晝\x07㺯榠灳膴敓敒\x16尨飁\x06佱楻捩", Convert.ToDecimal(this.txtPay.Text).ToString("䝬寔楤\x12㑯"));

@@ -76,9 +76,9 @@ namespace MELNEMEX.Hotel.UI
                 decimal pay = Convert.ToDecimal(txtPay.Text);
                 decimal dBalance = GetConsumptionTypeRate();
 
-                // The payment shortfall is only rejected when no payment method is checked. Any
-                // checked method lets a shortfall through.
-                if (pay + dBalance < amount && !checkBox4.Checked && !checkBox3.Checked && !chkPhone.Checked && !chkIsMem.Checked)
+                // The payment shortfall is rejected unless the bill is put on account, signed for or
+                // waived (chkIsMem, chkPhone, checkBox3); a card payment (checkBox4) must cover it too.
+                if (pay + dBalance < amount && !checkBox3.Checked && !chkPhone.Checked && !chkIsMem.Checked)
                 {
                     UIHelper.ShowMessage("实付金额不能小于应付金额!");
                     UIHelper.SelectAllText(txtPay);
@@ -105,6 +105,7 @@ namespace MELNEMEX.Hotel.UI
                 billInfo.Remark = labRemark.Text;
                 // Every open order of the room's group is settled with it.
                 List<OrderInfo> settled = BLLFactory<Order>.Instance.GetRelatedOrders(RoomInfo.RoomNo);
+                List<ConsumerListInfo> stays = new List<ConsumerListInfo>();
                 // Goods are reversed only when the payment method's text equals the name of
                 // CheckStatus.Quit. Any other text records the room consumption as it is.
                 if (billInfo.PayType == CheckStatus.Quit.ToString())
@@ -130,13 +131,14 @@ namespace MELNEMEX.Hotel.UI
                 }
                 else
                 {
-                    // The stay of each order the check-out settles is billed.
+                    // The stay of each order the check-out settles is billed; it is read while the
+                    // orders are open and written once the bill is saved.
                     foreach (OrderInfo related in settled)
                     {
                        List<ConsumerListInfo> consumer = BLLFactory<Room>.Instance.GetRoomConsumption(related.RoomNo);
                        foreach (ConsumerListInfo item in consumer)
                        {
-                           BLLFactory<ConsumerList>.Instance.Insert(item);
+                           stays.Add(item);
                        }
                     }
                 }
@@ -152,6 +154,12 @@ namespace MELNEMEX.Hotel.UI
                 {
                     UIHelper.ShowMessage("操作失败,请重试!");
                     return;
+                }
+                // Written only after the save, so a failed save leaves no stay behind for a retry to
+                // write again.
+                foreach (ConsumerListInfo item in stays)
+                {
+                    BLLFactory<ConsumerList>.Instance.Insert(item);
                 }
 
                 string printerName = checkBox5.Checked ? "InitCheckOutPrinter" : "CheckOutPrinter";

@@ -103,39 +103,20 @@ namespace MELNEMEX.Hotel.UI
                 bill.RoomNo = lblRoomCode.Text;
                 bill.CustomerName = txtName.Text;
                 IList<TeaConsumerListInfo> list;
-                // The signed-for path writes negated copies of each goods line. Stock is reduced
-                // only for lines whose insert succeeded.
                 if (bill.PayType == CheckStatus.签账.ToString())
                 {
                     //签账
                     list = BLLFactory<TeaSuite>.Instance.GetGoodsConsumption(RoomInfo.RoomNo);
-                    foreach (TeaConsumerListInfo item in list)
-                    {
-                        // The count is taken before negation, so ReduceStock receives the original
-                        // positive quantity.
-                        int count = Convert.ToInt32(item.Quantity);
-                        item.Amount = -item.Amount;
-                        item.Quantity = -item.Quantity;
-                        bool isSuccess = BLLFactory<TeaConsumerList>.Instance.Insert(item);
-
-                        if (isSuccess)
-                        {
-                            BLLFactory<TeaGoods>.Instance.ReduceStock(item.ItemNo, item.ItemName, count);
-                        }
-                    }
                 }
                 else
                 {
                     list = BLLFactory<TeaSuite>.Instance.GetConsumption(RoomInfo.RoomNo);
-                    foreach (TeaConsumerListInfo item in list)
-                    {
-                        BLLFactory<TeaConsumerList>.Instance.Insert(item);
-                    }
                 }
 
 
-                // Consumption rows are already inserted before Checkout runs. A failed checkout
-                // leaves them in place.
+                // The lines are read while the order is open and written only after Checkout has
+                // saved the bill, so a failed checkout leaves no rows or stock changes for a retry
+                // to write again.
                 if (BLLFactory<TeaSuiteBill>.Instance.Checkout(bill, consumeInfo) == false)
                 {
                     MessageBoxEx.Show("结账失败");
@@ -143,6 +124,32 @@ namespace MELNEMEX.Hotel.UI
                 }
                 else
                 {
+                    // The signed-for path writes negated copies of each goods line. Stock is reduced
+                    // only for lines whose insert succeeded.
+                    if (bill.PayType == CheckStatus.签账.ToString())
+                    {
+                        foreach (TeaConsumerListInfo item in list)
+                        {
+                            // The count is taken before negation, so ReduceStock receives the original
+                            // positive quantity.
+                            int count = Convert.ToInt32(item.Quantity);
+                            item.Amount = -item.Amount;
+                            item.Quantity = -item.Quantity;
+                            bool isSuccess = BLLFactory<TeaConsumerList>.Instance.Insert(item);
+
+                            if (isSuccess)
+                            {
+                                BLLFactory<TeaGoods>.Instance.ReduceStock(item.ItemNo, item.ItemName, count);
+                            }
+                        }
+                    }
+                    else
+                    {
+                        foreach (TeaConsumerListInfo item in list)
+                        {
+                            BLLFactory<TeaConsumerList>.Instance.Insert(item);
+                        }
+                    }
                     // The remark prefix is "挂账结算" when cash is ticked and "结算" otherwise. The
                     // pay-way text and then "-PayID[remark]" are appended after it.
                     var remark = new StringBuilder(string.Format("{0}-", ckCash.Checked ? "挂账结算" : "结算"));

@@ -118,8 +118,8 @@ namespace MELNEMEX.Hotel.UI
         }
 
         /// <summary>
-        /// Clears the quick-payment state: txtPay is briefly zero, then set back to the full amount
-        /// due, e.g. an amount of 128.5 shows as "128.50".
+        /// Clears the quick-payment state: txtPay is briefly zero, then txtAmount and txtPay are set
+        /// back to the full amount due (the listed total), e.g. an amount of 128.5 shows as "128.50".
         /// </summary>
         private void ResetPayment()
         {
@@ -130,7 +130,8 @@ namespace MELNEMEX.Hotel.UI
             this.txtPay.Text = zero.ToString("f2");
             this.txtPay.Focus();
 
-            decimal amount = Convert.ToDecimal(this.txtAmount.Text);
+            decimal amount = this.totalSale;
+            this.txtAmount.Text = amount.ToString("f2");
             this.txtPay.Text = amount.ToString("f2");
 
             this.lblPayNote.Text = "";
@@ -183,8 +184,7 @@ namespace MELNEMEX.Hotel.UI
             this.ckCash.Checked = true;
 
             this.txtPay.Text = "0.00";
-            // After this, ResetPayment cannot restore the original amount, because it rereads
-            // txtAmount, which now holds "0.00".
+            // Unticking runs ResetPayment, which puts the listed total back into txtAmount.
             this.txtAmount.Text = "0.00";
             this.lblPayNote.Text = this.ckSigned.Text;
             txtPay_TextChanged(null, null);

@@ -27,10 +27,10 @@ namespace MELNEMEX.Hotel.UI
             ckSigned.Checked = false;
             ckCash.Checked = true;
 
-            // Pay and amount are cleared before the refresh, so the totals are recomputed from
-            // empty fields rather than from earlier figures.
-            txtPay.Text = "";
-            txtAmount.Text = "";
+            // Pay and amount are zeroed before the refresh, so the totals are recomputed from
+            // zero rather than from earlier figures, and printing or settling reads a number.
+            txtPay.Text = "0.00";
+            txtAmount.Text = "0.00";
             txtPay_TextChanged(null, null);
 
             lblPayNote.Text = ckFree.Text;

@@ -303,10 +303,10 @@ namespace MELNEMEX.Hotel.UI
                 foodListInfo.Creator = Portal.gc.LoginInfo.FullName;
                 foodListInfo.ItemType = TeaOrderConsumerType.Other.ToString();
                 foodListInfo.Price = totalSale;
-                foodListInfo.Quantity = 1;
-                // Price and Total equal the settled amount with quantity 1, so the settlement line
-                // adds that amount again to the suite's consumption sum if the list is reloaded.
-                foodListInfo.Amount = totalSale;
+                foodListInfo.Quantity = -1;
+                // The settlement line is the settled amount with quantity -1, a negative line like a
+                // return, so it cancels the paid consumption in the suite's consumption sums.
+                foodListInfo.Amount = -totalSale;
                 foodListInfo.ItemNo = bill.BillNumber;
                 BLLFactory<TeaSuite>.Instance.InsertFoodList(foodListInfo);
                 MessageBoxEx.Show("áŠ†ã„¤ã€ƒçº­î†»ç¹‘é”›å¤Šç…¡æ¥‚ï¸½ç˜é–¿ï¿?!", Global.CAPTION, icon: MessageBoxExIcon.Info);

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
 using MELNEMEX.Pager.WinControl;
@@ -160,6 +161,32 @@ namespace Enterprise.Tests.Hotel
             Assert.Single(BLLFactory<RoomTempDiscount>.Instance.GetAll());
             Assert.Equal(248m, BLLFactory<RoomBill>.Instance.GetAll()[0].Amount);
             Assert.Equal(240m, BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + order.ID).Single(c => c.ItemName == "房费").DiscountAmount);
+        }
+
+        [Fact]
+        public void CheckOutRefusesACardPaymentShortOfTheAmountAndBillsTheStayOnceWhenRetriedAfterAFailedSave()
+        {
+            OrderInfo order = CheckIn("101", "101");
+            order.DiscountPrice = 100;
+            BLLFactory<Order>.Instance.Update(order, order.ID);
+            using (FrmRoomCheckOut form = new FrmRoomCheckOut())
+            {
+                form.RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("101");
+                Click(form, "FrmRoomCheckOut_Load");
+                Field<CheckBox>(form, "checkBox4").Checked = true;
+                form.txtPay.Text = "50";
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                Assert.Empty(BLLFactory<RoomBill>.Instance.GetAll());
+
+                // The database refuses the bill once (as a locked one would); the retry saves it.
+                form.txtPay.Text = "100";
+                HotelDb.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON RoomBill BEGIN SELECT RAISE(ABORT, 'database is locked'); END");
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                HotelDb.ExecuteNonQuery("DROP TRIGGER refuse");
+                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(100m, Assert.Single(BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + order.ID)).Amount);
         }
 
         [Fact]

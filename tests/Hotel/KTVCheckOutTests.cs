@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
+using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
 using MELNEMEX.Hotel.UI.Controls;
@@ -187,6 +189,105 @@ namespace Enterprise.Tests.Hotel
             Assert.Null(BLLFactory<TeaOrder>.Instance.GetCurrentOrder("T01"));
             Assert.Equal(TeaSuiteStatus.Empty, BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01").Status);
             Assert.Equal(15m, BLLFactory<TeaMoneyDetail>.Instance.GetAll()[0].Cash);
+        }
+
+        [Fact]
+        public void TeaPaymentOptionsGiveTheAmountDueBackAndFreeOfChargePrintsZero()
+        {
+            int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaConsumerList>.Instance.Insert(new TeaConsumerListInfo { Order_ID = id, RoomNo = "T01", ItemName = "茶位费", Price = 30, Quantity = 1, Amount = 30 });
+            using (FrmTeaCheckOut form = new FrmTeaCheckOut())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Click(form, "FrmTeaCheckOut_Load");
+                foreach (string option in new[] { "ckSigned", "ckCard" })
+                {
+                    Field<CheckBox>(form, option).Checked = true;
+                    Field<CheckBox>(form, option).Checked = false;
+                    Assert.Equal(30m, Convert.ToDecimal(form.txtAmount.Text));
+                }
+                Field<CheckBox>(form, "ckFree").Checked = true;
+                Assert.Contains("总计0.00", AnswerDialogs(() => Click(form, "Print_Click"), null));
+            }
+        }
+
+        [Fact]
+        public void KTVPaymentOptionsGiveTheAmountDueBackAndAFreeBillPrintsZero()
+        {
+            int id = BLLFactory<KTVOrder>.Instance.Insert2(new KTVOrderInfo { RoomNo = "K01", RoomType = "小包", Price = 88, BeginDate = DateTime.Now });
+            BLLFactory<KTVConsumerList>.Instance.Insert(new KTVConsumerListInfo { Order_ID = id, RoomNo = "K01", ItemName = "包房费", Price = 88, Quantity = 1, Amount = 88 });
+            using (FrmKTVCheckOut form = new FrmKTVCheckOut())
+            {
+                form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
+                Click(form, "FrmKTVCheckOut_Load");
+                foreach (string option in new[] { "chkBill", "chkMSCard" })
+                {
+                    Field<CheckBox>(form, option).Checked = true;
+                    Field<CheckBox>(form, option).Checked = false;
+                    Assert.Equal(88m, Convert.ToDecimal(form.txtAmount.Text));
+                }
+                Field<CheckBox>(form, "chkFree").Checked = true;
+                Assert.Contains("总计0.00", AnswerDialogs(() => Click(form, "btnPrintNotes_Click"), null));
+            }
+        }
+
+        [Fact]
+        public void TeaCashSettlementLineCancelsThePaidConsumption()
+        {
+            int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaConsumerList>.Instance.Insert(new TeaConsumerListInfo { Order_ID = id, RoomNo = "T01", ItemName = "茶位费", Price = 30, Quantity = 1, Amount = 30 });
+            using (FrmTeaCheckOut form = new FrmTeaCheckOut())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                form.RoomInfo.Status = TeaSuiteStatus.TeaPaid;
+                Click(form, "FrmTeaCheckOut_Load");
+                AnswerDialogs(() => Click(form, "btnPay_Click"), null);
+            }
+            Assert.NotNull(BLLFactory<TeaSuiteBill>.Instance.FindSingle("Order_ID=@0", id));
+            Assert.Equal(0m, BLLFactory<TeaConsumerList>.Instance.GetAll().Where(c => c.RoomNo == "T01").Sum(c => c.Amount));
+        }
+
+        // The database refuses the bill once (as a locked one would), and the check-out is pressed again.
+        private static void FailOnceThenRetry(string billTable, Action checkOut)
+        {
+            HotelDb.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON " + billTable + " BEGIN SELECT RAISE(ABORT, 'database is locked'); END");
+            AnswerDialogs(checkOut, null);
+            HotelDb.ExecuteNonQuery("DROP TRIGGER refuse");
+            AnswerDialogs(checkOut, null);
+        }
+
+        [Fact]
+        public void SignedTeaCheckOutRetriedAfterAFailedSaveReversesTheGoodsOnce()
+        {
+            int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaConsumerList>.Instance.Insert(new TeaConsumerListInfo { Order_ID = id, RoomNo = "T01", ItemNo = "1", ItemName = "龙井", Price = 20, Quantity = 2, Amount = 40 });
+            using (FrmTeaCheckOut form = new FrmTeaCheckOut())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Click(form, "FrmTeaCheckOut_Load");
+                Field<CheckBox>(form, "ckSigned").Checked = true;
+                form.txtName.Text = "Company";
+                FailOnceThenRetry("TeaSuiteBill", () => Click(form, "btnOk_Click"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { 40m, -40m }, BLLFactory<TeaConsumerList>.Instance.Find("Order_ID=" + id).Select(c => c.Amount));
+        }
+
+        [Fact]
+        public void CreditKTVCheckOutRetriedAfterAFailedSaveReversesTheGoodsOnce()
+        {
+            int id = BLLFactory<KTVOrder>.Instance.Insert2(new KTVOrderInfo { RoomNo = "K01", RoomType = "小包", Price = 88, BeginDate = DateTime.Now });
+            BLLFactory<KTVConsumerList>.Instance.Insert(new KTVConsumerListInfo { Order_ID = id, RoomNo = "K01", ItemNo = "KG01", ItemName = "啤酒", Price = 10, Quantity = 2, Amount = 20 });
+            using (FrmKTVCheckOut form = new FrmKTVCheckOut())
+            {
+                form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
+                Click(form, "FrmKTVCheckOut_Load");
+                Field<ComboBox>(form, "cmbCheckStatus").SelectedItem = CheckStatus.Credit.ToString();
+                form.txtPay.Text = "20";
+                FailOnceThenRetry("KTVSuiteBill", () => Click(form, "cmdCheckOut_Click"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { 20m, -20m }, BLLFactory<KTVConsumerList>.Instance.Find("Order_ID=" + id).Select(c => c.Amount));
         }
     }
 }
