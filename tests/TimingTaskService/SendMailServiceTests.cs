@@ -116,7 +116,7 @@ namespace Enterprise.Tests.TimingTaskService
             FileUploadInfo file = BLLFactory<FileUpload>.Instance.Find("").Single();
             Assert.Equal("report.txt", file.FileName);
             Assert.Equal(received.AttachGUID, file.AttachmentGUID);
-            Assert.True(BLLFactory<MailReceive>.Instance.CheckMailExist(received.MailUid));
+            Assert.True(BLLFactory<MailReceive>.Instance.CheckMailExist(received.MailUid, configId));
 
             received.ToDelete = true;
             BLLFactory<MailReceive>.Instance.Update(received, received.ID);
@@ -125,6 +125,31 @@ namespace Enterprise.Tests.TimingTaskService
             Assert.Equal(1, BLLFactory<MailReceive>.Instance.FindByID(received.ID).DeleteStatus);
             Assert.DoesNotContain(Directory.GetFiles(Path.Combine(Maildir, "new")).Concat(Directory.GetFiles(Path.Combine(Maildir, "cur"))).Select(File.ReadAllText),
                 m => m.Contains("Subject: With file"));
+        }
+
+        [Fact]
+        public void AMailIsReceivedIntoEachMailboxThoughAnotherMailboxStoredTheSameUid()
+        {
+            ResetDatabase();
+            int first = AddMailbox();
+            // a second account whose server gives its mail the same UIDs (here the same server)
+            MailConfigInfo other = BLLFactory<MailConfig>.Instance.FindByID(first);
+            other.User_ID = 3;
+            int second = BLLFactory<MailConfig>.Instance.Insert2(other);
+            QueueMail("Twice", "mailtest@localhost");
+            new SendMailService().Excute();
+
+            for (int attempt = 0; attempt < 10 && !BLLFactory<MailReceive>.Instance.IsExistRecord("Title='Twice'"); attempt++)
+            {
+                if (attempt > 0)
+                    System.Threading.Thread.Sleep(500);
+                new Pop3Helper(BLLFactory<MailConfig>.Instance.FindByID(first)).Receive();
+            }
+            new Pop3Helper(BLLFactory<MailConfig>.Instance.FindByID(second)).Receive();
+
+            List<MailReceiveInfo> received = BLLFactory<MailReceive>.Instance.Find("Title='Twice'");
+            Assert.Equal(new[] { first, second }, received.Select(m => m.MailConfig_ID).OrderBy(i => i).ToArray());
+            Assert.Equal(new[] { 2, 3 }, received.Select(m => m.User_ID).OrderBy(i => i).ToArray());
         }
     }
 }

@@ -286,6 +286,8 @@ Address_Guid IN (
             DbTransaction tran = CreateTransaction();
             if (tran != null)
             {
+                try
+                {
                 //删除
 
                 string sql = string.Format("update CRM_Address set GroupId=''  where Guid='{0}'", EscapeSql(contactId));
@@ -296,8 +298,6 @@ Address_Guid IN (
                     sql = string.Format("update CRM_Address set GroupId =GroupId + '{1},' where Guid='{0}'", EscapeSql(contactId), EscapeSql(g));
                     SqlExecute(sql, tran);
                 }
-                try
-                {
                     // The clear and all appends become visible together only here.
                     tran.Commit();
                     flag = true;

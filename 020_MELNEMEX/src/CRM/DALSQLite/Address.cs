@@ -323,6 +323,8 @@ namespace MELNEMEX.CRM.DALSQLite
 
             if (trans != null)
             {
+                try
+                {
                 // All existing group links for the contact are removed first, so groupIdList is
                 // the complete new set rather than additions. An empty list leaves the contact in
                 // no group.
@@ -336,17 +338,15 @@ namespace MELNEMEX.CRM.DALSQLite
                     this.SqlExecute(sql, trans);
                 }
 
-                try
-                {
                     trans.Commit();
 
                     isOk = true;
                 }
                 catch
                 {
-                    // After a failed commit the transaction is rolled back and the exception is
-                    // passed on to the caller, so false is returned only when no transaction was
-                    // created.
+                    // After a failed statement or commit the transaction is rolled back and the
+                    // exception is passed on to the caller, so false is returned only when no
+                    // transaction was created.
                     trans.Rollback();
 
                     throw;

@@ -90,9 +90,9 @@ namespace MELNEMEX.EmailPorter.BLL
             base.Init(this.GetType().FullName, Assembly.GetExecutingAssembly().GetName().Name);
         }
 
-        public bool CheckMailExist(string mailUid)
+        public bool CheckMailExist(string mailUid, int mailConfigId)
         {
-            return ((IMailReceive)baseDal).CheckMailExist(mailUid);
+            return ((IMailReceive)baseDal).CheckMailExist(mailUid, mailConfigId);
         }
 
         public Dictionary<string, List<MailReceiveInfo>> GetToDeleteMailList()

@@ -278,9 +278,10 @@ namespace MELNEMEX.EmailPorter.DALSQLite
             return hash;
         }
 
-        public bool CheckMailExist(string mailUid)
+        public bool CheckMailExist(string mailUid, int mailConfigId)
         {
-            return IsExistKey("MailUid", mailUid);
+            return GetList(string.Format("SELECT * FROM {0} WHERE MailUid={1}uid AND MailConfig_ID={1}configId", tableName, parameterPrefix),
+                new[] { CreateParameter("uid", mailUid), CreateParameter("configId", mailConfigId) }).Count > 0;
         }
 
         public Dictionary<string, List<MailReceiveInfo>> GetToDeleteMailList()

@@ -40,7 +40,7 @@ namespace MELNEMEX.EmailPorter.IDAO
 
     public interface IMailReceive : IBaseDAL<MailReceiveInfo>
     {
-        bool CheckMailExist(string mailUid);
+        bool CheckMailExist(string mailUid, int mailConfigId);
 
         /// <summary>The mails marked for deletion from their server that no task holds, by mailbox, now held by the caller.</summary>
         Dictionary<string, List<MailReceiveInfo>> GetToDeleteMailList();

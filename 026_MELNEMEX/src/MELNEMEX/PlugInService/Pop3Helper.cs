@@ -127,10 +127,10 @@ namespace MELNEMEX.PlugInService
                     try
                     {
                         if (message == null) continue;
-                        // Messages whose UID is already stored are skipped before anything is
-                        // downloaded, so a message saved on an earlier run is never inserted
-                        // twice; the UID is also written to MailUid below for this check.
-                        if (BLLFactory<MailReceive>.Instance.CheckMailExist(message.UID)) continue;
+                        // Messages whose UID is already stored for this mailbox are skipped before
+                        // anything is downloaded, so a message saved on an earlier run is never
+                        // inserted twice; the UID is also written to MailUid below for this check.
+                        if (BLLFactory<MailReceive>.Instance.CheckMailExist(message.UID, _MailConfigId)) continue;
                         MailReceiveInfo mailReceiveInfo = new MailReceiveInfo();
 
                         string messageLog = message.HeaderToString();
