@@ -341,6 +341,8 @@ namespace MELNEMEX.CRM.DALSQL
             DbTransaction trans = CreateTransaction();
             if (trans != null)
             {
+                try
+                {
                 // Every existing group link for the contact is removed first, so the new list
                 // fully replaces the old set; an empty groupIdList leaves the contact in no group
                 // after commit.
@@ -355,14 +357,12 @@ namespace MELNEMEX.CRM.DALSQL
                         EscapeSqlValue(contactId), EscapeSqlValue(groupId));
                     SqlExecute(sql, trans);
                 }
-                try
-                {
                     trans.Commit();
                     bSuccess = true;
                 }
                 catch
                 {
-                    // Rollback runs only when Commit itself throws, and the exception is rethrown
+                    // Rollback runs when a statement or Commit throws, and the exception is rethrown
                     // so the caller still sees the failure instead of a false result.
                     trans.Rollback();
                     throw;

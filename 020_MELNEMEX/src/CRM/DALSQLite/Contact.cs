@@ -354,6 +354,8 @@ ORDER BY {0}.SEQ ", tableName, dispatchWhere);
             var trans = CreateTransaction();
             if (trans != null)
             {
+                try
+                {
                 // All existing group links for the contact are removed first, so the list passed
                 // in replaces the old set and is not merged into it. An empty list leaves the
                 // contact in no group.
@@ -371,11 +373,8 @@ ORDER BY {0}.SEQ ", tableName, dispatchWhere);
                     SqlExecute(sql, trans);
                 }
 
-                // Only the commit is inside the try. If the commit fails, the transaction is
-                // rolled back and the exception is rethrown, so a true result means the commit
-                // succeeded.
-                try
-                {
+                // If a statement or the commit fails, the transaction is rolled back and the
+                // exception is rethrown, so a true result means the commit succeeded.
                     trans.Commit();
                     result = true;
                 }
