@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
-using MELNEMEX.Hotel.DALSQLite;
 using MELNEMEX.Hotel.Entity;
 using MELNEMEX.Hotel.UI;
 using MELNEMEX.Pager.WinControl;
@@ -178,12 +177,8 @@ namespace Enterprise.Tests.Hotel
                 AnswerDialogs(() => Click(form, "btnOk_Click"), null);
                 Assert.Empty(BLLFactory<RoomBill>.Instance.GetAll());
 
-                // The database refuses the bill once (as a locked one would); the retry saves it.
                 form.txtPay.Text = "100";
-                HotelDb.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON RoomBill BEGIN SELECT RAISE(ABORT, 'database is locked'); END");
-                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
-                HotelDb.ExecuteNonQuery("DROP TRIGGER refuse");
-                AnswerDialogs(() => Click(form, "btnOk_Click"), null);
+                FailOnceThenRetry("RoomBill", () => Click(form, "btnOk_Click"));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal(100m, Assert.Single(BLLFactory<ConsumerList>.Instance.Find("Order_ID=" + order.ID)).Amount);

@@ -248,7 +248,7 @@ namespace Enterprise.Tests.Hotel
         }
 
         // The database refuses the bill once (as a locked one would), and the check-out is pressed again.
-        private static void FailOnceThenRetry(string billTable, Action checkOut)
+        internal static void FailOnceThenRetry(string billTable, Action checkOut)
         {
             HotelDb.ExecuteNonQuery("CREATE TRIGGER refuse BEFORE INSERT ON " + billTable + " BEGIN SELECT RAISE(ABORT, 'database is locked'); END");
             AnswerDialogs(checkOut, null);
