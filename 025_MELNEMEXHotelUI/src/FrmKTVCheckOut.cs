@@ -80,10 +80,9 @@ namespace MELNEMEX.Hotel.UI {
         private Label label3;
         #region 窗体初始化
         private void FrmKTVCheckOut_Load(object sender, EventArgs e) {
-            // Without a room passed in, neither the tree nor the details are loaded and the form
-            // opens empty.
-            if (RoomInfo == null) return;
             InitRoomTree();
+            // Without a room passed in, only the tree is loaded, for a room to be chosen there.
+            if (RoomInfo == null) return;
             RefreshRoomInfo(RoomInfo);
         }
         #endregion

@@ -78,13 +78,13 @@ namespace MELNEMEX.Hotel.UI
         #region OnLoadDatas Ìí¼ÓÊý¾Ý
         private void FrmTeaCheckOut_Load(object sender, System.EventArgs e)
         {
-            // Opened without a preset suite, the tree is never filled and nothing can be chosen.
+            LoadOrderDishInfo();
+            // Opened without a preset suite, only the tree is filled, for a suite to be chosen there.
             if (RoomInfo == null)
             {
                 return;
             }
 
-            LoadOrderDishInfo();
             ShowRoomInfo(RoomInfo);
         }
         #endregion
@@ -175,12 +175,10 @@ namespace MELNEMEX.Hotel.UI
                 li.Tag = conInfo;
                 //½ð¶î
                 totalMoney += conInfo.Amount;
-                // A negative Total gets two "-" cells in place of one price cell, so positive rows
-                // have one fewer subitem than negative rows and the Total lands in a different
-                // column.
+                // A negative Total gets a "-" cell in place of the price cell, so the Total stays in
+                // the amount column on every row.
                 if (conInfo.Amount < 0)
                 {
-                    li.SubItems.Add("-");
                     li.SubItems.Add("-");
                 }
                 else

@@ -232,6 +232,34 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
+        public void CheckOutOpenedWithoutASuiteListsTheSuitesToSettle()
+        {
+            BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<KTVOrder>.Instance.Insert2(new KTVOrderInfo { RoomNo = "K01", RoomType = "小包", Price = 88, BeginDate = DateTime.Now });
+            using (FrmTeaCheckOut tea = new FrmTeaCheckOut())
+            using (FrmKTVCheckOut ktv = new FrmKTVCheckOut())
+            {
+                Click(tea, "FrmTeaCheckOut_Load");
+                Click(ktv, "FrmKTVCheckOut_Load");
+                Assert.Equal("T01", Field<TreeView>(tea, "tvOrderDish").Nodes[0].Nodes[0].Text);
+                Assert.Equal("K01", Field<TreeView>(ktv, "treeView1").Nodes[0].Nodes[0].Text);
+            }
+        }
+
+        [Fact]
+        public void TeaCheckOutShowsAReturnLinesAmountInTheAmountColumn()
+        {
+            int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
+            BLLFactory<TeaConsumerList>.Instance.Insert(new TeaConsumerListInfo { Order_ID = id, RoomNo = "T01", ItemName = "龙井", Price = 20, Quantity = -1, Amount = -20 });
+            using (FrmTeaCheckOut form = new FrmTeaCheckOut())
+            {
+                form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
+                Click(form, "FrmTeaCheckOut_Load");
+                Assert.Equal(new[] { "龙井", "-", "-20" }, Field<ListView>(form, "lvAddShopping").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            }
+        }
+
+        [Fact]
         public void TeaCashSettlementLineCancelsThePaidConsumption()
         {
             int id = BLLFactory<TeaOrder>.Instance.Insert2(new TeaOrderInfo { RoomNo = "T01", RoomType = "雅座", Price = 30 });
