@@ -48,10 +48,10 @@ namespace MELNEMEX.Hotel.UI
 		/// </summary>
 		private void AddGoodsToConsumes(MELNEMEX.Hotel.Entity.GoodsInfo goods)
 		{
-			// Convert.ToInt32 throws on text that is not an integer, and nothing here catches it.
-			// Zero or a negative number is accepted, which gives a zero or negative Amount and
-			// adds stock back instead of taking it off.
-			int quantity = Convert.ToInt32(this.txtQuantity.Text);
+			// Empty or non-numeric text, zero or a negative number adds nothing: no charge and no
+			// stock change.
+			int quantity;
+			if (!int.TryParse(this.txtQuantity.Text, out quantity) || quantity <= 0) return;
 			MELNEMEX.Hotel.Entity.ConsumerListInfo currConsumeItem = new MELNEMEX.Hotel.Entity.ConsumerListInfo();
 			currConsumeItem.GoodsId = goods.Id;
 			currConsumeItem.Name = goods.Name;

@@ -100,7 +100,8 @@ namespace MELNEMEX.Hotel.UI
 
             ListViewItem item = this.TAhw8vZ1WF.SelectedItems[0];
             GoodsInfo info = item.Tag as GoodsInfo;
-            int.Parse(this.txtQuantity.Text);
+            int quantity;
+            if (!int.TryParse(this.txtQuantity.Text, out quantity)) return;
             if (info != null)
             {
                 this.AddConsume(info);
@@ -111,9 +112,9 @@ namespace MELNEMEX.Hotel.UI
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AddConsume(GoodsInfo goods)
         {
-            // int.Parse throws on empty or non-numeric text before anything is inserted. Zero or
-            // negative quantities are not rejected here.
-            int num = int.Parse(this.txtQuantity.Text);
+            // Empty or non-numeric text, zero or a negative quantity inserts nothing.
+            int num;
+            if (!int.TryParse(this.txtQuantity.Text, out num) || num <= 0) return;
             ConsumerListInfo info = new ConsumerListInfo();
             // The new row is inserted with the amount of price times quantity and no discount.
             info.Amount = Convert.ToDecimal(goods.Price) * num;

@@ -407,8 +407,10 @@ namespace MELNEMEX.Hotel.UI
             if (txtQuantity.Text != "")
             {
                 // The text is parsed as a double and then rounded to a whole number, e.g. "2.6"
-                // becomes 3.
-                quantity = Convert.ToInt32(System.Convert.ToInt32(double.Parse(txtQuantity.Text)));
+                // becomes 3; text that is not a number, such as a lone "-", counts as 0, which
+                // CheckValid refuses.
+                double typed;
+                quantity = double.TryParse(txtQuantity.Text, out typed) ? Convert.ToInt32(typed) : 0;
             }
             // An empty discount box is taken as no discount (1), as in ButAdd_Click.
             ConsumerInfo.Discount = txtDiscount.Text == "" ? 1 : System.Convert.ToDouble(txtDiscount.Text); //折扣

@@ -15,10 +15,10 @@ namespace MELNEMEX.Hotel.UI
 
         private void AddGoods(MELNEMEX.Hotel.Entity.TeaGoodsInfo info)
         {
-            // Non-numeric or empty text adds nothing; nothing here checks for zero or negative
-            // input, so whatever parses is recorded and taken off stock as is.
+            // Non-numeric or empty text, zero or a negative number adds nothing: no line and no
+            // stock change.
             int qty;
-            if (!int.TryParse(txtQuantity.Text, out qty)) return;
+            if (!int.TryParse(txtQuantity.Text, out qty) || qty <= 0) return;
             MELNEMEX.Hotel.Entity.TeaConsumerListInfo list = new MELNEMEX.Hotel.Entity.TeaConsumerListInfo();
             list.ItemNo = info.ID.ToString();
             list.ItemName = info.Name;

@@ -161,5 +161,21 @@ namespace Enterprise.Tests.Hotel
                 Assert.Equal(1d, ((ConsumerListInfo)line.Tag).Discount);
             }
         }
+
+        [Fact]
+        public void GoodsPickedWithALoneMinusSignAsTheQuantityAreRefused()
+        {
+            CheckIn("102");
+            using (FrmAddConsume form = new FrmAddConsume { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102") })
+            {
+                Privates.Click(form, "FrmGoodsAdd_Load");
+                TreeView goods = Privates.Field<TreeView>(form, "tvGoodsList");
+                goods.SelectedNode = goods.Nodes[0].Nodes[0];
+                Privates.Field<NumEdit>(form, "txtQuantity").Text = "-";
+                KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "tvGoodsList_DoubleClick"), null);
+
+                Assert.Empty(Privates.Field<ListView>(form, "lvConsumerList").Items);
+            }
+        }
     }
 }

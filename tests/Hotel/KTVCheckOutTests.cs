@@ -150,6 +150,8 @@ namespace Enterprise.Tests.Hotel
             {
                 form.RoomInfo = BLLFactory<TeaSuite>.Instance.FindByRoomNo("T01");
                 Click(form, "FrmAddTeaConsume_Load");
+                form.txtQuantity.Text = "-2";
+                Invoke(form, "AddGoods", goods);
                 form.txtQuantity.Text = "2";
                 Invoke(form, "AddGoods", goods);
                 Invoke(form, "InitConsumeListViewHeader");
