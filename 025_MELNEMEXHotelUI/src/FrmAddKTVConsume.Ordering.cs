@@ -11,8 +11,9 @@ namespace MELNEMEX.Hotel.UI
         private void AddToHot(KTVGoodsInfo info)
         {
             int quantity;
-            // Empty or non-numeric text adds nothing: no insert and no stock change.
-            if (!int.TryParse(txtQuantity.Text, out quantity)) return;
+            // Empty or non-numeric text, zero or a negative number adds nothing: no insert and no
+            // stock change.
+            if (!int.TryParse(txtQuantity.Text, out quantity) || quantity <= 0) return;
             KTVConsumerListInfo rhinfo = new KTVConsumerListInfo();
             rhinfo.BeginTime = DateTime.Now;
             rhinfo.Creator = Portal.gc.LoginInfo.FullName;

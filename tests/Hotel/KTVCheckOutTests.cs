@@ -39,6 +39,8 @@ namespace Enterprise.Tests.Hotel
             {
                 form.RoomInfo = BLLFactory<KTVSuite>.Instance.FindByRoomNo("K01");
                 Click(form, "FrmAddKTVConsume_Load");
+                form.txtQuantity.Text = "-2";
+                Invoke(form, "AddToHot", goods);
                 form.txtQuantity.Text = "3";
                 Invoke(form, "AddToHot", goods);
                 Invoke(form, "ResetCart");
