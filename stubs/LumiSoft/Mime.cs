@@ -259,6 +259,7 @@ namespace LumiSoft.Net.Mail
         public Mail_t_MailboxList From { get; set; }
         public Mail_t_AddressList To { get; set; }
         public Mail_t_AddressList Cc { get; set; }
+        public Mail_t_AddressList ReplyTo { get; set; }
         public Mail_t_MailboxList DispositionNotificationTo { get; set; }
         public string BodyText { get; private set; }
         public string BodyHtmlText { get; private set; }
@@ -274,6 +275,7 @@ namespace LumiSoft.Net.Mail
             Add(message.From, From);
             Add(message.To, To);
             Add(message.Cc, Cc);
+            Add(message.ReplyTo, ReplyTo);
             if (DispositionNotificationTo != null && DispositionNotificationTo.Count > 0)
                 message.Headers.Add("Disposition-Notification-To", DispositionNotificationTo[0].Address);
             message.Body = Body == null ? new TextPart("plain") { Text = "" } : Body.ToMimeKit(this);

@@ -71,6 +71,24 @@ namespace Enterprise.Tests.TimingTaskService
         }
 
         [Fact]
+        public void ASharedReplyAddressIsTheReplyToAndTheAccountStaysTheSender()
+        {
+            ResetDatabase();
+            AddMailbox();
+            BLLFactory<MailUnifiedConfig>.Instance.Insert(new MailUnifiedConfigInfo { Company_ID = 1, UnifiedReplyTo = "replies@example.com", UnifiedDisplayName = "Shop" });
+            BLLFactory<MailSend>.Instance.Insert2(new MailSendInfo
+            {
+                Company_ID = 1, User_ID = 2, Title = "Shared", MailBody = "<b>Shared</b>", Receivers = "mailtest@localhost", UseMultiSendJob = true, CreateTime = DateTime.Now
+            });
+
+            new SendMailService().Excute();
+
+            string delivered = Directory.GetFiles(Path.Combine(Maildir, "new")).Select(File.ReadAllText).Single(m => m.Contains("Subject: Shared"));
+            Assert.Contains("From: Shop <mailtest@localhost>", delivered);
+            Assert.Contains("Reply-To: Shop <replies@example.com>", delivered);
+        }
+
+        [Fact]
         public void AnUnreachableServerMarksTheMailFailedWithTheReason()
         {
             ResetDatabase();

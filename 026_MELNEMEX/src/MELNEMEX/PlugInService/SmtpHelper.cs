@@ -229,7 +229,7 @@ namespace MELNEMEX.PlugInService
                 }
 
                 // Construct and send message
-                Mail_Message mailMessage = main(toMailAddrs, ccMailAddrs, unifiedReplyTo, fromDisplay, subject, mailBody, attachFiles, notifyEmail, htmlAlternateText);
+                Mail_Message mailMessage = main(toMailAddrs, ccMailAddrs, from, fromDisplay, subject, mailBody, attachFiles, notifyEmail, htmlAlternateText);
 
                 using (
                     MemoryStream stream = new MemoryStream())
@@ -291,6 +291,9 @@ namespace MELNEMEX.PlugInService
             message.From = new Mail_t_MailboxList();
             //发件人地址.设置发件人显示名称
             message.From.Add(new Mail_t_Mailbox(fromDisplay, from));
+            // Reply-To: the shared reply address, or the account address when none is shared
+            message.ReplyTo = new Mail_t_AddressList();
+            message.ReplyTo.Add(new Mail_t_Mailbox(fromDisplay, unifiedReplyTo));
             // To
             message.To = new Mail_t_AddressList();
 
