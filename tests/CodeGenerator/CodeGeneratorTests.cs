@@ -181,6 +181,21 @@ namespace Enterprise.Tests.CodeGenerator
         }
 
         [Fact]
+        public void AForeignKeyColumnAndItsReferenceGetDifferentNames()
+        {
+            // marked as the Oracle and Access schema readers mark a foreign key (the SQLite reader marks none)
+            DatabaseInfo database = Sample();
+            ColumnInfo customerID = database.TableList["OrderItem"].ColumnList["CustomerID"];
+            customerID.IsForeignKey = true;
+            customerID.FKReference = new KeyInfo("Customer", "Customer", "ID", "ID");
+
+            FileNameAndCode file = Assert.Single(EFMixProject.ProjectManager.ExecuteString(database, new List<string> { "OrderItem" }, null));
+
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(file.Code, @"public virtual \S+ CustomerID\b").Cast<object>());
+            Assert.Contains("public virtual Customer Customer", file.Code);
+        }
+
+        [Fact]
         public void FloatingColumnsAreNumericAndDoubleInJava()
         {
             Execute("Data Source=" + Path.Combine(workDir, "sample.db"), "CREATE TABLE Account (ID INTEGER PRIMARY KEY, Rate DOUBLE, Ratio REAL);");

@@ -114,10 +114,10 @@ namespace EFMixProject.Adapter
                         EntityProperty prop = new EntityProperty();
                         prop.NetType = foreignTypeName;
                         prop.Description = column.Description;
-                        // A column name containing an underscore is named after the referenced
-                        // table, or "Self"/"self" when the table points to itself. Without an
-                        // underscore, the column alias is used, so the reference property and the
-                        // scalar property built from the same column share a name.
+                        // The reference is named after the referenced table, or "Self"/"self"
+                        // when the table points to itself, with or without an underscore in the
+                        // column name: the column alias already names the scalar property built
+                        // from the same column.
                         if (column.Name.Name.ToLower().IndexOf("_") >= 0)
                         {
                             prop.FieldName = IsSelfTypeName ? "self" : column.FKReference.TableName.Alias.ToCamel();
@@ -126,9 +126,9 @@ namespace EFMixProject.Adapter
                         }
                         else
                         {
-                            prop.FieldName = column.Name.Alias.ToCamel();
+                            prop.FieldName = IsSelfTypeName ? "self" : column.FKReference.TableName.Alias.ToCamel();
 
-                            prop.PropertyName = column.Name.Alias.ToCapit();
+                            prop.PropertyName = IsSelfTypeName ? "Self" : column.FKReference.TableName.Alias.ToCapit();
                         }
                         fieldAndPropertyList.Add(prop);
                     }

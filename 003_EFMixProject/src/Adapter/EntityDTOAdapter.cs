@@ -113,9 +113,9 @@ namespace EFMixProject.Adapter
                         EntityProperty fieldAndProperty = new EntityProperty();
                         fieldAndProperty.NetType = fkRef.TableName.Alias.ToCapit().ToString();
                         fieldAndProperty.Description = columnInfo.Description;
-                        // A foreign-key column whose name contains "code" (any case) is named
-                        // after the referenced table. Any other foreign-key column keeps its own
-                        // column name.
+                        // A foreign-key column is named after the referenced table, whether or
+                        // not its name contains "code" (any case): its own column name already
+                        // names the plain property built from it.
                         if (columnInfo.Name.Name.ToLower().IndexOf("code") >= 0)
                         {
                             fieldAndProperty.FieldName = isSelfReference ? "self" : fkRef.TableName.Alias.ToCamel().ToString();
@@ -123,8 +123,8 @@ namespace EFMixProject.Adapter
                         }
                         else
                         {
-                            fieldAndProperty.FieldName = columnInfo.Name.Alias.ToCamel().ToString();
-                            fieldAndProperty.PropertyName = columnInfo.Name.Alias.ToCapit().ToString();
+                            fieldAndProperty.FieldName = isSelfReference ? "self" : fkRef.TableName.Alias.ToCamel().ToString();
+                            fieldAndProperty.PropertyName = isSelfReference ? "Self" : fkRef.TableName.Alias.ToCapit().ToString();
                         }
                         fieldAndPropertyList.Add(fieldAndProperty);
                     }
