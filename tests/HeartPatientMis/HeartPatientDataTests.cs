@@ -92,6 +92,20 @@ namespace Enterprise.Tests.HeartPatientMis
         }
 
         [Fact]
+        public void APatientMarkedReportedIsStoredAsReported()
+        {
+            FreshTables();
+            Patient bll = BLLFactory<Patient>.Instance;
+            PatientInfo info = new PatientInfo { HandNo = 1, Name = "told", IDNumber = "160" };
+            Assert.True(bll.Insert(info));
+
+            Assert.True(bll.UpdateReported(info.ID, true));
+            Assert.Equal("1", bll.SqlValueList("SELECT Reported FROM t_Patient WHERE Name = 'told'"));
+            Assert.True(bll.UpdateReported(info.ID, false));
+            Assert.Equal("0", bll.SqlValueList("SELECT Reported FROM t_Patient WHERE Name = 'told'"));
+        }
+
+        [Fact]
         public void ADeletedPatientIsKeptInTheBackupTable()
         {
             FreshTables();

@@ -387,12 +387,12 @@ namespace MELNEMEX.HeartPatientMis.DALSQLite
 
             if (reported)
             {
-                strSql = string.Format("update {0} set Reported='{1}' where ID in ({2})", this.tableName, "0", GetIdParameterNames(ids));
+                strSql = string.Format("update {0} set Reported='{1}' where ID in ({2})", this.tableName, "1", GetIdParameterNames(ids));
 
             }
             else
             {
-                strSql = string.Format("update {0} set Reported='{1}' where ID in ({2})", this.tableName, "1", GetIdParameterNames(ids));
+                strSql = string.Format("update {0} set Reported='{1}' where ID in ({2})", this.tableName, "0", GetIdParameterNames(ids));
 
             }
 
