@@ -339,10 +339,9 @@ namespace MELNEMEX.HeartPatientMis.UI
             // the date of the death-date editor.
             DateTime d1 = Convert.ToDateTime(dt.ToShortDateString() + " " + dtHeartStopToCPR.Text);
             TimeSpan ts1 = dd - d1;
-            // Only the Minutes and Seconds parts of the span are shown, and hours and days are
-            // dropped. For example, 10:05:20 to 10:12:45 shows "7分25秒", but a span of 1 h 3 min 10
-            // s shows "3分10秒". A negative span gives negative parts, such as "-7分-25秒".
-            this.dtDureTime.Text = ts1.Minutes.ToString()+"分"+ ts1.Seconds.ToString()+"秒";
+            // The whole span goes into the numeric editor, in hours (the unit DureTime is held
+            // in), so no part of it is dropped. A negative span gives a negative number.
+            this.dtDureTime.Value = (decimal)ts1.TotalHours;
         }
         private void SetAPACHE()
         {
