@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using MELNEMEX.Hotel.BLL;
 using MELNEMEX.Hotel.Entity;
@@ -136,6 +137,110 @@ namespace Enterprise.Tests.Hotel
                 Field<DateTimePicker>(report, "dtpStartTime").Value = TwoDaysAgo.Date;
                 Click(report, "btnQuery_Click");
                 Assert.Equal("TEA001", Rows(report, "winGridViewBill")[0]["BillNumber"]);
+            }
+        }
+
+        // Runs a report's handler, answering each bill's status dialog through edit and OK, and any other dialog
+        // (a message, the save dialog) with Cancel.
+        private static void Answering(Action handler, Action<FrmEditCheckStatus> edit)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    FrmEditCheckStatus status = dialog as FrmEditCheckStatus;
+                    if (status != null) edit(status);
+                    if (dialog != null) dialog.DialogResult = status != null ? DialogResult.OK : DialogResult.Cancel;
+                };
+                timer.Start();
+                handler();
+            }
+        }
+
+        // Edits the first two bills of a report's list: each gets the invoice mark, and the one of room noNumber an
+        // amount that is no number, so that bill is left as it was and the other saved.
+        private static void EditFirstTwo(Form report, string grid, string handler, string noNumber)
+        {
+            DataGridView rows = Field<WinGridViewPager>(report, grid).dataGridView1;
+            rows.Rows[0].Selected = rows.Rows[1].Selected = true;
+            Answering(() => Click(report, handler), dialog =>
+            {
+                dialog.chkFP.Checked = true;
+                if (dialog.lblRoomNo.Text == noNumber) dialog.txtAmount.Text = "";
+            });
+        }
+
+        [Fact]
+        public void KTVCheckOutStatusEditKeepsAnUntouchedAmountAndGoesOnPastAnAmountThatIsNoNumber()
+        {
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV001", RoomNo = "K01", PayMoney = 99.5m, CheckStatus = "Checked", PayType = "现金", CreateDate = TwoDaysAgo });
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV002", RoomNo = "K02", PayMoney = 150, CheckStatus = "Checked", PayType = "现金", CreateDate = TwoDaysAgo });
+            using (KTVCheckOutStatusReport report = new KTVCheckOutStatusReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtpBeginSigninTime").Value = TwoDaysAgo.Date;
+                Click(report, "btnQuery_Click");
+                EditFirstTwo(report, "winGridView2", "menuItem3_Click", "K02");
+            }
+            KTVSuiteBillInfo saved = BLLFactory<KTVSuiteBill>.Instance.FindByBillNumber("KTV001");
+            Assert.True(saved.Invoice);
+            Assert.Equal(99.5m, saved.PayMoney);
+            Assert.False(BLLFactory<KTVSuiteBill>.Instance.FindByBillNumber("KTV002").Invoice);
+        }
+
+        [Fact]
+        public void TeaRoomAndSigningStatusEditsGoOnPastAnAmountThatIsNoNumber()
+        {
+            BLLFactory<TeaSuiteBill>.Instance.Insert(new TeaSuiteBillInfo { BillNumber = "TEA001", RoomNo = "T01", PayMoney = 9.405m, CheckStatus = "Checked", PayType = "现金", CreateDate = TwoDaysAgo });
+            BLLFactory<TeaSuiteBill>.Instance.Insert(new TeaSuiteBillInfo { BillNumber = "TEA002", RoomNo = "T02", PayMoney = 20, CheckStatus = "Checked", PayType = "现金", CreateDate = TwoDaysAgo });
+            using (TeaCheckOutStatusReport report = new TeaCheckOutStatusReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtpStartTime").Value = TwoDaysAgo.Date;
+                Click(report, "btnQuery_Click");
+                EditFirstTwo(report, "winGridViewBill", "btnEditOness_Click", "T02");
+            }
+            TeaSuiteBillInfo tea = BLLFactory<TeaSuiteBill>.Instance.FindByBillNumber("TEA001");
+            Assert.True(tea.Invoice);
+            Assert.Equal(9.405m, tea.PayMoney);
+            Assert.False(BLLFactory<TeaSuiteBill>.Instance.FindByBillNumber("TEA002").Invoice);
+
+            CheckedOutTwoDaysAgo("101");
+            CheckedOutTwoDaysAgo("102");
+            using (KFCheckOutStatusReport report = new KFCheckOutStatusReport())
+            {
+                report.Show();
+                Field<DateTimePicker>(report, "dtBeginDate").Value = TwoDaysAgo.Date;
+                Click(report, "btnSearch_Click");
+                EditFirstTwo(report, "gridViewBillInfo", "MenuEdit_Click", "102");
+            }
+            Assert.Equal(new[] { true, false }, BLLFactory<RoomBill>.Instance.GetAll().OrderBy(b => b.RoomId).Select(b => b.Invoice));
+
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV003", RoomNo = "K01", PayMoney = 80, CheckStatus = "OnCredit", PayType = "挂账", CreateDate = TwoDaysAgo });
+            BLLFactory<KTVSuiteBill>.Instance.Insert(new KTVSuiteBillInfo { BillNumber = "KTV004", RoomNo = "K02", PayMoney = 90, CheckStatus = "OnCredit", PayType = "挂账", CreateDate = TwoDaysAgo });
+            using (KTVSigningReport report = new KTVSigningReport())
+            {
+                report.Show();
+                Field<ComboBox>(report, "cmbPayType").SelectedIndex = 2;
+                Field<DateTimePicker>(report, "fromDateTimePicker").Value = TwoDaysAgo.Date;
+                Click(report, "btnSearch_Click");
+                EditFirstTwo(report, "winGridViewResult", "toolStripMenuItem2_Click", "K02");
+            }
+            Assert.True(BLLFactory<KTVSuiteBill>.Instance.FindByBillNumber("KTV003").Invoice);
+            Assert.False(BLLFactory<KTVSuiteBill>.Instance.FindByBillNumber("KTV004").Invoice);
+        }
+
+        [Fact]
+        public void KTVCheckOutStatusExportItemExportsTheDetailGrid()
+        {
+            using (KTVCheckOutStatusReport report = new KTVCheckOutStatusReport())
+            {
+                report.Show();
+                bool exported = false;
+                Field<WinGridViewPager>(report, "winGridView1").OnStartExport += delegate { exported = true; };
+                Answering(() => Click(report, "menuItem2_Click"), null);
+                Assert.True(exported);
             }
         }
 

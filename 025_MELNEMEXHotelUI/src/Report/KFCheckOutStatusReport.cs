@@ -314,8 +314,14 @@ namespace MELNEMEX.Hotel.UI.Report
                 m_Info.CheckStatus = m_Edit.txtStatus.Text;
                 m_Info.Invoice = m_Edit.chkFP.Checked;
                 // The amount text must parse as a decimal under the current culture. If it does
-                // not, Convert throws before Update runs and nothing is saved for this bill.
-                m_Info.Paid = Convert.ToDecimal(m_Edit.txtAmount.Text);
+                // not, nothing is saved for this bill, with a message, and the rest go on.
+                decimal paid;
+                if (!decimal.TryParse(m_Edit.txtAmount.Text, out paid))
+                {
+                    MessageUtil.ShowTips(string.Format("账单{0}的金额不正确，未保存", sBillNumber));
+                    continue;
+                }
+                m_Info.Paid = paid;
                 BLLFactory<RoomBill>.Instance.Update(m_Info, m_Info.ID.ToString());
                 saved = true;
             }

@@ -297,7 +297,7 @@ namespace MELNEMEX.Hotel.UI.Report
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void menuItem2_Click(object sender, EventArgs e)
         {
-            Query();
+            winGridView1.ExportToExcel();
         }
 
         /// <summary>
@@ -334,10 +334,9 @@ namespace MELNEMEX.Hotel.UI.Report
                 v_EditCheckStatus.lblCheckStatus.Text = v_KTVSuiteBillInfo.CheckStatus;
                 v_EditCheckStatus.lblRoomNo.Text = v_KTVSuiteBillInfo.RoomNo;
                 v_EditCheckStatus.lblRoomNoDesc.Text = "";
-                // The amount is shown with no decimals, so saving without editing writes the
-                // rounded value back, e.g. 99.50 becomes 100 or 99 depending on the rounding
-                // ToString applies.
-                v_EditCheckStatus.txtAmount.Text = v_KTVSuiteBillInfo.PayMoney.ToString("0");
+                // The amount is shown in full, so saving without editing writes the same value
+                // back, e.g. 99.50 stays 99.50.
+                v_EditCheckStatus.txtAmount.Text = v_KTVSuiteBillInfo.PayMoney.ToString();
                 v_EditCheckStatus.chkFP.Checked = v_KTVSuiteBillInfo.Invoice;
                 if (v_EditCheckStatus.ShowDialog() != DialogResult.OK)
                 {
@@ -345,9 +344,15 @@ namespace MELNEMEX.Hotel.UI.Report
                 }
                 v_KTVSuiteBillInfo.CheckStatus = v_EditCheckStatus.txtStatus.Text;
                 v_KTVSuiteBillInfo.Invoice = v_EditCheckStatus.chkFP.Checked;
-                // Convert.ToDecimal throws on text that is not a number, leaving this bill and the
-                // rest of the selection unsaved.
-                v_KTVSuiteBillInfo.PayMoney = Convert.ToDecimal(v_EditCheckStatus.txtAmount.Text);
+                // An amount that is not a number leaves this bill unsaved, with a message, and
+                // the rest of the selection goes on.
+                decimal v_PayMoney;
+                if (!decimal.TryParse(v_EditCheckStatus.txtAmount.Text, out v_PayMoney))
+                {
+                    MessageUtil.ShowTips(string.Format("账单{0}的金额不正确，未保存", _BillNumber));
+                    continue;
+                }
+                v_KTVSuiteBillInfo.PayMoney = v_PayMoney;
                 ((MELNEMEX.Hotel.BLL.BaseBLL<MELNEMEX.Hotel.Entity.KTVSuiteBillInfo>)MELNEMEX.Hotel.BLL.BLLFactory<MELNEMEX.Hotel.BLL.KTVSuiteBill>.Instance).Update(v_KTVSuiteBillInfo, v_KTVSuiteBillInfo.ID.ToString());
             }
             // The list grid is rebound once, after the loop, so every iteration reads the

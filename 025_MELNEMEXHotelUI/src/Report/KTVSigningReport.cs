@@ -240,8 +240,14 @@ namespace MELNEMEX.Hotel.UI.Report
                 {
                     info.CheckStatus = dlg.txtStatus.Text;
                     info.Invoice = dlg.chkFP.Checked;
-                    info.PayMoney = Convert.ToDecimal(dlg.txtAmount.Text);
-                    info.ReceivedMoney = Convert.ToDecimal(dlg.txtReceivedMoney.Text);
+                    decimal payMoney, receivedMoney;
+                    if (!decimal.TryParse(dlg.txtAmount.Text, out payMoney) || !decimal.TryParse(dlg.txtReceivedMoney.Text, out receivedMoney))
+                    {
+                        MessageUtil.ShowTips(string.Format("账单{0}的金额不正确，未保存", billNumber));
+                        continue;
+                    }
+                    info.PayMoney = payMoney;
+                    info.ReceivedMoney = receivedMoney;
                     BLLFactory<KTVSuiteBill>.Instance.Update(info, info.ID.ToString());
                 }
             }

@@ -296,17 +296,23 @@ namespace MELNEMEX.Hotel.UI.Report
                 f.lblRoomNoDesc.Text = "";
                 f.lblCheckStatus.Text = t.CheckStatus;
                 f.chkFP.Checked = t.Invoice;
-                // The amount is shown with two decimals, for example 85 appears as "85.00".
-                f.txtAmount.Text = t.PayMoney.ToString("0.00");
+                // The amount is shown in full, so a discounted 9.405 is saved back unrounded.
+                f.txtAmount.Text = t.PayMoney.ToString();
                 if (f.ShowDialog() == DialogResult.OK) 
                 {
                     // The new status comes from txtStatus, while lblCheckStatus only displays the
                     // old value.
                     t.CheckStatus = f.txtStatus.Text;
                     t.Invoice = f.chkFP.Checked;
-                    // Text that is not a number throws a FormatException here, before Update runs,
-                    // so nothing is saved for this bill.
-                    t.PayMoney = Convert.ToDecimal(f.txtAmount.Text);
+                    // Text that is not a number leaves this bill unsaved, with a message, and the
+                    // rest of the selection goes on.
+                    decimal payMoney;
+                    if (!decimal.TryParse(f.txtAmount.Text, out payMoney))
+                    {
+                        MessageUtil.ShowTips(string.Format("账单{0}的金额不正确，未保存", billNumber));
+                        continue;
+                    }
+                    t.PayMoney = payMoney;
                     // The record is updated by its ID, not by its bill number.
                     BLLFactory<TeaSuiteBill>.Instance.Update(t, t.ID.ToString());
                 }

@@ -300,7 +300,7 @@ namespace MELNEMEX.Pager.WinControl
             return export;
         }
 
-        private void ExportToExcel()
+        public void ExportToExcel()
         {
             Raise(OnStartExport);
             string file = MELNEMEX.Framework.Commons.FileDialogHelper.SaveExcel(string.IsNullOrEmpty(PrintTitle) ? "export" : PrintTitle);
