@@ -80,6 +80,16 @@ namespace Enterprise.Tests.CRM
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "pagerControl");
                 Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(group));
                 Assert.Equal(new[] { "amy" }, Names(pager));
+                // a search after the group, typed or advanced, exports what it lists, not the group
+                tree.SelectedNode = group;
+                Field<TextEdit>(form, "txtCompanyFName").Text = "bob";
+                Click(form, "m_btnSerach_Click");
+                Assert.Equal(new[] { "bob" }, ExportedNames(form, "btnExport_Click", "Name"));
+                Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(group));
+                Invoke(form, "frmAdvanceSearch_ConditionChanged", new SearchCondition().AddCondition("Name", "bob", SqlOperator.Equal));
+                Assert.Equal(new[] { "bob" }, ExportedNames(form, "btnExport_Click", "Name"));
+                Field<TextEdit>(form, "txtCompanyFName").Text = "";
+                Click(form, "m_btnSerach_Click");
                 // the root node of the personal entries lists them all again, and its export writes them all
                 Invoke(form, "tvwOrg_AfterSelect", tree, new TreeViewEventArgs(tree.Nodes[0]));
                 Assert.Equal(2, pager.PagerInfo.RecordCount);
@@ -189,7 +199,7 @@ namespace Enterprise.Tests.CRM
             BLLFactory<Address>.Instance.ModifyAddressGroup(support.ID, new List<string> { suppliers.ID });
 
             using (FrmAddressCompany form = new FrmAddressCompany())
-            using (CrmScreen.AnswerDialogs(form, dialog => Field<TextEdit>(dialog, "txtName").Text = "acme billing " + user.ID))
+            using (Timer answers = CrmScreen.AnswerDialogs(form, dialog => Field<TextEdit>(dialog, "txtName").Text = "acme billing " + user.ID))
             {
                 form.Show();
                 WinGridViewPager pager = Field<WinGridViewPager>(form, "winGridViewPager1");
@@ -205,6 +215,18 @@ namespace Enterprise.Tests.CRM
                 Field<TextEdit>(form, "txtName").Text = "";
                 Invoke(form, "NodeTree_AfterSelect", tree, new TreeViewEventArgs(group));
                 Assert.Equal(new[] { "acme support " + user.ID }, Names(pager));
+                // a search after the group, typed or advanced, exports what it lists, not the group
+                answers.Stop();
+                tree.SelectedNode = group;
+                Field<TextEdit>(form, "txtName").Text = "sales " + user.ID;
+                Click(form, "SearchToolButton_Click");
+                Assert.Equal(new[] { "acme sales " + user.ID }, ExportedNames(form, "ExportToolButton_Click", "姓名"));
+                Invoke(form, "NodeTree_AfterSelect", tree, new TreeViewEventArgs(group));
+                Invoke(form, "AdvanceSearchControl_ConditionChanged", new SearchCondition().AddCondition("Name", "acme sales " + user.ID, SqlOperator.Equal));
+                Assert.Equal(new[] { "acme sales " + user.ID }, ExportedNames(form, "ExportToolButton_Click", "姓名"));
+                Field<TextEdit>(form, "txtName").Text = "";
+                Click(form, "SearchToolButton_Click");
+                answers.Start();
 
                 Click(form, "btnAddNew_Click");
                 Assert.Equal(AddressType.公共, BLLFactory<Address>.Instance.GetAll().Single(a => a.Name == "acme billing " + user.ID).AddressType);
@@ -271,6 +293,13 @@ namespace Enterprise.Tests.CRM
             AddressGroupInfo info = new AddressGroupInfo { AddressType = type, Name = name, PID = pid, Creator = owner.ID };
             BLLFactory<AddressGroup>.Instance.Insert(info);
             return info;
+        }
+
+        private static string[] ExportedNames(Form form, string export, string column)
+        {
+            string file = System.IO.Path.GetFullPath("Address通讯录.xls");
+            CrmScreen.ExportThroughSaveDialog(form, export, file);
+            return AsposeExcelTools.ExcelToDataTable(file).Rows.Cast<DataRow>().Select(r => Convert.ToString(r[column])).ToArray();
         }
 
         private static string[] Names(WinGridViewPager pager)

@@ -74,6 +74,7 @@ namespace MELNEMEX.CRM.UI
         {
             treeConditionSql = null;
             advanceCondition = null;
+            isAdvanceSearch = false;
             InitData();
         }
 

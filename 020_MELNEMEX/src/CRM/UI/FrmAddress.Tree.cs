@@ -30,7 +30,7 @@ namespace MELNEMEX.CRM.UI
             string where = GetConstraint();
             List<AddressInfo> list = new List<AddressInfo>();
             TreeNode selectedNode = this.treeViewLX.SelectedNode;
-            // The "org" root clears the flag; the "con" node sets it and is looked up with a null
+            // The "org" root and the searches clear the flag; the "con" node sets it and is looked up with a null
             // group name, as when it is selected.
             if (!isAdvanceSearch || selectedNode == null)
             {
@@ -120,6 +120,7 @@ namespace MELNEMEX.CRM.UI
         {
             // The condition is stored before the refresh so the reload reads the new filter.
             this.advanceCondition = condition;
+            this.isAdvanceSearch = false;
             this.InitData();
         }
 

@@ -156,6 +156,7 @@ namespace MELNEMEX.CRM.UI
         {
             treeConditionSql = null;
             advanceCondition = null;
+            groupSelected = false;
             BindData();
         }
 

@@ -168,6 +168,7 @@ namespace MELNEMEX.CRM.UI
             // Stores the new condition before rebinding, since the bind reads it when building the
             // query.
             advanceCondition = e;
+            groupSelected = false;
             BindData();
         }
 
