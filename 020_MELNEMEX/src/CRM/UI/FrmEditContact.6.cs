@@ -70,15 +70,15 @@ namespace MELNEMEX.CRM.UI
         /// </summary>
         private void btnQQ_Click(object sender, EventArgs e)
         {
-            // Only a numeric value is passed to Process.Start; anything else is ignored without a
-            // message.
+            // Only a numeric value opens a chat, through the chat link that carries the number;
+            // anything else is ignored without a message.
             if (!ValidateUtil.IsNumber(teQq.Text))
             {
                 return;
             }
             try
             {
-                System.Diagnostics.Process.Start(teQq.Text);
+                System.Diagnostics.Process.Start(string.Format("tencent://message/?uin={0}", teQq.Text));
             }
             catch (Exception ex)
             {

@@ -163,11 +163,11 @@ namespace MELNEMEX.CRM.UI
             if (string.IsNullOrEmpty(strContact) || !ValidateUtil.IsNumber(strContact))
                 return;
 
-            // The bare number is handed to the shell, so what opens depends on how the system
-            // handles that string.
+            // The number is handed to the shell inside the chat link, so the program registered
+            // for that link opens the chat.
             try
             {
-                Process.Start(string.Format("{0}", strContact));
+                Process.Start(string.Format("tencent://message/?uin={0}", strContact));
             }
             catch (Exception ex)
             {
