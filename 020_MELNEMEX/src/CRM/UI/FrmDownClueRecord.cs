@@ -132,9 +132,9 @@ namespace MELNEMEX.CRM.UI
             }
             if (this.ColumnsPermission != null)
             {
-                // Except gives back a new sequence that is not used, so no columns are taken out
-                // here.
-                columnSet.DefaultColumnSetting.Except(this.ColumnsPermission.Invisible);
+                // Except gives back a new sequence without the invisible columns, which replaces
+                // DefaultColumnSetting.
+                columnSet.DefaultColumnSetting = columnSet.DefaultColumnSetting.Except(this.ColumnsPermission.Invisible);
             }
             this.gridViewPager1.ColumSet = columnSet;
 
@@ -318,7 +318,7 @@ namespace MELNEMEX.CRM.UI
                     if (frm.selectvalue != "") {
                         strCompanyID = frm.selectvalue;
                         // Only the first comma-separated company ID from the transfer form is
-                        // used, both here and in the HeadCount update.
+                        // used, here, in the record and in the HeadCount update.
                         condition.AddCondition("Company_ID", frm.selectvalue.Split(new char[] { ',' })[0], SqlOperator.Equal);
                     }
 
@@ -344,7 +344,7 @@ namespace MELNEMEX.CRM.UI
                         var downCustomerInfo = new DownCustomer_RecordInfo();
                         var user = EntityManager.NewEntity<LoginUserInfo>(LoginUserInfo);
                         downCustomerInfo.Dept_ID = LoginUserInfo.DeptId;
-                        downCustomerInfo.Company_ID = LoginUserInfo.CompanyId;
+                        downCustomerInfo.Company_ID = string.IsNullOrEmpty(strCompanyID) ? LoginUserInfo.CompanyId : strCompanyID.Split(new char[] { ',' })[0];
                         downCustomerInfo.Guider = this.comGuider.Text;
                         // Guiders not in this list keep an unset Guider_ID.
                         switch (this.comGuider.Text)

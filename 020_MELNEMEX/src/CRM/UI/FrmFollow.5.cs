@@ -114,9 +114,9 @@ namespace MELNEMEX.CRM.UI
             }
             if (this.ColumnsPermission != null)
             {
-                // Except returns a new sequence that is discarded here, so DefaultColumnSetting
-                // itself is left as it was.
-                columnSet.DefaultColumnSetting.Except(this.ColumnsPermission.Invisible);
+                // Except returns a new sequence, which replaces DefaultColumnSetting so the
+                // invisible columns are not passed to the pager.
+                columnSet.DefaultColumnSetting = columnSet.DefaultColumnSetting.Except(this.ColumnsPermission.Invisible);
             }
             this.gridViewPager1.ColumSet = columnSet;
             base.PreparingStyle();
