@@ -146,7 +146,7 @@ namespace Enterprise.Tests.Hotel
         }
 
         [Fact]
-        public void GoodsPickedWithTheDiscountBoxEmptyAreAddedAtFullPrice()
+        public void GoodsPickedWithALoneMinusAsTheQuantityAreRefusedAndWithTheDiscountBoxEmptyAddedAtFullPrice()
         {
             CheckIn("102");
             using (FrmAddConsume form = new FrmAddConsume { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102") })
@@ -154,27 +154,14 @@ namespace Enterprise.Tests.Hotel
                 Privates.Click(form, "FrmGoodsAdd_Load");
                 TreeView goods = Privates.Field<TreeView>(form, "tvGoodsList");
                 goods.SelectedNode = goods.Nodes[0].Nodes[0];
-                Privates.Field<TextBox>(form, "txtDiscount").Text = "";
-                Privates.Click(form, "tvGoodsList_DoubleClick");
-
-                ListViewItem line = Privates.Field<ListView>(form, "lvConsumerList").Items[0];
-                Assert.Equal(1d, ((ConsumerListInfo)line.Tag).Discount);
-            }
-        }
-
-        [Fact]
-        public void GoodsPickedWithALoneMinusSignAsTheQuantityAreRefused()
-        {
-            CheckIn("102");
-            using (FrmAddConsume form = new FrmAddConsume { RoomInfo = BLLFactory<Room>.Instance.FindByRoomNo("102") })
-            {
-                Privates.Click(form, "FrmGoodsAdd_Load");
-                TreeView goods = Privates.Field<TreeView>(form, "tvGoodsList");
-                goods.SelectedNode = goods.Nodes[0].Nodes[0];
+                ListView lines = Privates.Field<ListView>(form, "lvConsumerList");
                 Privates.Field<NumEdit>(form, "txtQuantity").Text = "-";
                 KTVCheckOutTests.AnswerDialogs(() => Privates.Click(form, "tvGoodsList_DoubleClick"), null);
+                Assert.Empty(lines.Items);
 
-                Assert.Empty(Privates.Field<ListView>(form, "lvConsumerList").Items);
+                Privates.Field<TextBox>(form, "txtDiscount").Text = "";
+                Privates.Click(form, "tvGoodsList_DoubleClick");
+                Assert.Equal(1d, ((ConsumerListInfo)lines.Items[0].Tag).Discount);
             }
         }
     }
